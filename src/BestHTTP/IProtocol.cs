@@ -1,0 +1,12 @@
+namespace BestHTTP
+{
+	/// <summary>
+	/// Two members only: a read-only IsClosed flag and a HandleEvents call.
+	/// </summary>
+	public interface IProtocol
+	{
+		bool IsClosed { get; }
+
+		void HandleEvents();
+	}
+}

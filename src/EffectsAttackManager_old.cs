@@ -1,0 +1,14 @@
+using UnityEngine;
+using TMPro;
+using UnityEngine.UI;
+using Newtonsoft.Json;
+
+/// <summary>
+/// Component with no members.
+/// </summary>
+public class EffectsAttackManager_old : MonoBehaviour
+{
+
+
+
+}
