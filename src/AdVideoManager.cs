@@ -99,7 +99,7 @@ public class AdVideoManager : MonoBehaviour
 				adv.showRewardedVideo();
 				return;
 			}else{
-				GM.Get().ShowAlert(LocaleManager.getLiteral("_ui_server_connection_error_alert_title"),LocaleManager.getLiteral("_ui_videoad_not_avaible"),LocaleManager.getLiteral("_ui_accept"));
+				GM.Get().ShowAlert(LocaleManager.getLiteral("_ui_server_connection_error_alert_title"),LocaleManager.getLiteral("_ui_videoad_not_avaible"),LocaleManager.getLiteral("_ui_accept"), false, null);
 			}
 		}
 	}
@@ -122,8 +122,8 @@ public class AdVideoManager : MonoBehaviour
 	
 	public static void awardedVideoViewed(string name,int num)
 	{
-		DB.DAO.account_config.incrementConfigEntry(ValvorioEnums.accountConfigEntries.LastSessionAdsWatched);
-		DB.DAO.account_config.incrementConfigEntry(ValvorioEnums.accountConfigEntries.TotalAdsWatched);
+		DB.DAO.account_config.incrementConfigEntry(TubiEnums.accountConfigEntries.LastSessionAdsWatched);
+		DB.DAO.account_config.incrementConfigEntry(TubiEnums.accountConfigEntries.TotalAdsWatched);
 		if (callback != null)
 		{
 			ServerController.ExecuteOnMainThread.Enqueue(() => {

@@ -1,6 +1,7 @@
 using System.Collections;
 using UnityEngine;
 using TubiEnums;
+using DB;
 
 public class AnimationManager : MonoBehaviour
 {

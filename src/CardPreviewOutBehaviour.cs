@@ -1,5 +1,5 @@
 using UnityEngine;
-using ValvorioEnums;
+using TubiEnums;
 
 public class CardPreviewOutBehaviour : StateMachineBehaviour {
 

@@ -1,10 +1,8 @@
 using System.Collections.Concurrent;
 using DB;
-using MilkShake;
-using ValvorioEnums;
+using TubiEnums;
 using UnityEngine;
 using UnityEngine.UI;
-using USubCharacter;
 
 public class DecorationAnchor : GamePropBase
 {

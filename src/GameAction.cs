@@ -1,5 +1,4 @@
 using DB;
-using LitJson;
 using System.Collections.Generic;
 using UnityEngine;
 

@@ -84,7 +84,7 @@ public class GameMode_ActionManager : MonoBehaviour
     public void SendToServer(ServerRequest request, Action<string, bool> _callback)
     {
         // A visit request without a session is dropped, and its callback never runs.
-        if(ServerController._instance.sesid.Equals(String.Empty) && request.acc == (int)TubiEnums.ServerRequests.Visiting)
+        if(ServerController._instance.sesid.Equals(String.Empty) && request.acc == (int)TubiEnums.ServerRequests.VisitTubi)
             //el player no esta logado y quiere entrar a visitar:
             return;
         // Without a session, any request other than Login only starts a login on the fly. The
@@ -94,7 +94,7 @@ public class GameMode_ActionManager : MonoBehaviour
             if(DAO.accounts != null && DAO.accounts.userAccount != null)
             {
                 Debug.Log("el nombre de l acuenta es:"+DAO.accounts.userAccount.nickname);
-                ServerController._instance.StartSession(ServerController._instance.processLoginOnTheFly, DAO.accounts.userAccount.nickname);
+                ServerController._instance.StartSession(ServerController._instance.processLoginOnTheFly, DAO.accounts.userAccount.nickname, false);
             }
         }
         else//si estamos logados o estamos haciendo un login
@@ -193,7 +193,7 @@ public class GameMode_ActionManager : MonoBehaviour
     public void SendActionsNow()
     {
         ServerActionBuffer actionbuffer = new ServerActionBuffer();
-        actionbuffer.acc = (int)TubiEnums.ServerRequests.ActionBuffer;
+        actionbuffer.acc = (int)TubiEnums.ServerRequests.ProcessActionBuffer;
         actionbuffer._actionbuffer = new List<ServerRequest>(AsyncActions);
         actionbuffer.sesid = ServerInstance.sesid;
         SendAsyncActions = new List<ServerRequest>(AsyncActions);
@@ -492,7 +492,7 @@ public class GameMode_ActionManager : MonoBehaviour
         {
 			Caccount_food_inventory food = newobject.food_inventory[i];
 			for(int j = 0 ; j < food.amount ; j++)
-				GameMode_Base.Get().DataManager.inventory.addItem(food.item_id, TubiEnums.Itemtype.FOOD);
+				GameMode_Base.Get().DataManager.inventory.addItem(food.item_id, TubiEnums.Itemtype.FOOD, 1);
         }
 
         DAO.account_material_inventory.clear();
@@ -500,7 +500,7 @@ public class GameMode_ActionManager : MonoBehaviour
         {
             Caccount_material_inventory material = newobject.materials_inventory[i];
 			for(int j = 0 ; j < material.amount ; j++)
-				GameMode_Base.Get().DataManager.inventory.addItem(material.item_id, TubiEnums.Itemtype.MATERIAL);
+				GameMode_Base.Get().DataManager.inventory.addItem(material.item_id, TubiEnums.Itemtype.MATERIAL, 1);
         }
         GameMode_Base.Get().DataManager.inventory.refresh();
         GameMode_EventManager.TriggerEvent(new SyncroInventoryEvent());
@@ -634,7 +634,7 @@ public class GameMode_ActionManager : MonoBehaviour
                             {
                                 Debug.Log("cancelamos duelo, estoy ocupado!!!!!!!!!!!!!!!!!!!!!!!!!!");
                                 ServerDuelFriends friendsrequest = new ServerDuelFriends();
-                                friendsrequest.acc = (int)TubiEnums.ServerRequests.DuelFriends;
+                                friendsrequest.acc = (int)TubiEnums.ServerRequests.DuelFriend;
                                 //OPERACION DEL DUELO
                                 friendsrequest.operation = 3;
                                 friendsrequest.user_id = user_id;

@@ -1,6 +1,5 @@
 using DB;
 using UnityEngine;
-using USubCharacter;
 
 public class GamePropAlarm : GamePropBase
 {
@@ -18,7 +17,7 @@ public class GamePropAlarm : GamePropBase
 
         if (DAO.characters !=null && DAO.characters.currentChar!=null)
         {
-            var eq = DAO.character_deco.getDecoEquiped(DAO.characters.currentChar.id, ValvorioEnums.RoomType.Bedroom, ValvorioEnums.DecoFamily.bedroom_alarm);
+            var eq = DAO.character_deco.getDecoEquiped(DAO.characters.currentChar.id, TubiEnums.RoomType.Bedroom, TubiEnums.DecoFamily.bedroom_alarm);
             if (eq != null)
             {
                 var den = DAO.deco_items.getByid(eq.item_id);
@@ -33,7 +32,7 @@ public class GamePropAlarm : GamePropBase
     {
         // Unlike Init, this does not check for a null character, so a current character must exist
         // whenever sleep events fire.
-        var eq = DAO.character_deco.getDecoEquiped(DAO.characters.currentChar.id, ValvorioEnums.RoomType.Bedroom, ValvorioEnums.DecoFamily.bedroom_alarm);
+        var eq = DAO.character_deco.getDecoEquiped(DAO.characters.currentChar.id, TubiEnums.RoomType.Bedroom, TubiEnums.DecoFamily.bedroom_alarm);
         if (eq != null)
         {
             var den = DAO.deco_items.getByid(eq.item_id);
@@ -43,7 +42,7 @@ public class GamePropAlarm : GamePropBase
 
     void StopSleep(StopSleepEvent ev)
     {
-        var eq = DAO.character_deco.getDecoEquiped(DAO.characters.currentChar.id, ValvorioEnums.RoomType.Bedroom, ValvorioEnums.DecoFamily.bedroom_alarm);
+        var eq = DAO.character_deco.getDecoEquiped(DAO.characters.currentChar.id, TubiEnums.RoomType.Bedroom, TubiEnums.DecoFamily.bedroom_alarm);
         if (eq != null)
         {
             var den = DAO.deco_items.getByid(eq.item_id);

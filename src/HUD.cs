@@ -1,7 +1,6 @@
 using UnityEngine;
 using TMPro;
 using UnityEngine.UI;
-using Talsarex.Common;
 
 /// <summary>
 /// Top bar screen showing rank, soft and hard currency; counters animate toward the account values

@@ -131,7 +131,7 @@ public class InputManager : MonoBehaviour
                           LocaleManager.getLiteral("_ui_server_session_expired_alert_desc"),
                           LocaleManager.getLiteral("_ui_accept"), false, delegate (bool ok2)
                           {
-							  ServerController._instance.StartSession(new Action<string,bool>(ServerController._instance.processLoginOnTheFly), DB.DAO.accounts.userAccount.nickname);
+							  ServerController._instance.StartSession(new Action<string,bool>(ServerController._instance.processLoginOnTheFly), DB.DAO.accounts.userAccount.nickname, false);
                           });
 
         }

@@ -10,7 +10,6 @@ using System.IO;
 using System.Reflection;
 using DB;
 using TubiEnums;
-using MobileNativePopups;
 using Facebook.Unity;
 using BestHTTP;
 
@@ -300,9 +299,9 @@ public class ServerController : MonoBehaviour {
 	public void DownloadAsset(string asset) {
 
 		ServerDownloadAsset p = new ServerDownloadAsset();
-		p.acc = (int)TubiEnums.ServerRequests.DownloadAssets;
+		p.acc = (int)TubiEnums.ServerRequests.DownloadAsset;
 		p.asset = asset;
-		GameMode_ActionManager._instance.SendToServer ((object)p, processDownloadAsset);
+		GameMode_ActionManager._instance.SendToServer (p, processDownloadAsset);
 	}
 	
 	/// <summary>
@@ -364,11 +363,11 @@ public class ServerController : MonoBehaviour {
 	public  void RegisterPlayer( int id_youtuber, int num_house , bool cheatmode ){
 		GameMode_Base.Get ().ShowSceneLoading ();
 		ServerRegisterPlayer p = new ServerRegisterPlayer ();
-		p.acc = (int)TubiEnums.ServerRequests.RegisterPlayer;
+		p.acc = (int)TubiEnums.ServerRequests.RegisterCharacter;
 		p.id_youtuber = id_youtuber;
 		p.house = num_house;
 		p.cheatmode = cheatmode?1:0;
-		GameMode_Base.Get ().ActionManager.SendToServer ((object)p, processRegisterPlayer);
+		GameMode_Base.Get ().ActionManager.SendToServer (p, processRegisterPlayer);
 	}
 	
 	/// <summary>
@@ -477,7 +476,7 @@ public class ServerController : MonoBehaviour {
 		List<ServerRequest.characterData> chardatas = new List<ServerRequest.characterData> ();
 		for (int i = 0; i < chars.Count; i++) {
 			Ccharacters dbchar = chars [i];
-			ServerRequest.characterData servdata = null;
+			ServerRequest.characterData servdata = default;
 			if (dbchar != null) {
 				servdata =  new ServerRequest.characterData();
 				servdata.cid = chars [i].id;	//cid
@@ -584,7 +583,7 @@ public class ServerController : MonoBehaviour {
 						case (int)ServerExitCode.AccountNoSynchronized:
 							result = true;
 						syncData = new ServerSyncPlayer (true);
-							syncData.acc = (int)ServerRequests.SyncPlayer;
+							syncData.acc = (int)ServerRequests.SyncPlayerData;
 							syncData.sync = TubiEnums.syncplayer.all;
 							if (GameMode_Base.Get () != null && GameMode_Base.Get ().ActionManager != null)
 								GameMode_Base.Get ().ActionManager.SendToServer (syncData, GameMode_Base.Get ().ActionManager.processSyncPlayerResponse);
@@ -641,7 +640,7 @@ public class ServerController : MonoBehaviour {
 					case (int)ServerExitCode.SessionExpired:
 							result = true;
 						syncData = new ServerSyncPlayer (true);
-							syncData.acc = (int)ServerRequests.SyncPlayer;
+							syncData.acc = (int)ServerRequests.SyncPlayerData;
 							syncData.sync = TubiEnums.syncplayer.all;
 							if (GameMode_Base.Get () != null && GameMode_Base.Get ().ActionManager != null)
 								GameMode_Base.Get ().ActionManager.SendToServer (syncData, GameMode_Base.Get ().ActionManager.processSyncPlayerResponse);
@@ -672,7 +671,7 @@ public class ServerController : MonoBehaviour {
 						Debug.Log("el character no te pertenece");
 						result = true;
 						syncData = new ServerSyncPlayer (true);
-							syncData.acc = (int)ServerRequests.SyncPlayer;
+							syncData.acc = (int)ServerRequests.SyncPlayerData;
 							syncData.sync = TubiEnums.syncplayer.all;
 							if (GameMode_Base.Get () != null && GameMode_Base.Get ().ActionManager != null)
 								GameMode_Base.Get ().ActionManager.SendToServer (syncData, GameMode_Base.Get ().ActionManager.processSyncPlayerResponse);
@@ -682,7 +681,7 @@ public class ServerController : MonoBehaviour {
 					case (int)ServerExitCode.ItemNoDecreased:
 						Debug.Log("insufifientes items para consumir");
 						syncData = new ServerSyncPlayer (true);
-							syncData.acc = (int)ServerRequests.SyncPlayer;
+							syncData.acc = (int)ServerRequests.SyncPlayerData;
 							syncData.sync = TubiEnums.syncplayer.inventory;
 							if (GameMode_Base.Get () != null && GameMode_Base.Get ().ActionManager != null)
 								GameMode_Base.Get ().ActionManager.SendToServer (syncData, GameMode_Base.Get ().ActionManager.processSyncPlayerResponse);
@@ -708,7 +707,7 @@ public class ServerController : MonoBehaviour {
 					case (int)ServerExitCode.CharacterNotExists:
 						Debug.Log("el character no existe");
 						syncData = new ServerSyncPlayer (true);
-							syncData.acc = (int)ServerRequests.SyncPlayer;
+							syncData.acc = (int)ServerRequests.SyncPlayerData;
 							syncData.sync = TubiEnums.syncplayer.character;
 							if (GameMode_Base.Get () != null && GameMode_Base.Get ().ActionManager != null)
 								GameMode_Base.Get ().ActionManager.SendToServer (syncData, GameMode_Base.Get ().ActionManager.processSyncPlayerResponse);
@@ -724,7 +723,7 @@ public class ServerController : MonoBehaviour {
 						case (int)ServerExitCode.DecksNotMatch:
 						Debug.Log("Decks no coinciden");
 						syncData = new ServerSyncPlayer (true);
-							syncData.acc = (int)ServerRequests.SyncPlayer;
+							syncData.acc = (int)ServerRequests.SyncPlayerData;
 							syncData.sync = TubiEnums.syncplayer.cards;
 							if (GameMode_Base.Get () != null && GameMode_Base.Get ().ActionManager != null)
 								GameMode_Base.Get ().ActionManager.SendToServer (syncData, GameMode_Base.Get ().ActionManager.processSyncPlayerResponse);
@@ -736,7 +735,7 @@ public class ServerController : MonoBehaviour {
 						result = true;
 						Debug.Log("chest ya abierto");
 						syncData = new ServerSyncPlayer (true);
-							syncData.acc = (int)ServerRequests.SyncPlayer;
+							syncData.acc = (int)ServerRequests.SyncPlayerData;
 							syncData.sync = TubiEnums.syncplayer.chest;
 							if (GameMode_Base.Get () != null && GameMode_Base.Get ().ActionManager != null)
 								GameMode_Base.Get ().ActionManager.SendToServer (syncData, GameMode_Base.Get ().ActionManager.processSyncPlayerResponse);
@@ -747,7 +746,7 @@ public class ServerController : MonoBehaviour {
 						Debug.Log("chest abierto atnes de tiempo");
 						result = true;
 						syncData = new ServerSyncPlayer (true);
-							syncData.acc = (int)ServerRequests.SyncPlayer;
+							syncData.acc = (int)ServerRequests.SyncPlayerData;
 							syncData.sync = TubiEnums.syncplayer.chest;
 							if (GameMode_Base.Get () != null && GameMode_Base.Get ().ActionManager != null)
 								GameMode_Base.Get ().ActionManager.SendToServer (syncData, GameMode_Base.Get ().ActionManager.processSyncPlayerResponse);
@@ -758,7 +757,7 @@ public class ServerController : MonoBehaviour {
 						Debug.Log("Deck no existe");
 						result = true;
 						syncData = new ServerSyncPlayer (true);
-							syncData.acc = (int)ServerRequests.SyncPlayer;
+							syncData.acc = (int)ServerRequests.SyncPlayerData;
 							syncData.sync = TubiEnums.syncplayer.cards;
 							if (GameMode_Base.Get () != null && GameMode_Base.Get ().ActionManager != null)
 								GameMode_Base.Get ().ActionManager.SendToServer (syncData, GameMode_Base.Get ().ActionManager.processSyncPlayerResponse);
@@ -769,7 +768,7 @@ public class ServerController : MonoBehaviour {
 						Debug.Log("upgrade carta no tienes");
 						result = true;
 						syncData = new ServerSyncPlayer (true);
-							syncData.acc = (int)ServerRequests.SyncPlayer;
+							syncData.acc = (int)ServerRequests.SyncPlayerData;
 							syncData.sync = TubiEnums.syncplayer.cards;
 							if (GameMode_Base.Get () != null && GameMode_Base.Get ().ActionManager != null)
 								GameMode_Base.Get ().ActionManager.SendToServer (syncData, GameMode_Base.Get ().ActionManager.processSyncPlayerResponse);
@@ -779,7 +778,7 @@ public class ServerController : MonoBehaviour {
 						case (int)ServerExitCode.ClothingNotPossessed:
 						Debug.Log("no tienes la prenda");
 						syncData = new ServerSyncPlayer (true);
-							syncData.acc = (int)ServerRequests.SyncPlayer;
+							syncData.acc = (int)ServerRequests.SyncPlayerData;
 							syncData.sync = TubiEnums.syncplayer.character;
 							if (GameMode_Base.Get () != null && GameMode_Base.Get ().ActionManager != null)
 								GameMode_Base.Get ().ActionManager.SendToServer (syncData, GameMode_Base.Get ().ActionManager.processSyncPlayerResponse);
@@ -790,7 +789,7 @@ public class ServerController : MonoBehaviour {
 						case (int)ServerExitCode.AccountDoesnHaveSoftenough:
 						Debug.Log("no tienes softmoney suficiente");
 						syncData = new ServerSyncPlayer (true);
-							syncData.acc = (int)ServerRequests.SyncPlayer;
+							syncData.acc = (int)ServerRequests.SyncPlayerData;
 							syncData.sync = TubiEnums.syncplayer.account;
 							if (GameMode_Base.Get () != null && GameMode_Base.Get ().ActionManager != null)
 								GameMode_Base.Get ().ActionManager.SendToServer (syncData, GameMode_Base.Get ().ActionManager.processSyncPlayerResponse);
@@ -801,7 +800,7 @@ public class ServerController : MonoBehaviour {
 						case (int)ServerExitCode.AccountDoesnHaveHardenough:
 						Debug.Log("no tienes hardmoney suficiente");
 						syncData = new ServerSyncPlayer (true);
-							syncData.acc = (int)ServerRequests.SyncPlayer;
+							syncData.acc = (int)ServerRequests.SyncPlayerData;
 							syncData.sync = TubiEnums.syncplayer.account;
 							if (GameMode_Base.Get () != null && GameMode_Base.Get ().ActionManager != null)
 								GameMode_Base.Get ().ActionManager.SendToServer (syncData, GameMode_Base.Get ().ActionManager.processSyncPlayerResponse);
@@ -811,7 +810,7 @@ public class ServerController : MonoBehaviour {
 						case (int)ServerExitCode.AccountDoesnHaveCardssenough:
 						Debug.Log("no tienes cartas suficientes");
 						syncData = new ServerSyncPlayer (true);
-							syncData.acc = (int)ServerRequests.SyncPlayer;
+							syncData.acc = (int)ServerRequests.SyncPlayerData;
 							syncData.sync = TubiEnums.syncplayer.cards;
 							if (GameMode_Base.Get () != null && GameMode_Base.Get ().ActionManager != null)
 								GameMode_Base.Get ().ActionManager.SendToServer (syncData, GameMode_Base.Get ().ActionManager.processSyncPlayerResponse);
@@ -822,7 +821,7 @@ public class ServerController : MonoBehaviour {
 						case (int)ServerExitCode.ItemDoesNotExists:
 						Debug.Log("item no existe");
 						syncData = new ServerSyncPlayer (true);
-							syncData.acc = (int)ServerRequests.SyncPlayer;
+							syncData.acc = (int)ServerRequests.SyncPlayerData;
 							syncData.sync = TubiEnums.syncplayer.inventory;
 							if (GameMode_Base.Get () != null && GameMode_Base.Get ().ActionManager != null)
 								GameMode_Base.Get ().ActionManager.SendToServer (syncData, GameMode_Base.Get ().ActionManager.processSyncPlayerResponse);
@@ -838,7 +837,7 @@ public class ServerController : MonoBehaviour {
 						case (int)ServerExitCode.NoMoneyEnoughItem:
 						Debug.Log("el dinero para el item no es suficiente");
 						syncData = new ServerSyncPlayer (true);
-							syncData.acc = (int)ServerRequests.SyncPlayer;
+							syncData.acc = (int)ServerRequests.SyncPlayerData;
 							syncData.sync = TubiEnums.syncplayer.account;
 							if (GameMode_Base.Get () != null && GameMode_Base.Get ().ActionManager != null)
 								GameMode_Base.Get ().ActionManager.SendToServer (syncData, GameMode_Base.Get ().ActionManager.processSyncPlayerResponse);
@@ -849,7 +848,7 @@ public class ServerController : MonoBehaviour {
 						case (int)ServerExitCode.NoMoneyEnoughGroup:
 						Debug.Log("el dinero para el item no es suficiente");
 						syncData = new ServerSyncPlayer (true);
-							syncData.acc = (int)ServerRequests.SyncPlayer;
+							syncData.acc = (int)ServerRequests.SyncPlayerData;
 							syncData.sync = TubiEnums.syncplayer.account;
 							if (GameMode_Base.Get () != null && GameMode_Base.Get ().ActionManager != null)
 								GameMode_Base.Get ().ActionManager.SendToServer (syncData, GameMode_Base.Get ().ActionManager.processSyncPlayerResponse);
@@ -870,7 +869,7 @@ public class ServerController : MonoBehaviour {
 						case (int)ServerExitCode.AccountBlocked:
 						Debug.Log("el dinero para el item no es suficiente");
 						syncData = new ServerSyncPlayer (true);
-							syncData.acc = (int)ServerRequests.SyncPlayer;
+							syncData.acc = (int)ServerRequests.SyncPlayerData;
 							syncData.sync = TubiEnums.syncplayer.all;
 							if (GameMode_Base.Get () != null && GameMode_Base.Get ().ActionManager != null)
 								GameMode_Base.Get ().ActionManager.SendToServer (syncData, GameMode_Base.Get ().ActionManager.processSyncPlayerResponse);
@@ -1031,7 +1030,7 @@ public class ServerController : MonoBehaviour {
 	{
 		ServerSyncPlayer syncData = null ;
 		syncData = new ServerSyncPlayer (true);
-		syncData.acc = (int)ServerRequests.SyncPlayer;
+		syncData.acc = (int)ServerRequests.SyncPlayerData;
 		syncData.sync = TubiEnums.syncplayer.all;
 		GameMode_Base.Get ().ActionManager.SendToServer (syncData, _callback);
 	}

@@ -138,7 +138,7 @@ public class StateCardsDuel : BaseLogedState
     public void onStartBattle(string friend_id)
     {
         Tracker.trackFirstTimeUX(GAProgressionStatus.Complete, "00110_ftueGotoGamingRoom");
-        Tracker.trackEvent("tubi_action","play");
+        Tracker.trackEvent("tubi_action","play", string.Empty);
 
         // The deck defaults to 1 when no "currentdeck" pref has been saved.
         int currentdeck = PlayerPrefs.GetInt("currentdeck", 1);
@@ -299,7 +299,7 @@ public class StateCardsDuel : BaseLogedState
             {
 
                 Debug.Log("error code=" + sdr.code);
-                GM.Get().ShowAlert(LocaleManager.getLiteral("_ui_server_connection_error_alert_title"), LocaleManager.getLiteral("_ui_server_connection_error_alert_desc"), LocaleManager.getLiteral("_ui_accept"), false);
+                GM.Get().ShowAlert(LocaleManager.getLiteral("_ui_server_connection_error_alert_title"), LocaleManager.getLiteral("_ui_server_connection_error_alert_desc"), LocaleManager.getLiteral("_ui_accept"), false, null);
 
                 if (DAO.accounts.userAccount.tutorial_cards == 0)
                 {
@@ -316,7 +316,7 @@ public class StateCardsDuel : BaseLogedState
 
             Debug.Log("response no ok");
 
-            GM.Get().ShowAlert(LocaleManager.getLiteral("_ui_server_connection_error_alert_title"), LocaleManager.getLiteral("_ui_server_connection_error_alert_desc"), LocaleManager.getLiteral("_ui_accept"), false);
+            GM.Get().ShowAlert(LocaleManager.getLiteral("_ui_server_connection_error_alert_title"), LocaleManager.getLiteral("_ui_server_connection_error_alert_desc"), LocaleManager.getLiteral("_ui_accept"), false, null);
 
             Debug.Log("No hay sesion, servidor no Disponible.");
 

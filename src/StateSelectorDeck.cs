@@ -46,7 +46,7 @@ public class StateSelectorDeck : BaseLogedState
         // matches, not a subclass.
         if (e.listenerType.GetType() == typeof(AnimationListenerIdle))
         {
-            if (e.animatorEventType == AnimatorEventType.ENTRY)
+            if (e.animatorEventType == AnimatorEventType.ENTER)
             {
                 // Entering idle unlocks the state; leaving idle locks it again.
                 Locked = false;

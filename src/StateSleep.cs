@@ -50,14 +50,14 @@ public class StateSleep : BaseLogedState
 	}
 
 	/// <summary>
-	/// Only idle-animation events matter: END unlocks the state and EXIT locks it, so Locked
+	/// Only idle-animation events matter: ENTER unlocks the state and EXIT locks it, so Locked
 	/// follows the idle animation.
 	/// </summary>
 	private void OnAnimatorEvent(AnimatorEvent e)
 	{
 		if (e.listenerType.GetType() == typeof(AnimationListenerIdle))
 		{
-			if (e.animatorEventType == TubiEnums.AnimatorEventType.END)
+			if (e.animatorEventType == TubiEnums.AnimatorEventType.ENTER)
 			{
 				Locked = false;
 
@@ -96,8 +96,8 @@ public class StateSleep : BaseLogedState
 		Debug.Log("!*!*!*!Entering sleep!*!*!*!");
 
         SoundManager.setCurrentMusic("sleeping");
-        var voice = SoundManager.playVoice("v_bedroom_gosleep");
-		var voice_loop = SoundManager.playVoice("v_bedroom_sleeping",4);
+        SoundManager.playVoice("v_bedroom_gosleep");
+		SoundManager.playVoice("v_bedroom_sleeping",4);
 
 		// Deck and duel handlers are registered only once the tutorial is complete, so those
 		// clicks do nothing while asleep during the tutorial.

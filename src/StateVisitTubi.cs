@@ -69,12 +69,12 @@ public class StateVisitTubi : BaseLogedState {
             // together with the video offer.
             if(DB.DAO.characters.currentChar.fatigue < DB.DAO.game_balance.gb_travel_sleep.value){
 
-                GM.Get().ShowAlert(LocaleManager.getLiteral("_ui_travel_no_tavel_title"), LocaleManager.getLiteral("_ui_travel_no_tavel_desc_1"), LocaleManager.getLiteral("_ui_accept"));
+                GM.Get().ShowAlert(LocaleManager.getLiteral("_ui_travel_no_tavel_title"), LocaleManager.getLiteral("_ui_travel_no_tavel_desc_1"), LocaleManager.getLiteral("_ui_accept"), false, null);
                 GM.Get().GetGUI(TubiEnums.GUIType.ALERTVIDEOADD).screen.GetComponent<UIAlertVideoAdd>().Init(TubiEnums.videoReward.speed_sleep);
                 GM.Get().ShowGUI(TubiEnums.GUIType.ALERTVIDEOADD);
             }else if(DB.DAO.accounts.userAccount.money < DB.DAO.game_balance.gb_travel_price.value){
 
-                GM.Get().ShowAlert(LocaleManager.getLiteral("_ui_travel_no_tavel_title"), LocaleManager.getLiteral("_ui_travel_no_tavel_desc_2"), LocaleManager.getLiteral("_ui_accept"));
+                GM.Get().ShowAlert(LocaleManager.getLiteral("_ui_travel_no_tavel_title"), LocaleManager.getLiteral("_ui_travel_no_tavel_desc_2"), LocaleManager.getLiteral("_ui_accept"), false, null);
 
             }
             if(GM.Get().GetGUI(TubiEnums.GUIType.ANOTHERHOUSE).screen.IsOpen()){

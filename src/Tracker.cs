@@ -99,7 +99,7 @@ public static class Tracker
         if(DB.DAO.account_config == null) return;
 		
 		// Once the FTUE-complete flag is set, every later tutorial event is ignored.
-		if (DB.DAO.account_config.getConfigEntry(ValvorioEnums.accountConfigEntries.FTUEComplete, "0") == "0")
+		if (DB.DAO.account_config.getConfigEntry(TubiEnums.accountConfigEntries.FTUEComplete, "0") == "0")
 		{	
 			//Each FTUE step and status is sent only once
 			if(DB.DAO.account_config.getConfigEntry( "FTUE_Progess_" + action + "_" + progress.ToString() , "0") == "0")
@@ -113,7 +113,7 @@ public static class Tracker
 			//Mark FTUE as complete
 			if(progress == GameAnalyticsSDK.GAProgressionStatus.Complete && action == "Complete:00700_ftueTutorialDuel06")
 			{
-				DB.DAO.account_config.setConfigEntry(ValvorioEnums.accountConfigEntries.FTUEComplete ,"1");
+				DB.DAO.account_config.setConfigEntry(TubiEnums.accountConfigEntries.FTUEComplete ,"1");
 			}
 		}
     }
@@ -223,26 +223,26 @@ public static class Tracker
         //start:stats:proactivity
         trackEvent("start", "stats", "proactivity", (float)DB.DAO.characters.getTotalProactivity() / 100f);
         //start:stats:total_matches
-        trackEvent("start", "stats", "total_matches", (float)DB.DAO.account_config.getConfigEntry(ValvorioEnums.accountConfigEntries.TotalMatches, 0));
+        trackEvent("start", "stats", "total_matches", (float)DB.DAO.account_config.getConfigEntry(TubiEnums.accountConfigEntries.TotalMatches, 0));
         //start:stats:total_valvorio_actions
-        trackEvent("start", "stats", "total_valvorio_actions", (float)DB.DAO.account_config.getConfigEntry(ValvorioEnums.accountConfigEntries.TotalValvorioActions, 0));
+        trackEvent("start", "stats", "total_valvorio_actions", (float)DB.DAO.account_config.getConfigEntry(TubiEnums.accountConfigEntries.TotalTubiActions, 0));
         //start:stats:total_ads_watched
-        trackEvent("start", "stats", "total_ads_watched", (float)DB.DAO.account_config.getConfigEntry(ValvorioEnums.accountConfigEntries.TotalAdsWatched, 0));
+        trackEvent("start", "stats", "total_ads_watched", (float)DB.DAO.account_config.getConfigEntry(TubiEnums.accountConfigEntries.TotalAdsWatched, 0));
 
         //start:stats:last_session_matches
-        trackEvent("start", "stats", "last_session_matches", (float)DB.DAO.account_config.getConfigEntry(ValvorioEnums.accountConfigEntries.LastSessionMatches, 0));
+        trackEvent("start", "stats", "last_session_matches", (float)DB.DAO.account_config.getConfigEntry(TubiEnums.accountConfigEntries.LastSessionMatches, 0));
         //start:stats:last_session_valvorio_actions
-        trackEvent("start", "stats", "last_session_valvorio_actions", (float)DB.DAO.account_config.getConfigEntry(ValvorioEnums.accountConfigEntries.LastSessionValvorioActions, 0));
+        trackEvent("start", "stats", "last_session_valvorio_actions", (float)DB.DAO.account_config.getConfigEntry(TubiEnums.accountConfigEntries.LastSessionTubiActions, 0));
         //start:stats:last_session_ads_watched
-        trackEvent("start", "stats", "last_session_ads_watched", (float)DB.DAO.account_config.getConfigEntry(ValvorioEnums.accountConfigEntries.LastSessionAdsWatched, 0));
+        trackEvent("start", "stats", "last_session_ads_watched", (float)DB.DAO.account_config.getConfigEntry(TubiEnums.accountConfigEntries.LastSessionAdsWatched, 0));
 
         //Reset experienced session count
-        DB.DAO.account_config.setConfigEntry(ValvorioEnums.accountConfigEntries.LastSessionMatches, 0);
+        DB.DAO.account_config.setConfigEntry(TubiEnums.accountConfigEntries.LastSessionMatches, 0);
         // The counters are reset even though each trackEvent call above returns early on test
         // servers. Only the early return at the top of this method prevents the reset on a test
         // server.
-        DB.DAO.account_config.setConfigEntry(ValvorioEnums.accountConfigEntries.LastSessionValvorioActions, 0);
-        DB.DAO.account_config.setConfigEntry(ValvorioEnums.accountConfigEntries.LastSessionAdsWatched, 0);
+        DB.DAO.account_config.setConfigEntry(TubiEnums.accountConfigEntries.LastSessionTubiActions, 0);
+        DB.DAO.account_config.setConfigEntry(TubiEnums.accountConfigEntries.LastSessionAdsWatched, 0);
     }
 
 	#endregion

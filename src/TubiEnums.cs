@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class TubiEnums 
+namespace TubiEnums 
 {
 
 	/// <summary>
@@ -191,13 +191,18 @@ public class TubiEnums
 		UPDATE
 	}
 
+	/// <summary>
+	/// Undefined is -1, below every child index the store screen looks up, so it selects none.
+	/// </summary>
 	public enum StoreIAPsType{
+		Undefined = -1,
 		Offers,
 		Hard,
 		Soft
 	}
 
 	public enum StoreType{
+		Undefined = -1,
 		InApps,
 		ChestHall,
 		Market
@@ -246,7 +251,9 @@ public class TubiEnums
 	}
 
 	/// <summary>
-	/// Numbering starts at 1, so a default-initialised ChestState (0) matches no named state.
+	/// Numbering starts at 1, so a default-initialised ChestState (0) matches no named state. Stored
+	/// and synced as ints. Free and duel chests go ChestWaitingTime (timer) to ChestLocked (free to
+	/// claim); a won chest goes ChestLocked, ChestOpening, WaitingToOpen (ready), Opened (collected).
 	/// </summary>
 	public enum ChestState
 	{
@@ -492,6 +499,49 @@ public class TubiEnums
         Jumper
 	}
 
+	/// <summary>
+	/// Result codes the server sends; values are exchanged, so they are explicit. Errors run up
+	/// from 500 in order (523 unused); login reads 500, 524, 700, 800 and 999, buys 516 and 517.
+	/// </summary>
+	public enum ServerExitCode{
+		Ok = 0,
+		AccountNoSynchronized = 1,
+		VersionIncorrect = 2,
+		InMaintenance = 3,
+		DataFormatError = 4,
+		Redirect = 5,
+		SessionExpired = 6,
+		AccountNoFound = 500,
+		AccountAlreadyExists = 501,
+		AccountKeyNoMatch = 502,
+		DeviceIDNoMatch = 503,
+		CharacterNotPossessed = 504,
+		ItemNoDecreased = 505,
+		SessionInexistent = 506,
+		LikeAlreadyExist = 507,
+		CharacterNotExists = 508,
+		CharacterPossessed = 509,
+		DecksNotMatch = 510,
+		ChestAlreadyOpened = 511,
+		ChestOpeningTooSoon = 512,
+		DoesNotExistDeck = 513,
+		UpgradeCardNotPossessed = 514,
+		ClothingNotPossessed = 515,
+		AccountDoesnHaveSoftenough = 516,
+		AccountDoesnHaveHardenough = 517,
+		AccountDoesnHaveCardssenough = 518,
+		ItemDoesNotExists = 519,
+		NoMaterialsEnough = 520,
+		NoMoneyEnoughItem = 521,
+		NoMoneyEnoughGroup = 522,
+		AccountMerge = 524,
+		AccountNotCreated = 525,
+		AccountBlocked = 526,
+		AccountBanned = 700,
+		VersionIncorrect_ = 800,
+		KeyException = 999
+	}
+
 	public enum NotificationOperation{
 		GET,
 		SEND,
@@ -555,6 +605,7 @@ public class TubiEnums
 
 	public enum MarketType
 	{
+		Undefined = -1,
 		Baby,
 		Fruit,
 		Candy,
@@ -721,7 +772,8 @@ public class TubiEnums
 		animating,
 		waiting,
 		done,
-		harryup
+		harryup,
+		None
 	}
 	
 	public enum needIdeas
@@ -923,5 +975,41 @@ public class TubiEnums
 		speed_minigame,
 		freegift,
 		none
+	}
+
+	/// <summary>
+	/// Stored in account_map.viewed, where 0 means not yet seen.
+	/// </summary>
+	public enum BuildingMapStateEnum{
+		SEEN = 1
+	}
+
+	/// <summary>
+	/// Names are the account_progress ids (read through ToString), so renaming breaks saved rows.
+	/// </summary>
+	public enum Account_process_types{
+		ap_tutorial
+	}
+
+	/// <summary>
+	/// Compared with the stored character stage; same numbers as CharStage (Egg 1 to Zombie 7).
+	/// </summary>
+	public enum CharacterStages{
+		Begin = 1,
+		Initiation = 2,
+		Oathing = 3,
+		Knight = 4,
+		StreetKnight = 5,
+		ChampionKnight = 6,
+		GrandKnight = 7
+	}
+
+	/// <summary>
+	/// Chest result codes from the server: the ServerExitCode values ItemDoesNotExists and
+	/// ChestAlreadyOpened, which reach the caller with ok set.
+	/// </summary>
+	public enum ErrorTypes{
+		CHEST_NOT_FOUND = 519,
+		CHEST_BAD_STATE = 511
 	}
 }

@@ -206,7 +206,7 @@ public class TutorialManager  {
 		ModuleBase mb = GameMode_Base.Get().GetModule(typeof(HouseController));
 		if ( mb != null )
 		{
-            if ((mb as HouseController).currentRoom == RoomType.TubiRoom) {		
+            if ((mb as HouseController).currentRoom == RoomType.Playroom) {		
 				posmessagePlayroom (step);
 			}
 			if ((mb as HouseController).currentRoom == RoomType.Kitchen) {

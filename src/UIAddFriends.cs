@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using Facebook.Unity;
-using Tacticsoft;
 using TMPro;
 using System;
 
@@ -81,7 +80,7 @@ public class UIAddFriends : UIScreenBase {
 		string user_to_search = playerToSearch.text;
 
 		ServerFriends data = new ServerFriends ();
-		data.acc = (int)TSNetwork.Utils.TSJsonModel.ACC.friends;
+		data.acc = (int)TubiEnums.ServerRequests.Friends;
 		data.user_id = user_to_search;
 		data.operation = "SearchFriend";
 		data.add_friend_subject = "_ui_friends_message_subject";

@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
 using TMPro;
-using UnityTranslation;
 
 /// <summary>
 /// Confirmation pop-up for spending premium currency; the caller decides what happens through the

@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
 using TMPro;
-using UnityTranslation;
 
 /// <summary>
 /// Same as UIAlertHardCoin but with a title and its own GUI type, so both confirmations can be

@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
 using TMPro;
-using UnityTranslation;
 
 /// <summary>
 /// Generic text or text-input prompt. isInput selects the ALERTINPUT or ALERTTEXT GUI type on

@@ -3,7 +3,6 @@ using TMPro;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using Newtonsoft.Json;
-using UnityTranslation;
 
 /// <summary>
 /// Offer to watch a rewarded video in exchange for a chest, a gift or restored fatigue. Which

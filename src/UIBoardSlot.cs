@@ -33,13 +33,13 @@ public class UIBoardSlot : MonoBehaviour, IDropHandler {
 		// start from a hand card are ignored.
 		if(UICardDragHandler.itemBeingDragged == null){
 		}else {
-			CardGameController cardGameController = GM.Get().GetGUI(ValvorioEnums.GUIType.CARDSDUEL).screen.GetComponent<CardGameController>();
-			if(cardGameController.gamestate == ValvorioEnums.cardGameState.play){
-				if(cardGameController.turnstate == ValvorioEnums.cardGameTurnState.waiting || cardGameController.turnstate == ValvorioEnums.cardGameTurnState.harryup){
+			CardGameController cardGameController = GM.Get().GetGUI(TubiEnums.GUIType.CARDSDUEL).screen.GetComponent<CardGameController>();
+			if(cardGameController.gamestate == TubiEnums.cardGameState.play){
+				if(cardGameController.turnstate == TubiEnums.cardGameTurnState.waiting || cardGameController.turnstate == TubiEnums.cardGameTurnState.harryup){
 					if(UICardDragHandler.itemBeingDragged .GetComponent<Canvas>() != null){
 						UICardDragHandler.itemBeingDragged.GetComponent<Canvas>().sortingOrder = 1;
 					}
-					UIDuelViewer uIDuelViewer =GM.Get().GetGUI(ValvorioEnums.GUIType.CARDSDUEL).screen.GetComponent<UIDuelViewer>();
+					UIDuelViewer uIDuelViewer =GM.Get().GetGUI(TubiEnums.GUIType.CARDSDUEL).screen.GetComponent<UIDuelViewer>();
 					// Markers and slot highlights are cleared on every accepted drop, whether or
 					// not the card gets placed.
 					uIDuelViewer.cardsManager.UnPlaceAttackMarkersHolders();
@@ -47,7 +47,7 @@ public class UIBoardSlot : MonoBehaviour, IDropHandler {
 					// The drag handler is disabled once a card is placed, so this keeps a card
 					// already on the board from being placed again.
 					bool enabled = UICardDragHandler.itemBeingDragged.GetComponent<UICardDragHandler>().enabled;
-					if(enabled && this.avaible && slotDir == CardViewDirection.Up && cardGameController.enought_elixir(UICardDragHandler.itemBeingDragged.GetComponent<UICardFiller>().card_level.elixir_cost)){
+					if(enabled && this.avaible && slotDir == CardViewDirection.Normal && cardGameController.enought_elixir(UICardDragHandler.itemBeingDragged.GetComponent<UICardFiller>().card_level.elixir_cost)){
 						
 						UICardDragHandler.itemBeingDragged.GetComponent<UICardFiller>().GetComponent<Animator>().SetTrigger("TableroIn");
 						SoundManager.StopSound("Duel_cast");
@@ -58,7 +58,7 @@ public class UIBoardSlot : MonoBehaviour, IDropHandler {
 						if(this.item == null){
 							UICardDragHandler.itemBeingDragged.transform.SetParent(transform);
 							UICardDragHandler.itemBeingDragged.transform.localPosition = Vector3.zero;
-							UICardDragHandler.itemBeingDragged.GetComponent<UICardFiller>().SetCardMode(slotMode, slotDir, ValvorioEnums.duelside.own);
+							UICardDragHandler.itemBeingDragged.GetComponent<UICardFiller>().SetCardMode(slotMode, slotDir, TubiEnums.duelside.own);
 							UICardDragHandler.itemBeingDragged.GetComponent<UICardDragHandler>().enabled = false;
 							UICardDragHandler.itemBeingDragged.GetComponent<UICardDragHandlerSlot>().enabled = true;
 							UICardDragHandler.itemBeingDragged.GetComponent<UICardFiller>().DroppedSlot(slotNum);
@@ -69,21 +69,21 @@ public class UIBoardSlot : MonoBehaviour, IDropHandler {
 							// slots 0 to 2 are handled.
 							GameObject Ghost = this.item;
 							if(slotNum == 0){
-								uIDuelViewer.cardsManager.removeCard(ValvorioEnums.slotPosition.PlayerCard1);
+								uIDuelViewer.cardsManager.removeCard(TubiEnums.slotPosition.PlayerCard1);
 								uIDuelViewer.prefabs.clearAuras(uIDuelViewer.cardsManager.myCenterAnchors[0]);
 
 							}
 							if(slotNum ==1){
-								uIDuelViewer.cardsManager.removeCard(ValvorioEnums.slotPosition.PlayerCard2);
+								uIDuelViewer.cardsManager.removeCard(TubiEnums.slotPosition.PlayerCard2);
 								uIDuelViewer.prefabs.clearAuras(uIDuelViewer.cardsManager.myCenterAnchors[1]);
 							}
 							if(slotNum == 2){
-								uIDuelViewer.cardsManager.removeCard(ValvorioEnums.slotPosition.PlayerCard3);
+								uIDuelViewer.cardsManager.removeCard(TubiEnums.slotPosition.PlayerCard3);
 								uIDuelViewer.prefabs.clearAuras(uIDuelViewer.cardsManager.myCenterAnchors[2]);
 							}
 							UICardDragHandler.itemBeingDragged.transform.SetParent(transform);
 							UICardDragHandler.itemBeingDragged.transform.localPosition = Vector3.zero;
-							UICardDragHandler.itemBeingDragged.GetComponent<UICardFiller>().SetCardMode(slotMode, slotDir,ValvorioEnums.duelside.own);
+							UICardDragHandler.itemBeingDragged.GetComponent<UICardFiller>().SetCardMode(slotMode, slotDir,TubiEnums.duelside.own);
 							// Turning the hand drag handler off and the slot handler on switches
 							// the card from dragging to press-and-hold preview on the board.
 							UICardDragHandler.itemBeingDragged.GetComponent<UICardDragHandler>().enabled = false;

@@ -1,11 +1,10 @@
 using DB;
-using pages.proto;
 using System.Collections;
 using TMPro;
 using TypeSafe;
 using UnityEngine;
 using UnityEngine.UI;
-using static TubiEnums;
+using TubiEnums;
 
 /// <summary>
 /// Thought bubble over the pet's head showing its current need; only one exists at a time, tracked

@@ -23,10 +23,10 @@ public class UICardDragHandler : MonoBehaviour, IDragHandler, IBeginDragHandler,
 	public Canvas values;
 	public void OnBeginDrag(PointerEventData eventData){
 
-		CardGameController cardGameController = GM.Get().GetGUI(ValvorioEnums.GUIType.CARDSDUEL).screen.GetComponent<CardGameController>();
-		if(cardGameController.gamestate == ValvorioEnums.cardGameState.play){
-			if(cardGameController.gamesubstate == ValvorioEnums.cardGameSubState.Idle){
-				if(gameObject.GetComponentInChildren<UICardFiller>().side == ValvorioEnums.duelside.hand){
+		CardGameController cardGameController = GM.Get().GetGUI(TubiEnums.GUIType.CARDSDUEL).screen.GetComponent<CardGameController>();
+		if(cardGameController.gamestate == TubiEnums.cardGameState.play){
+			if(cardGameController.gamesubstate == TubiEnums.cardGameSubState.preparation){
+				if(gameObject.GetComponentInChildren<UICardFiller>().side == TubiEnums.duelside.hand){
 					SoundManager.playSound("Duel_cast");
 					// The card and its frame and value canvases are raised to 199 to 201, so the
 					// dragged card draws above the rest of the board.
@@ -47,10 +47,10 @@ public class UICardDragHandler : MonoBehaviour, IDragHandler, IBeginDragHandler,
 	}
 
 	public void OnDrag(PointerEventData eventData){
-		CardGameController cardGameController = GM.Get().GetGUI(ValvorioEnums.GUIType.CARDSDUEL).screen.GetComponent<CardGameController>();
-		if(cardGameController.gamestate == ValvorioEnums.cardGameState.play){
-			if(cardGameController.gamesubstate == ValvorioEnums.cardGameSubState.Idle){
-				if(gameObject.GetComponentInChildren<UICardFiller>().side == ValvorioEnums.duelside.hand){
+		CardGameController cardGameController = GM.Get().GetGUI(TubiEnums.GUIType.CARDSDUEL).screen.GetComponent<CardGameController>();
+		if(cardGameController.gamestate == TubiEnums.cardGameState.play){
+			if(cardGameController.gamesubstate == TubiEnums.cardGameSubState.preparation){
+				if(gameObject.GetComponentInChildren<UICardFiller>().side == TubiEnums.duelside.hand){
 					 // ClickDownPosition is reset to zero after the first move past the threshold,
 					 // so from then on nearly any pointer position keeps this branch running.
 					 if(Vector2.Distance( ClickDownPosition, eventData.position )>DISTANCECLICK ){
@@ -59,19 +59,19 @@ public class UICardDragHandler : MonoBehaviour, IDragHandler, IBeginDragHandler,
 						if(corrutine != null){
 							StopCoroutine(corrutine);
 						}
-						UIDuelViewer uIDuelViewer =GM.Get().GetGUI(ValvorioEnums.GUIType.CARDSDUEL).screen.GetComponent<UIDuelViewer>();
+						UIDuelViewer uIDuelViewer =GM.Get().GetGUI(TubiEnums.GUIType.CARDSDUEL).screen.GetComponent<UIDuelViewer>();
 						uIDuelViewer.deactiveCardPanel();
 						if(eventData.pointerEnter != null){
 							UIBoardSlot enterGo = eventData.pointerEnter.GetComponent<UIBoardSlot>();
 							// A highlight is shown for an empty upward slot or for an own card
 							// already in a slot. Anything else passes -1.
-							if(enterGo != null && enterGo.slotDir == CardViewDirection.Up){
+							if(enterGo != null && enterGo.slotDir == CardViewDirection.Normal){
 								int slotNum = enterGo.slotNum;
 								uIDuelViewer.prefabs.enableSlotEffect (slotNum);
 
 							}else {
 								UICardFiller enterfiller = eventData.pointerEnter.GetComponentInParent<UICardFiller>();
-								if(enterfiller != null && enterfiller.side == ValvorioEnums.duelside.own){
+								if(enterfiller != null && enterfiller.side == TubiEnums.duelside.own){
 									int slotNum = enterfiller.slot;
 									uIDuelViewer.prefabs.enableSlotEffect (slotNum);
 								}else {
@@ -83,9 +83,9 @@ public class UICardDragHandler : MonoBehaviour, IDragHandler, IBeginDragHandler,
 						RectTransform RectSlot = uIDuelViewer.cardsManager.playerSlots[0].GetComponent<RectTransform>();
 						RectTransform RectSlot2 = uIDuelViewer.cardsManager.playerSlots[1].GetComponent<RectTransform>();
 						RectTransform RectSlot3 = uIDuelViewer.cardsManager.playerSlots[2].GetComponent<RectTransform>();
-						showMarkers(RectSlot, eventData, ValvorioEnums.slotPosition.PlayerCard1, uIDuelViewer);
-						showMarkers(RectSlot2, eventData, ValvorioEnums.slotPosition.PlayerCard2, uIDuelViewer);
-						showMarkers(RectSlot3, eventData, ValvorioEnums.slotPosition.PlayerCard3, uIDuelViewer);
+						showMarkers(RectSlot, eventData, TubiEnums.slotPosition.PlayerCard1, uIDuelViewer);
+						showMarkers(RectSlot2, eventData, TubiEnums.slotPosition.PlayerCard2, uIDuelViewer);
+						showMarkers(RectSlot3, eventData, TubiEnums.slotPosition.PlayerCard3, uIDuelViewer);
 						Transform otherParent = this.transform;
 						// The card follows the pointer in the space of the element under it, and
 						// falls back to its own transform when nothing is hit.
@@ -121,7 +121,7 @@ public class UICardDragHandler : MonoBehaviour, IDragHandler, IBeginDragHandler,
 
 	}
 
-	public void showMarkers(RectTransform RectSlot, PointerEventData eventData, ValvorioEnums.slotPosition position, UIDuelViewer uidv){
+	public void showMarkers(RectTransform RectSlot, PointerEventData eventData, TubiEnums.slotPosition position, UIDuelViewer uidv){
 		Vector2 localpoint;
 		if(RectTransformUtility.ScreenPointToLocalPointInRectangle(RectSlot, eventData.position, eventData.pressEventCamera, out localpoint)){
 			// Manual bounds test in the slot's local space: markers show only while the pointer
@@ -130,7 +130,7 @@ public class UICardDragHandler : MonoBehaviour, IDragHandler, IBeginDragHandler,
 				if(RectSlot.rect.x + RectSlot.rect.size.x >= localpoint.x ){
 					if(RectSlot.rect.y <= localpoint.y ){
 						if(RectSlot.rect.y + RectSlot.rect.size.y >= localpoint.y ){
-							uidv.cardsManager.PlaceAttackMarkers(this.GetComponent<UICardFiller>().card, position, ValvorioEnums.duelside.own, true);
+							uidv.cardsManager.PlaceAttackMarkers(this.GetComponent<UICardFiller>().card, position, TubiEnums.duelside.own, true);
 							return;
 						}
 					}
@@ -164,20 +164,20 @@ public class UICardDragHandler : MonoBehaviour, IDragHandler, IBeginDragHandler,
 		GetComponent<Canvas>().sortingOrder = 10;
 		marco.sortingOrder = 12;
 		values.sortingOrder = 13;
-		UIDuelViewer uIDuelViewer =GM.Get().GetGUI(ValvorioEnums.GUIType.CARDSDUEL).screen.GetComponent<UIDuelViewer>();
+		UIDuelViewer uIDuelViewer =GM.Get().GetGUI(TubiEnums.GUIType.CARDSDUEL).screen.GetComponent<UIDuelViewer>();
 		uIDuelViewer.cardsManager.UnPlaceAttackMarkersHolders();
 		uIDuelViewer.prefabs.disableAllSlotEffects();
-		CardGameController cardGameController = GM.Get().GetGUI(ValvorioEnums.GUIType.CARDSDUEL).screen.GetComponent<CardGameController>();
-		if(cardGameController.gamestate == ValvorioEnums.cardGameState.play){
+		CardGameController cardGameController = GM.Get().GetGUI(TubiEnums.GUIType.CARDSDUEL).screen.GetComponent<CardGameController>();
+		if(cardGameController.gamestate == TubiEnums.cardGameState.play){
 			GetComponent<CanvasGroup>().blocksRaycasts = true;
 			itemBeingDragged = null;
-			if(gameObject.GetComponentInChildren<UICardFiller>().side == ValvorioEnums.duelside.hand){
+			if(gameObject.GetComponentInChildren<UICardFiller>().side == TubiEnums.duelside.hand){
 				// The parent is unchanged only when no slot accepted the card, so it snaps back to
 				// where it started.
 				if(transform.parent == startParent){
-					if(cardGameController.turnstate == ValvorioEnums.cardGameTurnState.waiting
-						|| cardGameController.turnstate == ValvorioEnums.cardGameTurnState.harryup
-						|| cardGameController.turnstate == ValvorioEnums.cardGameTurnState.None
+					if(cardGameController.turnstate == TubiEnums.cardGameTurnState.waiting
+						|| cardGameController.turnstate == TubiEnums.cardGameTurnState.harryup
+						|| cardGameController.turnstate == TubiEnums.cardGameTurnState.None
 					){
 						transform.position = startingPosition;
 					}
@@ -193,7 +193,7 @@ public class UICardDragHandler : MonoBehaviour, IDragHandler, IBeginDragHandler,
 
 	}
 	public void OnPointerDown(PointerEventData eventData){
-		if(gameObject.GetComponentInChildren<UICardFiller>().side == ValvorioEnums.duelside.hand){
+		if(gameObject.GetComponentInChildren<UICardFiller>().side == TubiEnums.duelside.hand){
 			isDown = true;
 			ClickDownPosition = eventData.position;
 			// Starting with zero delay, the preview opens on the next frame unless the pointer is
@@ -209,12 +209,12 @@ public class UICardDragHandler : MonoBehaviour, IDragHandler, IBeginDragHandler,
 
 	public void PointerUp(){
 		isDown = false;
-		CardGameController cardGameController = GM.Get().GetGUI(ValvorioEnums.GUIType.CARDSDUEL).screen.GetComponent<CardGameController>();
+		CardGameController cardGameController = GM.Get().GetGUI(TubiEnums.GUIType.CARDSDUEL).screen.GetComponent<CardGameController>();
 		// When a preview is already open, release toggles it through trigger, which closes it
 		// because preview is true.
 		if(cardGameController.previewingcard){
-			if(cardGameController.gamestate == ValvorioEnums.cardGameState.play){
-				if(cardGameController.gamesubstate == ValvorioEnums.cardGameSubState.Idle){
+			if(cardGameController.gamestate == TubiEnums.cardGameState.play){
+				if(cardGameController.gamesubstate == TubiEnums.cardGameSubState.preparation){
 					trigger(preview);
 				}
 			}
@@ -226,11 +226,11 @@ public class UICardDragHandler : MonoBehaviour, IDragHandler, IBeginDragHandler,
 	}
 	IEnumerator showPreview(float time){
 		yield return new WaitForSeconds(time);
-		CardGameController cardGameController = GM.Get().GetGUI(ValvorioEnums.GUIType.CARDSDUEL).screen.GetComponent<CardGameController>();
+		CardGameController cardGameController = GM.Get().GetGUI(TubiEnums.GUIType.CARDSDUEL).screen.GetComponent<CardGameController>();
 		if(isDown){
 			if(!cardGameController.previewingcard){
-				if(cardGameController.gamestate == ValvorioEnums.cardGameState.play){
-					if(cardGameController.gamesubstate == ValvorioEnums.cardGameSubState.Idle){
+				if(cardGameController.gamestate == TubiEnums.cardGameState.play){
+					if(cardGameController.gamesubstate == TubiEnums.cardGameSubState.preparation){
 						trigger(preview);
 					}
 				}
@@ -262,7 +262,7 @@ public class UICardDragHandler : MonoBehaviour, IDragHandler, IBeginDragHandler,
 			GetComponent<Canvas>().sortingOrder =199;
 			marco.sortingOrder = 200;
 			values.sortingOrder = 201;
-			UIDuelViewer uIDuelViewer =GM.Get().GetGUI(ValvorioEnums.GUIType.CARDSDUEL).screen.GetComponent<UIDuelViewer>();
+			UIDuelViewer uIDuelViewer =GM.Get().GetGUI(TubiEnums.GUIType.CARDSDUEL).screen.GetComponent<UIDuelViewer>();
 			Debug.Log("ACTIVANDO PANEL");
 			SoundManager.playSound("Popup_in");
 			uIDuelViewer.activeCardPanel(GetComponent<UICardFiller>());
@@ -272,7 +272,7 @@ public class UICardDragHandler : MonoBehaviour, IDragHandler, IBeginDragHandler,
 			GetComponent<Canvas>().sortingOrder = 10;
 			marco.sortingOrder = 12;
 			values.sortingOrder = 13;
-			UIDuelViewer uIDuelViewer =GM.Get().GetGUI(ValvorioEnums.GUIType.CARDSDUEL).screen.GetComponent<UIDuelViewer>();
+			UIDuelViewer uIDuelViewer =GM.Get().GetGUI(TubiEnums.GUIType.CARDSDUEL).screen.GetComponent<UIDuelViewer>();
 			Debug.Log("DESACTIVANDO PANEL");
 			SoundManager.playSound("Popup_out");
 			uIDuelViewer.deactiveCardPanel();

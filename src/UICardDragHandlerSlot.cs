@@ -12,7 +12,7 @@ public class UICardDragHandlerSlot : MonoBehaviour, IPointerDownHandler, IPointe
 	private UICardFiller ui_card;
 	public void OnPointerDown(PointerEventData eventData){
 		ui_card = gameObject.GetComponent<UICardFiller>();
-		if(ui_card && this.enabled && ui_card.side != ValvorioEnums.duelside.hand && ui_card.slot >= 0){
+		if(ui_card && this.enabled && ui_card.side != TubiEnums.duelside.hand && ui_card.slot >= 0){
 			isDown = true;
 			ClickDownPosition = eventData.position;
 			corrutine = StartCoroutine("showPreview", 0.0f);
@@ -27,8 +27,8 @@ public class UICardDragHandlerSlot : MonoBehaviour, IPointerDownHandler, IPointe
 		isDown = false;
 		// Releasing always closes the panel for a non-hand card, even when the delayed open had
 		// not fired yet.
-		if(ui_card != null && ui_card.side != ValvorioEnums.duelside.hand){
-			UIDuelViewer uIDuelViewer = GM.Get().GetGUI(ValvorioEnums.GUIType.CARDSDUEL).screen.GetComponent<UIDuelViewer>();
+		if(ui_card != null && ui_card.side != TubiEnums.duelside.hand){
+			UIDuelViewer uIDuelViewer = GM.Get().GetGUI(TubiEnums.GUIType.CARDSDUEL).screen.GetComponent<UIDuelViewer>();
 			uIDuelViewer.deactiveCardPanel();
 		}
 		if(corrutine != null){
@@ -38,7 +38,7 @@ public class UICardDragHandlerSlot : MonoBehaviour, IPointerDownHandler, IPointe
 	IEnumerator showPreview(float time){
 		yield return new WaitForSeconds(time);
 		if(isDown && ui_card != null){
-			UIDuelViewer uIDuelViewer = GM.Get().GetGUI(ValvorioEnums.GUIType.CARDSDUEL).screen.GetComponent<UIDuelViewer>();
+			UIDuelViewer uIDuelViewer = GM.Get().GetGUI(TubiEnums.GUIType.CARDSDUEL).screen.GetComponent<UIDuelViewer>();
 			uIDuelViewer.activeCardPanel(ui_card);
 		}
 	}

@@ -14,10 +14,10 @@ public class UICardFiller : MonoBehaviour {
 	public DB.Ccard_items card;
 	public DB.Ccard_item_bylevel card_level;
 	public CardDefinition currentplayedcard;
-	public ValvorioEnums.duelside side;
+	public TubiEnums.duelside side;
 	[SerializeField] private Animator animCard;
 	private CardViewMode mode = CardViewMode.Big;
-	private CardViewDirection dir = CardViewDirection.Up;
+	private CardViewDirection dir = CardViewDirection.Normal;
 
 	private OnCardDropCallback callback = null;
 	public Canvas marco, values;
@@ -39,7 +39,7 @@ public class UICardFiller : MonoBehaviour {
 	public string RED = "#FF5151FF";
 	public string WHITE = "#FFFFFFFF";
 	
-	public void FillCard(CardDefinition _currentplayedcard, DB.Ccard_items _card, CardViewMode _mode, CardViewDirection _dir, bool interactable, OnCardDropCallback _callback, int _slot, ValvorioEnums.duelside _side){
+	public void FillCard(CardDefinition _currentplayedcard, DB.Ccard_items _card, CardViewMode _mode, CardViewDirection _dir, bool interactable, OnCardDropCallback _callback, int _slot, TubiEnums.duelside _side){
 		slot = _slot;
 		card = _card;
 		mode = _mode;
@@ -200,7 +200,7 @@ public class UICardFiller : MonoBehaviour {
 	}
 
 	
-	public void SetCardMode(CardViewMode _mode, CardViewDirection _dir, ValvorioEnums.duelside _side){
+	public void SetCardMode(CardViewMode _mode, CardViewDirection _dir, TubiEnums.duelside _side){
 
 		Debug.Log("El Slot es:" + slot);
 

@@ -57,14 +57,14 @@ public class UIChestHall : UIScreenBase {
 		bool activeopenclick = false;
 		int boxcount = 0;
 		for(int i =0; i < _chestsList.Count; i++){//Aqui no se que hacer tecnicamente, nose que arcofres ponemos obligados ni nada, asi que se rellena poniendo
-			if(_chestsList[i].type == (int)TubiEnums.ChestType.FREE){
+			if(_chestsList[i].type == (int)TubiEnums.ChestType.Free){
 				chestFreePanel.fill(_chestsList[i], chestsdictionary[_chestsList[i].type], AlertImage);
-			}else if(_chestsList[i].type == (int)TubiEnums.ChestType.LEAGUE_REWARD){
+			}else if(_chestsList[i].type == (int)TubiEnums.ChestType.Duel){
 				chestMatchPanel.fill(_chestsList[i], chestsdictionary[_chestsList[i].type]);
 			}else if(_chestsList[i].type >2){
 				if(boxcount < chestBoxList.Length){
 					chestBoxList[boxcount].fill(_chestsList[i], chestsdictionary[_chestsList[i].type], this);
-					if(_chestsList[i].state == (int)TubiEnums.ChestState.OPENING)activeopenclick = true;
+					if(_chestsList[i].state == (int)TubiEnums.ChestState.ChestOpening)activeopenclick = true;
 				}
 				boxcount++;
 			}else{
@@ -145,7 +145,7 @@ public class UIChestHall : UIScreenBase {
 
 	public void ForceOpenCurrentChest(){
 		for(int i = 0; i < chestBoxList.Length; i++){
-			if(chestBoxList[i] != null && chestBoxList[i].chest != null && chestBoxList[i].chest.state == (int)(TubiEnums.ChestState.OPENING)){
+			if(chestBoxList[i] != null && chestBoxList[i].chest != null && chestBoxList[i].chest.state == (int)(TubiEnums.ChestState.ChestOpening)){
 				chestBoxList[i].OnButtonBuyUnlock();
 			}
         }

@@ -81,7 +81,7 @@ public class UIChestHallChestBox : MonoBehaviour
             return;
         }
         else
-        if(chest.state == (int)TubiEnums.ChestState.locked)
+        if(chest.state == (int)TubiEnums.ChestState.ChestLocked)
         {
             emptyPanelGO.SetActive(false);
             chestPanelGO.SetActive(true);
@@ -89,7 +89,7 @@ public class UIChestHallChestBox : MonoBehaviour
             openPanelGO.SetActive(false);
         }
         else
-        if(chest.state == (int)TubiEnums.ChestState.lockedOpening)
+        if(chest.state == (int)TubiEnums.ChestState.ChestOpening)
         {
             emptyPanelGO.SetActive(false);
             chestPanelGO.SetActive(false);
@@ -100,7 +100,7 @@ public class UIChestHallChestBox : MonoBehaviour
             TutorialSectionsManager.startTutorial (TubiEnums.TutorialSections.ChestManagerReturn, screen);
         }
         else
-        if(chest.state == (int)TubiEnums.ChestState.opening)
+        if(chest.state == (int)TubiEnums.ChestState.WaitingToOpen)
         {
             emptyPanelGO.SetActive(false);
             chestPanelGO.SetActive(false);
@@ -109,7 +109,7 @@ public class UIChestHallChestBox : MonoBehaviour
             openPanelGO.gameObject.GetComponent<Button>().interactable=true;
         }
         else
-        if(chest.state == (int)TubiEnums.ChestState.delete)
+        if(chest.state == (int)TubiEnums.ChestState.Opened)
         {
             // A deleted chest is drawn as empty, but execution then falls through to the sprite
             // switch, which reads _type.id.
@@ -215,7 +215,7 @@ public class UIChestHallChestBox : MonoBehaviour
     {
         if(chest != null)
         {
-            if(chest.state == (int)TubiEnums.ChestState.lockedOpening)
+            if(chest.state == (int)TubiEnums.ChestState.ChestOpening)
             {
                 // actualiza cada frame el tiempo que queda de looteo de cofre
                 long time_left=chest.endopentime-GameMode_Base.Get ().ActionManager.ServerInstance.GetTime ();
@@ -241,7 +241,7 @@ public class UIChestHallChestBox : MonoBehaviour
             // lo abrimos o no
 
             if(trytobuychest && chest.id == buychestid)
-            if(chest.state == (int)TubiEnums.ChestState.opening)
+            if(chest.state == (int)TubiEnums.ChestState.WaitingToOpen)
             {
                 trytobuychest=false;
                 buychestid=0;
@@ -251,8 +251,8 @@ public class UIChestHallChestBox : MonoBehaviour
         else
         {
             if(chest!=null)
-            if(ev.chest.state==(int)TubiEnums.ChestState.delete)
-                if(chest.state==(int)TubiEnums.ChestState.locked)
+            if(ev.chest.state==(int)TubiEnums.ChestState.Opened)
+                if(chest.state==(int)TubiEnums.ChestState.ChestLocked)
             {
                 // Reloads the account's chests to see whether any chest other than Free or Duel is
                 // still unlocking.
@@ -262,7 +262,7 @@ public class UIChestHallChestBox : MonoBehaviour
                 foreach(DB.Cchests _chest in _chestsList)
                 {
                     if(_chest.type != (int)TubiEnums.ChestType.Free && _chest.type != (int)TubiEnums.ChestType.Duel)
-                        if(_chest.state==(int)TubiEnums.ChestState.lockedOpening)
+                        if(_chest.state==(int)TubiEnums.ChestState.ChestOpening)
                         {
                             _yet_somebody_opening=true;
                         }

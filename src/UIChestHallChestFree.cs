@@ -42,7 +42,7 @@ public class UIChestHallChestFree : MonoBehaviour
         type = _type;
         alertImage = _alertImage;
 
-        if(chest.state == (int)TubiEnums.ChestState.locked){
+        if(chest.state == (int)TubiEnums.ChestState.ChestWaitingTime){
             if(timeText) timeText.gameObject.SetActive(true);
             if(bgTimeImage) bgTimeImage.gameObject.SetActive (true);
             if(Tiletext) Tiletext.gameObject.SetActive(true);
@@ -50,7 +50,7 @@ public class UIChestHallChestFree : MonoBehaviour
 
             if(alertImage)alertImage.enabled=false;
         }else
-        if(chest.state == (int)TubiEnums.ChestState.opening){
+        if(chest.state == (int)TubiEnums.ChestState.ChestLocked){
             if(timeText) timeText.gameObject.SetActive(false);
             if(bgTimeImage) bgTimeImage.gameObject.SetActive (false);
             if(Tiletext) Tiletext.gameObject.SetActive(false);
@@ -71,7 +71,7 @@ public class UIChestHallChestFree : MonoBehaviour
     {
         if(chest!=null)
         {
-            if(chest.state == (int)TubiEnums.ChestState.locked){
+            if(chest.state == (int)TubiEnums.ChestState.ChestWaitingTime){
                 // actualiza cada frame el tiempo que queda de looteo de cofre
                 long time_left=chest.endopentime-GameMode_Base.Get().ActionManager.ServerInstance.GetTime ();
                 if(time_left >= 0)
@@ -110,7 +110,7 @@ public class UIChestHallChestFree : MonoBehaviour
             GameMode_Base.Get().ActionManager.SendToServer(_sevt, GameMode_Base.Get().ActionManager.processSyncPlayerResponse);
             return;
         }
-        if(chest.state == (int)TubiEnums.ChestState.opening)
+        if(chest.state == (int)TubiEnums.ChestState.ChestLocked)
         {
             long time_left=chest.endopentime-GameMode_Base.Get().ActionManager.ServerInstance.GetTime()  ;
             Debug.Log("abriendo time_left = " + time_left);
@@ -134,7 +134,7 @@ public class UIChestHallChestFree : MonoBehaviour
 
             }else
             {
-                chest.state=(int)TubiEnums.ChestState.locked;
+                chest.state=(int)TubiEnums.ChestState.ChestWaitingTime;
                 fill(chest, type,alertImage);
             }
         }
@@ -155,7 +155,7 @@ public class UIChestHallChestFree : MonoBehaviour
                 // The free chest is reused: it goes back to locked with a new timer of the type's
                 // time counted from server time, e.g. now 1000 and time 14400 give an endopentime
                 // of 15400.
-                chest.state=(int)TubiEnums.ChestState.locked;
+                chest.state=(int)TubiEnums.ChestState.ChestWaitingTime;
                 chest.endopentime = GameMode_Base.Get().ActionManager.ServerInstance.GetTime() + _typechest_itemsFree.time;
                 GameMode_EventManager.TriggerEvent(new ChestStateChanged(chest));
 

@@ -54,10 +54,10 @@ public class UIChestHallChestMatch : MonoBehaviour
         if(time_left >= 0)
         {
             timeLeftText.text = LocaleManager.formatHoursTimeLeft(time_left);
-            chest.state=(int)TubiEnums.ChestState.locked;
+            chest.state=(int)TubiEnums.ChestState.ChestWaitingTime;
         }
 
-        if(chest.state == (int)TubiEnums.ChestState.searching){
+        if(chest.state == (int)TubiEnums.ChestState.ChestLocked){
             matchespanelGO.SetActive(true);
             waitingpanelGO.SetActive(false);
             openpanelGO.SetActive(false);
@@ -79,7 +79,7 @@ public class UIChestHallChestMatch : MonoBehaviour
 
                 }
         }else
-        if(chest.state == (int)TubiEnums.ChestState.locked){
+        if(chest.state == (int)TubiEnums.ChestState.ChestWaitingTime){
             ShowUSB();
             titletext.gameObject.SetActive(false);
 
@@ -152,7 +152,7 @@ public class UIChestHallChestMatch : MonoBehaviour
 
         if(chest!=null)
         {
-            if(chest.state == (int)TubiEnums.ChestState.locked)
+            if(chest.state == (int)TubiEnums.ChestState.ChestWaitingTime)
             {
                 // actualiza cada frame el tiempo que queda de looteo de cofre
                 long time_left=chest.endopentime-GameMode_Base.Get().ActionManager.ServerInstance.GetTime ();
@@ -163,7 +163,7 @@ public class UIChestHallChestMatch : MonoBehaviour
                 else
                 {
                     // entendemos que hemos llegado a cero y se nos queda el cofre en search para buscar el siguiente
-                    chest.state=(int)TubiEnums.ChestState.searching;
+                    chest.state=(int)TubiEnums.ChestState.ChestLocked;
 
                     GameMode_EventManager.TriggerEvent(new ChestStateChanged(chest));
                 }
@@ -196,7 +196,7 @@ public class UIChestHallChestMatch : MonoBehaviour
                 {
                     // After opening, the chest restarts at locked with a fresh cooldown and its
                     // victories reset to zero.
-                    chest.state=(int)TubiEnums.ChestState.locked;
+                    chest.state=(int)TubiEnums.ChestState.ChestWaitingTime;
                     DB.Cchest_items _chestitem = DB.DAO.chest_items.getByid(chest.type);
                     chest.endopentime = GameMode_Base.Get().ActionManager.ServerInstance.GetTime() + _chestitem.time;
                     chest.numvictories = 0;

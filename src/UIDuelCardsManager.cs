@@ -261,16 +261,16 @@ public class UIDuelCardsManager : MonoBehaviour
         
         if (player == 1)
         {
-            cardFiller.FillCard(carddef, card, CardViewMode.Big, CardViewDirection.Normal, false, null, carddef.posicion,ValvorioEnums.duelside.own);
+            cardFiller.FillCard(carddef, card, CardViewMode.Big, CardViewDirection.Normal, false, null, carddef.posicion,TubiEnums.duelside.own);
             // slotPosition values are offset from the lane: own lanes map to posicion + 1 and
             // rival lanes to posicion + 4. Lane 0 on the rival side is therefore 4, which is
             // RivalCard1 if the enum keeps that order.
-            PlaceAttackMarkers(card, (ValvorioEnums.slotPosition) (carddef.posicion + 1), ValvorioEnums.duelside.own, false);
+            PlaceAttackMarkers(card, (TubiEnums.slotPosition) (carddef.posicion + 1), TubiEnums.duelside.own, false);
         }
         else
         {
-            cardFiller.FillCard(carddef, card, CardViewMode.Big, CardViewDirection.Normal, false, null, carddef.posicion,ValvorioEnums.duelside.oponent);
-            PlaceAttackMarkers(card, (ValvorioEnums.slotPosition) (carddef.posicion + 4), ValvorioEnums.duelside.oponent, false);
+            cardFiller.FillCard(carddef, card, CardViewMode.Big, CardViewDirection.Normal, false, null, carddef.posicion,TubiEnums.duelside.oponent);
+            PlaceAttackMarkers(card, (TubiEnums.slotPosition) (carddef.posicion + 4), TubiEnums.duelside.oponent, false);
             
             // Only rival placements play the summon sound here.
             SoundManager.playSound("duel_summon_card", 0.0f);
@@ -318,17 +318,17 @@ public class UIDuelCardsManager : MonoBehaviour
             {
                 if (index == 0)
                 {
-                    removeCard(ValvorioEnums.slotPosition.PlayerCard1);
+                    removeCard(TubiEnums.slotPosition.PlayerCard1);
                 }
 
                 if (index == 1)
                 {
-                    removeCard(ValvorioEnums.slotPosition.PlayerCard2);
+                    removeCard(TubiEnums.slotPosition.PlayerCard2);
                 }
 
                 if (index == 2)
                 {
-                    removeCard(ValvorioEnums.slotPosition.PlayerCard3);
+                    removeCard(TubiEnums.slotPosition.PlayerCard3);
                 }
             }
 
@@ -345,17 +345,17 @@ public class UIDuelCardsManager : MonoBehaviour
             {
                 if (index == 3)
                 {
-                    removeCard(ValvorioEnums.slotPosition.RivalCard1);
+                    removeCard(TubiEnums.slotPosition.RivalCard1);
                 }
 
                 if (index == 4)
                 {
-                    removeCard(ValvorioEnums.slotPosition.RivalCard2);
+                    removeCard(TubiEnums.slotPosition.RivalCard2);
                 }
 
                 if (index == 5)
                 {
-                    removeCard(ValvorioEnums.slotPosition.RivalCard3);
+                    removeCard(TubiEnums.slotPosition.RivalCard3);
                 }
             }
 
@@ -429,27 +429,27 @@ public class UIDuelCardsManager : MonoBehaviour
             {
                 if (index == 0)
                 {
-                    removeCard(ValvorioEnums.slotPosition.PlayerCard1);
+                    removeCard(TubiEnums.slotPosition.PlayerCard1);
                 }
                 else if (index == 1)
                 {
-                    removeCard(ValvorioEnums.slotPosition.PlayerCard2);
+                    removeCard(TubiEnums.slotPosition.PlayerCard2);
                 }
                 else if (index == 2)
                 {
-                    removeCard(ValvorioEnums.slotPosition.PlayerCard3);
+                    removeCard(TubiEnums.slotPosition.PlayerCard3);
                 }
                 else if (index == 3)
                 {
-                    removeCard(ValvorioEnums.slotPosition.RivalCard1);
+                    removeCard(TubiEnums.slotPosition.RivalCard1);
                 }
                 else if (index == 4)
                 {
-                    removeCard(ValvorioEnums.slotPosition.RivalCard2);
+                    removeCard(TubiEnums.slotPosition.RivalCard2);
                 }
                 else if (index == 5)
                 {
-                    removeCard(ValvorioEnums.slotPosition.RivalCard3);
+                    removeCard(TubiEnums.slotPosition.RivalCard3);
                 }
             }
             
@@ -466,7 +466,7 @@ public class UIDuelCardsManager : MonoBehaviour
     /// <param name="position"></param>
     /// <param name="side"></param>
     /// <param name="placeholder"></param>
-    public void PlaceAttackMarkers(DB.Ccard_items card, ValvorioEnums.slotPosition position,ValvorioEnums.duelside side,bool placeholder)
+    public void PlaceAttackMarkers(DB.Ccard_items card, TubiEnums.slotPosition position,TubiEnums.duelside side,bool placeholder)
     {
         // The card's level comes from the local account's copy of the card, even for rival cards;
         // with no account copy, level 1 is used.
@@ -486,7 +486,7 @@ public class UIDuelCardsManager : MonoBehaviour
         {
             switch (position)
             {
-                case ValvorioEnums.slotPosition.PlayerCard1:
+                case TubiEnums.slotPosition.PlayerCard1:
                     // Skill 23 suppresses the sideways action marker on edge lanes but not in the
                     // center lane.
                     if (card_level.right > 0 && card_level.skill!= 23)
@@ -516,7 +516,7 @@ public class UIDuelCardsManager : MonoBehaviour
                     }
                   
                     break;
-                case ValvorioEnums.slotPosition.PlayerCard2:
+                case TubiEnums.slotPosition.PlayerCard2:
                    
                     if (card_level.right_up > 0)
                     {
@@ -563,7 +563,7 @@ public class UIDuelCardsManager : MonoBehaviour
 
 
                     break;
-                case ValvorioEnums.slotPosition.PlayerCard3:
+                case TubiEnums.slotPosition.PlayerCard3:
                     if (card_level.left > 0 && card_level.skill!= 23)
                     {
                         cardRightActionLeftGo[(int) side].SetActive(true);
@@ -589,7 +589,7 @@ public class UIDuelCardsManager : MonoBehaviour
                     }
                    
                     break;
-                case ValvorioEnums.slotPosition.RivalCard1:
+                case TubiEnums.slotPosition.RivalCard1:
                     
                     if (card_level.right > 0 && card_level.skill!= 23)
                     {
@@ -616,7 +616,7 @@ public class UIDuelCardsManager : MonoBehaviour
                         cardLeftAttackCenterGo[(int) side].SetActive(true);
                     }
                     break;
-                case ValvorioEnums.slotPosition.RivalCard2:
+                case TubiEnums.slotPosition.RivalCard2:
                    
                     if (card_level.right_up > 0)
                     {
@@ -661,7 +661,7 @@ public class UIDuelCardsManager : MonoBehaviour
                     
                     
                     break;
-                case ValvorioEnums.slotPosition.RivalCard3:
+                case TubiEnums.slotPosition.RivalCard3:
                     if (card_level.left > 0 && card_level.skill!= 23)
                     {
                         cardRightActionLeftGo[(int) side].SetActive(true);
@@ -693,7 +693,7 @@ public class UIDuelCardsManager : MonoBehaviour
         {
             switch (position)
             {
-                case ValvorioEnums.slotPosition.PlayerCard1:
+                case TubiEnums.slotPosition.PlayerCard1:
                     // The activeSelf checks keep an already shown preview from being set again;
                     // they do not change the result.
                     if (card_level.right > 0 && PLcardLeftActionRightGo.activeSelf==false && card_level.skill!= 23)
@@ -726,7 +726,7 @@ public class UIDuelCardsManager : MonoBehaviour
                         PLcardRightActionLeftLeftGo.SetActive(true);
                     }
                     break;
-                case ValvorioEnums.slotPosition.PlayerCard2:
+                case TubiEnums.slotPosition.PlayerCard2:
                     if (card_level.right_up > 0 && PLcardCenterAttackRightGo.activeSelf==false)
                     {
                         PLcardCenterAttackRightGo.SetActive(true);
@@ -767,7 +767,7 @@ public class UIDuelCardsManager : MonoBehaviour
                         PLcardCenterActionRightGo.SetActive(true);
                     }
                     break;
-                case ValvorioEnums.slotPosition.PlayerCard3:
+                case TubiEnums.slotPosition.PlayerCard3:
                     if (card_level.left > 0 && PLcardRightActionLeftGo.activeSelf==false && card_level.skill!= 23)
                     {
                         PLcardRightActionLeftGo.SetActive(true);
@@ -841,14 +841,14 @@ public class UIDuelCardsManager : MonoBehaviour
     /// ocultamos marcadores del slot especificado
     /// </summary>
     /// <param name="position">el slot que queremos ocultar marcadores</param>
-    public void UnPlaceAttackMarkersHoldersSlot(ValvorioEnums.slotPosition position)
+    public void UnPlaceAttackMarkersHoldersSlot(TubiEnums.slotPosition position)
     {
          
         // The two-lane-reach previews are not hidden here; only UnPlaceAttackMarkersHolders turns
         // them off.
         switch (position)
         {
-            case ValvorioEnums.slotPosition.PlayerCard1:
+            case TubiEnums.slotPosition.PlayerCard1:
               
                 PLcardLeftActionRightGo.SetActive(false);
                 
@@ -865,7 +865,7 @@ public class UIDuelCardsManager : MonoBehaviour
 
             
                 break;
-            case ValvorioEnums.slotPosition.PlayerCard2:
+            case TubiEnums.slotPosition.PlayerCard2:
            
                 PLcardCenterAttackRightGo.SetActive(false);
 
@@ -887,7 +887,7 @@ public class UIDuelCardsManager : MonoBehaviour
                 PLcardCenterActionLeftGo.SetActive(false);
                 PLcardCenterActionRightGo.SetActive(false);
                 break;
-            case ValvorioEnums.slotPosition.PlayerCard3:
+            case TubiEnums.slotPosition.PlayerCard3:
               
                 PLcardRightActionLeftGo.SetActive(false);
                 PLcardRightAttackLeftGo.SetActive(false);
@@ -909,12 +909,12 @@ public class UIDuelCardsManager : MonoBehaviour
     public void DeactivateMarkers()
     {
        
-        DeactivateMarkers(ValvorioEnums.slotPosition.PlayerCard1);
-        DeactivateMarkers(ValvorioEnums.slotPosition.PlayerCard2);
-        DeactivateMarkers(ValvorioEnums.slotPosition.PlayerCard3);
-        DeactivateMarkers(ValvorioEnums.slotPosition.RivalCard1);
-        DeactivateMarkers(ValvorioEnums.slotPosition.RivalCard2);
-        DeactivateMarkers(ValvorioEnums.slotPosition.RivalCard3);
+        DeactivateMarkers(TubiEnums.slotPosition.PlayerCard1);
+        DeactivateMarkers(TubiEnums.slotPosition.PlayerCard2);
+        DeactivateMarkers(TubiEnums.slotPosition.PlayerCard3);
+        DeactivateMarkers(TubiEnums.slotPosition.RivalCard1);
+        DeactivateMarkers(TubiEnums.slotPosition.RivalCard2);
+        DeactivateMarkers(TubiEnums.slotPosition.RivalCard3);
 
     }
     
@@ -923,13 +923,13 @@ public class UIDuelCardsManager : MonoBehaviour
     /// funcion que oculta los marcadores de la carta en el slot dado
     /// </summary>
     /// <param name="slot"></param>
-    public void DeactivateMarkers(ValvorioEnums.slotPosition slot)
+    public void DeactivateMarkers(TubiEnums.slotPosition slot)
     {
         // Player slots clear index 0 and rival slots clear index 1, which must match the
         // (int)duelside values used when the markers were placed.
         switch (slot)
         {
-            case ValvorioEnums.slotPosition.PlayerCard1:
+            case TubiEnums.slotPosition.PlayerCard1:
                 cardLeftActionRightGo[0].SetActive(false);
                 cardLeftAttackRightGo[0].SetActive(false);
                 cardLeftAttackCenterGo[0].SetActive(false);
@@ -938,7 +938,7 @@ public class UIDuelCardsManager : MonoBehaviour
                 cardLeftHabilityBlueCenterGo[0].SetActive(false);
 
                 break;
-            case ValvorioEnums.slotPosition.PlayerCard2:
+            case TubiEnums.slotPosition.PlayerCard2:
                 cardCenterAttackRightGo[0].SetActive(false);
                 cardCenterAttackCenterGo[0].SetActive(false);
                 cardCenterAttackLeftGo[0].SetActive(false);
@@ -950,7 +950,7 @@ public class UIDuelCardsManager : MonoBehaviour
                 cardCenterActionLeftGo[0].SetActive(false);
                 cardCenterActionRightGo[0].SetActive(false);
                 break;
-            case ValvorioEnums.slotPosition.PlayerCard3:
+            case TubiEnums.slotPosition.PlayerCard3:
 
                 cardRightActionLeftGo[0].SetActive(false);
                 cardRightAttackLeftGo[0].SetActive(false);
@@ -959,7 +959,7 @@ public class UIDuelCardsManager : MonoBehaviour
                 cardRightHabilityBlueLeftGo[0].SetActive(false);
                 cardRightHabilityBlueCenterGo[0].SetActive(false);
                 break;
-            case ValvorioEnums.slotPosition.RivalCard1:
+            case TubiEnums.slotPosition.RivalCard1:
                 cardLeftActionRightGo[1].SetActive(false);
                 cardLeftAttackRightGo[1].SetActive(false);
                 cardLeftAttackCenterGo[1].SetActive(false);
@@ -967,7 +967,7 @@ public class UIDuelCardsManager : MonoBehaviour
                 cardLeftHabilityBlueRightGo[1].SetActive(false);
                 cardLeftHabilityBlueCenterGo[1].SetActive(false);
                 break;
-            case ValvorioEnums.slotPosition.RivalCard2:
+            case TubiEnums.slotPosition.RivalCard2:
                 cardCenterAttackRightGo[1].SetActive(false);
                 cardCenterAttackCenterGo[1].SetActive(false);
                 cardCenterAttackLeftGo[1].SetActive(false);
@@ -979,7 +979,7 @@ public class UIDuelCardsManager : MonoBehaviour
                 cardCenterActionLeftGo[1].SetActive(false);
                 cardCenterActionRightGo[1].SetActive(false);
                 break;
-            case ValvorioEnums.slotPosition.RivalCard3:
+            case TubiEnums.slotPosition.RivalCard3:
 
                 cardRightActionLeftGo[1].SetActive(false);
                 cardRightAttackLeftGo[1].SetActive(false);
@@ -1025,10 +1025,10 @@ public class UIDuelCardsManager : MonoBehaviour
     private void FillQualityMarco(DB.Ccard_items cardnext)
     {
         // Enum.Parse throws if quality is not an exact cardquality name.
-        ValvorioEnums.cardquality quality = (ValvorioEnums.cardquality)Enum.Parse(typeof(ValvorioEnums.cardquality), cardnext.quality);
+        TubiEnums.cardquality quality = (TubiEnums.cardquality)Enum.Parse(typeof(TubiEnums.cardquality), cardnext.quality);
 
-        // A valvorio value above 0 takes priority over quality and uses the red frame.
-        if (cardnext.valvorio > 0)
+        // A tubi value above 0 takes priority over quality and uses the red frame.
+        if (cardnext.tubi > 0)
         {
             if (nextMarcoCardImage != null)
             {
@@ -1039,28 +1039,28 @@ public class UIDuelCardsManager : MonoBehaviour
         {
             switch (quality)
             {
-                case ValvorioEnums.cardquality.common:
+                case TubiEnums.cardquality.common:
                     if (nextMarcoCardImage != null)
                     {
                         nextMarcoCardImage.sprite = commonSprite;
                     }
 
                     break;
-                case ValvorioEnums.cardquality.rare:
+                case TubiEnums.cardquality.rare:
                     if (nextMarcoCardImage != null)
                     {
                         nextMarcoCardImage.sprite = rareSprite;
                     }
 
                     break;
-                case ValvorioEnums.cardquality.epic:
+                case TubiEnums.cardquality.epic:
                     if (nextMarcoCardImage != null)
                     {
                         nextMarcoCardImage.sprite = epicSprite;
                     }
 
                     break;
-                case ValvorioEnums.cardquality.legendary:
+                case TubiEnums.cardquality.legendary:
                     if (nextMarcoCardImage != null)
                     {
                         nextMarcoCardImage.sprite = legendarySprite;
@@ -1102,19 +1102,19 @@ public class UIDuelCardsManager : MonoBehaviour
      ****************************************/
 
     public void InstantiateCardContainer(CardViewMode cardview, List<CardDefinition> cards, bool interactive,
-        ValvorioEnums.duelside side)
+        TubiEnums.duelside side)
     {
         // Slots default to the hand when side matches none of the cases.
         Transform[] slots = handSlots;
         switch (side)
         {
-            case ValvorioEnums.duelside.hand:
+            case TubiEnums.duelside.hand:
                 slots = handSlots;
                 break;
-            case ValvorioEnums.duelside.oponent:
+            case TubiEnums.duelside.oponent:
                 slots = rivalSlots;
                 break;
-            case ValvorioEnums.duelside.own:
+            case TubiEnums.duelside.own:
                 slots = playerSlots;
                 break;
         }
@@ -1177,15 +1177,15 @@ public class UIDuelCardsManager : MonoBehaviour
                     // holds cards.Count, not this card's hand index.
                     CardDropped(pos, cdef, numSlot);
                     // numSlot is a lane from 0 to 2, so adding 1 gives the own slotPosition.
-                    PlaceAttackMarkers(card, (ValvorioEnums.slotPosition) numSlot + 1, ValvorioEnums.duelside.own, false);
+                    PlaceAttackMarkers(card, (TubiEnums.slotPosition) numSlot + 1, TubiEnums.duelside.own, false);
 
                 }, pos, side);
                 
-                if(side== ValvorioEnums.duelside.hand || side== ValvorioEnums.duelside.oponent)
+                if(side== TubiEnums.duelside.hand || side== TubiEnums.duelside.oponent)
                 {
                     // Here pos is cast straight to slotPosition with no offset, unlike the board
                     // paths.
-                    PlaceAttackMarkers(card, (ValvorioEnums.slotPosition) pos, side,false);
+                    PlaceAttackMarkers(card, (TubiEnums.slotPosition) pos, side,false);
                 }
             }
 
@@ -1331,17 +1331,17 @@ public class UIDuelCardsManager : MonoBehaviour
         // by the drop callback.
         if (numSlot == 0)
         {
-            DeactivateMarkers(ValvorioEnums.slotPosition.PlayerCard1);
+            DeactivateMarkers(TubiEnums.slotPosition.PlayerCard1);
         }
 
         if (numSlot == 1)
         {
-            DeactivateMarkers(ValvorioEnums.slotPosition.PlayerCard2);
+            DeactivateMarkers(TubiEnums.slotPosition.PlayerCard2);
         }
 
         if (numSlot == 2)
         {
-            DeactivateMarkers(ValvorioEnums.slotPosition.PlayerCard3);
+            DeactivateMarkers(TubiEnums.slotPosition.PlayerCard3);
         }
 
         gamecontroller.CardDropped(pos, cdef.id, numSlot);
@@ -1375,23 +1375,23 @@ public class UIDuelCardsManager : MonoBehaviour
     /// </summary>
     /// <param name="slot">el slot a localizar para obtener el cardfiller.</param>
     /// <returns></returns>
-    public UICardFiller getCardFiller(ValvorioEnums.slotPosition slot)
+    public UICardFiller getCardFiller(TubiEnums.slotPosition slot)
     {
         // The enum slot maps to a fixed lane index, not to the filler's stored slot.
         switch (slot)
         {
-            case ValvorioEnums.slotPosition.PlayerCard1:
+            case TubiEnums.slotPosition.PlayerCard1:
                 return playerSlots[0].GetComponentInChildren<UICardFiller>();
-            case ValvorioEnums.slotPosition.PlayerCard2:
+            case TubiEnums.slotPosition.PlayerCard2:
                 return playerSlots[1].GetComponentInChildren<UICardFiller>();
-            case ValvorioEnums.slotPosition.PlayerCard3:
+            case TubiEnums.slotPosition.PlayerCard3:
                 return playerSlots[2].GetComponentInChildren<UICardFiller>();
 
-            case ValvorioEnums.slotPosition.RivalCard1:
+            case TubiEnums.slotPosition.RivalCard1:
                 return rivalSlots[0].GetComponentInChildren<UICardFiller>();
-            case ValvorioEnums.slotPosition.RivalCard2:
+            case TubiEnums.slotPosition.RivalCard2:
                 return rivalSlots[1].GetComponentInChildren<UICardFiller>();
-            case ValvorioEnums.slotPosition.RivalCard3:
+            case TubiEnums.slotPosition.RivalCard3:
                 return rivalSlots[2].GetComponentInChildren<UICardFiller>();
             default:
                 return null;
@@ -1474,13 +1474,13 @@ public class UIDuelCardsManager : MonoBehaviour
     /// </summary>
     /// <param name="slot">el slot donde colocar el efecto de slot activo.</param>
     /// <param name="both">colocar en el slot del otro lado tambien.</param>
-    public void enabletutorialSlotEffect(ValvorioEnums.slotPosition slot, bool both)
+    public void enabletutorialSlotEffect(TubiEnums.slotPosition slot, bool both)
     {
         // Effects 0 to 2 are own lanes and 3 to 5 are the rival lanes of the same lane order, so
         // both lights up the opposite slot.
         switch (slot)
         {
-            case ValvorioEnums.slotPosition.PlayerCard1:
+            case TubiEnums.slotPosition.PlayerCard1:
                 tutorialslotActiveEffects[0].gameObject.SetActive(true);
                 if (both)
                 {
@@ -1488,7 +1488,7 @@ public class UIDuelCardsManager : MonoBehaviour
                 }
 
                 break;
-            case ValvorioEnums.slotPosition.PlayerCard2:
+            case TubiEnums.slotPosition.PlayerCard2:
                 tutorialslotActiveEffects[1].gameObject.SetActive(true);
                 if (both)
                 {
@@ -1496,7 +1496,7 @@ public class UIDuelCardsManager : MonoBehaviour
                 }
 
                 break;
-            case ValvorioEnums.slotPosition.PlayerCard3:
+            case TubiEnums.slotPosition.PlayerCard3:
                 tutorialslotActiveEffects[2].gameObject.SetActive(true);
                 if (both)
                 {
@@ -1504,7 +1504,7 @@ public class UIDuelCardsManager : MonoBehaviour
                 }
 
                 break;
-            case ValvorioEnums.slotPosition.RivalCard1:
+            case TubiEnums.slotPosition.RivalCard1:
                 if (both)
                 {
                     tutorialslotActiveEffects[0].gameObject.SetActive(true);
@@ -1512,7 +1512,7 @@ public class UIDuelCardsManager : MonoBehaviour
 
                 tutorialslotActiveEffects[3].gameObject.SetActive(true);
                 break;
-            case ValvorioEnums.slotPosition.RivalCard2:
+            case TubiEnums.slotPosition.RivalCard2:
                 if (both)
                 {
                     tutorialslotActiveEffects[1].gameObject.SetActive(true);
@@ -1521,7 +1521,7 @@ public class UIDuelCardsManager : MonoBehaviour
                 tutorialslotActiveEffects[4].gameObject.SetActive(true);
 
                 break;
-            case ValvorioEnums.slotPosition.RivalCard3:
+            case TubiEnums.slotPosition.RivalCard3:
                 if (both)
                 {
                     tutorialslotActiveEffects[2].gameObject.SetActive(true);
@@ -1552,7 +1552,7 @@ public class UIDuelCardsManager : MonoBehaviour
     {
         switch (gaction.objetive)
         {
-            case ValvorioEnums.slotPosition.PlayerCard1:
+            case TubiEnums.slotPosition.PlayerCard1:
                 if (gaction.card != null)
                 {
                     var anTarget = playerSlots[gaction.card.posicion];
@@ -1567,7 +1567,7 @@ public class UIDuelCardsManager : MonoBehaviour
                 }
 
                 break;
-            case ValvorioEnums.slotPosition.PlayerCard2:
+            case TubiEnums.slotPosition.PlayerCard2:
                 if (gaction.card != null)
                 {
                     var anTarget = playerSlots[gaction.card.posicion];
@@ -1581,7 +1581,7 @@ public class UIDuelCardsManager : MonoBehaviour
                 }
 
                 break;
-            case ValvorioEnums.slotPosition.PlayerCard3:
+            case TubiEnums.slotPosition.PlayerCard3:
                 if (gaction.card != null)
                 {
                     var anTarget = playerSlots[gaction.card.posicion];
@@ -1596,7 +1596,7 @@ public class UIDuelCardsManager : MonoBehaviour
 
                 break;
 
-            case ValvorioEnums.slotPosition.RivalCard1:
+            case TubiEnums.slotPosition.RivalCard1:
                 if (gaction.card != null)
                 {
                     var anTarget = rivalSlots[gaction.card.posicion];
@@ -1617,7 +1617,7 @@ public class UIDuelCardsManager : MonoBehaviour
                 }
 
                 break;
-            case ValvorioEnums.slotPosition.RivalCard2:
+            case TubiEnums.slotPosition.RivalCard2:
                 if (gaction.card != null)
                 {
                     var anTarget = rivalSlots[gaction.card.posicion];
@@ -1634,7 +1634,7 @@ public class UIDuelCardsManager : MonoBehaviour
                 }
 
                 break;
-            case ValvorioEnums.slotPosition.RivalCard3:
+            case TubiEnums.slotPosition.RivalCard3:
                 if (gaction.card != null)
                 {
                     var anTarget = rivalSlots[gaction.card.posicion];
@@ -1671,7 +1671,7 @@ public class UIDuelCardsManager : MonoBehaviour
         }
     }
 
-    public void removeCard(ValvorioEnums.slotPosition slot)
+    public void removeCard(TubiEnums.slotPosition slot)
     {
         UICardFiller cardFiller = getCardFiller(slot);
 
@@ -1689,28 +1689,28 @@ public class UIDuelCardsManager : MonoBehaviour
             Transform parent = null;
             switch (slot)
             {
-                case ValvorioEnums.slotPosition.PlayerCard1:
+                case TubiEnums.slotPosition.PlayerCard1:
                     parent = myCenterAnchors[cardFiller.slot];
                     duelviewer.prefabs.clearAnchor(0, myCenterAnchors, playerSlots);
                     break;
-                case ValvorioEnums.slotPosition.PlayerCard2:
+                case TubiEnums.slotPosition.PlayerCard2:
                     parent = myCenterAnchors[cardFiller.slot];
                     duelviewer.prefabs.clearAnchor(1, myCenterAnchors, playerSlots);
                     break;
-                case ValvorioEnums.slotPosition.PlayerCard3:
+                case TubiEnums.slotPosition.PlayerCard3:
                     parent = myCenterAnchors[cardFiller.slot];
                     duelviewer.prefabs.clearAnchor(2, myCenterAnchors, playerSlots);
                     break;
 
-                case ValvorioEnums.slotPosition.RivalCard1:
+                case TubiEnums.slotPosition.RivalCard1:
                     parent = rivalCenterAnchors[cardFiller.slot];
                     duelviewer.prefabs.clearAnchor(0, rivalCenterAnchors, rivalSlots);
                     break;
-                case ValvorioEnums.slotPosition.RivalCard2:
+                case TubiEnums.slotPosition.RivalCard2:
                     parent = rivalCenterAnchors[cardFiller.slot];
                     duelviewer.prefabs.clearAnchor(1, rivalCenterAnchors, rivalSlots);
                     break;
-                case ValvorioEnums.slotPosition.RivalCard3:
+                case TubiEnums.slotPosition.RivalCard3:
                     parent = rivalCenterAnchors[cardFiller.slot];
                     duelviewer.prefabs.clearAnchor(2, rivalCenterAnchors, rivalSlots);
                     break;

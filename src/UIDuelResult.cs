@@ -68,7 +68,7 @@ public class UIDuelResult : UIScreenBase
         {
             if (data.winner)
             {
-                DB.Cchests c = DB.DAO.chests.getBytype((int)ChestType.chest_duel);
+                DB.Cchests c = DB.DAO.chests.getBytype((int)TubiEnums.ChestType.Duel);
                 if (c != null)
                 {
                     if (c.numvictories != num_victories_before)

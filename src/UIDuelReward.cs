@@ -378,7 +378,7 @@ public class UIDuelReward : UIScreenBase
             int price = GameMode_Base.Get().DataManager.inventory.getPrice(matid, TubiEnums.Itemtype.MATERIAL);
 
             ServerSellItem sill = new ServerSellItem();
-            sill.acc = (int)TubiEnums.Acctypes.SELLITEM;
+            sill.acc = (int)TubiEnums.ServerRequests.SellItem;
             sill.amount = amount;
             sill.itemid = matid;
             sill.money = price*amount;

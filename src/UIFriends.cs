@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using System.Collections.Generic;
 
 using Facebook.Unity;
-using Tacticsoft;
 using TMPro;
 
 /// <summary>
@@ -109,7 +108,7 @@ public class UIFriends : MonoBehaviour
 	public void UpdateList()
 	{
 		ServerFriends data = new ServerFriends ();
-		data.acc = (int)TSNetwork.Utils.TSJsonModel.ACC.friends;
+		data.acc = (int)TubiEnums.ServerRequests.Friends;
 		data.operation = "GetList";
 
 		GameMode_Base.Get ().ActionManager.SendToServer (data, ShowFriendsData);
@@ -126,7 +125,7 @@ public class UIFriends : MonoBehaviour
 		if(friend_id.Count > 0)
 		{
 			ServerFriends data = new ServerFriends ();
-			data.acc = (int)TSNetwork.Utils.TSJsonModel.ACC.friends;
+			data.acc = (int)TubiEnums.ServerRequests.Friends;
 			data.operation = "FacebookFriends";
 			
 			for (int i = 0; i < friend_id.Count; i++) 
@@ -365,7 +364,7 @@ public class UIFriends : MonoBehaviour
 	public void OnVisibleButton()
 	{
 		ServerFriends data = new ServerFriends ();
-		data.acc = (int)TSNetwork.Utils.TSJsonModel.ACC.friends;
+		data.acc = (int)TubiEnums.ServerRequests.Friends;
 		data.operation = "SetVisible";
 
 		// Marks the list as loaded so a later Init does not request it again.
@@ -391,7 +390,7 @@ public class UIFriends : MonoBehaviour
 	public void OnAcceptReqButton()
 	{
 		ServerFriends data = new ServerFriends ();
-		data.acc = (int)TSNetwork.Utils.TSJsonModel.ACC.friends;
+		data.acc = (int)TubiEnums.ServerRequests.Friends;
 		data.operation = "SetAcceptRequest";
 
 		friends_loaded = true;
@@ -415,7 +414,7 @@ public class UIFriends : MonoBehaviour
 	public void OnDuelsButton()
 	{
 		ServerFriends data = new ServerFriends ();
-		data.acc = (int)TSNetwork.Utils.TSJsonModel.ACC.friends;
+		data.acc = (int)TubiEnums.ServerRequests.Friends;
 		data.operation = "AllowDuels";
 
 		if (DB.DAO.accounts.userAccount.allow_duels == 1) 

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
 using Facebook.Unity;
-using Tacticsoft;
 
 /// <summary>
 /// One row in the friends list: rating tier, online mark, reward timer and duel button.
@@ -139,7 +138,7 @@ public class UIFriendsItem : MonoBehaviour
 		string userid = friend.userid;
 
 		ServerUserProfile data = new ServerUserProfile ();
-		data.acc = (int)TSNetwork.Utils.TSJsonModel.ACC.userprofile;
+		data.acc = (int)TubiEnums.ServerRequests.UserProfile;
 		data.userid = userid;
 
 		GameMode_Base.Get ().ActionManager.SendToServer (data, ProcessUserProfile);
@@ -198,7 +197,7 @@ public class UIFriendsItem : MonoBehaviour
 	{
 		Debug.Log ("enviando invitgacion!!!!!!! en duelfirend" + friend.userid);
 		ServerDuelFriends data = new ServerDuelFriends ();
-		data.acc = (int)TSNetwork.Utils.TSJsonModel.ACC.duel_friend;
+		data.acc = (int)TubiEnums.ServerRequests.DuelFriend;
 		data.operation = 0;
 		data.user_id = friend.userid;
 		GameMode_Base.Get().ActionManager.SendToServer(data, showWaitingPlayer);

@@ -3,9 +3,7 @@ using System.Collections;
 
 using System.Collections.Generic;
 using UnityEngine.UI;
-using Talsarex;
 using TMPro;
-using Talsarex.Common;
 
 /// <summary>
 /// Home screen with menu buttons, alert badges, notification handling and the minigame launch.

@@ -3,7 +3,6 @@ using UnityEngine.EventSystems;
 using System.Collections.Generic;
 using System.Collections;
 using TMPro;
-using Talsarex;
 using UnityEngine.UI;
 
 

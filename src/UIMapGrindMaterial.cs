@@ -110,7 +110,7 @@ public class UIMapGrindMaterial : MonoBehaviour {
 
 
         ServerGrindItem atmp = new ServerGrindItem();
-        atmp.acc = (int)TubiEnums.AchievementType.COLLECT_MATERIALS;
+        atmp.acc = (int)TubiEnums.ServerRequests.GrindItem;
         atmp.description = "MapPoint";
         atmp.amount = amount;
         atmp.itemid = mat_item.id;

@@ -5,7 +5,7 @@ using DB;
 using UnityEngine.UI;
 
 /// <summary>
-/// Home building; the house number comes from the type's offset from Map_Home1, starting at 1.
+/// Home building; the house number comes from the type's offset from Map_Local_house_01, starting at 1.
 /// </summary>
 public class UIMapHome : UIMapButton {
 
@@ -19,7 +19,7 @@ public class UIMapHome : UIMapButton {
         base.Fill();
         // miramos si esta disponible la casa que realmente toca
 
-        int id = (int)this.type-(int)MapBuildingType.Map_Home1+1;
+        int id = (int)this.type-(int)MapBuildingType.Map_Local_house_01+1;
 
         Debug.Log("Casa "+id);
         chars = DAO.characters.getByhouse(id);
@@ -53,7 +53,7 @@ public class UIMapHome : UIMapButton {
         }
         else
         {
-            int id = (int)this.type - (int)MapBuildingType.Map_Home1 + 1;
+            int id = (int)this.type - (int)MapBuildingType.Map_Local_house_01 + 1;
             Debug.Log("creando tubi en casa "+id);
             GameMode_Base.Get().Player.ManageEvent(new CreateTubiEvent(id));
         }

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using TubiEnums;
 using TMPro;
-using UI;
 using UnityEngine;
 using DB;
 using UnityEngine.UI;
@@ -150,14 +149,14 @@ public class UIMarket : MonoBehaviour
                         else
                         {
                             SoundManager.playSound("Popup_in");
-                            GM.Get().ShowAlert(LocaleManager.getLiteral("_ui_alert_title_atention"), LocaleManager.getLiteral("_ui_alert_fridge_full"), LocaleManager.getLiteral("_ui_accept"), false);
+                            GM.Get().ShowAlert(LocaleManager.getLiteral("_ui_alert_title_atention"), LocaleManager.getLiteral("_ui_alert_fridge_full"), LocaleManager.getLiteral("_ui_accept"), false, null);
                         }
                     }
                     else
                     {
                         // Llamamos a la ventanita xD
                         SoundManager.playSound("Popup_in");
-                        GM.Get().ShowAlert(LocaleManager.getLiteral("_ui_alert_title_atention"), LocaleManager.getLiteral("_ui_alert_not_enough_slot"), LocaleManager.getLiteral("_ui_accept"), false);
+                        GM.Get().ShowAlert(LocaleManager.getLiteral("_ui_alert_title_atention"), LocaleManager.getLiteral("_ui_alert_not_enough_slot"), LocaleManager.getLiteral("_ui_accept"), false, null);
                     }
                 });
                 marketW++;

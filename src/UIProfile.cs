@@ -270,7 +270,7 @@ public class UIProfile : UIScreenBase
             if (ok)
             {
                 ServerFriends server = new ServerFriends();
-                server.acc = (int)AccountMessages.ManageFriendsRequests;
+                server.acc = (int)TubiEnums.ServerRequests.Friends;
                 server.user_id = userid;
                 server.operation = "DeleteFriend";
                 ServerController._instance.SendMessage(server, ManageFriendResponse);
@@ -285,7 +285,7 @@ public class UIProfile : UIScreenBase
         
         
             ServerFriends server = new ServerFriends();
-            server.acc = (int)AccountMessages.ManageFriendsRequests;
+            server.acc = (int)TubiEnums.ServerRequests.Friends;
             server.user_id = userid;
             server.operation = "SearchFriend";
             server.add_friend_subject = "_ui_friends_message_subject";

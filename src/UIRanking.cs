@@ -67,7 +67,7 @@ public class UIRanking : UIScreenBase
         parentRankingList.parent.GetComponent<ScrollRect>().onValueChanged.AddListener(OnSelectionChange);
 
         ServerEloRanking ranking = new ServerEloRanking();
-        ranking.acc = (int)AccountMessages.GetEloRanking;
+        ranking.acc = (int)TubiEnums.ServerRequests.EloRanking;
         // Tier 0 requests the global list; otherwise the list is limited to the player's current
         // tier.
         ranking.amount = DAO.game_balance.gb_pvpranking_list_num.value;
@@ -270,7 +270,7 @@ public class UIRanking : UIScreenBase
     private void showprofile(Caccounts ac)
     {
         ServerUserProfile server=new ServerUserProfile();
-        server.acc=(int)AccountMessages.GetUserProfile;
+        server.acc=(int)TubiEnums.ServerRequests.UserProfile;
         server.account_id=ac.id;
         server.userid=ac.userid;
         GameMode_Base.Get().ActionManager.SendToServer(server, ProcessUserProfile);

@@ -506,7 +506,7 @@ public class UIRoomDesign : UIScreenBase
             {
                 // On insufficient funds the server's balances overwrite the local ones so the
                 // client matches the server.
-                if (commntResponse.code == (int)Server.ServerErrors.INSUFFICIENT_FUNDS_HARD || commntResponse.code == (int)Server.ServerErrors.INSUFFICIENT_FUNDS_SOFT)
+                if (commntResponse.code == (int)TubiEnums.ServerExitCode.AccountDoesnHaveHardenough || commntResponse.code == (int)TubiEnums.ServerExitCode.AccountDoesnHaveSoftenough)
                 {
                     Debug.Log("actualizamos soft y hard");
                     DAO.accounts.updateCurrency(commntResponse.hmoney, commntResponse.money, TubiEnums.CurrencyItemType.syncAccount, "houseUpgradeDecoError_" + commntResponse.code);

@@ -417,7 +417,7 @@ public class UIRoomDesignButtonsPanel : MonoBehaviour
     private void Equip(Cdeco_items decoitem, bool preview)
     {
         var md = GameMode_Base.Get().GetModule(typeof(Module_Decorations)) as Module_Decorations;
-        md.Equip(decoitem, preview);
+        md.Equip(decoitem, preview, -1);
     }
 
     private void ButtonStatesReset()

@@ -409,7 +409,7 @@ public class UIRoomDesignItem : MonoBehaviour
             presetDeco.mat3=1;
             DB.DAO.character_deco.save(presetDeco);
 
-			ServerController actionManager = GameMode_Base.Get().ActionManager;
+			GameMode_ActionManager actionManager = GameMode_Base.Get().ActionManager;
 			ServerBuyItem serverBuyItem = new ServerBuyItem();
 			serverBuyItem.acc = 12;
 			serverBuyItem.amount = 1;

@@ -155,7 +155,7 @@ public class UISeasonReward : UIScreenBase
         {
             // A transport failure or an empty body shows a connection alert. A nonzero server code
             // is only logged.
-            GM.Get().ShowAlert(LocaleManager.getLiteral("_ui_server_connection_error_alert_title"), LocaleManager.getLiteral("_ui_server_connection_error_alert_desc"), LocaleManager.getLiteral("_ui_accept"), false);
+            GM.Get().ShowAlert(LocaleManager.getLiteral("_ui_server_connection_error_alert_title"), LocaleManager.getLiteral("_ui_server_connection_error_alert_desc"), LocaleManager.getLiteral("_ui_accept"), false, null);
             Debug.LogError("Error en el registro" + response);
             Debug.Log("No hay sesion, servidor no Disponible.");
         }

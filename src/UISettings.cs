@@ -194,7 +194,7 @@ public class UISettings : UIScreenBase
         {
             UIReportLog.instance.SendReport(inputReportText.text);
             reportPanel.SetActive(false);
-            GM.Get().ShowAlert(LocaleManager.getLiteral("_ui_settings_support"), LocaleManager.getLiteral("_ui_report_send_ack"), false);
+            GM.Get().ShowAlert(LocaleManager.getLiteral("_ui_settings_support"), LocaleManager.getLiteral("_ui_report_send_ack"), false, null);
         }
 
     }

@@ -84,7 +84,7 @@ public class UISocialRanking : UIScreenBase
         // The trending tab is requested on open, so it is shown by default.
         ServerSocialRanking c = new ServerSocialRanking();
         c.acc = 5;
-        GameMode_Base.Get().ActionManager.SendToServer<SocialRankingResponse>(c, processSocialRanking); 
+        GameMode_Base.Get().ActionManager.SendToServer(c, processSocialRanking); 
 
     }
 
@@ -202,17 +202,17 @@ public class UISocialRanking : UIScreenBase
                 case TubiEnums.social.ranking:
                     ServerSocialRanking c = new ServerSocialRanking();
                     c.acc = 5;
-                    GameMode_Base.Get().ActionManager.SendToServer<SocialRankingResponse>(c, _callback);
+                    GameMode_Base.Get().ActionManager.SendToServer(c, _callback);
                     break;
                 case TubiEnums.social.follower:
                     ServerSocialFollower d = new ServerSocialFollower();
                     d.acc = 6;
-                    GameMode_Base.Get().ActionManager.SendToServer<SocialRankingResponse>(d, _callback);
+                    GameMode_Base.Get().ActionManager.SendToServer(d, _callback);
                     break;
                 case TubiEnums.social.following:
                     ServerSocialFollowing e = new ServerSocialFollowing();
                     e.acc = 7;
-                    GameMode_Base.Get().ActionManager.SendToServer<SocialRankingResponse>(e, _callback);
+                    GameMode_Base.Get().ActionManager.SendToServer(e, _callback);
                     break;
             }
 
@@ -279,7 +279,7 @@ public class UISocialRanking : UIScreenBase
             GM.Get().ShowAlert(LocaleManager.getLiteral("_ui_server_connection_error_alert_title"),
                                     LocaleManager.getLiteral("_ui_server_connection_error_alert_desc"),
                                     LocaleManager.getLiteral("_ui_accept"), 
-                                    false);
+                                    false, null);
 
         }
 

@@ -97,14 +97,14 @@ public class UISocialRanking_TubiInfoPanel : UIScreenBase
             ServerSocialStartFollowing c = new ServerSocialStartFollowing();
             c.acc = 8;
             c.characterid = characterid;
-            GameMode_Base.Get().ActionManager.SendToServer<FollowResponse>(c, onStartFollowResponse);
+            GameMode_Base.Get().ActionManager.SendToServer(c, onStartFollowResponse);
         }
         else
         {
             ServerSocialStopFollowing c = new ServerSocialStopFollowing();
             c.acc = 9;
             c.characterid = characterid;
-            GameMode_Base.Get().ActionManager.SendToServer<FollowResponse>(c, onStopFollowResponse);
+            GameMode_Base.Get().ActionManager.SendToServer(c, onStopFollowResponse);
         }
     }
 

@@ -197,7 +197,7 @@ public class UIStore : UIScreenBase {
         {
             Debug.Log("Peticion de Oferta!");
             ServerGetOffer r = new ServerGetOffer();
-            r.acc = (int)ServerConstants.ActionRequest.GET_CHAR_OFFER;
+            r.acc = (int)TubiEnums.ServerRequests.GetOffer;
             GameMode_Base.Get().ActionManager.SendToServer(r, ProcessGetOffer);
             InitInApps();
         }
@@ -475,7 +475,7 @@ public class UIStore : UIScreenBase {
         {
             GetOfferResponse r = ServerController.Decode<GetOfferResponse>(response);
 
-            if (r.code == (int)ServerConstants.BasicResponse.OK)
+            if (r.code == (int)TubiEnums.ServerExitCode.Ok)
             {
                 DB.Coffers of = new DB.Coffers();
                 of.id = 1;

@@ -388,7 +388,7 @@ public class UIStoreAlertChest : UIScreenBase
             if (DB.DAO.accounts.userAccount.hmoney >= hmoney)
             {
                 ServerBuyChest s = new ServerBuyChest();
-                s.acc = (int)TubiEnums.TubiServerActions.buyChest;
+                s.acc = (int)TubiEnums.ServerRequests.BuyChest;
                 s.hmoney = hmoney;
                 s.chestid = chest.id;
                 GameMode_Base.Get().ActionManager.SendToServer(s, DB.DAO.chests.ProcessBuyChest);
@@ -415,7 +415,7 @@ public class UIStoreAlertChest : UIScreenBase
             if (DB.DAO.accounts.userAccount.hmoney >= hmoney)
             {
                 ServerBuyItem buyItem = new ServerBuyItem();
-                buyItem.acc = (int)TubiEnums.TubiServerActions.buyItem;
+                buyItem.acc = (int)TubiEnums.ServerRequests.BuyItem;
                 buyItem.itemid = id;
                 buyItem.amount = 1;
                 buyItem.money = 0;
@@ -446,7 +446,7 @@ public class UIStoreAlertChest : UIScreenBase
         if (ok && response != null)
         {
             ChestPurchaseResponse rsp = ServerController.Decode<ChestPurchaseResponse>(response);
-            if (rsp.code == (int)TubiEnums.TubiServerReponses.ok)
+            if (rsp.code == (int)TubiEnums.ServerExitCode.Ok)
             {
                 // Loot is applied locally, shown in the loot screen and then currency is
                 // overwritten with the server values, so server totals win over the local
@@ -470,7 +470,7 @@ public class UIStoreAlertChest : UIScreenBase
                 DB.DAO.accounts.updateCurrency(rsp.hmoney, rsp.money, TubiEnums.CurrencyItemType.chestsShop, chest.analytics_key + "_shop");
 
             }
-            else if (rsp.code == (int)TubiEnums.TubiServerReponses.accountOldVersion || rsp.code == (int)TubiEnums.TubiServerReponses.userNeedsTolog)
+            else if (rsp.code == (int)TubiEnums.ServerExitCode.AccountDoesnHaveSoftenough || rsp.code == (int)TubiEnums.ServerExitCode.AccountDoesnHaveHardenough)
             {
                 DB.DAO.accounts.updateCurrency(rsp.hmoney, rsp.money, TubiEnums.CurrencyItemType.syncAccount, "purchaseChest");
             }

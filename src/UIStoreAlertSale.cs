@@ -160,7 +160,7 @@ public class UIStoreAlertSale : UIScreenBase
         s.soft_amount = offer.soft;
         s.character_id = DB.DAO.characters.currentChar.id;
         s.slot = offer.slot;
-        s.acc = (int)TubiEnums.TubiServerActions.buyOffer;
+        s.acc = (int)TubiEnums.ServerRequests.BuyOffer;
         GameMode_Base.Get().ActionManager.SendToServer(s, ProcessPurchaseOffer);
     }
 
@@ -169,7 +169,7 @@ public class UIStoreAlertSale : UIScreenBase
         if (ok && response != null)
         {
             BuyOfferResponse rsp = ServerController.Decode<BuyOfferResponse>(response);
-            if (rsp.code == (int)TubiEnums.TubiServerReponses.ok)
+            if (rsp.code == (int)TubiEnums.ServerExitCode.Ok)
             {
                 // Items are added from the server response values, not from the offer that was
                 // sent.
@@ -192,7 +192,7 @@ public class UIStoreAlertSale : UIScreenBase
             }
             else
             {
-                if(rsp.code == (int)TubiEnums.TubiServerReponses.offerNoFound)
+                if(rsp.code == (int)TubiEnums.ServerExitCode.ItemDoesNotExists)
                 {
                     if (callback != null)
                     {
@@ -201,7 +201,7 @@ public class UIStoreAlertSale : UIScreenBase
                         callback(1, rsp.slot);
                     }
                 }
-                else if(rsp.code == (int)TubiEnums.TubiServerReponses.accountOldVersion || rsp.code == (int)TubiEnums.TubiServerReponses.userNeedsTolog)
+                else if(rsp.code == (int)TubiEnums.ServerExitCode.AccountDoesnHaveSoftenough || rsp.code == (int)TubiEnums.ServerExitCode.AccountDoesnHaveHardenough)
                 {
                     Debug.Log("Code: " + rsp.code + "actualizamos soft y hard");
                     DB.DAO.accounts.updateCurrency(rsp.hmoney, rsp.money, TubiEnums.CurrencyItemType.syncAccount, "syncBuyOffer");

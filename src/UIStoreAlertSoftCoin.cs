@@ -107,13 +107,13 @@ public class UIStoreAlertSoftCoin : UIScreenBase
             newItem.money = 0;
             newItem.hmoney = hmoney;
             newItem.character_id = DB.DAO.characters.currentChar.id;
-            newItem.type = ValvorioEnums.Itemtype.SOFT; 
+            newItem.type = TubiEnums.Itemtype.SOFT; 
 
             GameMode_Base.Get().ActionManager.SendToServer(newItem, ProcessPurchaseSoft);
         }else{
             // Not enough hard coins: switches the store to the hard coin packs instead of calling
             // the server.
-            GameMode_EventManager.TriggerEvent( new RefreshStoreEvent( ValvorioEnums.StoreType.InApps, ValvorioEnums.StoreIAPsType.Hard) );
+            GameMode_EventManager.TriggerEvent( new RefreshStoreEvent( TubiEnums.StoreType.InApps, TubiEnums.StoreIAPsType.Hard) );
         }        
     }
 

@@ -38,9 +38,9 @@ public class UIStorePageChestBox : MonoBehaviour
 
         // Chests can be opened only after the tutorial is complete; before that the tap does
         // nothing.
-        if (TutorialManager.GetCurrentTutorial() == ValvorioEnums.TutorialSteps.Complete)
+        if (TutorialManager.GetCurrentTutorial() == TubiEnums.TutorialSteps.Complete)
         {
-            GM.Get().ShowGUI (ValvorioEnums.GUIType.IAPSSSTOREALERTCHEST);
+            GM.Get().ShowGUI (TubiEnums.GUIType.IAPSSSTOREALERTCHEST);
             // The GUI is shown before the event fires so its OnEnable listener is registered to
             // receive it.
             GameMode_EventManager.TriggerEvent(new IAPItemEvent( inappstore_item ));

@@ -59,7 +59,7 @@ public class UIStorePageCoinsBox : MonoBehaviour
 
         // Opens the soft coin confirm popup before firing the event, since that popup listens only
         // while enabled.
-        GM.Get().ShowGUI (ValvorioEnums.GUIType.IAPSSTOREALERTSOFT);
+        GM.Get().ShowGUI (TubiEnums.GUIType.IAPSSTOREALERTSOFT);
         GameMode_EventManager.TriggerEvent(new IAPItemEvent( inappstore_item ));
 
     }
@@ -111,7 +111,7 @@ public class UIStorePageCoinsBox : MonoBehaviour
                 newItem.amount = 0;
                 newItem.money = 0;
                 newItem.character_id = DB.DAO.characters.currentChar.id;
-                newItem.type = ValvorioEnums.Itemtype.HARD; 
+                newItem.type = TubiEnums.Itemtype.HARD; 
 
                 //Atributos específicos de InAppPurchase
                 newItem.platform = "GOOGLE_PLAY";
@@ -186,7 +186,7 @@ public class UIStorePageCoinsBox : MonoBehaviour
 
                 // Balances are updated from the server's values, not by adding the pack quantity
                 // locally.
-                DB.DAO.accounts.updateCurrency(serverResponse.hmoney, serverResponse.money, ValvorioEnums.CurrencyItemType.purchase, itemIdAnalytics);
+                DB.DAO.accounts.updateCurrency(serverResponse.hmoney, serverResponse.money, TubiEnums.CurrencyItemType.purchase, itemIdAnalytics);
                 
                 if( serverResponse.productId[0] !=string.Empty)
                 {

@@ -406,7 +406,7 @@ public class UITubiInfo : UIScreenBase
             // restore it after it has been set to None.
             buttonsTransition = happinessButton.transition;
 
-            if ((houseModule as HouseController).currentRoom == TubiEnums.RoomType.LivingRoom)
+            if ((houseModule as HouseController).currentRoom == TubiEnums.RoomType.Playroom)
             {
                 happinessButton.interactable = false;
                 infoNeedsButton[0].gameObject.SetActive(true);
@@ -458,7 +458,7 @@ public class UITubiInfo : UIScreenBase
         // The minigame entry shows only in the living room, and only once the tutorial is
         // complete.
         minigameBox.SetActive(false);
-        if (ev.roomType == TubiEnums.RoomType.LivingRoom)
+        if (ev.roomType == TubiEnums.RoomType.Playroom)
         {
             TubiEnums.TutorialSteps currentTutorial = TutorialManager.GetCurrentTutorial();
             if (currentTutorial == TubiEnums.TutorialSteps.Complete)
@@ -857,7 +857,7 @@ public class UITubiInfo : UIScreenBase
             tubiBoxPlusButton.SetActive(true);
             duelButton.SetActive(true);
 
-            if (houseModule != null && (houseModule as HouseController).currentRoom == TubiEnums.RoomType.LivingRoom)
+            if (houseModule != null && (houseModule as HouseController).currentRoom == TubiEnums.RoomType.Playroom)
                 minigameBox.SetActive(true);
         }
         else if (currentTutorial == TubiEnums.TutorialSteps.Sleep)

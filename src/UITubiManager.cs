@@ -137,7 +137,7 @@ public class UITubiManager : UIScreenBase
         }
 
         HouseController hc = (HouseController)GameMode_Base.Get().GetModule(typeof(HouseController));
-        hc.ChangeCharacter(character);
+        hc.ChangeCharacter(character, false);
     }
 
     public void OnSelectionChange()

@@ -1,8 +1,7 @@
-using pages.proto;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
-using static TubiEnums;
+using TubiEnums;
 
 /// <summary>
 /// Player profile screen: account box with rank, tier and ID, plus tabs for inbox and friends;

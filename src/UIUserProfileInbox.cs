@@ -1,5 +1,4 @@
 using DB;
-using pages.proto;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
-using UnityTranslation;
 
 /// <summary>
 /// Shows a received gift; Init must run before ShowGUI so the right panel and amount are visible.

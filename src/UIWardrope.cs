@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using DB;
-using DB.DAO;
 using TMPro;
 using TubiEnums;
 using UnityEngine;
@@ -156,7 +155,7 @@ public class UIWardrope : UIScreenBase
         for (var i = 0; i < dressItems.Count; i++)
         {
             // An item passes if its sex matches the youtuber's or is marked Both.
-            if (youtuber.sex == dressItems[i].sex || dressItems[i].sex == (int)CharSex.Both)
+            if (youtuber.sex == dressItems[i].sex || dressItems[i].sex == (int)CharSex.Unisex)
             {
                 // Complexion is compared as text: the character's enum value is turned into its
                 // name and matched against the item's stored string, or the item is marked Any.

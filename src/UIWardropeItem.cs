@@ -1,6 +1,5 @@
 using DB;
 using Facebook.Unity;
-using JT;
 using System;
 using System.Collections.Generic;
 using TMPro;
@@ -125,7 +124,7 @@ public class UIWardropeItem : MonoBehaviour
 
 
 
-		GM gm = GM.Get();
+		GameMode_GUIManager gm = GM.Get();
 
 		// Cached here because Preview, Equip and the buy paths all write to the wardrobe screen's
 		// health text and equipped entry.

@@ -288,7 +288,7 @@ namespace DB
 				// server code is only logged.
 				GM.Get().ShowAlert(LocaleManager.getLiteral ("_ui_server_connection_error_alert_title"),
 					LocaleManager.getLiteral ("_ui_server_connection_error_alert_desc"), 
-					LocaleManager.getLiteral ("_ui_accept"),false); 
+					LocaleManager.getLiteral ("_ui_accept"),false,null); 
 				Debug.Log ("No hay sesion, servidor no Disponible.");
 			}
 		}
@@ -333,7 +333,7 @@ namespace DB
 			} else {
 				GM.Get().ShowAlert(LocaleManager.getLiteral ("_ui_server_connection_error_alert_title"),
 					LocaleManager.getLiteral ("_ui_server_connection_error_alert_desc"), 
-					LocaleManager.getLiteral ("_ui_accept"),false); 
+					LocaleManager.getLiteral ("_ui_accept"),false,null); 
 				Debug.Log ("No hay sesion, servidor no Disponible.");
 			}
 		}

@@ -1,6 +1,5 @@
 // Generado automáticamente
 using System.Collections.Generic;
-using SimpleDS;
 using System.Linq;
 
 namespace DB

@@ -360,7 +360,7 @@ public class CcharactersDAO
                 {
                 Debug.Log("subimos de nivel , enviamos al server de manera asincrona la subida de nivel");
                 ServerLevelUp  sld  = new ServerLevelUp();
-                sld.acc             = (int)ServerAccion.ACT_LEVEL_UP;
+                sld.acc             = (int)ServerRequests.UpgradeLevel;
                 sld.characterid     = character.id;
                 sld.xp              = (int)character.xp;
                 sld.level           = character.level;

@@ -1,11 +1,8 @@
-using Slash.Unity.DataBind.Core.Data;
 using System.Collections.Generic;
 using System.Linq;
 using System;
 using System.Xml.Serialization;
-using Ext;
-using Quest;
-using ValvorioEnums;
+using TubiEnums;
 
 namespace DB{
     /// <summary>
@@ -44,10 +41,10 @@ namespace DB{
                 }
             }
             // There is no row for this position, for example 5 when the rows are 1..4. The cycle
-            // restarts at 1 and Normal is returned. The position is not advanced here even when
+            // restarts at 1 and Level1 is returned. The position is not advanced here even when
             // advancechest is true, so the next call returns row 1.
             DAO.account_progress.getByid("ap_next_chest").value =1;
-            return ChestType.Normal;
+            return ChestType.Level1;
         }
 
         public void tiofilito(){

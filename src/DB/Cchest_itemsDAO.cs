@@ -1,11 +1,8 @@
-using Slash.Unity.DataBind.Core.Data;
 using System.Collections.Generic;
 using System.Linq;
 using System;
 using System.Xml.Serialization;
-using Ext;
-using Quest;
-using ValvorioEnums;
+using TubiEnums;
 
 namespace DB{
     /// <summary>

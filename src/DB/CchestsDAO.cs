@@ -111,7 +111,7 @@ public List<Cchests> fillChests(int _account_id)
 List<Cchests> chests =new List<Cchests>();
 foreach (KeyValuePair<int, Cchests> chest in this.datos)
 {
-if (chest.Value.id_account == _account_id && chest.Value.state !=(int)ValvorioEnums.ChestState.collected)
+if (chest.Value.id_account == _account_id && chest.Value.state !=(int)TubiEnums.ChestState.Opened)
 {
 chests.Add(chest.Value);
 }
@@ -150,32 +150,32 @@ foreach (Cchests chest in chests)
 {
 	// Note the naming: for the Free chest, the unlocked state sets hasLockedDuelChest, and that
 	// flag alone triggers the reminder below.
-	if (chest.type == (int)ValvorioEnums.ChestType.Free)
+	if (chest.type == (int)TubiEnums.ChestType.Free)
 	{
-		if (chest.state == (int)ValvorioEnums.ChestState.locked)
+		if (chest.state == (int)TubiEnums.ChestState.ChestWaitingTime)
 		{
 			// The difference is cast to int for the scheduler, so the delay has to fit in an int.
 			long millisecondsToCheck = chest.endopentime - GameMode_Base.Get().ActionManager.ServerInstance.GetTime();
 			if (millisecondsToCheck > 0)
 				LocalNotificationsManager.ScheduleNotification(LocaleManager.getLiteral("_notification_chest_ready_title"), LocaleManager.getLiteral("_notification_chest_ready_desc"), (int)millisecondsToCheck);
 		}
-		else if (chest.state == (int)ValvorioEnums.ChestState.unlocked)
+		else if (chest.state == (int)TubiEnums.ChestState.ChestLocked)
 			hasLockedDuelChest = true;
 	}
-	else if (chest.type == (int)ValvorioEnums.ChestType.Duel) continue;
+	else if (chest.type == (int)TubiEnums.ChestType.Duel) continue;
 	else
 	{
-		if (chest.state == (int)ValvorioEnums.ChestState.pending_open)
+		if (chest.state == (int)TubiEnums.ChestState.ChestOpening)
 		{
 			long millisecondsToCheck = chest.endopentime - GameMode_Base.Get().ActionManager.ServerInstance.GetTime();
 			if (millisecondsToCheck > 0)
 				LocalNotificationsManager.ScheduleNotification(LocaleManager.getLiteral("_notification_chest_ready_title"), LocaleManager.getLiteral("_notification_chest_ready_desc"), (int)millisecondsToCheck);
 		}
 
-		if (chest.state == (int)ValvorioEnums.ChestState.unlocked)
+		if (chest.state == (int)TubiEnums.ChestState.ChestLocked)
 			hasUnlockedDuelChest = true;
 
-		if (chest.state == (int)ValvorioEnums.ChestState.pending_open)
+		if (chest.state == (int)TubiEnums.ChestState.ChestOpening)
 			hasOpening = true;
 	}
 }
@@ -209,45 +209,45 @@ public void UpdateChestsStatus(float dt)
 	List<Cchests> chests = fillChests(DAO.accounts.userAccount.id);
 	foreach (Cchests chest in chests)
 	{
-		if (chest.type == (int)ValvorioEnums.ChestType.Free)
+		if (chest.type == (int)TubiEnums.ChestType.Free)
 		{
-			if (chest.state == (int)ValvorioEnums.ChestState.locked)
+			if (chest.state == (int)TubiEnums.ChestState.ChestWaitingTime)
 			{
 				long millisecondsToCheck = chest.endopentime - GameMode_Base.Get().ActionManager.ServerInstance.GetTime();
 				if (millisecondsToCheck <= 0)
 				{
-					chest.state =(int)ValvorioEnums.ChestState.unlocked;
+					chest.state =(int)TubiEnums.ChestState.ChestLocked;
 					GameMode_EventManager.TriggerEvent(new ChestStateChanged(chest));
 				}
 			}
-			if (chest.state == (int)ValvorioEnums.ChestState.unlocked)
+			if (chest.state == (int)TubiEnums.ChestState.ChestLocked)
 			{
 				chests_ready = true;
 				hasReady = true;
 			}
 		}
-		else if (chest.type == (int)ValvorioEnums.ChestType.Duel)
+		else if (chest.type == (int)TubiEnums.ChestType.Duel)
 		{
 			long millisecondsToCheck = (long)chest.endopentime - GameMode_Base.Get().ActionManager.ServerInstance.GetTime();
 			// A duel chest whose end time is still ahead is forced back to locked whatever its
 			// state. At exactly zero this branch wins, so the unlock waits for the next tick.
 			if (millisecondsToCheck >= 0)
 			{
-				if (chest.state != (int)ValvorioEnums.ChestState.locked)
+				if (chest.state != (int)TubiEnums.ChestState.ChestWaitingTime)
 				{
-					chest.state = (int)ValvorioEnums.ChestState.locked;
+					chest.state = (int)TubiEnums.ChestState.ChestWaitingTime;
 					GameMode_EventManager.TriggerEvent(new ChestStateChanged(chest));
 				}
 				
 			}
-			else if (millisecondsToCheck <= 0 && chest.state == (int)ValvorioEnums.ChestState.locked)
+			else if (millisecondsToCheck <= 0 && chest.state == (int)TubiEnums.ChestState.ChestWaitingTime)
 			{
-				chest.state = (int)ValvorioEnums.ChestState.unlocked;
+				chest.state = (int)TubiEnums.ChestState.ChestLocked;
 				GameMode_EventManager.TriggerEvent(new ChestStateChanged(chest));
 			}
 			// A duel chest counts as ready only once it is unlocked and holds at least
 			// DUEL_CHEST_VICTORIES (6) wins.
-			if (chest.state == (int)ValvorioEnums.ChestState.unlocked && chest.numvictories >= DUEL_CHEST_VICTORIES)
+			if (chest.state == (int)TubiEnums.ChestState.ChestLocked && chest.numvictories >= DUEL_CHEST_VICTORIES)
 			{
 				chests_ready = true;
 				hasReady = true;
@@ -255,24 +255,24 @@ public void UpdateChestsStatus(float dt)
 		}
 		else
 		{
-			if (chest.state == (int)ValvorioEnums.ChestState.pending_open)
+			if (chest.state == (int)TubiEnums.ChestState.ChestOpening)
 			{
 				long millisecondsToCheck =  chest.endopentime - GameMode_Base.Get().ActionManager.ServerInstance.GetTime();
 				if (millisecondsToCheck <= 0)
 				{
-					chest.state = (int)ValvorioEnums.ChestState.opened;
+					chest.state = (int)TubiEnums.ChestState.WaitingToOpen;
 					GameMode_EventManager.TriggerEvent(new ChestStateChanged(chest));
 				}
 			}
 			// An unlocked chest of another type counts toward chests_ready but not hasReady. That
 			// lets the check below suppress the flag when the only other activity is a chest still
 			// opening.
-			if (chest.state == (int)ValvorioEnums.ChestState.opened || chest.state == (int)ValvorioEnums.ChestState.unlocked)
+			if (chest.state == (int)TubiEnums.ChestState.WaitingToOpen || chest.state == (int)TubiEnums.ChestState.ChestLocked)
 			{
 				chests_ready = true;
-				if (chest.state == (int)ValvorioEnums.ChestState.opened) hasReady = true;
+				if (chest.state == (int)TubiEnums.ChestState.WaitingToOpen) hasReady = true;
 			}
-			if (chest.state == (int)ValvorioEnums.ChestState.pending_open)
+			if (chest.state == (int)TubiEnums.ChestState.ChestOpening)
 			{
 				hasOpening = true;
 			}
@@ -300,9 +300,9 @@ List<Cchests> chests = fillChests(DAO.accounts.userAccount.id);
 bool chestFound = false;
 foreach (Cchests chest in chests)
 {
-if (chest.type == (int)ValvorioEnums.ChestType.Duel && !chestFound)
+if (chest.type == (int)TubiEnums.ChestType.Duel && !chestFound)
 {
-if (chest.state ==(int)ValvorioEnums.ChestState.unlocked || chest.state == (int)ValvorioEnums.ChestState.locked)
+if (chest.state ==(int)TubiEnums.ChestState.ChestLocked || chest.state == (int)TubiEnums.ChestState.ChestWaitingTime)
 {
 	chest.numvictories ++;
 	chestFound = true;
@@ -325,12 +325,12 @@ void AddChestLootInvetory(chestloot cl, int chesttype, bool isShop, ref List<mat
     Debug.Log("chest = " + chest.id);
     if (cl.soft_amount != 0)
     {
-        DAO.accounts.addSoftCurrency(cl.soft_amount, ValvorioEnums.CurrencyItemType.chestReward, chest.analytics_key + (isShop ? "_shop" : string.Empty), false);
+        DAO.accounts.addSoftCurrency(cl.soft_amount, TubiEnums.CurrencyItemType.chestReward, chest.analytics_key + (isShop ? "_shop" : string.Empty), false);
 	}
 
 	if (cl.hard_amount != 0)
 	{
-		DAO.accounts.addHardCurrency(cl.hard_amount, ValvorioEnums.CurrencyItemType.chestReward, chest.analytics_key + (isShop ? "_shop" : string.Empty), false);
+		DAO.accounts.addHardCurrency(cl.hard_amount, TubiEnums.CurrencyItemType.chestReward, chest.analytics_key + (isShop ? "_shop" : string.Empty), false);
 	}
 
 	// cl.materials must not be null here. AddLoot makes sure of that, and the loop indexes the
@@ -345,13 +345,13 @@ void AddChestLootInvetory(chestloot cl, int chesttype, bool isShop, ref List<mat
 			
 			if (!playerCanTakeMat)
 			{
-				int priceItemToMarket = GameMode_Base.Get().DataManager.inventory.getPrice(cl.materials[matq].material, ValvorioEnums.Itemtype.MATERIAL);
+				int priceItemToMarket = GameMode_Base.Get().DataManager.inventory.getPrice(cl.materials[matq].material, TubiEnums.Itemtype.MATERIAL);
 				ServerSellItem QueryVar = new ServerSellItem();
 				QueryVar.acc = 22;
 				QueryVar.amount = cl.materials[matq].material_amount;
 				QueryVar.itemid = cl.materials[matq].material;
 				QueryVar.money = priceItemToMarket * cl.materials[matq].material_amount;
-				QueryVar.type = ValvorioEnums.Itemtype.MATERIAL;
+				QueryVar.type = TubiEnums.Itemtype.MATERIAL;
 				GameMode_Base.Get().ActionManager.SendToServerAsync(QueryVar);
 				Debug.Log("Ha tocado material pero no lo mostramos y lo cambiamos por soft");							
 				materialsloot newmaterial = new materialsloot();
@@ -399,7 +399,7 @@ public bool isOpeningAnotherChest()
 List<Cchests> chests=fillChests(DB.DAO.accounts.userAccount.id);
 foreach (Cchests chest in chests)
 {
-if (chest.type!=(int)ValvorioEnums.ChestType.Free &&chest.type!=(int)ValvorioEnums.ChestType.Duel && chest.state==(int)ValvorioEnums.ChestState.pending_open)
+if (chest.type!=(int)TubiEnums.ChestType.Free &&chest.type!=(int)TubiEnums.ChestType.Duel && chest.state==(int)TubiEnums.ChestState.ChestOpening)
 {
 return true;
 }
@@ -420,11 +420,11 @@ public int getChestUnlockCost(Cchests chest)
 {
 long endopentime=0;
 Cchest_items chestinfo=DAO.chest_items.getByid(chest.type);
-if (chest.state == (int)ValvorioEnums.ChestState.pending_open)
+if (chest.state == (int)TubiEnums.ChestState.ChestOpening)
 {
 endopentime = (chest.endopentime - GameMode_Base.Get().ActionManager.ServerInstance.GetTime());
 }
-else if (chest.state == (int)ValvorioEnums.ChestState.unlocked)
+else if (chest.state == (int)TubiEnums.ChestState.ChestLocked)
 {
 endopentime = chestinfo.time;
 }
@@ -449,18 +449,18 @@ return 0;
 }
 public void BuyOpeningChest(Cchests chest,Cchest_items type)
 {
-if (chest.type != (int)ValvorioEnums.ChestType.Free && chest.type != (int)ValvorioEnums.ChestType.Duel && chest.state == (int)ValvorioEnums.ChestState.pending_open)
+if (chest.type != (int)TubiEnums.ChestType.Free && chest.type != (int)TubiEnums.ChestType.Duel && chest.state == (int)TubiEnums.ChestState.ChestOpening)
 {
     int cost = getChestUnlockCost(chest);
-    GM.Get().ShowGUI(ValvorioEnums.GUIType.IAPSSSTOREALERTCHEST);
+    GM.Get().ShowGUI(TubiEnums.GUIType.IAPSSSTOREALERTCHEST);
     GameMode_EventManager.TriggerEvent(new ChestSelectedPopupEvent(chest, type,cost));
 }
 }
 public void ShowInfoTimeChest(Cchests chest,Cchest_items type)
 {
-	if (chest.type != (int)ValvorioEnums.ChestType.Free && chest.type != (int)ValvorioEnums.ChestType.Duel &&chest.state==(int)ValvorioEnums.ChestState.unlocked)
+	if (chest.type != (int)TubiEnums.ChestType.Free && chest.type != (int)TubiEnums.ChestType.Duel &&chest.state==(int)TubiEnums.ChestState.ChestLocked)
 	{
-	     GM.Get().ShowGUI(ValvorioEnums.GUIType.IAPSSSTOREALERTCHEST);
+	     GM.Get().ShowGUI(TubiEnums.GUIType.IAPSSSTOREALERTCHEST);
 			GameMode_EventManager.TriggerEvent(new ChestSelectedPopupEvent(chest,type,0));
 	}
 
@@ -479,24 +479,24 @@ StartOpenChestResponse r=ServerController.Decode<StartOpenChestResponse>(respons
 if (r.code==0)
 {
 Cchests chesttochange=DAO.chests.getByid(r.chest_id);
-if (chesttochange.state==(int)ValvorioEnums.ChestState.unlocked)
+if (chesttochange.state==(int)TubiEnums.ChestState.ChestLocked)
 {
 Cchest_items chestconfig=DAO.chest_items.getByid(chesttochange.type);
 if (chestconfig.time>0)
 {
 {
-if (chesttochange.type!=(int)ValvorioEnums.ChestType.Free &&chesttochange.type!=(int)ValvorioEnums.ChestType.Duel)
+if (chesttochange.type!=(int)TubiEnums.ChestType.Free &&chesttochange.type!=(int)TubiEnums.ChestType.Duel)
 {
 List<Cchests> chests=fillChests(DAO.accounts.userAccount.id);
 foreach (Cchests chest in chests)
 {
-if (chest.type!=(int)ValvorioEnums.ChestType.Free &&chest.type!=(int)ValvorioEnums.ChestType.Duel && chest.state==(int)ValvorioEnums.ChestState.pending_open)
+if (chest.type!=(int)TubiEnums.ChestType.Free &&chest.type!=(int)TubiEnums.ChestType.Duel && chest.state==(int)TubiEnums.ChestState.ChestOpening)
 {
 return;
 }
 }
 }
-chesttochange.state=(int)ValvorioEnums.ChestState.pending_open;
+chesttochange.state=(int)TubiEnums.ChestState.ChestOpening;
 // The end time comes from local server time plus the configured duration, not from the reply.
 chesttochange.endopentime =GameMode_Base.Get().ActionManager.ServerInstance.GetTime()+chestconfig.time;
 GameMode_EventManager.TriggerEvent(new ChestStateChanged(chesttochange));
@@ -521,16 +521,16 @@ if (buyChestResp.code == 0)
 {
     Debug.Log("Hemos comprado el chest con exito");
     Cchests chesttochange = DAO.chests.getByid(buyChestResp.chestid);
-    chesttochange.state = (int)ValvorioEnums.ChestState.opened;
+    chesttochange.state = (int)TubiEnums.ChestState.WaitingToOpen;
     Cchest_items chestconfig = DAO.chest_items.getByid(chesttochange.type);
     GameMode_EventManager.TriggerEvent(new ChestStateChanged(chesttochange));
-    DAO.accounts.updateCurrency(buyChestResp.totalhmoney, DAO.accounts.userAccount.money, ValvorioEnums.CurrencyItemType.chestsShop, chestconfig.analytics_key + "_shop");
+    DAO.accounts.updateCurrency(buyChestResp.totalhmoney, DAO.accounts.userAccount.money, TubiEnums.CurrencyItemType.chestsShop, chestconfig.analytics_key + "_shop");
 
 }
 else
 {
 // These two codes are meant to pass without any message.
-if (buyChestResp.code==(int)ValvorioEnums.ErrorTypes.CHEST_NOT_FOUND || buyChestResp.code==(int)ValvorioEnums.ErrorTypes.CHEST_BAD_STATE )
+if (buyChestResp.code==(int)TubiEnums.ErrorTypes.CHEST_NOT_FOUND || buyChestResp.code==(int)TubiEnums.ErrorTypes.CHEST_BAD_STATE )
 {
 
 
@@ -556,19 +556,19 @@ Debug.Log("Servidor no Disponible.");
 /// </summary>
 public void CreateDefaultChests()
 {
-Cchests freechest =getBytype((int)ValvorioEnums.ChestType.Free);
+Cchests freechest =getBytype((int)TubiEnums.ChestType.Free);
 if (freechest==null)
 {
-freechest=NewChest(ValvorioEnums.ChestType.Free);
-freechest.state =(int)ValvorioEnums.ChestState.locked;
+freechest=NewChest(TubiEnums.ChestType.Free);
+freechest.state =(int)TubiEnums.ChestState.ChestWaitingTime;
 Cchest_items freechestconfig =DAO.chest_items.getByid(freechest.type);
 freechest.endopentime=GameMode_Base.Get().ActionManager.ServerInstance.GetTime();
 }
-Cchests duelChest = getBytype((int)ValvorioEnums.ChestType.Duel);
+Cchests duelChest = getBytype((int)TubiEnums.ChestType.Duel);
 if (duelChest == null)
 	{
-	duelChest = NewChest(ValvorioEnums.ChestType.Duel);
-	duelChest.state = (int)ValvorioEnums.ChestState.unlocked;
+	duelChest = NewChest(TubiEnums.ChestType.Duel);
+	duelChest.state = (int)TubiEnums.ChestState.ChestLocked;
 	duelChest.numvictories = 0;
 	}
 }
@@ -577,7 +577,7 @@ if (duelChest == null)
 /// id 0 makes save assign the next free id. Types other than Free and Duel take their type from the
 /// chest cycle.
 /// </summary>
-public Cchests NewChest(ValvorioEnums.ChestType type)
+public Cchests NewChest(TubiEnums.ChestType type)
 {
 Cchests newchest=new Cchests();
 newchest.id=0;
@@ -586,15 +586,15 @@ newchest.level=DAO.characters.getMaxCharLevel();
 newchest.numvictories=0;
 newchest.purchasetime=0;
 newchest.startopentime=0;
-newchest.state=(int)ValvorioEnums.ChestState.unlocked;
+newchest.state=(int)TubiEnums.ChestState.ChestLocked;
 newchest.timeforopen=0;
 switch (type)
 {
-case ValvorioEnums.ChestType.Free:
-	newchest.type = (int)ValvorioEnums.ChestType.Free;
+case TubiEnums.ChestType.Free:
+	newchest.type = (int)TubiEnums.ChestType.Free;
 	break;
-case ValvorioEnums.ChestType.Duel:
-newchest.type=(int)ValvorioEnums.ChestType.Duel;
+case TubiEnums.ChestType.Duel:
+newchest.type=(int)TubiEnums.ChestType.Duel;
 break;
 default :
 newchest.type=(int)DAO.chest_cycle.getNewChestType(true);
@@ -621,7 +621,7 @@ else
 return true;
 }
 
-int randomCard(ValvorioEnums.cardquality rarecard)
+int randomCard(TubiEnums.cardquality rarecard)
 {
 List<Ccard_items> availablecards = DAO.card_items.fillBylevelAndQualityAndCharacter(DAO.characters.getMaxCharLevel(), rarecard.ToString(), DAO.characters.fill());
 // Throws when no card matches the level, quality and characters, because Range(0,0) returns 0 and
@@ -634,21 +634,21 @@ public int getCard(int common_rate, int rare_rate, int epic_rate, int legend_rat
 int diceroll = rolldice(common_rate + rare_rate + epic_rate + legend_rate);
 if (diceroll < common_rate)
 {
-return randomCard(ValvorioEnums.cardquality.common);
+return randomCard(TubiEnums.cardquality.common);
 }
 else if (diceroll < (common_rate + rare_rate))
 {
-return randomCard(ValvorioEnums.cardquality.rare);
+return randomCard(TubiEnums.cardquality.rare);
 }
 
 else if (diceroll < ((common_rate + rare_rate) + epic_rate))
 {
-return randomCard(ValvorioEnums.cardquality.epic);
+return randomCard(TubiEnums.cardquality.epic);
 }
 
 else
 {
-return randomCard(ValvorioEnums.cardquality.legendary);
+return randomCard(TubiEnums.cardquality.legendary);
 }
 }
 /// <summary>
@@ -724,18 +724,18 @@ if (newobject.code==0)
 {
 chestloot chestloot= reformatChestLoot(newobject.loot);
 Cchests_asigned_loot asigned_loot = new Cchests_asigned_loot();
-asigned_loot.item = (int)ValvorioEnums.assignedLoot.softmoney;
+asigned_loot.item = (int)TubiEnums.assignedLoot.softmoney;
 asigned_loot.amount = chestloot.soft_amount;
-asigned_loot.desc_item = ValvorioEnums.assignedLoot.softmoney.ToString();
+asigned_loot.desc_item = TubiEnums.assignedLoot.softmoney.ToString();
 asigned_loot.id_chest = newobject.id;
 asigned_loot.item_id = 0;
 DAO.chests_asigned_loot.save(asigned_loot);
 asigned_loot = new Cchests_asigned_loot();
-asigned_loot.item = (int)ValvorioEnums.assignedLoot.hardmoney;
+asigned_loot.item = (int)TubiEnums.assignedLoot.hardmoney;
 			
 			
 asigned_loot.amount = chestloot.hard_amount;
-asigned_loot.desc_item = ValvorioEnums.assignedLoot.hardmoney.ToString();
+asigned_loot.desc_item = TubiEnums.assignedLoot.hardmoney.ToString();
 asigned_loot.id_chest = newobject.id;
 asigned_loot.item_id = 0;
 DAO.chests_asigned_loot.save(asigned_loot);
@@ -744,9 +744,9 @@ if (chestloot.materials!=null)
 for (int i=0;i<chestloot.materials.Count;i++)
 {
 asigned_loot = new Cchests_asigned_loot();
-asigned_loot.item = (int)ValvorioEnums.assignedLoot.material;
+asigned_loot.item = (int)TubiEnums.assignedLoot.material;
 asigned_loot.amount = chestloot.materials[i].material_amount;
-asigned_loot.desc_item = ValvorioEnums.assignedLoot.material.ToString();
+asigned_loot.desc_item = TubiEnums.assignedLoot.material.ToString();
 asigned_loot.id_chest = newobject.id;
 asigned_loot.item_id = chestloot.materials[i].material;
 DAO.chests_asigned_loot.save(asigned_loot);
@@ -757,9 +757,9 @@ if (chestloot.cardsloot!=null)
 for (int i=0;i<chestloot.cardsloot.Count;i++)
 {
 asigned_loot = new Cchests_asigned_loot();
-asigned_loot.item = (int)ValvorioEnums.assignedLoot.card;
+asigned_loot.item = (int)TubiEnums.assignedLoot.card;
 asigned_loot.amount = chestloot.cardsloot[i].card_amount;
-asigned_loot.desc_item = ValvorioEnums.assignedLoot.card.ToString();
+asigned_loot.desc_item = TubiEnums.assignedLoot.card.ToString();
 asigned_loot.id_chest = newobject.id;
 asigned_loot.item_id = chestloot.cardsloot[i].card;
 DAO.chests_asigned_loot.save(asigned_loot);
@@ -779,12 +779,12 @@ newchest.timeforopen=newobject.timeforopen;
 newchest.type=newobject.type;
 	// A Free chest reported as unlocked while its timer still runs is stored as locked, so the
 	// status tick unlocks it when the time is up.
-	if (newchest.type == (int)ValvorioEnums.ChestType.Free && newchest.state==(int)ValvorioEnums.ChestState.unlocked)
+	if (newchest.type == (int)TubiEnums.ChestType.Free && newchest.state==(int)TubiEnums.ChestState.ChestLocked)
 	{
 		long millisecondsToCheck = newchest.endopentime - GameMode_Base.Get().ActionManager.ServerInstance.GetTime();
 		if (millisecondsToCheck > 0)
 		{
-			newchest.state = (int)ValvorioEnums.ChestState.locked;
+			newchest.state = (int)TubiEnums.ChestState.ChestWaitingTime;
 		}
 	}
 
@@ -803,34 +803,34 @@ public int getIncrementPrice(Cinappstore_items item)
 {
 int increment=0 ;
 Ccharacters character=DAO.characters.getMaxCharacter(); 
-if(character.stage == (int)ValvorioEnums.CharacterStages.Begin || character.stage == (int)ValvorioEnums.CharacterStages.Initiation )increment=0 ;
-else if(character.stage == (int)ValvorioEnums.CharacterStages.Oathing )increment=item.hmoney_upgrade ;
-else if(character.stage == (int)ValvorioEnums.CharacterStages.Knight )increment=2*item.hmoney_upgrade ;
-else if(character.stage == (int)ValvorioEnums.CharacterStages.StreetKnight )increment=3*item.hmoney_upgrade ;
-		else if(character.stage == (int)ValvorioEnums.CharacterStages.ChampionKnight )increment=4*item.hmoney_upgrade ;
-		else if(character.stage == (int)ValvorioEnums.CharacterStages.GrandKnight )increment=5*item.hmoney_upgrade ;
+if(character.stage == (int)TubiEnums.CharacterStages.Begin || character.stage == (int)TubiEnums.CharacterStages.Initiation )increment=0 ;
+else if(character.stage == (int)TubiEnums.CharacterStages.Oathing )increment=item.hmoney_upgrade ;
+else if(character.stage == (int)TubiEnums.CharacterStages.Knight )increment=2*item.hmoney_upgrade ;
+else if(character.stage == (int)TubiEnums.CharacterStages.StreetKnight )increment=3*item.hmoney_upgrade ;
+		else if(character.stage == (int)TubiEnums.CharacterStages.ChampionKnight )increment=4*item.hmoney_upgrade ;
+		else if(character.stage == (int)TubiEnums.CharacterStages.GrandKnight )increment=5*item.hmoney_upgrade ;
 	return increment;
 }
 
-public string getChestName(ValvorioEnums.ChestType type)
+public string getChestName(TubiEnums.ChestType type)
 {
 switch(type)
 {
-case ValvorioEnums.ChestType.Free:
+case TubiEnums.ChestType.Free:
 return LocaleManager.getLiteral("_chestfree");
-case ValvorioEnums.ChestType.Duel:
+case TubiEnums.ChestType.Duel:
 return LocaleManager.getLiteral("_chestduel");
-case ValvorioEnums.ChestType.Level1:
+case TubiEnums.ChestType.Level1:
 return LocaleManager.getLiteral("_chestlevel_01");
-case ValvorioEnums.ChestType.Level2:
+case TubiEnums.ChestType.Level2:
 return LocaleManager.getLiteral("_chestlevel_02");
-case ValvorioEnums.ChestType.Level3:
+case TubiEnums.ChestType.Level3:
 return LocaleManager.getLiteral("_chestlevel_03");
-case ValvorioEnums.ChestType.Silver:
+case TubiEnums.ChestType.Silver:
 return LocaleManager.getLiteral("_chestsilver");
-case ValvorioEnums.ChestType.Gold:
+case TubiEnums.ChestType.Gold:
 return LocaleManager.getLiteral("_chestgold");
-case ValvorioEnums.ChestType.Platinum:
+case TubiEnums.ChestType.Platinum:
 return LocaleManager.getLiteral("_chestplatinum");
 
 }
@@ -848,7 +848,7 @@ if (success.code == 0)
 AddVictoryToChest();
 ServerSyncPlayer SSYNCQueryVar = new ServerSyncPlayer(true);
 SSYNCQueryVar.acc = 3;
-SSYNCQueryVar.sync = ValvorioEnums.syncplayer.chest;
+SSYNCQueryVar.sync = TubiEnums.syncplayer.chest;
 GameMode_Base.Get().ActionManager.SendToServer(SSYNCQueryVar, GameMode_Base.Get().ActionManager.processSyncPlayerResponse);
 }
 else

@@ -24,10 +24,7 @@ namespace DB
         {
             foreach (KeyValuePair<int, Cchests_asigned_loot> pair in datos)
             {
-                // Grind point matches with "<=", so a row assigned at any earlier or equal
-                // progression point qualifies; the first match in enumeration order wins, not the
-                // highest grind point.
-                if (pair.Value.id_grind_point <= grind_id && pair.Value.id_chest == chest_id && pair.Value.item == item_type && pair.Value.item_id == item_id)
+                if (pair.Value.id_grind_point == grind_id && pair.Value.id_chest == chest_id && pair.Value.item == item_type && pair.Value.item_id == item_id)
                 {
                     return pair.Value;
                 }
@@ -40,8 +37,7 @@ namespace DB
         {
             foreach (KeyValuePair<int, Cchests_asigned_loot> pair in datos)
             {
-                // Same "<=" rule as the four-argument overload, without the item id filter.
-                if (pair.Value.id_grind_point <= grind_id && pair.Value.id_chest == chest_id && pair.Value.item == item_type)
+                if (pair.Value.id_grind_point == grind_id && pair.Value.id_chest == chest_id && pair.Value.item == item_type)
                 {
                     return pair.Value;
                 }
@@ -51,8 +47,8 @@ namespace DB
         }
 
         /// <summary>
-        /// Returns the row at a zero-based position among rows whose grind point equals grind_id
-        /// exactly (unlike getLoot's "&lt;="). With three matches, positions 0..2 return rows and 3
+        /// Returns the row at a zero-based position among rows whose grind point equals grind_id.
+        /// With three matches, positions 0..2 return rows and 3
         /// returns null; a negative position always returns null.
         /// </summary>
         public Cchests_asigned_loot getLootItem(int grind_id, int chest_id, int position)
@@ -75,8 +71,7 @@ namespace DB
         }
 
         /// <summary>
-        /// Removes every row for the chest at or below grind_id, the same "&lt;=" range getLoot
-        /// searches.
+        /// Removes every row for the chest and grind point.
         /// </summary>
         public void deleteLoot(int grind_id, int chest_id)
         {
@@ -86,7 +81,7 @@ namespace DB
 
             foreach (KeyValuePair<int, Cchests_asigned_loot> pair in datos)
             {
-                if (pair.Value.id_grind_point <= grind_id && pair.Value.id_chest == chest_id)
+                if (pair.Value.id_grind_point == grind_id && pair.Value.id_chest == chest_id)
                 {
                     borrar.Add(pair.Value);
                 }

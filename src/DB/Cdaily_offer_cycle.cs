@@ -1,5 +1,4 @@
 using System;
-using Mono.Data.SqliteClient;
 using System.Data;              //IDbConnection
 using UnityEngine;               //Application path
 

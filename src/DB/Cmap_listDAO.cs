@@ -102,7 +102,7 @@ namespace DB
 				};
 
 			int playerLevel = DAO.characters.getMaxCharLevel ();
-			// Starts at 1 because the first shop is always returned as the fallback. The first
+			// Starts at 1 because the first shop is always open. The first
 			// shop still locked at the player's level gives the one before it; for example, if
 			// fruit (i = 1) unlocks at level 5 and the player is at level 3, the result is Baby.
 			for (int i = 1; i < names.Count; i++) {
@@ -114,9 +114,7 @@ namespace DB
 					return marketTypes[i-1];
 				}
 			}
-			// Also returned when every shop is unlocked, so when all are open the result is Baby
-			// and not the last market type.
-			return TubiEnums.MarketType.Baby;
+			return marketTypes[marketTypes.Count - 1];
 		}
 
 		/*

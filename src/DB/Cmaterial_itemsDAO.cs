@@ -149,9 +149,7 @@ namespace DB
 				price = DAO.game_balance.getByid ("gb_hmoney_rare").value;
 			} else if (material_item.quality == "epic") {
 				price = DAO.game_balance.getByid ("gb_hmoney_epic").value;
-			} else if (material_item.quality == "legend") {
-				// The string "legend" is checked here, while getQualityIndex parses the enum
-				// member legendary, so a row's quality text matches only one of the two spellings.
+			} else if (material_item.quality == "legendary") {
 				price = DAO.game_balance.getByid ("gb_hmoney_legend").value;
 			}		
 			return price;

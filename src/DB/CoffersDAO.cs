@@ -48,11 +48,11 @@ namespace DB
                 // including a negative one; this method does no sign check.
                 if (soft_amount != 0)
                 {
-                    DAO.accounts.spendSoftCurrency(soft_amount, ValvorioEnums.CurrencyItemType.materialOffer, "Material Offer Purchased");
+                    DAO.accounts.spendSoftCurrency(soft_amount, TubiEnums.CurrencyItemType.materialOffer, "Material Offer Purchased");
                 }
                 if (hard_amount != 0)
                 {
-                    DAO.accounts.spendHardCurrency(hard_amount, ValvorioEnums.CurrencyItemType.materialOffer, "Material Offer Purchased");
+                    DAO.accounts.spendHardCurrency(hard_amount, TubiEnums.CurrencyItemType.materialOffer, "Material Offer Purchased");
                 }
                 // When item_amount is zero or negative, the material is not granted and no
                 // analytics event is sent, but the currency above has already been applied.
@@ -74,11 +74,11 @@ namespace DB
             {
                 if (soft_amount != 0)
                 {
-                    DAO.accounts.spendSoftCurrency(soft_amount, ValvorioEnums.CurrencyItemType.cardOffer, "Card Offer Purchased");
+                    DAO.accounts.spendSoftCurrency(soft_amount, TubiEnums.CurrencyItemType.cardOffer, "Card Offer Purchased");
                 }
                 if (hard_amount != 0)
                 {
-                    DAO.accounts.spendHardCurrency(hard_amount, ValvorioEnums.CurrencyItemType.cardOffer, "Card Offer Purchased");
+                    DAO.accounts.spendHardCurrency(hard_amount, TubiEnums.CurrencyItemType.cardOffer, "Card Offer Purchased");
                 }
                 if (item_amount > 0)
                 {
@@ -87,26 +87,22 @@ namespace DB
                     // was checked.
                     if (DAO.account_cards.getBycard_id(card_id) != null)
                     {
-                        // This assigns item_amount as the card's new amount. It does not add to
-                        // the amount already held.
-                        DAO.account_cards.getBycard_id(card_id).amount = item_amount;
-                        Tracker.trackEvent("OFFERS", "PURCHASE", "NewCard_" + card_id, item_amount);
+                        DAO.account_cards.getBycard_id(card_id).amount += item_amount;
+                        Tracker.trackEvent("OFFERS", "PURCHASE", "OldCard_" + card_id, item_amount);
                     }
                     else
                     {
-                        // The player has no row for this card yet, so a new one is created with
-                        // amount 0 and level 1. item_amount is not written into it, and only goes
-                        // to the tracking call.
+                        // The player has no row for this card yet; one copy unlocks it at level 1.
                         Caccount_cards card = new Caccount_cards();
                         card.card_id = card_id;
-                        card.amount = 0;
+                        card.amount = item_amount - 1;
                         card.level = 1;
                         DAO.account_cards.save(card);
                         // The PlayerPrefs key is the prefix followed by the card id, so card 12
                         // sets "New_Card_Alert12" to 1. The value persists across sessions until
                         // other code changes it.
                         PlayerPrefs.SetInt("New_Card_Alert" + card.card_id, 1); //El poner alerta de nueva carta en el store_detail_panel permite el feedback para que si compras un cofre o chollo de la carta no queden esos avisos
-                        Tracker.trackEvent("OFFERS", "PURCHASE", "OldCard_" + card_id, item_amount);
+                        Tracker.trackEvent("OFFERS", "PURCHASE", "NewCard_" + card_id, item_amount);
                     }
                 }
             }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using SQLite4Unity3d;
 
 namespace DB
 {

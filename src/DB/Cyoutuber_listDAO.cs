@@ -2,7 +2,6 @@ using System.IO;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using SQLite4Unity3d;
 
 namespace DB
 {

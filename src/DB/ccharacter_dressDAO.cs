@@ -4,11 +4,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using System.Linq;
-using com.alvovia.mystery.gear;
-using TubiData;
 using TubiEnums;
-using TubiModelData;
-using TubiTales;
 
 namespace DB
 {

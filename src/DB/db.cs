@@ -215,7 +215,7 @@ public class Caccount_mapDAO {
             // The roll range is the sum of the rates of the qualities unlocked at the highest
             // character level. For example, rates 60/30/10 with epic locked give a range of 90. If
             // no quality is unlocked this is 0, and every roll falls through to common.
-            int mat_prob = (mat_list.Contains(ValvorioEnums.matquality.common) ? grind_item.mat1_rate : 0) + (mat_list.Contains(ValvorioEnums.matquality.rare) ? grind_item.mat2_rate : 0) + (mat_list.Contains(ValvorioEnums.matquality.epic) ? grind_item.mat3_rate : 0);
+            int mat_prob = (mat_list.Contains(TubiEnums.matquality.common) ? grind_item.mat1_rate : 0) + (mat_list.Contains(TubiEnums.matquality.rare) ? grind_item.mat2_rate : 0) + (mat_list.Contains(TubiEnums.matquality.epic) ? grind_item.mat3_rate : 0);
             // Random.Range with ints excludes the upper bound, hence the +1. Average 5 with
             // deviation 2 yields 3 to 7 materials. A negative result makes the loop run zero
             // times.
@@ -227,23 +227,23 @@ public class Caccount_mapDAO {
                 // unlocked, so a locked quality's band falls to the next branch or to the common
                 // fallback.
                 int rand = UnityEngine.Random.Range(0, mat_prob);
-                if (mat_list.Contains(ValvorioEnums.matquality.common) && rand < grind_item.mat1_rate)
-                    addNewMaterial(ValvorioEnums.matquality.common, 1, grind_item.id);
-                else if (mat_list.Contains(ValvorioEnums.matquality.rare) && rand < grind_item.mat2_rate + grind_item.mat1_rate)
-                    addNewMaterial(ValvorioEnums.matquality.rare, 1, grind_item.id);
-                else if (mat_list.Contains(ValvorioEnums.matquality.epic) && rand < grind_item.mat3_rate + grind_item.mat2_rate + grind_item.mat1_rate)
-                    addNewMaterial(ValvorioEnums.matquality.epic, 1, grind_item.id);
+                if (mat_list.Contains(TubiEnums.matquality.common) && rand < grind_item.mat1_rate)
+                    addNewMaterial(TubiEnums.matquality.common, 1, grind_item.id);
+                else if (mat_list.Contains(TubiEnums.matquality.rare) && rand < grind_item.mat2_rate + grind_item.mat1_rate)
+                    addNewMaterial(TubiEnums.matquality.rare, 1, grind_item.id);
+                else if (mat_list.Contains(TubiEnums.matquality.epic) && rand < grind_item.mat3_rate + grind_item.mat2_rate + grind_item.mat1_rate)
+                    addNewMaterial(TubiEnums.matquality.epic, 1, grind_item.id);
                 else
-                    addNewMaterial(ValvorioEnums.matquality.common, 1, grind_item.id);
+                    addNewMaterial(TubiEnums.matquality.common, 1, grind_item.id);
             }
             // The same inclusive range is used for currency. A roll of zero or below adds no coin
             // entry.
             int desv = UnityEngine.Random.Range(grind_item.soft_average - grind_item.soft_desviacion, grind_item.soft_average + grind_item.soft_desviacion + 1);
             if (desv > 0)
-                addNewCoins(desv, grind_item.id, ValvorioEnums.assignedLoot.softmoney);
+                addNewCoins(desv, grind_item.id, TubiEnums.assignedLoot.softmoney);
             desv = UnityEngine.Random.Range(grind_item.hard_average - grind_item.hard_desviacion, grind_item.hard_average + grind_item.hard_desviacion + 1);
             if (desv > 0)
-                addNewCoins(desv, grind_item.id, ValvorioEnums.assignedLoot.hardmoney);
+                addNewCoins(desv, grind_item.id, TubiEnums.assignedLoot.hardmoney);
         }
         // The index is items_grinded, so this entry is the next one not yet handed out. When the
         // lookup finds nothing, no reward is given and the counter does not move.
@@ -254,18 +254,18 @@ public class Caccount_mapDAO {
             // values addNewMaterial writes and the casts of the assignedLoot enum in addNewCoins.
             if (tmp.item == 1)
             {
-                DAO.accounts.addSoftCurrency(tmp.amount, ValvorioEnums.CurrencyItemType.mapGrindPoint, "grindPoint_" + grind.id.ToString("00"),true);
+                DAO.accounts.addSoftCurrency(tmp.amount, TubiEnums.CurrencyItemType.mapGrindPoint, "grindPoint_" + grind.id.ToString("00"),true);
                 ServerGrindPoint msg = new ServerGrindPoint();
-                msg.acc = 27; msg.amount = tmp.amount; msg.item_id = 0; msg.idGrindPoint= grind_item.id;             
-                msg.type = ValvorioEnums.assignedLoot.softmoney;
+                msg.acc = 20; msg.amount = tmp.amount; msg.item_id = 0; msg.idGrindPoint= grind_item.id;             
+                msg.type = TubiEnums.assignedLoot.softmoney;
                 GameMode_Base.Get().ActionManager.SendToServerAsync(msg);                
             }
             else if (tmp.item == 2)
             {
-                DAO.accounts.addHardCurrency(tmp.amount, ValvorioEnums.CurrencyItemType.mapGrindPoint, "grindPoint_" + grind.id.ToString("00"), true);
+                DAO.accounts.addHardCurrency(tmp.amount, TubiEnums.CurrencyItemType.mapGrindPoint, "grindPoint_" + grind.id.ToString("00"), true);
                 ServerGrindPoint msg = new ServerGrindPoint();
                 msg.acc= 20; msg.amount = tmp.amount; msg.item_id = 0;
-                msg.type = ValvorioEnums.assignedLoot.hardmoney; msg.idGrindPoint = grind_item.id;
+                msg.type = TubiEnums.assignedLoot.hardmoney; msg.idGrindPoint = grind_item.id;
                 GameMode_Base.Get().ActionManager.SendToServerAsync(msg);
             }
             else if (tmp.item == 3)
@@ -274,7 +274,7 @@ public class Caccount_mapDAO {
                 // instead, and no ServerGrindPoint message is sent for it.
                 if (!GameMode_Base.Get().DataManager.inventory.AddMaterialOrMoney(tmp.item_id, tmp.amount))
                 {
-                    int total = GameMode_Base.Get().DataManager.inventory.getPrice(tmp.item_id, ValvorioEnums.Itemtype.MATERIAL);
+                    int total = GameMode_Base.Get().DataManager.inventory.getPrice(tmp.item_id, TubiEnums.Itemtype.MATERIAL);
                     enoughtspace = false;
                     GameMode_Base.Get().DataManager.sendRewardToServer(total * tmp.amount, "MapPoint");
                 }
@@ -284,7 +284,7 @@ public class Caccount_mapDAO {
                     ServerGrindPoint msg = new ServerGrindPoint();
                     msg.acc = 20; msg.amount = tmp.amount; msg.item_id = tmp.item_id;
                     msg.idGrindPoint = grind_item.id;
-                    msg.type = ValvorioEnums.assignedLoot.material;                    
+                    msg.type = TubiEnums.assignedLoot.material;                    
                     GameMode_Base.Get().ActionManager.SendToServerAsync(msg);
                 }
             }
@@ -317,7 +317,7 @@ public class Caccount_mapDAO {
     /// matches the quality and level, nothing is saved, so the batch can hold fewer entries than
     /// were rolled.
     /// </summary>
-    private void addNewMaterial(ValvorioEnums.matquality matq,int quantity, int grind_id)
+    private void addNewMaterial(TubiEnums.matquality matq,int quantity, int grind_id)
     {        
         int maxLevel = DAO.characters.getMaxCharLevel();
         Cmaterial_items items = DAO.material_items.getRandomMaterial(matq, maxLevel, false, true);
@@ -326,7 +326,7 @@ public class Caccount_mapDAO {
         Debug.Log("addNewMaterial " + matq + " " + items.id);
         Cchests_asigned_loot mat = new Cchests_asigned_loot();
         mat.item = 3;
-        mat.desc_item = ValvorioEnums.assignedLoot.material.ToString();
+        mat.desc_item = TubiEnums.assignedLoot.material.ToString();
         mat.id_chest = 0;
         mat.id_grind_point = grind_id;
         mat.item_id = items.id;
@@ -338,7 +338,7 @@ public class Caccount_mapDAO {
     /// code. Repeated calls add to that entry's amount instead of adding new entries. The amount is
     /// raised after save, on the same stored object.
     /// </summary>
-    private void addNewCoins(int quantity,  int grind_id, ValvorioEnums.assignedLoot coinType)
+    private void addNewCoins(int quantity,  int grind_id, TubiEnums.assignedLoot coinType)
     {
         Debug.Log("addNewCoins " + coinType+" "+quantity);
         Cchests_asigned_loot mat = DAO.chests_asigned_loot.getLoot(grind_id,0,(int)coinType);
@@ -362,7 +362,7 @@ public class Caccount_mapDAO {
     /// The building's enum value becomes its id. Because the id is nonzero, autoincrement keeps it
     /// and only moves the counter past it.
     /// </summary>
-    public Caccount_map addNewBuilding(ValvorioEnums.MapBuildingType type)
+    public Caccount_map addNewBuilding(TubiEnums.MapBuildingType type)
     {
        Caccount_map tmpmap = new Caccount_map();
         tmpmap.id = (int)type;
@@ -387,7 +387,7 @@ public class Caccount_mapDAO {
             Caccount_map tmp = getByid(cm.id);
             if(tmp==null)
             {
-                addNewBuilding((ValvorioEnums.MapBuildingType)cm.id);
+                addNewBuilding((TubiEnums.MapBuildingType)cm.id);
             }
         }
     }
@@ -397,7 +397,7 @@ public class Caccount_mapDAO {
         foreach (Cmap_list cm in listBuild_perL)
         {
             if(getByid(cm.id)==null)
-                addNewBuilding((ValvorioEnums.MapBuildingType)cm.id);            
+                addNewBuilding((TubiEnums.MapBuildingType)cm.id);            
         }
     }
     /// <summary>

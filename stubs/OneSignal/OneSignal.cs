@@ -1,0 +1,87 @@
+// Stand-in for the OneSignal push SDK (outside service, not rebuilt): no push ever arrives, the ids are
+// empty; tags sent are kept and read back by GetTags on the frame loop.
+using System.Collections.Generic;
+using UnityEngine;
+
+public class OneSignal
+{
+	public enum OSInFocusDisplayOption { None, Notification }
+
+	public delegate void NotificationOpened(OSNotificationOpenedResult result);
+
+	public delegate void NotificationReceived(OSNotification notification);
+
+	public delegate void TagsReceived(Dictionary<string, object> tags);
+
+	public class UnityBuilder
+	{
+		public UnityBuilder HandleNotificationOpened(NotificationOpened inNotificationOpenedDelegate)
+		{
+			return this;
+		}
+
+		public UnityBuilder HandleNotificationReceived(NotificationReceived inNotificationReceivedDelegate)
+		{
+			return this;
+		}
+
+		public void EndInit()
+		{
+		}
+	}
+
+	static readonly Dictionary<string, object> tags = new Dictionary<string, object>();
+
+	public static OSInFocusDisplayOption inFocusDisplayType;
+
+	public static UnityBuilder StartInit(string appID, string googleProjectNumber)
+	{
+		return new UnityBuilder();
+	}
+
+	public static OSPermissionSubscriptionState GetPermissionSubscriptionState()
+	{
+		return new OSPermissionSubscriptionState();
+	}
+
+	public static void GetTags(TagsReceived inTagsReceivedDelegate)
+	{
+		var copy = new Dictionary<string, object>(tags);
+		Host.Post(() => inTagsReceivedDelegate(copy));
+	}
+
+	public static void SendTag(string tagName, string tagValue)
+	{
+		tags[tagName] = tagValue;
+	}
+
+	public static void ClearOneSignalNotifications()
+	{
+	}
+}
+
+public class OSSubscriptionState
+{
+	public string userId = string.Empty;
+	public string pushToken = string.Empty;
+}
+
+public class OSPermissionSubscriptionState
+{
+	public OSSubscriptionState subscriptionStatus = new OSSubscriptionState();
+}
+
+public class OSNotificationPayload
+{
+	public Dictionary<string, object> additionalData;
+}
+
+public class OSNotification
+{
+	public OSNotificationPayload payload;
+}
+
+public class OSNotificationOpenedResult
+{
+	public OSNotification notification;
+}

@@ -1,0 +1,36 @@
+// Stand-in for UnityEngine's Input, Touch, TouchPhase, KeyCode, Screen (Unity engine, not rebuilt here). No device: input stays idle.
+namespace UnityEngine
+{
+	public enum TouchPhase { Began, Moved, Stationary }
+
+	public enum KeyCode { None }
+
+	public struct Touch
+	{
+		public int fingerId { get; set; }
+		public Vector2 position { get; set; }
+		public TouchPhase phase { get; set; }
+	}
+
+	public static class Input
+	{
+		public static bool multiTouchEnabled { get; set; } = true;
+		public static Vector3 mousePosition => Vector3.zero;
+		public static Vector3 acceleration => Vector3.zero;
+		public static Touch[] touches => new Touch[0];
+		public static int touchCount => 0;
+		public static Touch GetTouch(int index) => touches[index];
+		public static float GetAxis(string axisName) => 0f;
+		public static bool GetMouseButton(int button) => false;
+		public static bool GetMouseButtonDown(int button) => false;
+		public static bool GetMouseButtonUp(int button) => false;
+		public static bool GetKeyDown(KeyCode key) => false;
+	}
+
+	public static class Screen
+	{
+		public static int width => 1080;
+		public static int height => 1920;
+		public static float dpi => 420f;
+	}
+}
