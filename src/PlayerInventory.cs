@@ -698,7 +698,7 @@ public class PlayerInventory
 				price = DAO.game_balance.getByid("gb_resale_rare").value;
 			}else if(material.quality == "epic"){
 				price = DAO.game_balance.getByid("gb_resale_epic").value;
-			}else if(material.quality == "legend"){
+			}else if(material.quality == "legendary"){
 				price = DAO.game_balance.getByid("gb_resale_legend").value;
 			}
 			break;

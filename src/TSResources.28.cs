@@ -1,10 +1,24 @@
 using System.Collections.Generic;
 using TypeSafe;
 
-// The recursive lists that TSResources.14.cs asks of character parts that no other part completes.
-// Each gathers what its parts hold; Rato's Baby, Kid, Adult and Young art is not in this repository.
+// Parts that the other TSResources files use and no file holds: SelectTubi's initializer, and the
+// recursive lists that TSResources.14.cs asks of character parts. Each list gathers what its parts
+// hold; Rato's Baby, Kid, Adult and Young art is not in this repository.
 public sealed partial class TSResources
 {
+  public sealed partial class GUI
+  {
+    public sealed partial class SelectTubi
+    {
+      static SelectTubi()
+      {
+        __ts_internal_resources = new System.Collections.ObjectModel.ReadOnlyCollection<IResource>(new IResource[] {
+          new PrefabResource("GUI_SelectTubi_Box", "GUI/SelectTubi/GUI_SelectTubi_Box"),
+          new PrefabResource("GUI_SelectTubi", "GUI/SelectTubi/GUI_SelectTubi")});
+      }
+    }
+  }
+
   public sealed partial class Characters
   {
     public sealed partial class Character_Rubius

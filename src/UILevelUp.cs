@@ -196,7 +196,7 @@ public class UILevelUp : UIScreenBase
 
 	public override void ShowData()
 	{
-		StartCoroutine("ShowRewards", 0f);
+		StartCoroutine("ShowRewards");
 	}
 
 	private IEnumerator ShowRewards()

@@ -34,10 +34,13 @@ namespace BestHTTP
 		{
 			State = HTTPRequestStates.Processing;
 			Exception = null;
-			_ = Run();
+			// The duel's long-poll (ws://) waits on the server; the frame loop does not wait for it.
+			bool awaited = Uri.Scheme != "ws" && Uri.Scheme != "wss";
+			if (awaited) UnityEngine.Host.WorkStarted();
+			_ = Run(awaited);
 		}
 
-		async Task Run()
+		async Task Run(bool awaited)
 		{
 			HTTPResponse resp = null;
 			Exception error = null;
@@ -63,12 +66,13 @@ namespace BestHTTP
 					state = HTTPRequestStates.Error;
 				}
 			}
-			UnityEngine.Host.Post(() =>
+			Action done = () =>
 			{
 				State = state;
 				Exception = error;
 				if (callback != null) callback(this, resp);
-			});
+			};
+			if (awaited) UnityEngine.Host.WorkDone(done); else UnityEngine.Host.Post(done);
 		}
 
 		static HttpClient Client

@@ -37,6 +37,7 @@ namespace UnityEngine
 			foreach (GameObject g in s_objects) { g.m_destroyed = true; foreach (Component c in g.m_components) c.m_destroyed = true; }
 			s_objects.Clear(); s_behaviours.Clear(); s_coroutines.Clear(); s_invokes.Clear(); s_destroys.Clear();
 			while (s_posts.TryDequeue(out _)) { }
+			s_inFlight = 0;
 			s_frame = 0; s_time = 0; s_levelLoadTime = 0; s_building = 0;
 			s_eofPhase = s_inFrame = s_quitRequested = s_quit = false;
 			Resources.Clear();
@@ -54,11 +55,18 @@ namespace UnityEngine
 
 		public static void Post(Action a) { s_posts.Enqueue(a); }
 
+		// Work another thread does for the game (an HTTP request): the next frame waits for its answer
+		// before the clock moves on, so a run repeats whatever the network's speed.
+		static int s_inFlight;
+		internal static void WorkStarted() { Interlocked.Increment(ref s_inFlight); }
+		internal static void WorkDone(Action a) { s_posts.Enqueue(a); Interlocked.Decrement(ref s_inFlight); }
+
 		public static void Frame()
 		{
 			if (s_quit) return;
 			s_mainThread = Thread.CurrentThread.ManagedThreadId;
 			s_inFrame = true; s_eofPhase = false;
+			SpinWait.SpinUntil(() => Volatile.Read(ref s_inFlight) <= 0, 60000);
 			s_frame++;
 			s_time = s_frame * (double)FrameStep;
 			for (int n = s_posts.Count; n > 0 && s_posts.TryDequeue(out Action a); n--)

@@ -1,0 +1,54 @@
+using System;
+using System.IO;
+using DB;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+namespace GameTests
+{
+	// What the job tests share: a data folder, the game server stand-in on loopback with the game pointed
+	// at it, and the engine as a new process finds it. A second GameRun on the same folder and server is
+	// the same player starting the game again.
+	public sealed class GameRun : IDisposable
+	{
+		public readonly GameServer.Server Server;
+		public readonly string Data;
+		readonly bool ownServer;
+
+		public GameRun(string data = null, GameServer.Server server = null)
+		{
+			Data = data ?? NewFolder();
+			// Nothing of an earlier run stays in memory: DAO forgets its tables (clearDatabase also deletes
+			// the save, so it runs on a scratch folder).
+			Environment.SetEnvironmentVariable("PETGAME_DATA", NewFolder());
+			Host.Reset();
+			DAO.clearDatabase();
+			Environment.SetEnvironmentVariable("PETGAME_DATA", Data);
+			Host.Reset();
+			ownServer = server == null;
+			Server = server ?? new GameServer.Server(0);
+			if (ownServer) Server.Start();
+			Environment.SetEnvironmentVariable("PETGAME_SERVER", Server.BaseUrl);
+		}
+
+		static string NewFolder()
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "petgame-test-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			return dir;
+		}
+
+		public static string Scene { get { return SceneManager.GetActiveScene().name; } }
+
+		// Scene 0, as the player starts the game.
+		public void Start() { Host.Start(TSScenes.PreSplashScreen.name); }
+
+		public bool Until(Func<bool> done, float seconds = 60f) { return Host.RunUntil(done, seconds); }
+
+		public void Dispose()
+		{
+			Host.Quit();
+			if (ownServer) Server.Dispose();
+		}
+	}
+}
