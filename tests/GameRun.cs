@@ -3,6 +3,7 @@ using System.IO;
 using DB;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 
 namespace GameTests
 {
@@ -44,6 +45,38 @@ namespace GameTests
 		public void Start() { Host.Start(TSScenes.PreSplashScreen.name); }
 
 		public bool Until(Func<bool> done, float seconds = 60f) { return Host.RunUntil(done, seconds); }
+
+		// The house is set up (GameMode_House.Init has run to its end).
+		public static bool InHouse { get { return Scene == TSScenes.House1.name && GameMode_Base.Get() is GameMode_House && GameMode_Base.Get().GameLoaded; } }
+
+		// The splash screen's nickname prompt, while it is open.
+		public static UIAlertText Prompt { get { UIAlertText w = UISplashScreen.m_instance != null ? UISplashScreen.m_instance.inputWindow : null; return w != null && w.gameObject.activeInHierarchy ? w : null; } }
+
+		// The player types a nickname and taps Accept.
+		public void GiveNickname(string nickname)
+		{
+			Prompt.GetComponentInChildren<InputField>(true).text = nickname;
+			Prompt.OnButtonAccept();
+		}
+
+		// The player taps the first pet offered, then Create.
+		public void ChooseFirstPet()
+		{
+			UnityEngine.Object.FindObjectOfType<UISelectTubiBox>().OnClick();
+			Host.Frame();
+			UnityEngine.Object.FindObjectOfType<UISelectTubi>().OnCreateTubi();
+		}
+
+		// A new player from scene 0 to the house with the egg.
+		public void NewPlayer(string nickname)
+		{
+			Start();
+			Until(() => Prompt != null);
+			GiveNickname(nickname);
+			Until(() => UnityEngine.Object.FindObjectOfType<UISelectTubi>() != null);
+			ChooseFirstPet();
+			Until(() => InHouse);
+		}
 
 		public void Dispose()
 		{

@@ -34,6 +34,8 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			s_mainThread = Thread.CurrentThread.ManagedThreadId;
+			// Answers still due to the old run arrive now and are dropped with its posts.
+			SpinWait.SpinUntil(() => Volatile.Read(ref s_inFlight) <= 0, 60000);
 			foreach (GameObject g in s_objects) { g.m_destroyed = true; foreach (Component c in g.m_components) c.m_destroyed = true; }
 			s_objects.Clear(); s_behaviours.Clear(); s_coroutines.Clear(); s_invokes.Clear(); s_destroys.Clear();
 			while (s_posts.TryDequeue(out _)) { }
