@@ -16,6 +16,8 @@ static class Program
 		float seconds = args.Length > 0 ? float.Parse(args[0], CultureInfo.InvariantCulture) : 60f;
 		using (var server = new GameServer.Server(0))
 		{
+			// The server's accounts are kept beside the game's data, so a second run finds the same player.
+			server.StateFile = System.IO.Path.Combine(Application.persistentDataPath, "server-standin.json");
 			server.Start();
 			Environment.SetEnvironmentVariable("PETGAME_SERVER", server.BaseUrl);
 			Console.WriteLine("[example] data folder: " + Application.persistentDataPath);

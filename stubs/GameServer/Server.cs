@@ -33,7 +33,14 @@ namespace GameServer
 		public List<Character> Characters = new List<Character>();
 		public List<Chest> Chests = new List<Chest>();
 		// (item type as the game's Itemtype number, item id) -> units
-		public Dictionary<(int type, int id), int> Items = new Dictionary<(int type, int id), int>();
+		[JsonIgnore] public Dictionary<(int type, int id), int> Items = new Dictionary<(int type, int id), int>();
+		// Items as [type, id, units], for the state file.
+		[JsonProperty(ObjectCreationHandling = ObjectCreationHandling.Replace)]
+		public List<int[]> ItemList
+		{
+			get { return Items.Select(p => new[] { p.Key.type, p.Key.id, p.Value }).ToList(); }
+			set { foreach (int[] i in value) Items[(i[0], i[1])] = i[2]; }
+		}
 		public List<int>[] Decks = { new List<int>(), new List<int>(), new List<int>() };
 	}
 
@@ -55,6 +62,9 @@ namespace GameServer
 		public string CloudSave;
 		public string StaticData = Resource("", "datos_est"), Locales = Resource("locales", "locales");
 		public readonly Dictionary<int, Account> Accounts = new Dictionary<int, Account>();
+		// A file the accounts are read from at Start and written to at Stop, so they outlive a run (the
+		// example keeps it in the data folder); null keeps them in memory only.
+		public string StateFile;
 		readonly Dictionary<string, Account> sessions = new Dictionary<string, Account>();
 		readonly HashSet<int> forgotten = new HashSet<int>();
 		int nextAccount = 1, nextChar = 1;
@@ -67,6 +77,14 @@ namespace GameServer
 
 		public void Start()
 		{
+			if (StateFile != null && File.Exists(StateFile))
+				foreach (Account a in JsonConvert.DeserializeObject<List<Account>>(File.ReadAllText(StateFile)))
+				{
+					Accounts[a.Id] = a;
+					nextAccount = Math.Max(nextAccount, a.Id + 1);
+					foreach (Character c in a.Characters)
+						nextChar = Math.Max(nextChar, c.Id + 1);
+				}
 			if (Port == 0)
 			{
 				TcpListener t = new TcpListener(IPAddress.Loopback, 0);
@@ -87,6 +105,9 @@ namespace GameServer
 			if (listener != null)
 				listener.Close();
 			listener = null;
+			lock (this)
+				if (StateFile != null)
+					File.WriteAllText(StateFile, JsonConvert.SerializeObject(Accounts.Values));
 		}
 
 		public void Dispose() { Stop(); }
