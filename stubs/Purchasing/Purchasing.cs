@@ -37,7 +37,6 @@ namespace UnityEngine.Purchasing
 		void OnInitialized(IStoreController controller, IExtensionProvider extensions);
 		void OnInitializeFailed(InitializationFailureReason error);
 		PurchaseProcessingResult ProcessPurchase(PurchaseEventArgs e);
-		void OnPurchaseFailed(Product i, PurchaseFailureReason p);
 	}
 
 	public interface IStoreController

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 
 namespace TMPro
 {
-	public class TextMeshProUGUI : MaskableGraphic
+	public class TextMeshProUGUI : Graphic
 	{
 		public string text = "";
 		public Material fontSharedMaterial;

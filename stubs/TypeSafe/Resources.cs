@@ -7,8 +7,6 @@ namespace TypeSafe
 {
 	public interface IResource
 	{
-		string Name { get; }
-		string Path { get; }
 		void Unload();
 	}
 

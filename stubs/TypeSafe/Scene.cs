@@ -6,12 +6,10 @@ namespace TypeSafe
 	public class Scene
 	{
 		public readonly string name;
-		public readonly int index;
 
 		public Scene(string name, int index)
 		{
 			this.name = name;
-			this.index = index;
 		}
 
 		public void Load()
@@ -22,12 +20,10 @@ namespace TypeSafe
 
 	public class SortingLayer
 	{
-		public readonly string name;
 		public readonly int id;
 
 		public SortingLayer(string name, int id)
 		{
-			this.name = name;
 			this.id = id;
 		}
 	}

@@ -6,7 +6,7 @@ namespace UnityEngine.UI
 {
 	public class Selectable : UIBehaviour
 	{
-		public enum Transition { None, ColorTint, SpriteSwap, Animation }
+		public enum Transition { None, ColorTint }
 
 		public bool interactable = true;
 		public Transition transition = Transition.ColorTint;

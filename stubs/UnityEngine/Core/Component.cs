@@ -13,7 +13,6 @@ namespace UnityEngine
 		public Transform transform { get { return m_go.m_transform; } }
 
 		public T GetComponent<T>() { return m_go.GetComponent<T>(); }
-		public Component GetComponent(Type type) { return m_go.GetComponent(type); }
 		public T GetComponentInChildren<T>(bool includeInactive = false) { return m_go.GetComponentInChildren<T>(includeInactive); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return m_go.GetComponentsInChildren<T>(includeInactive); }
 		public T GetComponentInParent<T>() { return m_go.GetComponentInParent<T>(); }
@@ -42,19 +41,18 @@ namespace UnityEngine
 		// Awake ran; OnEnable ran without a matching OnDisable; Start ran.
 		internal bool m_awoken, m_onEnabled, m_started;
 
-		public Coroutine StartCoroutine(IEnumerator routine) { return Host.StartCo(this, routine, null); }
+		public Coroutine StartCoroutine(IEnumerator routine) { return Host.StartCo(this, routine); }
 		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
 		public Coroutine StartCoroutine(string methodName, object value)
 		{
 			var m = Host.Method(GetType(), methodName, value == null ? -1 : 1);
 			if (m == null) { Debug.LogError("Coroutine '" + methodName + "' couldn't be started!"); return null; }
 			object[] args = m.GetParameters().Length == 1 ? new object[] { value } : null;
-			return Host.StartCo(this, (IEnumerator)m.Invoke(this, args), methodName);
+			return Host.StartCo(this, (IEnumerator)m.Invoke(this, args));
 		}
 
 		public void StopCoroutine(Coroutine routine) { if (routine != null && routine.m_owner == this) Host.StopCo(routine); }
 		public void StopCoroutine(IEnumerator routine) { foreach (Coroutine c in Host.s_coroutines.ToArray()) if (c.m_owner == this && c.m_root == routine) Host.StopCo(c); }
-		public void StopCoroutine(string methodName) { foreach (Coroutine c in Host.s_coroutines.ToArray()) if (c.m_owner == this && c.m_name == methodName) Host.StopCo(c); }
 		public void StopAllCoroutines() { Host.StopAll(this); }
 
 		// Calls the method after `time` seconds of game time (0 = next frame).

@@ -11,7 +11,6 @@ namespace UnityEngine
 	{
 		internal MonoBehaviour m_owner;
 		internal IEnumerator m_root;
-		internal string m_name;
 		internal readonly Stack<IEnumerator> m_stack = new Stack<IEnumerator>();
 		internal readonly List<Coroutine> m_waiters = new List<Coroutine>();
 		internal object m_wait;
@@ -49,6 +48,5 @@ namespace UnityEngine
 	{
 		internal bool m_done;
 		public bool isDone { get { return m_done; } }
-		public float progress { get { return m_done ? 1f : 0f; } }
 	}
 }

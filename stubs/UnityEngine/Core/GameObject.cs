@@ -31,7 +31,6 @@ namespace UnityEngine
 		public GameObject gameObject { get { return this; } }
 		public string tag { get { return m_tag; } set { m_tag = value; } }
 		public int layer { get; set; }
-		public Scene scene { get { return new Scene(m_scene); } }
 		public bool activeSelf { get { return m_activeSelf; } }
 		public bool activeInHierarchy { get { return !m_destroyed && !m_template && ChainActive; } }
 

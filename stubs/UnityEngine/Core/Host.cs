@@ -337,14 +337,14 @@ namespace UnityEngine
 
 		// ---- coroutines and Invoke ----
 
-		internal static Coroutine StartCo(MonoBehaviour owner, IEnumerator routine, string name)
+		internal static Coroutine StartCo(MonoBehaviour owner, IEnumerator routine)
 		{
 			if (!owner.m_go.activeInHierarchy)
 			{
 				Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
 				return null;
 			}
-			Coroutine co = new Coroutine { m_owner = owner, m_root = routine, m_name = name };
+			Coroutine co = new Coroutine { m_owner = owner, m_root = routine };
 			co.m_stack.Push(routine);
 			s_coroutines.Add(co);
 			Step(co);

@@ -93,7 +93,6 @@ namespace UnityEngine
 		internal byte[] m_bytes = new byte[0];
 		string m_text;
 
-		public byte[] bytes { get { return m_bytes; } }
 		public string text
 		{
 			get

@@ -11,8 +11,6 @@ namespace UnityEngine.SceneManagement
 	internal class CoreScene
 	{
 		public string name;
-		public int buildIndex;
-		public bool loaded = true;
 	}
 
 	public struct Scene
@@ -20,9 +18,6 @@ namespace UnityEngine.SceneManagement
 		readonly CoreScene m_data;
 		internal Scene(CoreScene data) { m_data = data; }
 		public string name { get { return m_data?.name; } }
-		public int buildIndex { get { return m_data != null ? m_data.buildIndex : -1; } }
-		public bool isLoaded { get { return m_data != null && m_data.loaded; } }
-		public bool IsValid() { return m_data != null; }
 	}
 
 	public static class SceneManager
@@ -40,9 +35,9 @@ namespace UnityEngine.SceneManagement
 			s_loaded.Clear();
 			s_pending.Clear();
 			s_build = null;
-			s_active = new CoreScene { name = "", buildIndex = -1 };
+			s_active = new CoreScene { name = "" };
 			s_loaded.Add(s_active);
-			s_ddol = new CoreScene { name = "DontDestroyOnLoad", buildIndex = -1 };
+			s_ddol = new CoreScene { name = "DontDestroyOnLoad" };
 		}
 
 		static List<string> Build
@@ -104,11 +99,10 @@ namespace UnityEngine.SceneManagement
 			{
 				foreach (GameObject g in Host.s_objects.ToArray())
 					if (!g.m_destroyed && g.m_transform.m_parent == null && g.m_scene != s_ddol) Host.DestroyNow(g);
-				foreach (CoreScene s in s_loaded) s.loaded = false;
 				s_loaded.Clear();
 				Host.s_levelLoadTime = Host.s_time;
 			}
-			CoreScene scene = new CoreScene { name = sceneName, buildIndex = Build.IndexOf(sceneName) };
+			CoreScene scene = new CoreScene { name = sceneName };
 			s_loaded.Add(scene);
 			if (mode == LoadSceneMode.Single) s_active = scene;
 			string file = Path.Combine(Resources.Root, "Scenes", sceneName + ".scene.txt");

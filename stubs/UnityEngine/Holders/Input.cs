@@ -3,7 +3,7 @@ namespace UnityEngine
 {
 	public enum TouchPhase { Began, Moved, Stationary }
 
-	public enum KeyCode { None }
+	public enum KeyCode { }
 
 	public struct Touch
 	{
@@ -14,7 +14,6 @@ namespace UnityEngine
 
 	public static class Input
 	{
-		public static bool multiTouchEnabled { get; set; } = true;
 		public static Vector3 mousePosition => Vector3.zero;
 		public static Vector3 acceleration => Vector3.zero;
 		public static Touch[] touches => new Touch[0];

@@ -8,13 +8,13 @@ namespace UnityEngine
 {
 	public enum RuntimePlatform { OSXPlayer, IPhonePlayer, Android }
 
-	public enum SystemLanguage { Basque, Catalan, Czech, English, French, German, Italian, Japanese, Polish, Portuguese, Russian, Spanish, Turkish, Ukrainian, Vietnamese, ChineseSimplified, ChineseTraditional, Unknown }
+	public enum SystemLanguage { Basque, Catalan, Czech, English, French, German, Italian, Japanese, Polish, Portuguese, Russian, Spanish, Turkish, Ukrainian, Vietnamese, ChineseSimplified, ChineseTraditional }
 
 	public enum LogType { Error, Warning, Log, Exception }
 
 	public enum ThreadPriority { Low, BelowNormal }
 
-	public enum DeviceType { Unknown, Handheld }
+	public enum DeviceType { Handheld }
 
 	public static class SystemInfo
 	{

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's assets and rendering: Sprite, Texture, Texture2D, RenderTexture, Material, Shader, Font, Renderer, SpriteRenderer, TextMesh, Camera, Canvas, CanvasGroup, RectTransformUtility, ParticleSystem (Unity engine, not rebuilt here). Plain holders: nothing is drawn.
+// Stand-in for UnityEngine's assets and rendering: Sprite, Texture, Texture2D, RenderTexture, Material, Shader, Renderer, SpriteRenderer, TextMesh, Camera, Canvas, CanvasGroup, RectTransformUtility, ParticleSystem (Unity engine, not rebuilt here). Plain holders: nothing is drawn.
 namespace UnityEngine
 {
 	public class Sprite : Object
@@ -26,7 +26,6 @@ namespace UnityEngine
 
 	public class Material : Object { }
 	public class Shader : Object { }
-	public class Font : Object { }
 
 	public class Renderer : Component
 	{
@@ -52,7 +51,7 @@ namespace UnityEngine
 		public string text { get; set; }
 	}
 
-	public enum CameraClearFlags { Skybox = 1, SolidColor = 2, Depth = 3, Nothing = 4 }
+	public enum CameraClearFlags { Skybox = 1, SolidColor = 2 }
 
 	// Orthographic mapping around the camera's position (rotation ignored), whatever `orthographic` says.
 	public class Camera : Behaviour
