@@ -41,7 +41,8 @@ namespace UnityEngine
 			while (s_posts.TryDequeue(out _)) { }
 			s_inFlight = 0;
 			s_frame = 0; s_time = 0; s_levelLoadTime = 0; s_building = 0;
-			s_eofPhase = s_inFrame = s_quitRequested = s_quit = false;
+			s_eofPhase = s_inFrame = s_quitRequested = s_quit = PointerHeld = false;
+			PointerPosition = Vector3.zero;
 			Resources.Clear();
 			SceneManager.ResetScenes();
 			PlayerPrefs.Unload();
@@ -56,6 +57,10 @@ namespace UnityEngine
 		}
 
 		public static void Post(Action a) { s_posts.Enqueue(a); }
+
+		// The player's pointer: its screen position and whether it is held down (Input reads them).
+		public static Vector3 PointerPosition;
+		public static bool PointerHeld;
 
 		// Work another thread does for the game (an HTTP request): the next frame waits for its answer
 		// before the clock moves on, so a run repeats whatever the network's speed.

@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine's Animator, AnimatorStateInfo, AnimatorClipInfo, AnimationClip, RuntimeAnimatorController, StateMachineBehaviour (Unity engine, not rebuilt here).
 // No state machine runs: calls are recorded, no transition happens and no StateMachineBehaviour callback fires.
+// Each layer plays one clip at a time: the state last played on it (no animation data, so its length is 0).
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -42,7 +43,7 @@ namespace UnityEngine
 		public void Play(string stateName, int layer, float normalizedTime) => Play(stateName, layer);
 		public float GetLayerWeight(int layerIndex) => layerIndex == 0 ? 1f : 0f;
 		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) => new AnimatorStateInfo { name = states.TryGetValue(layerIndex, out string s) ? s : null };
-		public AnimatorClipInfo[] GetCurrentAnimatorClipInfo(int layerIndex) => new AnimatorClipInfo[0];
+		public AnimatorClipInfo[] GetCurrentAnimatorClipInfo(int layerIndex) => new[] { new AnimatorClipInfo { clip = new AnimationClip { name = GetCurrentAnimatorStateInfo(layerIndex).name ?? string.Empty } } };
 	}
 
 	// A ScriptableObject in Unity.

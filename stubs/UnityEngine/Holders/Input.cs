@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's Input, Touch, TouchPhase, KeyCode, Screen (Unity engine, not rebuilt here). No device: input stays idle.
+// Stand-in for UnityEngine's Input, Touch, TouchPhase, KeyCode, Screen (Unity engine, not rebuilt here). No device: the pointer (mouse or first finger) is where the host puts it (Host.Pointer).
 namespace UnityEngine
 {
 	public enum TouchPhase { Began, Moved, Stationary }
@@ -14,13 +14,13 @@ namespace UnityEngine
 
 	public static class Input
 	{
-		public static Vector3 mousePosition => Vector3.zero;
+		public static Vector3 mousePosition => Host.PointerPosition;
 		public static Vector3 acceleration => Vector3.zero;
 		public static Touch[] touches => new Touch[0];
 		public static int touchCount => 0;
 		public static Touch GetTouch(int index) => touches[index];
 		public static float GetAxis(string axisName) => 0f;
-		public static bool GetMouseButton(int button) => false;
+		public static bool GetMouseButton(int button) => button == 0 && Host.PointerHeld;
 		public static bool GetMouseButtonDown(int button) => false;
 		public static bool GetMouseButtonUp(int button) => false;
 		public static bool GetKeyDown(KeyCode key) => false;

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's 2D physics: Rigidbody2D, Collider2D and kinds, PlatformEffector2D, Collision2D, Physics2D, RaycastHit2D (Unity engine, not rebuilt here). Plain holders: nothing is simulated.
+// Stand-in for UnityEngine's 2D physics: Rigidbody2D, Collider2D and kinds, PlatformEffector2D, Collision2D, Physics2D, RaycastHit2D (Unity engine, not rebuilt here). Plain holders: nothing is simulated; a ray with no direction (a tap's) hits the first enabled collider whose bounds hold the point.
 namespace UnityEngine
 {
 	public class Rigidbody2D : Component
@@ -40,7 +40,18 @@ namespace UnityEngine
 
 	public static class Physics2D
 	{
-		public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction) => default;
-		public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance) => default;
+		public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction) => Raycast(origin, direction, float.PositiveInfinity);
+
+		public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance)
+		{
+			if (direction != Vector2.zero) return default;
+			foreach (Collider2D c in Object.FindObjectsOfType<Collider2D>())
+			{
+				Bounds b = c.bounds;
+				if (c.enabled && origin.x >= b.min.x && origin.x <= b.max.x && origin.y >= b.min.y && origin.y <= b.max.y)
+					return new RaycastHit2D { collider = c, point = origin };
+			}
+			return default;
+		}
 	}
 }

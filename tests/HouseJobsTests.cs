@@ -1,0 +1,209 @@
+using System;
+using System.Linq;
+using DB;
+using TubiEnums;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using Xunit;
+
+namespace GameTests
+{
+	// The house and care jobs, each from scene 0: the player taps a room button, a prop, the food or the pet.
+	public class HouseJobsTests
+	{
+		static Ccharacters Pet { get { return DAO.characters.currentChar; } }
+		static HouseController House { get { return (HouseController)GameMode_Base.Get().GetModule(typeof(HouseController)); } }
+		static PlayerControler Player { get { return GameMode_Base.Get().Player; } }
+		static BaseState State { get { return Player.getCurrentState(); } }
+		static TutorialSteps Step { get { return TutorialManager.GetCurrentTutorial(); } }
+		static Camera Cam { get { return GameMode_Base.Get().CameraManager.ActiveCamera.myCamera; } }
+		static UIScreenBase Screen(GUIType t) { return GM.Get().IsScreenOpen(t) ? GM.Get().GetGUI(t).screen : null; }
+
+		static void Room(RoomType room)
+		{
+			GM.Get().GetGUI(GUIType.TUBIINFO).screen.GetComponent<UITubiInfo>().OnRoomButtonClicked((int)room);
+			Host.Frame();
+		}
+
+		// InputManager's tap on a prop's collider.
+		static void Tap<T>() where T : GamePropBase
+		{
+			T prop = UnityEngine.Object.FindObjectOfType<T>();
+			prop.OnClicked(prop.GetClickCollider(), prop.transform.position, Vector3.zero);
+			Host.Frame();
+		}
+
+		static Vector3 ScreenPoint(Vector3 world)
+		{
+			Vector3 v = Cam.WorldToViewportPoint(world);
+			return new Vector3(v.x * Cam.pixelWidth, v.y * Cam.pixelHeight, 0f);
+		}
+
+		// A point of the pet's box, as fractions of its width and height, on the screen.
+		static Vector3 OnPet(float fx, float fy)
+		{
+			Bounds b = Player.getCollider().bounds;
+			return ScreenPoint(new Vector3(b.min.x + fx * b.size.x, b.min.y + fy * b.size.y, 0f));
+		}
+
+		// A stroke over the pet: held for `frames` frames, moving half a unit a frame.
+		static void Stroke(Action<Collider2D, float> start, Action<Collider2D, float> swipe, Action<Collider2D, float> end, int frames)
+		{
+			Collider2D pet = Player.getCollider();
+			Host.PointerHeld = true;
+			start(pet, 0f);
+			for (int i = 0; i < frames; i++) { Host.Frame(); swipe(pet, 0.5f); }
+			Host.PointerHeld = false;
+			end(pet, 0f);
+			Host.Frame();
+		}
+
+		static void TapFood() { UnityEngine.Object.FindObjectOfType<UIKitchenItem>().OnPointerUp(new PointerEventData(null)); Host.RunSeconds(0.5f); }
+
+		static GameObject Hand { get { return UnityEngine.Object.FindObjectsOfType<Animator>().Select(a => a.gameObject).FirstOrDefault(g => g.name.StartsWith("HandTutorial")); } }
+
+		// The tutorial's hint: the bubble's message and place, the hand's gesture and place.
+		static void Hint(string message, float x, float y, string gesture)
+		{
+			UITutorialBocadillo bubble = (UITutorialBocadillo)Screen(GUIType.TUTORIALMESSAGE);
+			Assert.Equal(message, bubble.GetNextMessageKey());
+			Assert.Equal(new Vector2(x, y), bubble.bocadillo.anchoredPosition);
+			Assert.True(Hand.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName(gesture));
+		}
+
+		// A new player whose egg has hatched, in the playroom.
+		static void Hatched(GameRun run)
+		{
+			run.NewPlayer("Ana");
+			for (int taps = 0; State is StateEgg egg && taps < 20; taps++)
+			{
+				egg.OnSwipeStart(Player.getCollider(), 0f);
+				egg.OnSwipeEnd(Player.getCollider(), 0f);
+				Host.Frame();
+			}
+			Assert.True(run.Until(() => House.currentRoom == RoomType.Playroom && State is StateIdle, 10f));
+		}
+
+		// A player past the tutorial comes back to the house.
+		static void PastTheTutorial(Action<GameRun> job)
+		{
+			using (GameRun first = new GameRun())
+			{
+				first.NewPlayer("Ana");
+				Host.Quit();
+				Pet.stage = 2;
+				DAO.accounts.userAccount.tutorial_step = (int)TutorialSteps.Complete;
+				DAO.saveGame();
+				using (GameRun run = new GameRun(first.Data, first.Server))
+				{
+					run.Start();
+					Assert.True(run.Until(() => GameRun.InHouse && State is StateIdle && House.currentRoom == RoomType.Playroom));
+					job(run);
+				}
+			}
+		}
+
+		[Fact]
+		public void ANewPlayerIsTaughtEachNeedByCaringForIt()
+		{
+			using (GameRun run = new GameRun())
+			{
+				Hatched(run);
+				Assert.Equal(TutorialSteps.Hungry, Step);
+				Hint("_ui_tutorial_kitchen_go", 0, 0, "Click");
+				Room(RoomType.Kitchen);
+				Hint("_ui_tutorial_kitchen_eat", 0, 400, "Drag");
+				TapFood();
+				Assert.Equal(100f, Pet.hunger, 1);
+				Assert.True(run.Until(() => Step == TutorialSteps.ShowXP, 4f));
+				Assert.True(run.Until(() => Step == TutorialSteps.Bladder, 3f));
+				Assert.Equal(0f, Pet.bladder);
+				Assert.Equal(TutorialSteps.Bladder, (TutorialSteps)DAO.accounts.userAccount.tutorial_step);
+
+				Room(RoomType.Bathroom);
+				Hint("_ui_tutorial_bath_water", 0, 0, "Click");
+				Tap<GamePropToilet>();
+				Assert.IsType<StateUseWC>(State);
+				Assert.True(run.Until(() => Step == TutorialSteps.ShowXPBladder, 8f));
+				Assert.Equal(100f, Pet.bladder, 1);
+				Assert.True(run.Until(() => Step == TutorialSteps.Hygiene && State is StateIdle, 3f));
+				Hint("_ui_tutorial_bath_shower", -400, 0, "Click");
+
+				Tap<GamePropShower>();
+				Assert.Equal(TutorialSteps.ShowSoap, Step);
+				Assert.True(Hand.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("DragSoap"));
+				Wash();
+				Assert.Equal(TutorialSteps.Happiness, Step);
+				UnityEngine.Object.FindObjectOfType<UIShower>().OnCloseButton();
+				Host.Frame();
+				Room(RoomType.Playroom);
+				Hint("_ui_tutorial_playroom_duel", -400, 0, "Click");
+			}
+		}
+
+		// The sponge over each cell of the pet, then the shower over each column until no bubble is left.
+		static void Wash()
+		{
+			StateUseBath bath = (StateUseBath)State;
+			Collider2D pet = Player.getCollider();
+			bath.OnSpongeClickDown(UnityEngine.Object.FindObjectOfType<GamePropSponge>().GetClickCollider(), Vector3.zero, Vector3.zero);
+			Host.PointerHeld = true;
+			for (int i = 0; i < StateUseBath.grid_size_x; i++)
+				for (int j = 0; j < StateUseBath.grid_size_y; j++)
+				{
+					Host.PointerPosition = OnPet((i + 0.5f) / StateUseBath.grid_size_x, (j + 0.5f) / StateUseBath.grid_size_y);
+					bath.OnSwipe(pet, 0.6f);
+					Host.Frame();
+				}
+			Host.PointerHeld = false;
+			Host.Frame();
+			bath.OnShowerClickDown(UnityEngine.Object.FindObjectOfType<GamePropShower2>().GetClickCollider(), Vector3.zero, Vector3.zero);
+			Host.PointerHeld = true;
+			for (int k = 0; k < 12; k++)
+				for (int i = 0; i < StateUseBath.grid_size_x; i++)
+				{
+					Host.PointerPosition = OnPet((i + 0.5f) / StateUseBath.grid_size_x, 0.5f);
+					Host.RunSeconds(0.2f);
+				}
+			Host.PointerHeld = false;
+			Host.Frame();
+		}
+
+		[Fact]
+		public void TheTutorialEndsWithStrokingThePiggyBankAndANightsSleep()
+		{
+			using (GameRun run = new GameRun())
+			{
+				Hatched(run);
+				TutorialManager.BackToStep(TutorialSteps.Happiness);
+				TutorialManager.MoveToNextStep(TutorialSteps.Happiness); // the tutorial duel's end
+				Host.Frame();
+				Assert.Equal(50f, Pet.happiness, 0);
+				Hint("_ui_tutorial_playroom_pet", 0, 0, "DragDown");
+				StateIdle idle = (StateIdle)State;
+				Stroke(idle.OnSwipeStart, idle.OnSwipe, idle.OnSwipeEnd, 200);
+				Assert.Equal(TutorialSteps.Sleep, Step);
+				Assert.Equal(0f, Pet.fatigue);
+
+				Room(RoomType.Bedroom);
+				Hint("_ui_tutorial_bedroom_pig", 10, 200, "Click");
+				Tap<GamePropPiggyBank>();
+				Assert.NotNull(Screen(GUIType.PROACTIVITY));
+				Screen(GUIType.PROACTIVITY).CloseScreen();
+				Host.Frame();
+				Assert.Equal(TutorialSteps.Cerdito, Step);
+				Hint("_ui_tutorial_bedroom_sleep", 10, 200, "Click");
+				Tap<GamePropBed>();
+				Assert.Equal(TutorialSteps.Despertarse, Step);
+				Assert.IsType<StateSleep>(State);
+				Assert.Equal(1, Pet.sleeping);
+				Host.RunSeconds(5f);
+				Assert.True(Hand.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("Click"));
+				Tap<GamePropAlarm>();
+				Assert.Equal(TutorialSteps.Complete, Step);
+				Assert.Equal(0, Pet.sleeping);
+				Assert.Equal(2, Pet.level);
+			}
+		}
+	}
+}
