@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.IO;
+using System.Reflection;
 using DB;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -19,8 +21,9 @@ namespace GameTests
 		public GameRun(string data = null, GameServer.Server server = null)
 		{
 			Data = data ?? NewFolder();
-			// Nothing of an earlier run stays in memory: DAO forgets its tables (clearDatabase also deletes
-			// the save, so it runs on a scratch folder).
+			// Nothing of an earlier run stays in memory: the event bus has no listener, DAO forgets its tables
+			// (clearDatabase also deletes the save, so it runs on a scratch folder).
+			((IDictionary)typeof(GameMode_EventManager).GetField("listeners", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
 			Environment.SetEnvironmentVariable("PETGAME_DATA", NewFolder());
 			Host.Reset();
 			DAO.clearDatabase();
