@@ -1,0 +1,188 @@
+using DB;
+using TubiEnums;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace GameTests
+{
+	// The pet manager's jobs (switch pets and see their details, adopt another pet, buy a house), each
+	// from scene 0 for a player past the tutorial.
+	public class PetManagerJobsTests
+	{
+		static Ccharacters Pet { get { return DAO.characters.currentChar; } }
+		static PlayerControler Player { get { return GameMode_Base.Get().Player; } }
+		static UITubiManager Manager { get { return (UITubiManager)GM.Get().GetGUI(GUIType.MANAGETUBI).screen; } }
+		static Transform Box(int house) { return Manager.transform.Find("TubisPanel/Tubis").GetChild(house); }
+		static void Tap(Transform box, string button) { box.Find(button).GetComponent<Button>().onClick.Invoke(); }
+
+		// A player whose pets (the first, plus `pets` - 1 more) have hatched, at `level`, who has
+		// finished the tutorial and starts the game again; then the job, in the house with the menu shown.
+		static void ReturningPlayer(System.Action<GameRun> job, int level = 1, int pets = 1, int hard = 20)
+		{
+			using (GameRun first = new GameRun())
+			{
+				first.Server.StartHard = hard;
+				first.NewPlayer("Ana");
+				for (int i = 1; i < pets; i++)
+					DAO.characters.createNewCharacter(3, i + 1);
+				Host.Quit();
+				foreach (Ccharacters c in DAO.characters.fill())
+				{
+					c.stage = 2;
+					c.level = level;
+				}
+				DAO.accounts.userAccount.tutorial_step = (int)TutorialSteps.Complete;
+				DAO.saveGame();
+				using (GameRun again = new GameRun(first.Data, first.Server))
+				{
+					again.Start();
+					Assert.True(again.Until(() => GameRun.InHouse && GM.Get().IsScreenOpen(GUIType.HOME)));
+					job(again);
+				}
+			}
+		}
+
+		// The player taps the pet manager's button on the house menu.
+		static void OpenManager(GameRun run)
+		{
+			((UIHome)GM.Get().GetGUI(GUIType.HOME).screen).OnButtonLevel();
+			run.Until(() => false, 0.1f);
+		}
+
+		[Fact]
+		public void ThePetManagerListsThePetsShowsTheirDetailsAndEvolutionAndSwitchesToAnother()
+		{
+			ReturningPlayer(run =>
+			{
+				Ccharacters second = DAO.characters.fill()[1];
+				second.hunger = 30;
+				OpenManager(run);
+				Assert.IsType<StateTubiManager>(Player.getCurrentState());
+				Assert.Equal(6, Manager.transform.Find("TubisPanel/Tubis").childCount); // a box per house: two pets, four empty
+				Assert.NotNull(Box(1).GetComponent<UITubiManagerTubiBox>());
+				Assert.NotNull(Box(2).GetComponent<UITubiManagerTubiBoxEmpty>());
+
+				Manager.ChangeSection(2);
+				UITubiManagerEvolutionBox[] evolutions = Manager.GetComponentsInChildren<UITubiManagerEvolutionBox>();
+				Assert.Equal(2, evolutions.Length);
+				Assert.True(evolutions[1].transform.Find("Stage1/Current").gameObject.activeSelf); // stage 2 (baby)
+				Assert.True(evolutions[1].transform.Find("Stage2/Lock").gameObject.activeSelf);
+				Assert.False(evolutions[1].transform.Find("Stage1/Lock").gameObject.activeSelf);
+
+				Manager.ChangeSection(1);
+				Tap(Box(1), "ViewButton");
+				Assert.True(GM.Get().GetGUI(GUIType.MANAGEINFOTUBI).screen.gameObject.activeSelf);
+				Assert.Equal(second.hunger, GM.Get().GetGUI(GUIType.MANAGEINFOTUBI).screen.transform.Find("HungerSlider").GetComponent<Slider>().value);
+
+				Tap(Box(1), "VisitButton");
+				Assert.True(run.Until(() => Pet.id == second.id && Player.getCurrentState() is StateIdle, 5f));
+				Assert.False(GM.Get().IsScreenOpen(GUIType.MANAGETUBI));
+				Assert.Equal(RoomType.Playroom, ((HouseController)GameMode_Base.Get().GetModule(typeof(HouseController))).currentRoom);
+			}, pets: 2);
+		}
+
+		[Fact]
+		public void ThePetManagerOpensOnlyPastTheTutorialAndVisitingTheShownPetClosesIt()
+		{
+			ReturningPlayer(run =>
+			{
+				int pet = Pet.id;
+				DAO.accounts.userAccount.tutorial_step = (int)TutorialSteps.Hungry;
+				OpenManager(run);
+				Assert.IsType<StateIdle>(Player.getCurrentState());
+				Assert.False(GM.Get().IsScreenOpen(GUIType.MANAGETUBI));
+
+				DAO.accounts.userAccount.tutorial_step = (int)TutorialSteps.Complete;
+				OpenManager(run);
+				Tap(Box(0), "VisitButton");
+				run.Until(() => false, 0.5f);
+				Assert.IsType<StateIdle>(Player.getCurrentState());
+				Assert.False(GM.Get().IsScreenOpen(GUIType.MANAGETUBI));
+				Assert.Equal(pet, Pet.id);
+			});
+		}
+
+		[Fact]
+		public void AnEmptyHouseAdoptsASecondPetThatStartsAsAnEgg()
+		{
+			ReturningPlayer(run =>
+			{
+				int first = Pet.id;
+				OpenManager(run);
+				Assert.True(Box(1).Find("CreateButton").gameObject.activeSelf); // the second house opens at level 5
+				Box(1).GetComponent<UITubiManagerTubiBoxEmpty>().OnClickCreate();
+				Assert.True(run.Until(() => Object.FindObjectOfType<UISelectTubi>() != null, 5f));
+				Assert.IsType<StateCreateTubi>(Player.getCurrentState());
+				Object.FindObjectsOfType<UISelectTubiBox>()[1].OnClick();
+				Object.FindObjectOfType<UISelectTubi>().OnCreateTubi();
+
+				Assert.True(run.Until(() => GameRun.InHouse && Pet.id != first));
+				Assert.Equal(2, DAO.characters.fill().Count);
+				Assert.Equal(2, run.Server.Accounts[DAO.accounts.userAccount.id].Characters.Count);
+				Assert.Equal(3, Pet.youtubers_list_id);
+				Assert.Equal(2, Pet.house);
+				Assert.Equal(1, Pet.stage);
+				Assert.IsType<StateEgg>(Player.getCurrentState());
+			}, level: 5);
+		}
+
+		[Fact]
+		public void ClosingThePetSelectionGoesBackToTheManagerAndSixPetsLeaveNoHouse()
+		{
+			ReturningPlayer(run =>
+			{
+				OpenManager(run);
+				Box(1).GetComponent<UITubiManagerTubiBoxEmpty>().OnClickCreate();
+				run.Until(() => Object.FindObjectOfType<UISelectTubi>() != null, 5f);
+				Object.FindObjectOfType<UISelectTubi>().OnCloseClicked();
+				run.Until(() => false, 0.5f);
+				Assert.IsType<StateTubiManager>(Player.getCurrentState());
+				Assert.Single(DAO.characters.fill());
+
+				for (int i = 2; i <= 6; i++)
+					DAO.characters.createNewCharacter(3, i);
+				Assert.Equal(0, DAO.characters.createNewCharacter(3, 7)); // no seventh pet
+				Manager.ChangeSection(1);
+				Assert.Equal(6, Manager.GetComponentsInChildren<UITubiManagerTubiBox>().Length);
+				Assert.Empty(Manager.GetComponentsInChildren<UITubiManagerTubiBoxEmpty>());
+			}, level: 5);
+		}
+
+		[Fact]
+		public void HardCurrencyBuysAnotherHouse()
+		{
+			ReturningPlayer(run =>
+			{
+				OpenManager(run);
+				Tap(Box(1), "BuyButton");
+				((UIAlertHardCoin)GM.Get().GetGUI(GUIType.CONFIRMPURCHASEHARD).screen).OnButtonAccept();
+				Assert.True(run.Until(() => DAO.accounts.userAccount.tubi_house == 2, 5f));
+				Assert.Equal(200 - 166, DAO.accounts.userAccount.hmoney); // 166: the price of house 2 (level 5) for a pet at level 1
+				Assert.Equal(200 - 166, run.Server.Accounts[DAO.accounts.userAccount.id].HMoney);
+				Assert.Equal(2, run.Server.Accounts[DAO.accounts.userAccount.id].TubiHouse);
+				run.Until(() => false, 0.1f);
+				Assert.True(Box(1).Find("CreateButton").gameObject.activeSelf);
+				Assert.True(Box(2).Find("BuyButton").gameObject.activeSelf);
+			}, hard: 200);
+		}
+
+		[Fact]
+		public void WithoutEnoughHardCurrencyTheHouseIsNotBoughtAndTheStoreOpens()
+		{
+			ReturningPlayer(run =>
+			{
+				OpenManager(run);
+				Assert.False(Box(2).Find("BuyButton").gameObject.activeSelf); // one house for sale at a time
+				Tap(Box(1), "BuyButton");
+				((UIAlertHardCoin)GM.Get().GetGUI(GUIType.CONFIRMPURCHASEHARD).screen).OnbuttonCancel();
+				Tap(Box(1), "BuyButton");
+				((UIAlertHardCoin)GM.Get().GetGUI(GUIType.CONFIRMPURCHASEHARD).screen).OnButtonAccept();
+				Assert.True(run.Until(() => Player.getCurrentState() is StateStore, 5f)); // the store's own screen is not described yet
+				Assert.Equal(20, DAO.accounts.userAccount.hmoney);
+				Assert.Equal(1, DAO.accounts.userAccount.tubi_house);
+				Assert.Equal(0, run.Server.Accounts[DAO.accounts.userAccount.id].TubiHouse);
+			});
+		}
+	}
+}
