@@ -1,3 +1,4 @@
+using System.Linq;
 using DB;
 using TubiEnums;
 using UnityEngine;
@@ -6,8 +7,8 @@ using Xunit;
 
 namespace GameTests
 {
-	// The pet manager's jobs (switch pets and see their details, adopt another pet, buy a house), each
-	// from scene 0 for a player past the tutorial.
+	// The pet manager's jobs (switch pets and see their details, adopt another pet, buy a house) and the
+	// rate-the-app prompt, each from scene 0 for a player past the tutorial.
 	public class PetManagerJobsTests
 	{
 		static Ccharacters Pet { get { return DAO.characters.currentChar; } }
@@ -183,6 +184,65 @@ namespace GameTests
 				Assert.Equal(1, DAO.accounts.userAccount.tubi_house);
 				Assert.Equal(0, run.Server.Accounts[DAO.accounts.userAccount.id].TubiHouse);
 			});
+		}
+
+		// The player closes the pet manager and is back in the house (StateIdle.OnEnter).
+		static void BackToTheHouse(GameRun run)
+		{
+			OpenManager(run);
+			Manager.CloseScreen();
+			run.Until(() => false, 0.1f);
+		}
+
+		static bool Prompted { get { return GM.Get().IsScreenOpen(GUIType.RATEAPP) && GM.Get().GetGUI(GUIType.RATEAPP).screen.gameObject.activeSelf; } }
+
+		[Fact]
+		public void ThePlayerIsAskedToRateTheAppAndLikingItOpensTheStorePage()
+		{
+			ReturningPlayer(run =>
+			{
+				StateIdle.showReviewPopup = true; // a level-up, a tier change or a new pet sets it
+				BackToTheHouse(run);
+				Assert.True(Prompted);
+				((UIAlertReviewApp)GM.Get().GetGUI(GUIType.RATEAPP).screen).LikeGame();
+				Assert.Equal("https://play.google.com/store/apps/details?id=com.example.petgame", Application.OpenedURLs.Last());
+				Assert.Equal("1", DAO.account_config.getConfigEntry("app_rated", "0"));
+				Assert.False(GM.Get().IsScreenOpen(GUIType.RATEAPP));
+
+				StateIdle.showReviewPopup = true;
+				DAO.account_config.setConfigEntry("review_popup_time", "0");
+				BackToTheHouse(run);
+				Assert.False(Prompted); // rated: never again
+			}, level: 3);
+		}
+
+		[Fact]
+		public void DislikingTheAppStoresNothingAndThePromptWaitsItsDaysAndALevelAbove2()
+		{
+			ReturningPlayer(run =>
+			{
+				StateIdle.showReviewPopup = true;
+				BackToTheHouse(run);
+				((UIAlertReviewApp)GM.Get().GetGUI(GUIType.RATEAPP).screen).DislikeGame();
+				Assert.False(GM.Get().IsScreenOpen(GUIType.RATEAPP));
+				Assert.Equal("0", DAO.account_config.getConfigEntry("app_rated", "0"));
+
+				StateIdle.showReviewPopup = true;
+				BackToTheHouse(run);
+				Assert.False(Prompted); // asked less than gb_review_popup_time (3) days ago
+				Assert.False(StateIdle.showReviewPopup);
+
+				long now = GameMode_Base.Get().ActionManager.ServerInstance.GetTime();
+				DAO.account_config.setConfigEntry("review_popup_time", (now - 3 * 86400).ToString());
+				Pet.level = 2;
+				StateIdle.showReviewPopup = true;
+				BackToTheHouse(run);
+				Assert.False(Prompted);
+				Pet.level = 3;
+				StateIdle.showReviewPopup = true;
+				BackToTheHouse(run);
+				Assert.True(Prompted);
+			}, level: 3);
 		}
 	}
 }

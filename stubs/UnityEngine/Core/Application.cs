@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine.Application and Time (Unity engine, not rebuilt here). The clock is simulated: every
 // frame of Host advances time, deltaTime and realtimeSinceStartup by Host.FrameStep.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 
@@ -33,7 +34,10 @@ namespace UnityEngine
 		public static bool isPlaying { get { return true; } }
 		public static ThreadPriority backgroundLoadingPriority { get; set; } = ThreadPriority.BelowNormal;
 
-		public static void OpenURL(string url) { Debug.Log("Application.OpenURL " + url); }
+		// The addresses opened, in order (not a Unity API: nothing opens here, the stand-in keeps them).
+		public static readonly List<string> OpenedURLs = new List<string>();
+
+		public static void OpenURL(string url) { Debug.Log("Application.OpenURL " + url); OpenedURLs.Add(url); }
 
 		// Quits at the end of the current frame (Host.Quit).
 		public static void Quit() { Host.s_quitRequested = true; }
