@@ -21,9 +21,10 @@ namespace GameTests
 		public GameRun(string data = null, GameServer.Server server = null)
 		{
 			Data = data ?? NewFolder();
-			// Nothing of an earlier run stays in memory: the event bus has no listener, DAO forgets its tables
-			// (clearDatabase also deletes the save, so it runs on a scratch folder).
+			// Nothing of an earlier run stays in memory: the event bus has no listener, no need bubble is up, DAO
+			// forgets its tables (clearDatabase also deletes the save, so it runs on a scratch folder).
 			((IDictionary)typeof(GameMode_EventManager).GetField("listeners", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+			UIBocadilloIdea.isInstantiated = false;
 			Environment.SetEnvironmentVariable("PETGAME_DATA", NewFolder());
 			Host.Reset();
 			DAO.clearDatabase();

@@ -205,5 +205,214 @@ namespace GameTests
 				Assert.Equal(2, Pet.level);
 			}
 		}
+
+		static int Food { get { return GameMode_Base.Get().DataManager.inventory.TotalStock(1, Itemtype.FOOD); } }
+
+		[Fact]
+		public void RoomButtonsMoveThePetWithTheRoomsStateAndCamera()
+		{
+			PastTheTutorial(run =>
+			{
+				Room(RoomType.Kitchen);
+				Assert.IsType<StateInTheKitchen>(State);
+				Assert.NotNull(Screen(GUIType.KITCHEN));
+				Assert.True(House.rooms[(int)RoomType.Kitchen].activeSelf);
+				Assert.False(House.rooms[(int)RoomType.Playroom].activeSelf);
+				Room(RoomType.Bathroom);
+				Assert.IsType<StateIdle>(State);
+				Assert.Null(Screen(GUIType.KITCHEN));
+				Tap<GamePropShower>();
+				Assert.Equal(RoomType.Shower, House.currentRoom);
+				Assert.IsType<StateUseBath>(State);
+				Assert.Equal(9.5f, Cam.orthographicSize);
+				UnityEngine.Object.FindObjectOfType<UIShower>().OnCloseButton();
+				Host.Frame();
+				Assert.Equal(RoomType.Bathroom, House.currentRoom);
+				Assert.IsType<StateIdle>(State);
+				Assert.Equal(11.5f, Cam.orthographicSize);
+				Pet.sleeping = 1;
+				Room(RoomType.Bedroom);
+				Assert.IsType<StateSleep>(State);
+			});
+		}
+
+		[Fact]
+		public void NeedsDrainWithTimeShowOnTheBarsAndALowOneRaisesItsBubble()
+		{
+			PastTheTutorial(run =>
+			{
+				UITubiInfo info = (UITubiInfo)Screen(GUIType.TUBIINFO);
+				Pet.hunger = 10f;
+				Pet.happiness = 80f;
+				Room(RoomType.Kitchen);
+				Host.RunSeconds(30f);
+				Assert.Equal(80f - 30f * 100f / 36000f, Pet.happiness, 2);
+				Assert.Equal(Pet.happiness, info.happinessSlider.value, 0);
+				Assert.NotNull(UIBocadilloIdea.Instance);
+				Room(RoomType.Playroom);
+				Assert.Null(UIBocadilloIdea.Instance);
+				Host.RunSeconds(2f);
+				Assert.NotNull(UIBocadilloIdea.Instance);
+				Pet.hunger = 90f;
+				Room(RoomType.Bathroom);
+				Host.RunSeconds(16f);
+				Assert.Null(UIBocadilloIdea.Instance);
+			});
+		}
+
+		[Fact]
+		public void FoodTappedOrDraggedToTheMouthIsEatenAndAFullPetRefusesIt()
+		{
+			PastTheTutorial(run =>
+			{
+				GameServer.Account account = run.Server.Accounts[DAO.accounts.userAccount.id];
+				GameMode_Base.Get().DataManager.inventory.addItem(1, Itemtype.FOOD, 2);
+				account.Items[(0, 1)] = 3;
+				Pet.hunger = 20f;
+				Pet.happiness = 50f;
+				float xp = Pet.xp;
+				int money = DAO.accounts.userAccount.money;
+				Room(RoomType.Kitchen);
+				TapFood();
+				Assert.Equal(2, Food);
+				Assert.Equal(80f, Pet.hunger, 0); // food 1 is baby food: twice its 30 at stage 2
+				Assert.Equal(55f, Pet.happiness, 0);
+				Assert.True(Pet.xp > xp);
+				Assert.Equal(money + 10, DAO.accounts.userAccount.money); // the hunger and happiness care rewards
+				GameMode_Base.Get().ActionManager.SendActionsNow();
+				Assert.True(run.Until(() => !account.Items.ContainsKey((0, 1)) || account.Items[(0, 1)] == 2, 2f));
+				Assert.Equal(money + 10, account.Money);
+
+				UIKitchenItem food = UnityEngine.Object.FindObjectOfType<UIKitchenItem>();
+				Host.PointerPosition = ScreenPoint(Player.charCustom.getCustomPart(CharPartType.Head).renderer.transform.position);
+				food.OnBeginDrag(new PointerEventData(null) { position = Vector2.zero });
+				food.OnDrag(new PointerEventData(null) { position = new Vector2(0f, 100f) });
+				food.OnEndDrag(new PointerEventData(null) { position = new Vector2(0f, 100f) });
+				Assert.Equal(1, Food);
+				Assert.Equal(100f, Pet.hunger, 0);
+
+				TapFood();
+				Assert.Equal(1, Food);
+			});
+		}
+
+		static int Money { get { return DAO.accounts.userAccount.money; } }
+		static int Actions { get { return DAO.account_config.getConfigEntry(accountConfigEntries.TotalTubiActions, 0); } }
+
+		[Fact]
+		public void StrokesMakeThePetHappierInTheRoomsAndTheKitchenAndQuickTapsHitIt()
+		{
+			PastTheTutorial(run =>
+			{
+				Pet.happiness = 50f;
+				StateIdle idle = (StateIdle)State;
+				// Petting starts after 0.15 s; from there each whole unit stroked adds gb_needs_adds_happiness_pet / 100.
+				Stroke(idle.OnSwipeStart, idle.OnSwipe, idle.OnSwipeEnd, 20);
+				Assert.Equal(58f, Pet.happiness, 0);
+				Room(RoomType.Kitchen);
+				StateInTheKitchen kitchen = (StateInTheKitchen)State;
+				Stroke(kitchen.OnSwipeStart, kitchen.OnSwipe, kitchen.OnSwipeEnd, 20);
+				Assert.Equal(66f, Pet.happiness, 0);
+
+				// Quick taps are hits, counted: the eighth in a row is bullying, which counts as a care action.
+				int actions = Actions;
+				Collider2D pet = Player.getCollider();
+				for (int i = 0; i < 7; i++) { kitchen.OnSwipeStart(pet, 0f); kitchen.OnSwipeEnd(pet, 0f); Host.Frame(); }
+				Assert.Equal(actions, Actions);
+				kitchen.OnSwipeStart(pet, 0f);
+				kitchen.OnSwipeEnd(pet, 0f);
+				Assert.Equal(actions + 1, Actions);
+				Assert.Equal(66f, Pet.happiness, 0);
+			});
+		}
+
+		[Fact]
+		public void TheShowerSoapsAndRinsesThePetCleanForARinseReward()
+		{
+			PastTheTutorial(run =>
+			{
+				Pet.hygiene = 10f;
+				int money = Money;
+				Room(RoomType.Bathroom);
+				Tap<GamePropShower>();
+				Wash();
+				Assert.Equal(100f, Pet.hygiene, 0);
+				Assert.True(Player.charCustom.IsClean());
+				Assert.Equal(money + DAO.game_balance.gb_hygiene_reward.value, Money);
+				UnityEngine.Object.FindObjectOfType<UIShower>().OnCloseButton();
+				Host.Frame();
+				Assert.Equal(RoomType.Bathroom, House.currentRoom);
+				Assert.IsType<StateIdle>(State);
+			});
+		}
+
+		[Fact]
+		public void TheToiletEmptiesALowBladderAndIsRefusedOtherwise()
+		{
+			PastTheTutorial(run =>
+			{
+				Room(RoomType.Bathroom);
+				Pet.bladder = 95f;
+				Tap<GamePropToilet>();
+				Assert.IsType<StateIdle>(State);
+				Pet.bladder = 10f;
+				int money = Money;
+				Tap<GamePropToilet>();
+				Assert.IsType<StateUseWC>(State);
+				Assert.True(run.Until(() => State is StateIdle, 8f));
+				Assert.Equal(100f, Pet.bladder, 0);
+				Assert.Equal(money + DAO.game_balance.gb_bladder_reward.value, Money);
+			});
+		}
+
+		[Fact]
+		public void TheBedPutsATiredPetToSleepAndTheAlarmWakesIt()
+		{
+			PastTheTutorial(run =>
+			{
+				Room(RoomType.Bedroom);
+				Pet.fatigue = 95f;
+				Tap<GamePropBed>();
+				Assert.Equal(0, Pet.sleeping);
+				Pet.fatigue = 20f;
+				Pet.bladder = 10f;
+				Tap<GamePropBed>();
+				Assert.Equal(0, Pet.sleeping);
+				Pet.bladder = 100f;
+				Tap<GamePropBed>();
+				Assert.Equal(1, Pet.sleeping);
+				Assert.IsType<StateSleep>(State);
+				Host.RunSeconds(4f);
+				Assert.Equal(20f + 4f * 100f / DAO.game_balance.gb_needs_adds_fatigue_sleep.value, Pet.fatigue, 0);
+				Tap<GamePropAlarm>();
+				Assert.Equal(0, Pet.sleeping);
+				Assert.True(run.Until(() => State is StateIdle, 2f));
+			});
+		}
+
+		[Fact]
+		public void ThePiggyBankFillsWithTimeAndPaysOutAboveItsThreshold()
+		{
+			PastTheTutorial(run =>
+			{
+				GameServer.Account account = run.Server.Accounts[DAO.accounts.userAccount.id];
+				Room(RoomType.Bedroom);
+				Pet.piggybank_coins = 0f;
+				Host.RunSeconds(36f);
+				Assert.InRange(Pet.piggybank_coins, 0.1f, 1f); // at most 100 coins an hour, less for a sad pet
+				Pet.piggybank_coins = 10f;
+				int money = Money;
+				Tap<GamePropPiggyBank>();
+				Assert.NotNull(Screen(GUIType.PROACTIVITY));
+				Assert.Equal(money, Money);
+				Screen(GUIType.PROACTIVITY).CloseScreen();
+				Pet.piggybank_coins = 40f;
+				Tap<GamePropPiggyBank>();
+				Assert.Equal(money + 40, Money);
+				Assert.Equal(0f, Pet.piggybank_coins, 2);
+				GameMode_Base.Get().ActionManager.SendActionsNow();
+				Assert.True(run.Until(() => account.Money == money + 40, 2f));
+			});
+		}
 	}
 }
