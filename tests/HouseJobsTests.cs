@@ -138,6 +138,13 @@ namespace GameTests
 				Host.Frame();
 				Room(RoomType.Playroom);
 				Hint("_ui_tutorial_playroom_duel", -400, 0, "Click");
+				Host.Quit();
+				using (GameRun again = new GameRun(run.Data, run.Server))
+				{
+					again.Start();
+					Assert.True(again.Until(() => GameRun.InHouse && State is StateIdle));
+					Assert.Equal(TutorialSteps.Happiness, Step); // the step was saved
+				}
 			}
 		}
 
