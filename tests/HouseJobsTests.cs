@@ -285,6 +285,9 @@ namespace GameTests
 				Assert.Equal(80f, Pet.hunger, 0); // food 1 is baby food: twice its 30 at stage 2
 				Assert.Equal(55f, Pet.happiness, 0);
 				Assert.True(Pet.xp > xp);
+				Host.RunSeconds(2f);
+				float percent = DAO.characters.getCurrentExpereciencePercent() * 100f;
+				Assert.InRange(Screen(GUIType.TUBIINFO).transform.Find("LevelSlider").GetComponent<UnityEngine.UI.Slider>().value, percent - 1f, percent); // the XP bar
 				Assert.Equal(money + 10, DAO.accounts.userAccount.money); // the hunger and happiness care rewards
 				GameMode_Base.Get().ActionManager.SendActionsNow();
 				Assert.True(run.Until(() => !account.Items.ContainsKey((0, 1)) || account.Items[(0, 1)] == 2, 2f));

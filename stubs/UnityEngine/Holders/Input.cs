@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's Input, Touch, TouchPhase, KeyCode, Screen (Unity engine, not rebuilt here). No device: the pointer (mouse or first finger) is where the host puts it (Host.Pointer).
+// Stand-in for UnityEngine's Input, Touch, TouchPhase, KeyCode, Screen (Unity engine, not rebuilt here). No device: the pointer (mouse or first finger) is where the host puts it (Host.PointerPosition, Host.PointerHeld).
 namespace UnityEngine
 {
 	public enum TouchPhase { Began, Moved, Stationary }
