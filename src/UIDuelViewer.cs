@@ -203,6 +203,8 @@ public class UIDuelViewer : UIScreenBase
 	public void endGame()
 	{
 		endTurn.interactable = false;
+		// The house tutorial's duel step (Happiness) ends with the match, before the result screens.
+		TutorialManager.MoveToNextStep(TubiEnums.TutorialSteps.Happiness);
 		if (endData.draw)
 			GM.Get().ShowGUI(TubiEnums.GUIType.ENDDUELDRAW);
 		else if (endData.winner)

@@ -19,14 +19,14 @@ namespace GameTests
 		static Camera Cam { get { return GameMode_Base.Get().CameraManager.ActiveCamera.myCamera; } }
 		static UIScreenBase Screen(GUIType t) { return GM.Get().IsScreenOpen(t) ? GM.Get().GetGUI(t).screen : null; }
 
-		static void Room(RoomType room)
+		internal static void Room(RoomType room)
 		{
 			GM.Get().GetGUI(GUIType.TUBIINFO).screen.GetComponent<UITubiInfo>().OnRoomButtonClicked((int)room);
 			Host.Frame();
 		}
 
 		// InputManager's tap on a prop's collider.
-		static void Tap<T>() where T : GamePropBase
+		internal static void Tap<T>() where T : GamePropBase
 		{
 			T prop = UnityEngine.Object.FindObjectOfType<T>();
 			prop.OnClicked(prop.GetClickCollider(), prop.transform.position, Vector3.zero);
@@ -58,12 +58,12 @@ namespace GameTests
 			Host.Frame();
 		}
 
-		static void TapFood() { UnityEngine.Object.FindObjectOfType<UIKitchenItem>().OnPointerUp(new PointerEventData(null)); Host.RunSeconds(0.5f); }
+		internal static void TapFood() { UnityEngine.Object.FindObjectOfType<UIKitchenItem>().OnPointerUp(new PointerEventData(null)); Host.RunSeconds(0.5f); }
 
 		static GameObject Hand { get { return UnityEngine.Object.FindObjectsOfType<Animator>().Select(a => a.gameObject).FirstOrDefault(g => g.name.StartsWith("HandTutorial")); } }
 
 		// The tutorial's hint: the bubble's message and place, the hand's gesture and place.
-		static void Hint(string message, float x, float y, string gesture)
+		internal static void Hint(string message, float x, float y, string gesture)
 		{
 			UITutorialBocadillo bubble = (UITutorialBocadillo)Screen(GUIType.TUTORIALMESSAGE);
 			Assert.Equal(message, bubble.GetNextMessageKey());
@@ -72,7 +72,7 @@ namespace GameTests
 		}
 
 		// A new player whose egg has hatched, in the playroom.
-		static void Hatched(GameRun run)
+		internal static void Hatched(GameRun run)
 		{
 			run.NewPlayer("Ana");
 			for (int taps = 0; State is StateEgg egg && taps < 20; taps++)
@@ -142,7 +142,7 @@ namespace GameTests
 		}
 
 		// The sponge over each cell of the pet, then the shower over each column until no bubble is left.
-		static void Wash()
+		internal static void Wash()
 		{
 			StateUseBath bath = (StateUseBath)State;
 			Collider2D pet = Player.getCollider();

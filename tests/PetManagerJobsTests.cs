@@ -34,6 +34,7 @@ namespace GameTests
 					c.level = level;
 				}
 				DAO.accounts.userAccount.tutorial_step = (int)TutorialSteps.Complete;
+				DAO.account_progress.getByid("ap_tutorial").value = DAO.tutorial.numtutorials() + 1; // the duel tutorials too
 				DAO.saveGame();
 				using (GameRun again = new GameRun(first.Data, first.Server))
 				{

@@ -67,7 +67,7 @@ namespace GameServer
 		public string StateFile;
 		readonly Dictionary<string, Account> sessions = new Dictionary<string, Account>();
 		readonly HashSet<int> forgotten = new HashSet<int>();
-		int nextAccount = 1, nextChar = 1;
+		int nextAccount = 1, nextChar = 1, nextGame = 1;
 		HttpListener listener;
 
 		public int Port { get; private set; }
@@ -214,6 +214,10 @@ namespace GameServer
 				for (int i = 0; i < 3; i++)
 					a.Decks[i] = (q["deck" + (i + 1)] as JArray ?? new JArray()).Select(t => (int)t).ToList();
 				return Reply(name, Ok, new { ok = 1, account_cards = new int[0], deck1 = a.Decks[0], deck2 = a.Decks[1], deck3 = a.Decks[2] });
+			case 17:
+				// A match at this server's loopback address and port. Its channel (/long, /post) is not answered yet:
+				// the scripted tutorial duels send nothing there.
+				return Reply(name, Ok, new { ok = 1, address = "127.0.0.1", port = Port, gameid = a.Id + "-" + nextGame++ });
 			case 26:
 				code = Charge(a, 0, (int?)q["hmoney"] ?? 0);
 				return Reply(name, code, new { chestid = (int?)q["chestid"] ?? 0, totalhmoney = a.HMoney, money = a.Money, hmoney = a.HMoney });

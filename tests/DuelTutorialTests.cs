@@ -1,0 +1,109 @@
+using DB;
+using TubiEnums;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using Xunit;
+using static GameTests.HouseJobsTests;
+
+namespace GameTests
+{
+	// The house tutorial's duel step: the table at step Happiness, the scripted first card duel, its result and rewards.
+	public class DuelTutorialTests
+	{
+		static Ccharacters Pet { get { return DAO.characters.currentChar; } }
+		static BaseState State { get { return GameMode_Base.Get().Player.getCurrentState(); } }
+		static TutorialSteps Step { get { return TutorialManager.GetCurrentTutorial(); } }
+		static T Screen<T>(GUIType t) { return GM.Get().IsScreenOpen(t) ? GM.Get().GetGUI(t).screen.GetComponent<T>() : default(T); }
+		static UIDuelViewer Viewer { get { return Screen<UIDuelViewer>(GUIType.CARDSDUEL); } }
+		static string Bubble { get { return Screen<UITutorialBocadillo>(GUIType.TUTORIALMESSAGE)?.GetNextMessageKey(); } }
+
+		// A new player fed, to the toilet and washed (as HouseJobsTests plays it), back in the playroom at step Happiness.
+		static void ToTheDuelStep(GameRun run)
+		{
+			Hatched(run);
+			Room(RoomType.Kitchen);
+			TapFood();
+			Assert.True(run.Until(() => Step == TutorialSteps.Bladder, 8f));
+			Room(RoomType.Bathroom);
+			Tap<GamePropToilet>();
+			Assert.True(run.Until(() => Step == TutorialSteps.Hygiene && State is StateIdle, 12f));
+			Tap<GamePropShower>();
+			Wash();
+			Object.FindObjectOfType<UIShower>().OnCloseButton();
+			Host.Frame();
+			Room(RoomType.Playroom);
+			Assert.Equal(TutorialSteps.Happiness, Step);
+		}
+
+		[Fact]
+		public void TheTableAtTheDuelStepPlaysTheScriptedDuelThenTheStepIsStroking()
+		{
+			using (GameRun run = new GameRun())
+			{
+				ToTheDuelStep(run);
+				Hint("_ui_tutorial_playroom_duel", -400, 0, "Click");
+				Tap<GamePropTable>();
+				Assert.IsType<StateCardsDuel>(State);
+				Assert.True(run.Until(() => Screen<UIMatching>(GUIType.DUELWAITING) != null, 5f));
+				Assert.Equal("ws://127.0.0.1:" + run.Server.Port, WebSocketController.WEBSOCKET_URI);
+				Screen<UIMatching>(GUIType.DUELWAITING).TutorialMatch.onClick.Invoke();
+
+				// The script's steps: a tap on the board, a tap on the first card, the card to the first lane, end turn.
+				Assert.True(run.Until(() => Bubble == "_ui_duel_tutorial_1_1" && Viewer.tutorialClick.gameObject.activeSelf, 3f));
+				Assert.False(GM.Get().IsScreenOpen(GUIType.DUELWAITING));
+				Viewer.tutorialClick.onClick.Invoke();
+				Assert.True(run.Until(() => Bubble == "_ui_duel_tutorial_1_2", 1f));
+				UIDuelCardsManager board = Viewer.cardsManager;
+				UICardDragHandler card = board.handSlots[0].GetComponentInChildren<UICardDragHandler>();
+				Assert.False(board.handSlots[1].gameObject.activeSelf);
+				PointerEventData tap = new PointerEventData(null);
+				card.OnPointerDown(tap);
+				card.OnPointerUp(tap);
+				Assert.True(run.Until(() => Bubble == "_ui_duel_tutorial_1_3", 1f));
+				card.OnBeginDrag(tap);
+				board.playerSlots[0].GetComponent<UIBoardSlot>().OnDrop(tap);
+				card.OnEndDrag(tap);
+				Assert.Same(board.playerSlots[0], card.transform.parent);
+				Assert.Equal(1, Viewer.gamecontroller.elixir);
+				Assert.True(run.Until(() => Bubble == "_ui_duel_tutorial_1_4" && Viewer.endTurn.interactable, 1f));
+				Viewer.endTurn.onClick.Invoke();
+
+				// The rival's pet falls to the card's attack: the win, then the rewards, then back to the house.
+				Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.ENDDUELWIN), 5f));
+				Assert.Equal(TutorialSteps.Acariciar, Step);
+				Assert.Equal(2, DAO.account_progress.getByid("ap_tutorial").value);
+				Assert.Equal(0, DAO.accounts.userAccount.tutorial_cards);
+				Screen<UIDuelResult>(GUIType.ENDDUELWIN).NextScreen();
+				Host.Frame();
+				Screen<UIDuelReward>(GUIType.ENDDUELREWARD).ExitScreen();
+				Host.Frame();
+				Assert.IsType<StateIdle>(State);
+				Assert.False(GM.Get().IsScreenOpen(GUIType.CARDSDUEL));
+				Assert.Equal(RoomType.Playroom, ((HouseController)GameMode_Base.Get().GetModule(typeof(HouseController))).currentRoom);
+				Assert.Equal(20f, Pet.happiness, 0); // from 0 at the step, plus gb_needs_adds_happiness_duels_win
+				Hint("_ui_tutorial_playroom_pet", 0, 0, "DragDown");
+			}
+		}
+	
+		[Fact]
+		public void AMatchTheServerRefusesLeavesThePetInThePlayroomAtTheDuelStep()
+		{
+			using (GameRun run = new GameRun())
+			{
+				ToTheDuelStep(run);
+				run.Server.Maintenance = true;
+				Tap<GamePropTable>();
+				Assert.True(run.Until(() => State is StateIdle, 5f));
+				Assert.True(GM.Get().IsScreenOpen(GUIType.ALERTTEXT));
+				Assert.False(GM.Get().IsScreenOpen(GUIType.CARDSDUEL));
+				Assert.Equal(TutorialSteps.Happiness, Step);
+				Assert.Equal(1, DAO.account_progress.getByid("ap_tutorial").value);
+				Assert.Equal(RoomType.Playroom, ((HouseController)GameMode_Base.Get().GetModule(typeof(HouseController))).currentRoom);
+
+				run.Server.Maintenance = false;
+				Tap<GamePropTable>();
+				Assert.True(run.Until(() => Screen<UIMatching>(GUIType.DUELWAITING) != null, 5f));
+			}
+		}
+	}
+}
