@@ -17,72 +17,49 @@ namespace GameTests
 		static UIDuelViewer Viewer { get { return Screen<UIDuelViewer>(GUIType.CARDSDUEL); } }
 		static string Bubble { get { return Screen<UITutorialBocadillo>(GUIType.TUTORIALMESSAGE)?.GetNextMessageKey(); } }
 
-		// A new player fed, to the toilet and washed (as HouseJobsTests plays it), back in the playroom at step Happiness.
-		static void ToTheDuelStep(GameRun run)
+		// At step Happiness in the playroom, the player taps the table and plays the scripted first duel to its
+		// rewards, back in the house (the house tutorial, HouseJobsTests, goes on from there).
+		internal static void PlayTheTutorialDuel(GameRun run)
 		{
-			Hatched(run);
-			Room(RoomType.Kitchen);
-			TapFood();
-			Assert.True(run.Until(() => Step == TutorialSteps.Bladder, 8f));
-			Room(RoomType.Bathroom);
-			Tap<GamePropToilet>();
-			Assert.True(run.Until(() => Step == TutorialSteps.Hygiene && State is StateIdle, 12f));
-			Tap<GamePropShower>();
-			Wash();
-			Object.FindObjectOfType<UIShower>().OnCloseButton();
+			Hint("_ui_tutorial_playroom_duel", -400, 0, "Click");
+			Tap<GamePropTable>();
+			Assert.IsType<StateCardsDuel>(State);
+			Assert.True(run.Until(() => Screen<UIMatching>(GUIType.DUELWAITING) != null, 5f));
+			Assert.Equal("ws://127.0.0.1:" + run.Server.Port, WebSocketController.WEBSOCKET_URI);
+			Screen<UIMatching>(GUIType.DUELWAITING).TutorialMatch.onClick.Invoke();
+
+			// The script's steps: a tap on the board, a tap on the first card, the card to the first lane, end turn.
+			Assert.True(run.Until(() => Bubble == "_ui_duel_tutorial_1_1" && Viewer.tutorialClick.gameObject.activeSelf, 3f));
+			Assert.False(GM.Get().IsScreenOpen(GUIType.DUELWAITING));
+			Viewer.tutorialClick.onClick.Invoke();
+			Assert.True(run.Until(() => Bubble == "_ui_duel_tutorial_1_2", 1f));
+			UIDuelCardsManager board = Viewer.cardsManager;
+			UICardDragHandler card = board.handSlots[0].GetComponentInChildren<UICardDragHandler>();
+			Assert.False(board.handSlots[1].gameObject.activeSelf);
+			PointerEventData tap = new PointerEventData(null);
+			card.OnPointerDown(tap);
+			card.OnPointerUp(tap);
+			Assert.True(run.Until(() => Bubble == "_ui_duel_tutorial_1_3", 1f));
+			card.OnBeginDrag(tap);
+			board.playerSlots[0].GetComponent<UIBoardSlot>().OnDrop(tap);
+			card.OnEndDrag(tap);
+			Assert.Same(board.playerSlots[0], card.transform.parent);
+			Assert.Equal(1, Viewer.gamecontroller.elixir);
+			Assert.True(run.Until(() => Bubble == "_ui_duel_tutorial_1_4" && Viewer.endTurn.interactable, 1f));
+			Viewer.endTurn.onClick.Invoke();
+
+			// The rival's pet falls to the card's attack: the win, then the rewards, then back to the house.
+			Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.ENDDUELWIN), 5f));
+			Assert.Equal(TutorialSteps.Acariciar, Step);
+			Assert.Equal(2, DAO.account_progress.getByid("ap_tutorial").value);
+			Assert.Equal(0, DAO.accounts.userAccount.tutorial_cards);
+			Screen<UIDuelResult>(GUIType.ENDDUELWIN).NextScreen();
 			Host.Frame();
-			Room(RoomType.Playroom);
-			Assert.Equal(TutorialSteps.Happiness, Step);
-		}
-
-		[Fact]
-		public void TheTableAtTheDuelStepPlaysTheScriptedDuelThenTheStepIsStroking()
-		{
-			using (GameRun run = new GameRun())
-			{
-				ToTheDuelStep(run);
-				Hint("_ui_tutorial_playroom_duel", -400, 0, "Click");
-				Tap<GamePropTable>();
-				Assert.IsType<StateCardsDuel>(State);
-				Assert.True(run.Until(() => Screen<UIMatching>(GUIType.DUELWAITING) != null, 5f));
-				Assert.Equal("ws://127.0.0.1:" + run.Server.Port, WebSocketController.WEBSOCKET_URI);
-				Screen<UIMatching>(GUIType.DUELWAITING).TutorialMatch.onClick.Invoke();
-
-				// The script's steps: a tap on the board, a tap on the first card, the card to the first lane, end turn.
-				Assert.True(run.Until(() => Bubble == "_ui_duel_tutorial_1_1" && Viewer.tutorialClick.gameObject.activeSelf, 3f));
-				Assert.False(GM.Get().IsScreenOpen(GUIType.DUELWAITING));
-				Viewer.tutorialClick.onClick.Invoke();
-				Assert.True(run.Until(() => Bubble == "_ui_duel_tutorial_1_2", 1f));
-				UIDuelCardsManager board = Viewer.cardsManager;
-				UICardDragHandler card = board.handSlots[0].GetComponentInChildren<UICardDragHandler>();
-				Assert.False(board.handSlots[1].gameObject.activeSelf);
-				PointerEventData tap = new PointerEventData(null);
-				card.OnPointerDown(tap);
-				card.OnPointerUp(tap);
-				Assert.True(run.Until(() => Bubble == "_ui_duel_tutorial_1_3", 1f));
-				card.OnBeginDrag(tap);
-				board.playerSlots[0].GetComponent<UIBoardSlot>().OnDrop(tap);
-				card.OnEndDrag(tap);
-				Assert.Same(board.playerSlots[0], card.transform.parent);
-				Assert.Equal(1, Viewer.gamecontroller.elixir);
-				Assert.True(run.Until(() => Bubble == "_ui_duel_tutorial_1_4" && Viewer.endTurn.interactable, 1f));
-				Viewer.endTurn.onClick.Invoke();
-
-				// The rival's pet falls to the card's attack: the win, then the rewards, then back to the house.
-				Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.ENDDUELWIN), 5f));
-				Assert.Equal(TutorialSteps.Acariciar, Step);
-				Assert.Equal(2, DAO.account_progress.getByid("ap_tutorial").value);
-				Assert.Equal(0, DAO.accounts.userAccount.tutorial_cards);
-				Screen<UIDuelResult>(GUIType.ENDDUELWIN).NextScreen();
-				Host.Frame();
-				Screen<UIDuelReward>(GUIType.ENDDUELREWARD).ExitScreen();
-				Host.Frame();
-				Assert.IsType<StateIdle>(State);
-				Assert.False(GM.Get().IsScreenOpen(GUIType.CARDSDUEL));
-				Assert.Equal(RoomType.Playroom, ((HouseController)GameMode_Base.Get().GetModule(typeof(HouseController))).currentRoom);
-				Assert.Equal(20f, Pet.happiness, 0); // from 0 at the step, plus gb_needs_adds_happiness_duels_win
-				Hint("_ui_tutorial_playroom_pet", 0, 0, "DragDown");
-			}
+			Screen<UIDuelReward>(GUIType.ENDDUELREWARD).ExitScreen();
+			Host.Frame();
+			Assert.IsType<StateIdle>(State);
+			Assert.False(GM.Get().IsScreenOpen(GUIType.CARDSDUEL));
+			Assert.Equal(RoomType.Playroom, ((HouseController)GameMode_Base.Get().GetModule(typeof(HouseController))).currentRoom);
 		}
 	
 		[Fact]
@@ -90,7 +67,10 @@ namespace GameTests
 		{
 			using (GameRun run = new GameRun())
 			{
-				ToTheDuelStep(run);
+				Hatched(run);
+				TutorialManager.BackToStep(TutorialSteps.Happiness);
+				Room(RoomType.Kitchen);
+				Room(RoomType.Playroom); // idle at the duel step: the table starts a duel
 				run.Server.Maintenance = true;
 				Tap<GamePropTable>();
 				Assert.True(run.Until(() => State is StateIdle, 5f));

@@ -104,7 +104,7 @@ namespace GameTests
 		}
 
 		[Fact]
-		public void ANewPlayerIsTaughtEachNeedByCaringForIt()
+		public void ANewPlayerIsTaughtEachNeedByCaringForItThroughToTheEnd()
 		{
 			using (GameRun run = new GameRun())
 			{
@@ -137,13 +137,39 @@ namespace GameTests
 				UnityEngine.Object.FindObjectOfType<UIShower>().OnCloseButton();
 				Host.Frame();
 				Room(RoomType.Playroom);
-				Hint("_ui_tutorial_playroom_duel", -400, 0, "Click");
+				DuelTutorialTests.PlayTheTutorialDuel(run);
+
+				Assert.Equal(20f, Pet.happiness, 0); // 0 at the duel step, plus the duel's win
+				Hint("_ui_tutorial_playroom_pet", 0, 0, "DragDown");
+				StateIdle idle = (StateIdle)State;
+				Stroke(idle.OnSwipeStart, idle.OnSwipe, idle.OnSwipeEnd, 200);
+				Assert.Equal(TutorialSteps.Sleep, Step);
+				Assert.Equal(0f, Pet.fatigue);
+
+				Room(RoomType.Bedroom);
+				Hint("_ui_tutorial_bedroom_pig", 10, 200, "Click");
+				Tap<GamePropPiggyBank>();
+				Assert.NotNull(Screen(GUIType.PROACTIVITY));
+				Screen(GUIType.PROACTIVITY).CloseScreen();
+				Host.Frame();
+				Assert.Equal(TutorialSteps.Cerdito, Step);
+				Hint("_ui_tutorial_bedroom_sleep", 10, 200, "Click");
+				Tap<GamePropBed>();
+				Assert.Equal(TutorialSteps.Despertarse, Step);
+				Assert.IsType<StateSleep>(State);
+				Assert.Equal(1, Pet.sleeping);
+				Host.RunSeconds(5f);
+				Assert.True(Hand.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("Click"));
+				Tap<GamePropAlarm>();
+				Assert.Equal(TutorialSteps.Complete, Step);
+				Assert.Equal(0, Pet.sleeping);
+				Assert.Equal(2, Pet.level);
 				Host.Quit();
 				using (GameRun again = new GameRun(run.Data, run.Server))
 				{
 					again.Start();
-					Assert.True(again.Until(() => GameRun.InHouse && State is StateIdle));
-					Assert.Equal(TutorialSteps.Happiness, Step); // the step was saved
+					Assert.True(again.Until(() => GameRun.InHouse));
+					Assert.Equal(TutorialSteps.Complete, Step); // the steps are saved
 				}
 			}
 		}
@@ -174,43 +200,6 @@ namespace GameTests
 				}
 			Host.PointerHeld = false;
 			Host.Frame();
-		}
-
-		[Fact]
-		public void TheTutorialEndsWithStrokingThePiggyBankAndANightsSleep()
-		{
-			using (GameRun run = new GameRun())
-			{
-				Hatched(run);
-				TutorialManager.BackToStep(TutorialSteps.Happiness);
-				TutorialManager.MoveToNextStep(TutorialSteps.Happiness); // the tutorial duel's end
-				Host.Frame();
-				Assert.Equal(50f, Pet.happiness, 0);
-				Hint("_ui_tutorial_playroom_pet", 0, 0, "DragDown");
-				StateIdle idle = (StateIdle)State;
-				Stroke(idle.OnSwipeStart, idle.OnSwipe, idle.OnSwipeEnd, 200);
-				Assert.Equal(TutorialSteps.Sleep, Step);
-				Assert.Equal(0f, Pet.fatigue);
-
-				Room(RoomType.Bedroom);
-				Hint("_ui_tutorial_bedroom_pig", 10, 200, "Click");
-				Tap<GamePropPiggyBank>();
-				Assert.NotNull(Screen(GUIType.PROACTIVITY));
-				Screen(GUIType.PROACTIVITY).CloseScreen();
-				Host.Frame();
-				Assert.Equal(TutorialSteps.Cerdito, Step);
-				Hint("_ui_tutorial_bedroom_sleep", 10, 200, "Click");
-				Tap<GamePropBed>();
-				Assert.Equal(TutorialSteps.Despertarse, Step);
-				Assert.IsType<StateSleep>(State);
-				Assert.Equal(1, Pet.sleeping);
-				Host.RunSeconds(5f);
-				Assert.True(Hand.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("Click"));
-				Tap<GamePropAlarm>();
-				Assert.Equal(TutorialSteps.Complete, Step);
-				Assert.Equal(0, Pet.sleeping);
-				Assert.Equal(2, Pet.level);
-			}
 		}
 
 		static int Food { get { return GameMode_Base.Get().DataManager.inventory.TotalStock(1, Itemtype.FOOD); } }
