@@ -1,0 +1,195 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using DB;
+using TubiEnums;
+using UnityEngine;
+using UnityEngine.Purchasing;
+using Xunit;
+
+namespace GameTests
+{
+	// The store's jobs from the house, each from scene 0 for a player past the tutorial: the market, hard
+	// currency packs, hard for soft, the day's offers, chests bought, free, match, slot and season chests.
+	public class StoreJobsTests
+	{
+		static PlayerControler Player { get { return GameMode_Base.Get().Player; } }
+		static Caccounts Account { get { return DAO.accounts.userAccount; } }
+		static T Screen<T>(GUIType t) where T : UIScreenBase { return GM.Get().IsScreenOpen(t) ? (T)GM.Get().GetGUI(t).screen : null; }
+		static UIStore Store { get { return Screen<UIStore>(GUIType.STORE); } }
+		static GameServer.Account OnServer(GameRun run) { return run.Server.Accounts[Account.id]; }
+		static int Stock(int food) { return GameMode_Base.Get().DataManager.inventory.TotalStock(food, Itemtype.FOOD); }
+
+		// As PetManagerJobsTests.ReturningPlayer: a player past the tutorial starts the game again.
+		static void ReturningPlayer(System.Action<GameRun> job, int level = 1, int hard = 20, System.Action<GameRun> before = null)
+		{
+			using (GameRun first = new GameRun())
+			{
+				first.Server.StartHard = hard;
+				first.NewPlayer("Ana");
+				Host.Quit();
+				foreach (Ccharacters c in DAO.characters.fill())
+				{
+					c.stage = 2;
+					c.level = level;
+				}
+				Account.tutorial_step = (int)TutorialSteps.Complete;
+				DAO.saveGame();
+				if (before != null)
+					before(first);
+				using (GameRun again = new GameRun(first.Data, first.Server))
+				{
+					again.Start();
+					Assert.True(again.Until(() => GameRun.InHouse && GM.Get().IsScreenOpen(GUIType.HOME)));
+					job(again);
+				}
+			}
+		}
+
+		static bool InStore(GameRun run) { return run.Until(() => Player.getCurrentState() is StateStore && Store != null, 5f); }
+
+		// The player goes to the kitchen and taps its store button: the market.
+		static UIMarketShopBox[] Market(GameRun run)
+		{
+			GM.Get().GetGUI(GUIType.TUBIINFO).screen.GetComponent<UITubiInfo>().OnRoomButtonClicked((int)RoomType.Kitchen);
+			Host.Frame();
+			Screen<UIKitchen>(GUIType.KITCHEN).OnButtonStore();
+			Assert.True(InStore(run));
+			return Store.GetComponentsInChildren<UIMarketShopBox>(true);
+		}
+
+		[Fact]
+		public void TheMarketSellsFoodForSoftAndHardCurrency()
+		{
+			ReturningPlayer(run =>
+			{
+				UIMarketShopBox[] boxes = Market(run);
+				Assert.Equal(new[] { 1, 2, 3, 4 }, boxes.Select(b => b.food.id));
+				int had = Stock(1);
+				boxes[0].OnBuyButton();
+				Assert.Equal(500 - 10, Account.money);
+				Assert.Equal(had + 1, Stock(1));
+				Assert.True(run.Until(() => OnServer(run).Money == 500 - 10, 5f));
+				Assert.Equal(1, OnServer(run).Items[(0, 1)]);
+
+				boxes[3].OnBuyButton();
+				Screen<UIAlertHardCoin>(GUIType.CONFIRMPURCHASEHARD).OnButtonAccept();
+				Assert.True(run.Until(() => Stock(4) == 1, 5f));
+				Assert.Equal(20 - 3, Account.hmoney);
+				Assert.Equal(20 - 3, OnServer(run).HMoney);
+			}, level: 3);
+		}
+		[Fact]
+		public void TheMarketRefusesAFullStackAFullFridgeTooLittleCurrencyAndLockedShops()
+		{
+			ReturningPlayer(run =>
+			{
+				PlayerInventory inventory = GameMode_Base.Get().DataManager.inventory;
+				UIMarketShopBox[] boxes = Market(run);
+				Assert.True(boxes[2].transform.Find("lockedPanel").gameObject.activeSelf); // the fruit shop opens at level 3
+				Assert.False(boxes[0].transform.Find("lockedPanel").gameObject.activeSelf);
+
+				inventory.addItem(1, Itemtype.FOOD, 10 - Stock(1));
+				boxes[0].OnBuyButton(); // a full stack (gb_inventory_acum)
+				Assert.Equal(500, Account.money);
+				Assert.True(Screen<UIAlertText>(GUIType.ALERTTEXT).gameObject.activeSelf);
+
+				Account.money = 5;
+				boxes[1].OnBuyButton();
+				Assert.Equal((StoreType.InApps, StoreIAPsType.Soft), (UIStore.desiredStore, UIStore.desiredIAP));
+				Account.hmoney = 2;
+				boxes[3].OnBuyButton();
+				Screen<UIAlertHardCoin>(GUIType.CONFIRMPURCHASEHARD).OnButtonAccept();
+				Assert.Equal((StoreType.InApps, StoreIAPsType.Hard), (UIStore.desiredStore, UIStore.desiredIAP));
+
+				Account.money = 500;
+				GM.Get().DisableGUI(GUIType.ALERTTEXT);
+				for (int food = 101; food <= 110; food++)
+					inventory.addItem(food, Itemtype.FOOD, 1);
+				boxes[1].OnBuyButton(); // ten foods fill the fridge
+				Assert.True(GM.Get().IsScreenOpen(GUIType.ALERTTEXT));
+				run.Until(() => false, 1f);
+				Assert.Equal((500, 2, 0, 0), (Account.money, Account.hmoney, Stock(2), Stock(4)));
+				Assert.Equal((500, 20), (OnServer(run).Money, OnServer(run).HMoney));
+			});
+		}
+
+		static List<string> Log(GameRun run)
+		{
+			List<string> log = new List<string>();
+			Application.logMessageReceived += (text, trace, type) => log.Add(text);
+			return log;
+		}
+
+		// The HUD's hard currency button, then the first hard currency pack.
+		static void BuyHardPack(GameRun run)
+		{
+			Screen<HUD>(GUIType.HUD).OnHardCoinButton();
+			Assert.True(InStore(run));
+			Assert.Equal(StoreIAPsType.Hard, UIStore.desiredIAP);
+			Store.GetComponentsInChildren<UIStorePageCoinsBox>(true).First(b => b.id == 4).OnButtonHardPressed();
+		}
+
+		[Fact]
+		public void BillingIsUnavailableSoHardCurrencyPacksAndRestoringPurchasesEndInTheFailurePath()
+		{
+			ReturningPlayer(run =>
+			{
+				List<string> log = Log(run);
+				BuyHardPack(run);
+				Purchaser.instance.RestorePurchases(); // what the settings' recovery button calls
+				run.Until(() => false, 1f);
+				Assert.Contains("Billing disabled!", log);
+				Assert.Contains("Callback: '_hard_pack_1' purchase failed", log);
+				Assert.Contains("RestorePurchases FAIL. Not initialized.", log);
+				Assert.Equal((20, 20), (Account.hmoney, OnServer(run).HMoney));
+			});
+		}
+
+		[Fact]
+		public void APurchaseApprovedByTheTestGoesToTheServerWhichRefusesTheReceipt()
+		{
+			try
+			{
+				ReturningPlayer(run =>
+				{
+					List<string> log = Log(run);
+					BuyHardPack(run);
+					Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.ALERTTEXT), 5f)); // the code's answer to a refused call
+					Assert.Contains("Callback: '_hard_pack_1' 'test-1' purchased", log);
+					Assert.Equal((20, 20), (Account.hmoney, OnServer(run).HMoney));
+				}, before: first => UnityPurchasing.TestApprovePurchases = true);
+			}
+			finally
+			{
+				// A new process has no billing: the purchaser's static store goes with the approval.
+				UnityPurchasing.TestApprovePurchases = false;
+				foreach (string f in new[] { "m_StoreController", "m_StoreExtensionProvider" })
+					typeof(Purchaser).GetField(f, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+			}
+		}
+
+		[Fact]
+		public void HardCurrencyBuysSoftCoinsAsTheServerAnswersAndTooLittleIsRefused()
+		{
+			ReturningPlayer(run =>
+			{
+				Screen<HUD>(GUIType.HUD).OnSoftCoinButton();
+				Assert.True(InStore(run));
+				UIStorePageCoinsBox pack = Store.GetComponentsInChildren<UIStorePageCoinsBox>(true).First(b => b.id == 1);
+				pack.ShowPopupAlert();
+				Screen<UIStoreAlertSoftCoin>(GUIType.IAPSSTOREALERTSOFT).OnButtonSuccessPressed();
+				Assert.True(run.Until(() => Account.money == 500 + 1000, 5f)); // inappstore_items 1: 1000 soft for 10 hard
+				Assert.Equal((10, 1500, 10), (Account.hmoney, OnServer(run).Money, OnServer(run).HMoney));
+				Assert.Equal("1,500", Screen<HUD>(GUIType.HUD).transform.Find("softCoinText").GetComponent<TMPro.TextMeshProUGUI>().text);
+
+				Account.hmoney = 9;
+				pack.ShowPopupAlert();
+				Screen<UIStoreAlertSoftCoin>(GUIType.IAPSSTOREALERTSOFT).OnButtonSuccessPressed();
+				run.Until(() => false, 1f);
+				Assert.Equal(StoreIAPsType.Hard, UIStore.desiredIAP);
+				Assert.Equal((1500, 9, 10), (Account.money, Account.hmoney, OnServer(run).HMoney));
+			});
+		}
+	}
+}
