@@ -191,5 +191,55 @@ namespace GameTests
 				Assert.Equal((1500, 9, 10), (Account.money, Account.hmoney, OnServer(run).HMoney));
 			});
 		}
+		// Copies owned of each card (account_cards keeps one copy fewer than were won).
+		static int Cards() { return DAO.account_cards.fill().Sum(c => c.amount + 1); }
+		static int Material(int id) { return GameMode_Base.Get().DataManager.inventory.TotalStock(id, Itemtype.MATERIAL); }
+
+		// The loot screen as the player sees it through: a tap opens the chest, each of the chest's reveal events
+		// shows one reward and a tap moves on; a last tap shows the recap, which closes a second later.
+		static int SeeTheLoot(GameRun run)
+		{
+			UIChestLoot loot = Screen<UIChestLoot>(GUIType.CHESTLOOT);
+			UIChest chest = loot.GetComponentInChildren<UIChest>();
+			UIChestLootRecap recap = loot.GetComponent<UIChestLootRecap>();
+			run.Until(() => false, 0.6f);
+			loot.OpenChest();
+			System.Func<bool> recapShown = () => recap.parent.childCount > 0 && recap.parent.Cast<Transform>().All(box => box.gameObject.activeSelf);
+			for (int shown = 0; !recapShown() && shown < 12; shown++)
+			{
+				chest.AnimShowItem();
+				run.Until(() => false, 2f);
+				loot.OpenChest();
+				run.Until(() => false, 1.5f);
+			}
+			Assert.True(recapShown());
+			run.Until(() => false, 1f);
+			loot.RecapCloseScreen();
+			Assert.False(GM.Get().IsScreenOpen(GUIType.CHESTLOOT));
+			return recap.parent.childCount;
+		}
+
+		[Fact]
+		public void AChestBoughtInTheStoreGivesTheLootTheServerRolls()
+		{
+			ReturningPlayer(run =>
+			{
+				int cards = Cards();
+				Screen<UIHome>(GUIType.HOME).OnHardCoinButton(); // the home's store button: the offers page
+				Assert.True(InStore(run));
+				Store.GetComponentsInChildren<UIStorePageChestBox>(true).First(b => b.id == 5).ShowPopupAlert();
+				Screen<UIStoreAlertChest>(GUIType.IAPSSSTOREALERTCHEST).OnButtonSuccessPressed();
+				Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.CHESTLOOT), 5f));
+
+				// chest_loot of chest 7: 3 hard, 80-120 soft, 2 of the common chest material, 3 common cards
+				Assert.Equal((200 - 40 + 3, 200 - 40 + 3), (Account.hmoney, OnServer(run).HMoney));
+				Assert.Equal(OnServer(run).Money, Account.money);
+				Assert.InRange(Account.money, 500 + 80, 500 + 120);
+				Assert.Equal((2, 2), (Material(1), OnServer(run).Items[(1, 1)]));
+				Assert.Equal(cards + 3, Cards());
+				Assert.InRange(SeeTheLoot(run), 3 + 1, 3 + 3); // soft, hard, the material and each card won
+				Assert.True(Store.gameObject.activeSelf);
+			}, hard: 200);
+		}
 	}
 }

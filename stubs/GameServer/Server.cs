@@ -42,13 +42,17 @@ namespace GameServer
 			set { foreach (int[] i in value) Items[(i[0], i[1])] = i[2]; }
 		}
 		public List<int>[] Decks = { new List<int>(), new List<int>(), new List<int>() };
+		// A season-end chest (chest type) reported at the next log-in until it is opened, and the season's elo.
+		public int SeasonChest, LastEloSeason;
+		// The day's offer as GetOffer answers it (slot<n>_card_id / _material_id, _soft, _hard, _amount, _comprada).
+		public JObject Offer;
 	}
 
 	public class Server : IDisposable
 	{
 		// Result codes as the game reads them (TubiEnums.ServerExitCode); Error is none of them, so the
 		// game takes it as a failed call.
-		public const int Ok = 0, AccountNoFound = 500, SessionInexistent = 506, NoSoftEnough = 516, NoHardEnough = 517,
+		public const int Ok = 0, AccountNoFound = 500, SessionInexistent = 506, ChestBadState = 511, ChestTooSoon = 512, NoSoftEnough = 516, NoHardEnough = 517, ChestNotFound = 519, OfferNotFound = 519,
 			AccountBanned = 700, VersionIncorrect = 800, InMaintenance = 999, Error = -1;
 		// Itemtype numbers used here.
 		const int FOOD = 0, MATERIAL = 1, SOFT = 4, HARD = 5, CHEST = 6, VIDEOADCHEST = 7, TUBISLOT = 8, VIDEOADGIFT = 9;
@@ -58,7 +62,9 @@ namespace GameServer
 		public int AppVersion, MinAppVersion, DataVersion, LocalesVersion;
 		public int StartSoft = 500, StartHard = 20, GiftSoft = 50;
 		public int Season = 1;
-		public long SeasonEnd = Now + 30 * 86400;
+		public long SeasonEnd = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 30 * 86400;
+		// Seconds the server's clock runs ahead of the real one (the host lets time pass); the Date header follows it.
+		public long TimeShift;
 		public string CloudSave;
 		public string StaticData = Resource("", "datos_est"), Locales = Resource("locales", "locales");
 		public readonly Dictionary<int, Account> Accounts = new Dictionary<int, Account>();
@@ -67,7 +73,9 @@ namespace GameServer
 		public string StateFile;
 		readonly Dictionary<string, Account> sessions = new Dictionary<string, Account>();
 		readonly HashSet<int> forgotten = new HashSet<int>();
-		int nextAccount = 1, nextChar = 1;
+		int nextAccount = 1, nextChar = 1, nextChest = 1;
+		readonly Random random = new Random();
+		JObject data;
 		HttpListener listener;
 
 		public int Port { get; private set; }
@@ -84,6 +92,8 @@ namespace GameServer
 					nextAccount = Math.Max(nextAccount, a.Id + 1);
 					foreach (Character c in a.Characters)
 						nextChar = Math.Max(nextChar, c.Id + 1);
+					foreach (Chest c in a.Chests)
+						nextChest = Math.Max(nextChest, c.Id + 1);
 				}
 			if (Port == 0)
 			{
@@ -124,7 +134,7 @@ namespace GameServer
 			}
 		}
 
-		static long Now { get { return DateTimeOffset.UtcNow.ToUnixTimeSeconds(); } }
+		long Now { get { return DateTimeOffset.UtcNow.ToUnixTimeSeconds() + TimeShift; } }
 
 		static string Resource(string dir, string name)
 		{
@@ -151,7 +161,7 @@ namespace GameServer
 					text = Handle(Path.GetFileNameWithoutExtension(path), body).ToString(Formatting.None);
 			else
 				c.Response.StatusCode = 404;
-			c.Response.Headers["Date"] = DateTime.UtcNow.ToString("R");
+			c.Response.Headers["Date"] = DateTime.UtcNow.AddSeconds(TimeShift).ToString("R");
 			c.Response.ContentType = "application/json";
 			byte[] b = Encoding.UTF8.GetBytes(text);
 			c.Response.ContentLength64 = b.Length;
@@ -200,10 +210,14 @@ namespace GameServer
 				code = Apply(a, q);
 				JObject r = Reply(name, code, new { money = a.Money, hmoney = a.HMoney, itemid = (int?)q["itemid"] ?? 0, index = 0,
 					amount = type == VIDEOADGIFT ? GiftSoft : (int?)q["amount"] ?? 0, type = type == VIDEOADGIFT ? SOFT : type });
-				if (type == CHEST || type == VIDEOADCHEST)
+				if ((type == CHEST || type == VIDEOADCHEST) && code == Ok)
 				{
-					r["loot"] = JObject.FromObject(new { soft_amount = 0, hard_amount = 0, materials = new int[0], cardsloot = new int[0] });
-					r["chesttype"] = r["itemid"];
+					// A store chest is the inappstore_items row's chest type; a video chest is VideoAdFree (9).
+					int chest = type == CHEST ? Row("inappstore_items", (int?)q["itemid"] ?? 0).Value<int?>("chest_type") ?? 0 : 9;
+					r["loot"] = Loot(a, chest);
+					r["chesttype"] = chest;
+					r["money"] = a.Money;
+					r["hmoney"] = a.HMoney;
 				}
 				return r;
 			case 14:
@@ -215,12 +229,31 @@ namespace GameServer
 					a.Decks[i] = (q["deck" + (i + 1)] as JArray ?? new JArray()).Select(t => (int)t).ToList();
 				return Reply(name, Ok, new { ok = 1, account_cards = new int[0], deck1 = a.Decks[0], deck2 = a.Decks[1], deck3 = a.Decks[2] });
 			case 26:
-				code = Charge(a, 0, (int?)q["hmoney"] ?? 0);
+				// A slot chest locked or opening is unlocked for the hard currency asked: ready to open.
+				Chest bought = a.Chests.FirstOrDefault(x => x.Id == ((int?)q["chestid"] ?? 0));
+				code = bought == null ? ChestNotFound : bought.Type <= 2 || bought.State < 2 || bought.State > 3 ? ChestBadState : Charge(a, 0, (int?)q["hmoney"] ?? 0);
+				if (code == Ok)
+					bought.State = 4;
 				return Reply(name, code, new { chestid = (int?)q["chestid"] ?? 0, totalhmoney = a.HMoney, money = a.Money, hmoney = a.HMoney });
+			case 18:
+				return OpenChest(name, a, q);
 			case 32:
 				return Download(name, (string)q["asset"]);
 			case 35:
-				return Reply(name, Ok, new { chest_id = (int?)q["chestid"] ?? 0 });
+				// A locked slot chest starts its timer (chest_items.time), one at a time.
+				Chest start = a.Chests.FirstOrDefault(x => x.Id == ((int?)q["chestid"] ?? 0));
+				code = start == null ? ChestNotFound : start.Type <= 2 || start.State != 2 || a.Chests.Any(x => x.Type > 2 && x.State == 3) ? ChestBadState : Ok;
+				if (code == Ok)
+				{
+					start.State = 3;
+					start.StartOpenTime = (int)Now;
+					start.EndOpenTime = (int)Now + (Row("chest_items", start.Type).Value<int?>("time") ?? 0);
+				}
+				return Reply(name, code, new { chest_id = (int?)q["chestid"] ?? 0 });
+			case 36:
+				return Reply(name, Ok, DayOffer(a));
+			case 37:
+				return BuyOffer(name, a, q);
 			default:
 				code = Apply(a, q);
 				return Reply(name, code, code == Error ? null : new { money = a.Money, hmoney = a.HMoney });
@@ -248,6 +281,9 @@ namespace GameServer
 				nextAccount = Math.Max(nextAccount, id + 1);
 				a = new Account { Id = id, Money = StartSoft, HMoney = StartHard, Nickname = string.Empty, UserId = "u" + id };
 				Accounts[id] = a;
+				// Every account has the free chest (ready now, then on its timer) and the match chest (six victories).
+				a.Chests.Add(new Chest { Id = nextChest++, Type = 1, State = 1, EndOpenTime = (int)Now, Level = 1 });
+				a.Chests.Add(new Chest { Id = nextChest++, Type = 2, State = 2, Level = 1 });
 			}
 			if (a.Banned)
 				return Reply(name, AccountBanned);
@@ -264,7 +300,7 @@ namespace GameServer
 				dataVersion = DataVersion, localesVersion = LocalesVersion, serverTime = Now, init_soft = a.Money, init_hard = a.HMoney,
 				elo = a.Elo, max_elo = a.MaxElo, jsonCloudSave = save, isnew = isnew, newMessages = 0, userid = a.UserId, keepaneye = 0,
 				season = new { id = Season, start_time = SeasonEnd - 30 * 86400, end_time = SeasonEnd, name_key = "_ui_season_name", finished = 0, season_num = Season },
-				season_loot = 0, season_chesttype = 0, last_elo_season = 0, visible = 1, allow_duels = 1
+				season_loot = a.SeasonChest > 0 ? 1 : 0, season_chesttype = a.SeasonChest, last_elo_season = a.LastEloSeason, visible = 1, allow_duels = 1
 			});
 		}
 
@@ -367,6 +403,153 @@ namespace GameServer
 				return Ok;
 			}
 			return Error;
+		}
+
+		// A row of a static table (datos_est, as the game downloads it) by id, or an empty one.
+		JObject Row(string table, int id)
+		{
+			return Table(table).FirstOrDefault(r => (int?)r["id"] == id) ?? new JObject();
+		}
+
+		IEnumerable<JObject> Table(string table)
+		{
+			if (data == null)
+				data = JObject.Parse(File.ReadAllText(StaticData));
+			return (data[table] as JArray ?? new JArray()).OfType<JObject>();
+		}
+
+		int Around(int average, int deviation) { return Math.Max(0, average + random.Next(-deviation, deviation + 1)); }
+
+		// A card of the quality for the account's pets (level and, for a pet's own card, that pet), or none (0).
+		int Card(Account a, string quality)
+		{
+			int level = a.Characters.Select(c => c.Level).DefaultIfEmpty(1).Max();
+			List<JObject> cards = Table("card_items").Where(c => (string)c["quality"] == quality && ((int?)c["level"] ?? 0) <= level
+				&& (((int?)c["tubi"] ?? 0) == 0 || a.Characters.Any(p => p.YoutuberId == (int)c["tubi"] && p.Level >= ((int?)c["level"] ?? 0)))).ToList();
+			return cards.Count == 0 ? 0 : (int)cards[random.Next(cards.Count)]["id"];
+		}
+
+		// A material of the quality that chests give, or none (0).
+		int Material(string quality)
+		{
+			List<JObject> mats = Table("material_items").Where(m => (string)m["quality"] == quality && (int?)m["chest"] == 1).ToList();
+			return mats.Count == 0 ? 0 : (int)mats[random.Next(mats.Count)]["id"];
+		}
+
+		// Rolls a chest's loot from its chest_loot row (the band of the account's highest pet level) and credits it.
+		JObject Loot(Account a, int type)
+		{
+			int level = a.Characters.Select(c => c.Level).DefaultIfEmpty(1).Max();
+			List<JObject> rows = Table("chest_loot").Where(r => (int?)r["chest_type"] == type).OrderBy(r => (int?)r["level"] ?? 0).ToList();
+			JObject row = rows.FirstOrDefault(r => level <= ((int?)r["level"] ?? 0)) ?? rows.LastOrDefault() ?? new JObject();
+			Func<string, int> I = k => (int?)row[k] ?? 0;
+			int soft = Around(I("soft_average"), I("soft_desviacion"));
+			int hard = random.Next(100) < I("hard_rate") ? Around(I("hard_average"), I("hard_desviacion")) : 0;
+			Dictionary<int, int> mats = new Dictionary<int, int>(), cards = new Dictionary<int, int>();
+			foreach (var (rate, quality) in new[] { ("mat_rate", "common"), ("mat2_rate", "rare"), ("mat3_rate", "epic") })
+			{
+				int m = random.Next(100) < I(rate) ? Material(quality) : 0;
+				if (m > 0)
+					mats[m] = mats.GetValueOrDefault(m) + Math.Max(1, Around(I("mat_average"), I("mat_desviacion")));
+			}
+			List<string> qualities = Enumerable.Repeat("rare", I("rare_guaran")).Concat(Enumerable.Repeat("epic", I("epic_guaran")))
+				.Concat(Enumerable.Repeat("legendary", I("legenda_guaran"))).ToList();
+			int rates = I("common_rate") + I("rare_rate") + I("epic_rate") + I("legend_rate");
+			while (qualities.Count < I("total_cards"))
+			{
+				int dice = random.Next(Math.Max(1, rates));
+				qualities.Add(dice < I("common_rate") || rates == 0 ? "common" : dice < I("common_rate") + I("rare_rate") ? "rare"
+					: dice < I("common_rate") + I("rare_rate") + I("epic_rate") ? "epic" : "legendary");
+			}
+			foreach (string quality in qualities)
+			{
+				int card = Card(a, quality);
+				if (card == 0)
+					card = Card(a, "common");
+				if (card > 0)
+					cards[card] = cards.GetValueOrDefault(card) + 1;
+			}
+			a.Money += soft;
+			a.HMoney += hard;
+			foreach (var m in mats)
+				Add(a, MATERIAL, m.Key, m.Value);
+			return JObject.FromObject(new { soft_amount = soft, hard_amount = hard,
+				materials = mats.Select(m => new { material = m.Key, material_amount = m.Value }),
+				cardsloot = cards.Select(c => new { card = c.Key, card_amount = c.Value }) });
+		}
+
+		// OpenChest: the season-end chest (seasson 1), the free chest past its time, the match chest at six victories
+		// past its time, or a slot chest bought or past its opening time (then gone).
+		JObject OpenChest(string name, Account a, JObject q)
+		{
+			int type;
+			Chest c = a.Chests.FirstOrDefault(x => x.Id == ((int?)q["chestid"] ?? 0));
+			if ((int?)q["seasson"] == 1)
+			{
+				if ((type = a.SeasonChest) == 0)
+					return Reply(name, ChestBadState);
+				a.SeasonChest = 0;
+			}
+			else if (c == null)
+				return Reply(name, ChestNotFound);
+			else if (c.Type <= 2 ? c.EndOpenTime > Now || (c.Type == 2 && c.NumVictories < 6) : c.State != 4 && (c.State != 3 || c.EndOpenTime > Now))
+				return Reply(name, ChestTooSoon);
+			else
+			{
+				type = c.Type;
+				if (c.Type > 2)
+					a.Chests.Remove(c);
+				else
+				{
+					c.State = 1;
+					c.NumVictories = 0;
+					c.EndOpenTime = (int)Now + (Row("chest_items", c.Type).Value<int?>("time") ?? 0);
+				}
+			}
+			JObject r = Loot(a, type);
+			r["chesttype"] = type;
+			return Reply(name, Ok, r);
+		}
+
+		// The day's offer: the daily_offer_cycle row of the day, a card of each card slot's quality and a material of
+		// each material slot's quality, until midnight; a new day draws a new one.
+		JObject DayOffer(Account a)
+		{
+			long end = (Now / 86400 + 1) * 86400;
+			if (a.Offer != null && (long)a.Offer["date"] == end)
+				return a.Offer;
+			List<JObject> cycle = Table("daily_offer_cycle").ToList();
+			JObject day = cycle.Count == 0 ? new JObject() : cycle[(int)(Now / 86400 % cycle.Count)];
+			a.Offer = new JObject { ["account_id"] = a.Id, ["date"] = end };
+			for (int i = 1; i <= 6; i++)
+			{
+				string s = "slot" + i, quality = (string)day[s + "_quality"] ?? "common";
+				a.Offer[s + (i <= 3 ? "_card_id" : "_material_id")] = i <= 3 ? Card(a, quality) : Material(quality);
+				foreach (string k in new[] { "_soft", "_hard", "_amount" })
+					a.Offer[s + k] = (int?)day[s + k] ?? 0;
+				a.Offer[s + "_comprada"] = 0;
+			}
+			return a.Offer;
+		}
+
+		// BuyOffer: a slot of the day's offer not yet bought, at the offer's price; its material is added.
+		JObject BuyOffer(string name, Account a, JObject q)
+		{
+			int slot = (int?)q["slot"] ?? 0;
+			string s = "slot" + slot;
+			JObject o = a.Offer;
+			if (o == null || slot < 1 || slot > 6 || (long)o["date"] <= Now || (int)o[s + "_comprada"] == 1)
+				return Reply(name, OfferNotFound, new { slot = slot, money = a.Money, hmoney = a.HMoney });
+			int code = Charge(a, (int)o[s + "_soft"], (int)o[s + "_hard"]);
+			int card = slot <= 3 ? (int)o[s + "_card_id"] : 0, material = slot > 3 ? (int)o[s + "_material_id"] : 0;
+			if (code == Ok)
+			{
+				o[s + "_comprada"] = 1;
+				if (material > 0)
+					Add(a, MATERIAL, material, (int)o[s + "_amount"]);
+			}
+			return Reply(name, code, new { soft_amount = (int)o[s + "_soft"], hard_amount = (int)o[s + "_hard"], item_amount = (int)o[s + "_amount"],
+				material_id = material, card_id = card, money = a.Money, hmoney = a.HMoney, slot = slot });
 		}
 
 		object Sync(Account a, int sync)
