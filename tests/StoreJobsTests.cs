@@ -241,5 +241,47 @@ namespace GameTests
 				Assert.True(Store.gameObject.activeSelf);
 			}, hard: 200);
 		}
+		static UIStoreSalesBox Offer(int box) { return Store.GetComponentsInChildren<UIStoreSalesBox>(true).First(b => b.id_box == box); }
+
+		[Fact]
+		public void TheDaysOffersAreDrawnChargedAndAddedAndTheReminderLeadsToThem()
+		{
+			ReturningPlayer(run =>
+			{
+				int cards = Cards();
+				Screen<UIHome>(GUIType.HOME).OnHardCoinButton(); // the home's store button: the offers page
+				Assert.True(InStore(run));
+				Assert.True(run.Until(() => DAO.offers.getByid(1) != null && Offer(0).gameObject.activeSelf, 5f));
+				Coffers day = DAO.offers.getByid(1);
+				Assert.Equal(((long)OnServer(run).Offer["slot1_card_id"], 100, 2), (day.slot1_card_id, day.slot1_soft, day.slot1_amount)); // daily_offer_cycle 1
+
+				Offer(0).OpenConfirmation();
+				Screen<UIStoreAlertSale>(GUIType.STOREALERTSALE).OnButtonSuccessPressed();
+				Assert.True(run.Until(() => Cards() == cards + 2, 5f));
+				Assert.Equal((400, 400), (Account.money, OnServer(run).Money));
+				Assert.Equal(1, DAO.offers.getByid(1).slot1_comprada);
+				Assert.True(Offer(0).purchasedGo.activeSelf);
+
+				Offer(2).OpenConfirmation(); // slot 3 is free: taken at once
+				Assert.True(run.Until(() => Cards() == cards + 3, 5f));
+				Offer(3).OpenConfirmation(); // slot 4: 3 of a common material for 50 soft
+				Screen<UIStoreAlertSale>(GUIType.STOREALERTSALE).OnButtonSuccessPressed();
+				Assert.True(run.Until(() => Account.money == 350, 5f));
+				Assert.Equal((350, 3), (OnServer(run).Money, OnServer(run).Items[(1, (int)day.slot4_material_id)]));
+				Assert.Equal(3, Material(day.slot4_material_id));
+
+				Account.hmoney = 4;
+				Offer(1).OpenConfirmation(); // slot 2 costs 5 hard
+				Assert.Equal(StoreIAPsType.Hard, UIStore.desiredIAP);
+				Assert.False(GM.Get().IsScreenOpen(GUIType.STOREALERTSALE));
+
+				StateIdle.showOffersPopup = true; // GameMode_GUIManager.UpdateOfferPopup sets it once a day
+				Store.CloseScreen();
+				Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.OFFERALERT), 5f));
+				Screen<UIAlertSales>(GUIType.OFFERALERT).OnButtonVerOfertas();
+				Assert.True(InStore(run));
+				Assert.Equal((StoreType.InApps, StoreIAPsType.Offers), (UIStore.desiredStore, UIStore.desiredIAP));
+			});
+		}
 	}
 }

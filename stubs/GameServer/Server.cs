@@ -532,7 +532,7 @@ namespace GameServer
 			return a.Offer;
 		}
 
-		// BuyOffer: a slot of the day's offer not yet bought, at the offer's price; its material is added.
+		// BuyOffer: a slot of the day's offer not yet bought, at the offer's price; its material is added to the account's.
 		JObject BuyOffer(string name, Account a, JObject q)
 		{
 			int slot = (int?)q["slot"] ?? 0;
@@ -548,7 +548,9 @@ namespace GameServer
 				if (material > 0)
 					Add(a, MATERIAL, material, (int)o[s + "_amount"]);
 			}
-			return Reply(name, code, new { soft_amount = (int)o[s + "_soft"], hard_amount = (int)o[s + "_hard"], item_amount = (int)o[s + "_amount"],
+			// The game sets a material to the amount answered (the account's total) and adds a card's.
+			int amount = material > 0 && code == Ok ? a.Items[(MATERIAL, material)] : (int)o[s + "_amount"];
+			return Reply(name, code, new { soft_amount = (int)o[s + "_soft"], hard_amount = (int)o[s + "_hard"], item_amount = amount,
 				material_id = material, card_id = card, money = a.Money, hmoney = a.HMoney, slot = slot });
 		}
 
