@@ -105,6 +105,13 @@ public class GameMode_Base : MonoBehaviour
 		}
 		InitializeCustomScene();
 		FinishCustomScene();
+		// A season-end chest the log-in reported is offered once, in the house.
+		if (seasonLootReward && this is GameMode_House)
+		{
+			seasonLootReward = false;
+			GUIManager.ShowGUI(TubiEnums.GUIType.SEASONREWARD);
+			((UISeasonReward)GUIManager.GetGUI(TubiEnums.GUIType.SEASONREWARD).screen).SetReward(season_chesttype, last_elo_season);
+		}
 		m_gameLoaded = true;
 		initialized = true;
 	}

@@ -283,5 +283,128 @@ namespace GameTests
 				Assert.Equal((StoreType.InApps, StoreIAPsType.Offers), (UIStore.desiredStore, UIStore.desiredIAP));
 			});
 		}
+		// The kitchen's market, then the chest hall's tab (open once the market has been seen).
+		static UIChestHall Hall(GameRun run)
+		{
+			Market(run);
+			Store.OnChestHallButton();
+			return Store.uiChestHall;
+		}
+
+		static GameServer.Chest ServerChest(GameRun run, int type) { return OnServer(run).Chests.First(c => c.Type == type); }
+		static Cchests Chest(int type) { return DAO.chests.fillChests(Account.id).FirstOrDefault(c => c.type == type); }
+
+		[Fact]
+		public void TheFreeChestAndTheMatchChestOpenWhenReadyAndStartAgain()
+		{
+			ReturningPlayer(run =>
+			{
+				UIChestHall hall = Hall(run);
+				UIChestHallChestFree free = hall.GetComponentInChildren<UIChestHallChestFree>();
+				Assert.True(run.Until(() => free.transform.Find("claimButton").gameObject.activeSelf, 5f)); // ready since the account began
+				int cards = Cards(), money = Account.money;
+				free.OnOpenChest();
+				Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.CHESTLOOT), 5f));
+				Assert.Equal((OnServer(run).Money, 2), (Account.money, Cards() - cards)); // chest_loot 1: 15-25 soft, 1 material, 2 cards
+				Assert.InRange(Account.money - money, 15, 25);
+				Assert.Equal((int)TubiEnums.ChestState.ChestWaitingTime, Chest(1).state);
+				Assert.InRange(ServerChest(run, 1).EndOpenTime - Chest(1).endopentime, -2, 2); // again in chest_items 1's 4 hours
+				SeeTheLoot(run);
+				free.OnOpenChest(); // not before its time
+				run.Until(() => false, 1f);
+				Assert.False(GM.Get().IsScreenOpen(GUIType.CHESTLOOT));
+
+				UIChestHallChestMatch match = hall.GetComponentInChildren<UIChestHallChestMatch>();
+				Assert.True(match.transform.Find("openpanelGO").gameObject.activeSelf); // six victories came with the chest sync
+				match.OnOpenChest();
+				Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.CHESTLOOT), 5f));
+				Assert.Equal((0, 0), (Chest(2).numvictories, ServerChest(run, 2).NumVictories));
+				Assert.Equal(cards + 4, Cards());
+			}, before: first => ServerChest(first, 2).NumVictories = 6);
+		}
+
+		[Fact]
+		public void SlotChestsOpenOneAtATimeOnTheirTimerOrForHardCurrency()
+		{
+			ReturningPlayer(run =>
+			{
+				UIChestHallChestBox[] slots = Hall(run).GetComponentsInChildren<UIChestHallChestBox>();
+				Assert.True(slots[0].transform.Find("chestPanelGO").gameObject.activeSelf);
+				slots[0].OnButtonStartOpenChest();
+				UIStoreAlertChest alert = Screen<UIStoreAlertChest>(GUIType.IAPSSSTOREALERTCHEST);
+				alert.OnButtonStartOpeningChest();
+				Assert.True(run.Until(() => DAO.chests.getByid(100).state == (int)TubiEnums.ChestState.ChestOpening, 5f));
+				Assert.Equal(3, ServerChest(run, 3).State);
+				Assert.True(slots[0].transform.Find("buyPanelGO").gameObject.activeSelf);
+
+				slots[1].OnButtonStartOpenChest(); // a second chest: only for hard currency while the first opens
+				Assert.True(Screen<UIStoreAlertChest>(GUIType.IAPSSSTOREALERTCHEST).isUnlockChest);
+				Screen<UIStoreAlertChest>(GUIType.IAPSSSTOREALERTCHEST).CloseScreen();
+
+				slots[0].OnButtonOpenChest(); // before its time: the server refuses and the chests are synced
+				run.Until(() => false, 1f);
+				Assert.Equal((int)TubiEnums.ChestState.ChestOpening, DAO.chests.getByid(100).state);
+				Assert.False(GM.Get().IsScreenOpen(GUIType.CHESTLOOT));
+
+				slots[0].OnButtonBuyUnlock();
+				int cost = DB.DAO.chests.getChestUnlockCost(DAO.chests.getByid(100)); // the time left's share of chest_items 3's 5 hard
+				Screen<UIStoreAlertChest>(GUIType.IAPSSSTOREALERTCHEST).OnButtonSuccessPressed();
+				Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.CHESTLOOT), 5f));
+				Assert.Equal((20 - cost, 20 - cost), (Account.hmoney, OnServer(run).HMoney));
+				Assert.Null(DAO.chests.getByid(100));
+				Assert.DoesNotContain(OnServer(run).Chests, c => c.Id == 100);
+				SeeTheLoot(run);
+
+				slots.First(b => b.chest != null && b.chest.id == 101).OnButtonStartOpenChest(); // now the other one may open
+				Screen<UIStoreAlertChest>(GUIType.IAPSSSTOREALERTCHEST).OnButtonStartOpeningChest();
+				Assert.True(run.Until(() => ServerChest(run, 3).State == 3, 5f));
+
+				Host.Quit(); // the player comes back when chest_items 3's hour is over
+				run.Server.TimeShift += 3600;
+				using (GameRun later = new GameRun(run.Data, run.Server))
+				{
+					later.Start();
+					Assert.True(later.Until(() => GameRun.InHouse && GM.Get().IsScreenOpen(GUIType.HOME)));
+					UIChestHallChestBox box = Hall(later).GetComponentsInChildren<UIChestHallChestBox>().First(b => b.chest != null && b.chest.id == 101);
+					Assert.True(later.Until(() => box.transform.Find("OpenPanel").gameObject.activeSelf, 5f));
+					box.OnButtonOpenChest();
+					Assert.True(later.Until(() => GM.Get().IsScreenOpen(GUIType.CHESTLOOT), 5f));
+					Assert.Empty(OnServer(later).Chests.Where(c => c.Type == 3));
+				}
+			}, before: first =>
+			{
+				OnServer(first).Chests.Add(new GameServer.Chest { Id = 100, Type = 3, State = 2, Level = 1, ChestCicleId = 1 }); // as a duel gives them
+				OnServer(first).Chests.Add(new GameServer.Chest { Id = 101, Type = 3, State = 2, Level = 1, ChestCicleId = 1 });
+			});
+		}
+		[Fact]
+		public void ASeasonChestReportedAtLogInIsOfferedOnceInTheHouseAndOpened()
+		{
+			ReturningPlayer(run =>
+			{
+				UISeasonReward reward = Screen<UISeasonReward>(GUIType.SEASONREWARD);
+				Assert.True(reward.gameObject.activeSelf);
+				Assert.Equal("150", reward.fansText.text);
+				int cards = Cards();
+				reward.OnButtonOpenChestReward();
+				Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.CHESTLOOT), 5f));
+				Assert.Equal((OnServer(run).Money, cards + 2), (Account.money, Cards())); // chest_loot of chest 12
+				Assert.InRange(Account.money, 500 + 150, 500 + 250);
+				Assert.Equal(0, OnServer(run).SeasonChest);
+				SeeTheLoot(run);
+
+				Host.Quit();
+				using (GameRun again = new GameRun(run.Data, run.Server))
+				{
+					again.Start();
+					Assert.True(again.Until(() => GameRun.InHouse && GM.Get().IsScreenOpen(GUIType.HOME)));
+					Assert.False(GM.Get().IsScreenOpen(GUIType.SEASONREWARD));
+				}
+			}, before: first =>
+			{
+				OnServer(first).SeasonChest = (int)ChestType.Competition1; // the season ended
+				OnServer(first).LastEloSeason = 150;
+			});
+		}
 	}
 }
