@@ -75,10 +75,10 @@ namespace GameTests
 				boxes[3].OnBuyButton();
 				Screen<UIAlertHardCoin>(GUIType.CONFIRMPURCHASEHARD).OnButtonAccept();
 				Assert.True(run.Until(() => Stock(4) == 1, 5f));
-				Assert.Equal(20 - 3, Account.hmoney);
-				Assert.Equal(20 - 3, OnServer(run).HMoney);
+				Assert.Equal((17, 17), (Account.hmoney, OnServer(run).HMoney));
 			}, level: 3);
 		}
+
 		[Fact]
 		public void TheMarketRefusesAFullStackAFullFridgeTooLittleCurrencyAndLockedShops()
 		{
@@ -114,7 +114,7 @@ namespace GameTests
 			});
 		}
 
-		static List<string> Log(GameRun run)
+		static List<string> Log()
 		{
 			List<string> log = new List<string>();
 			Application.logMessageReceived += (text, trace, type) => log.Add(text);
@@ -135,7 +135,7 @@ namespace GameTests
 		{
 			ReturningPlayer(run =>
 			{
-				List<string> log = Log(run);
+				List<string> log = Log();
 				BuyHardPack(run);
 				Purchaser.instance.RestorePurchases(); // what the settings' recovery button calls
 				run.Until(() => false, 1f);
@@ -153,7 +153,7 @@ namespace GameTests
 			{
 				ReturningPlayer(run =>
 				{
-					List<string> log = Log(run);
+					List<string> log = Log();
 					BuyHardPack(run);
 					Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.ALERTTEXT), 5f)); // the code's answer to a refused call
 					Assert.Contains("Callback: '_hard_pack_1' 'test-1' purchased", log);
@@ -191,6 +191,7 @@ namespace GameTests
 				Assert.Equal((1500, 9, 10), (Account.money, Account.hmoney, OnServer(run).HMoney));
 			});
 		}
+
 		// Copies owned of each card (account_cards keeps one copy fewer than were won).
 		static int Cards() { return DAO.account_cards.fill().Sum(c => c.amount + 1); }
 		static int Material(int id) { return GameMode_Base.Get().DataManager.inventory.TotalStock(id, Itemtype.MATERIAL); }
@@ -241,6 +242,7 @@ namespace GameTests
 				Assert.True(Store.gameObject.activeSelf);
 			}, hard: 200);
 		}
+
 		static UIStoreSalesBox Offer(int box) { return Store.GetComponentsInChildren<UIStoreSalesBox>(true).First(b => b.id_box == box); }
 
 		[Fact]
@@ -302,11 +304,13 @@ namespace GameTests
 				UIChestHall hall = Hall(run);
 				UIChestHallChestFree free = hall.GetComponentInChildren<UIChestHallChestFree>();
 				Assert.True(run.Until(() => free.transform.Find("claimButton").gameObject.activeSelf, 5f)); // ready since the account began
+				GameMode_Base.Get().DataManager.inventory.addItem(1, Itemtype.MATERIAL, 10); // a full stack: the material won is sold
 				int cards = Cards(), money = Account.money;
 				free.OnOpenChest();
 				Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.CHESTLOOT), 5f));
-				Assert.Equal((OnServer(run).Money, 2), (Account.money, Cards() - cards)); // chest_loot 1: 15-25 soft, 1 material, 2 cards
-				Assert.InRange(Account.money - money, 15, 25);
+				Assert.Equal((10, 2), (Material(1), Cards() - cards)); // chest_loot 1: 15-25 soft, 1 common material (sold for 5), 2 cards
+				Assert.InRange(Account.money - money, 15 + 5, 25 + 5);
+				Assert.True(run.Until(() => OnServer(run).Money == Account.money && !OnServer(run).Items.ContainsKey((1, 1)), 10f));
 				Assert.Equal((int)TubiEnums.ChestState.ChestWaitingTime, Chest(1).state);
 				Assert.InRange(ServerChest(run, 1).EndOpenTime - Chest(1).endopentime, -2, 2); // again in chest_items 1's 4 hours
 				SeeTheLoot(run);
@@ -377,6 +381,7 @@ namespace GameTests
 				OnServer(first).Chests.Add(new GameServer.Chest { Id = 101, Type = 3, State = 2, Level = 1, ChestCicleId = 1 });
 			});
 		}
+
 		[Fact]
 		public void ASeasonChestReportedAtLogInIsOfferedOnceInTheHouseAndOpened()
 		{
