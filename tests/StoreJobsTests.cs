@@ -34,6 +34,7 @@ namespace GameTests
 					c.level = level;
 				}
 				Account.tutorial_step = (int)TutorialSteps.Complete;
+				DAO.account_progress.getByid("ap_tutorial").value = DAO.tutorial.numtutorials() + 1; // the duel tutorials too
 				DAO.saveGame();
 				if (before != null)
 					before(first);
