@@ -25,11 +25,28 @@ namespace GameServer
 		public int Id, Level, State, EndOpenTime, TimeForOpen, NumVictories, PurchaseTime, StartOpenTime, ChestCicleId, Type;
 	}
 
+	// A friend as one side sees it: Confirmed 0 while the request waits for the other side's answer.
+	public class Friend
+	{
+		public int Id, Confirmed;
+		public long GiftTime;
+	}
+
+	// An inbox message; Type is the game's Notificationtype number, Status 1 once read.
+	public class Message
+	{
+		public int Id, Sender = -1, Type, Status;
+		public string SenderNickname = string.Empty, Date, Title = string.Empty, Text = string.Empty, Link = string.Empty, DataReference = string.Empty;
+	}
+
 	public class Account
 	{
-		public int Id, Money, HMoney, Elo, MaxElo, TubiHouse;
+		public int Id, Money, HMoney, Elo, MaxElo, TubiHouse, Visible = 1, Requests = 1, AllowDuels = 1, Victories, Matches;
 		public string DeviceId, Nickname, UserId;
 		public bool Banned;
+		public long LastSeen;
+		public List<Friend> Friends = new List<Friend>();
+		public List<Message> Inbox = new List<Message>();
 		public List<Character> Characters = new List<Character>();
 		public List<Chest> Chests = new List<Chest>();
 		// (item type as the game's Itemtype number, item id) -> units
@@ -181,6 +198,7 @@ namespace GameServer
 			if (a.Banned)
 				return Reply(name, AccountBanned);
 			Learn(a, q);
+			a.LastSeen = Now;
 			int code;
 			switch (acc)
 			{
@@ -221,6 +239,14 @@ namespace GameServer
 				return Download(name, (string)q["asset"]);
 			case 35:
 				return Reply(name, Ok, new { chest_id = (int?)q["chestid"] ?? 0 });
+			case 29:
+				return Ranking(name, a, (int?)q["tier"] ?? 0, (int?)q["amount"] ?? 0);
+			case 30:
+				return Profile(name, a, q);
+			case 34:
+				return Notification(name, a, q);
+			case 38:
+				return Friends(name, a, q);
 			default:
 				code = Apply(a, q);
 				return Reply(name, code, code == Error ? null : new { money = a.Money, hmoney = a.HMoney });
@@ -246,7 +272,7 @@ namespace GameServer
 					isnew = 1;
 				}
 				nextAccount = Math.Max(nextAccount, id + 1);
-				a = new Account { Id = id, Money = StartSoft, HMoney = StartHard, Nickname = string.Empty, UserId = "u" + id };
+				a = new Account { Id = id, Money = StartSoft, HMoney = StartHard, Nickname = string.Empty, UserId = id.ToString("D8") };
 				Accounts[id] = a;
 			}
 			if (a.Banned)
@@ -262,9 +288,9 @@ namespace GameServer
 			{
 				status = "ok", sesid = ses, accountid = a.Id, nickname = a.Nickname, appVersion = AppVersion > 0 ? AppVersion : app,
 				dataVersion = DataVersion, localesVersion = LocalesVersion, serverTime = Now, init_soft = a.Money, init_hard = a.HMoney,
-				elo = a.Elo, max_elo = a.MaxElo, jsonCloudSave = save, isnew = isnew, newMessages = 0, userid = a.UserId, keepaneye = 0,
+				elo = a.Elo, max_elo = a.MaxElo, jsonCloudSave = save, isnew = isnew, newMessages = a.Inbox.Count(m => m.Status == 0), userid = a.UserId, keepaneye = 0,
 				season = new { id = Season, start_time = SeasonEnd - 30 * 86400, end_time = SeasonEnd, name_key = "_ui_season_name", finished = 0, season_num = Season },
-				season_loot = 0, season_chesttype = 0, last_elo_season = 0, visible = 1, allow_duels = 1
+				season_loot = 0, season_chesttype = 0, last_elo_season = 0, visible = a.Visible, allow_duels = a.AllowDuels
 			});
 		}
 
@@ -360,6 +386,10 @@ namespace GameServer
 			case 42:
 				a.Money += I("money");
 				return Ok;
+			case 34:
+				return (int)Notification(null, a, x)["code"];
+			case 38:
+				return (int)Friends(null, a, x)["code"];
 			case 10:
 			case 15:
 			case 23:
@@ -377,8 +407,8 @@ namespace GameServer
 				sync = sync,
 				account = new { id = a.Id, mail = string.Empty, lastlogin = 0, nickname = a.Nickname, facebookid = string.Empty, googleid = string.Empty,
 					gamecenterid = string.Empty, hmoney = a.HMoney, money = a.Money, deviceid = a.DeviceId, elo = a.Elo, num_victories = 0, tutorial_step = 0,
-					tutorial_cards = 0, isnew = 0, operation_num = 0, tubi_house = a.TubiHouse, userid = a.UserId, keepaneye = 0, requests = 0, visible = 1,
-					allow_duels = 1, max_elo = a.MaxElo },
+					tutorial_cards = 0, isnew = 0, operation_num = 0, tubi_house = a.TubiHouse, userid = a.UserId, keepaneye = 0, requests = a.Requests, visible = a.Visible,
+					allow_duels = a.AllowDuels, max_elo = a.MaxElo },
 				food_inventory = inv(FOOD), materials_inventory = inv(MATERIAL), account_progress = new int[0], account_map = new int[0],
 				account_cards = new int[0], likes = new int[0],
 				chests = a.Chests.Select(c => new { id = c.Id, level = c.Level, state = c.State, endopentime = c.EndOpenTime, timeforopen = c.TimeForOpen,
@@ -393,6 +423,214 @@ namespace GameServer
 					character_deco = new int[0], character_dress = new int[0]
 				}).ToList()
 			};
+		}
+
+		// A table of the static data the game downloads (rows as JSON objects); empty where there is none.
+		List<JObject> Table(string table)
+		{
+			if (StaticData == null || !File.Exists(StaticData))
+				return new List<JObject>();
+			return (JObject.Parse(File.ReadAllText(StaticData))[table] as JArray ?? new JArray()).OfType<JObject>().ToList();
+		}
+
+		// The tier an elo falls in, as the game reads tiers_list: the first whose points reach it, else the last.
+		int Tier(int elo)
+		{
+			List<JObject> tiers = Table("tiers_list");
+			int last = 0;
+			elo = Math.Max(elo, 1);
+			foreach (JObject t in tiers)
+			{
+				if (elo > last && (int)t["points"] >= elo)
+					return (int)t["id"];
+				last = (int)t["points"];
+			}
+			return tiers.Count > 0 ? (int)tiers[tiers.Count - 1]["id"] : 1;
+		}
+
+		static Character Best(Account a) { return a.Characters.OrderByDescending(c => c.Level).ThenBy(c => c.Id).FirstOrDefault(); }
+
+		// A pet as the game's Ccharacters row; health as the game counts it without dress (base_health + level / 2).
+		object Pet(Account a, Character c)
+		{
+			JObject kind = Table("youtuber_list").FirstOrDefault(y => (int)y["id"] == c.YoutuberId);
+			return new { id = c.Id, xp = c.Xp, level = c.Level, stage = c.Stage, youtubers_list_id = c.YoutuberId, accounts_id = a.Id, house = c.House,
+				health = (kind != null ? (int)kind["base_health"] : 0) + c.Level / 2 };
+		}
+
+		Account ByUserId(string userid) { return Accounts.Values.FirstOrDefault(x => x.UserId == userid); }
+
+		// Elo ranking: the accounts with a pet (all, or those of one tier) by elo; others who made themselves invisible are left out.
+		JObject Ranking(string name, Account a, int tier, int amount)
+		{
+			List<Account> all = Accounts.Values.Where(x => x.Characters.Count > 0 && (x == a || x.Visible == 1) && (tier == 0 || Tier(x.Elo) == tier))
+				.OrderByDescending(x => x.Elo).ThenBy(x => x.Id).ToList();
+			List<Account> top = all.Take(amount).ToList();
+			return Reply(name, Ok, new
+			{
+				position = all.IndexOf(a) + 1,
+				ranking = top.Select(x => new { id = x.Id, nickname = x.Nickname, elo = x.Elo, max_elo = x.MaxElo, userid = x.UserId }).ToList(),
+				cranking = top.Select(x => Pet(x, Best(x))).ToList()
+			});
+		}
+
+		// A player's profile (by userid, else by account id); the own profile asked with notifications carries the inbox.
+		JObject Profile(string name, Account a, JObject q)
+		{
+			string userid = (string)q["userid"];
+			Account p = !string.IsNullOrEmpty(userid) ? ByUserId(userid) : Accounts.Values.FirstOrDefault(x => x.Id == ((int?)q["account_id"] ?? 0));
+			if (p == null || p.Characters.Count == 0)
+				return Reply(name, AccountNoFound);
+			List<int> deck = p.Decks.FirstOrDefault(d => d.Count > 0);
+			JObject r = Reply(name, Ok, new
+			{
+				nickname = p.Nickname, elo = p.Elo, max_elo = p.MaxElo, userid = p.UserId, num_characters = p.Characters.Count,
+				total_evolutions = p.Characters.Sum(c => c.Stage - 1), accountvictories = p.Victories, total_matches = p.Matches,
+				avaiblecards = p.Decks.SelectMany(d => d).Distinct().Count(), totalcards = Table("card_items").Count, besttubi = Pet(p, Best(p)),
+				winner_deck = deck, is_friend = a.Friends.Any(f => f.Id == p.Id && f.Confirmed == 1) ? 1 : 0, accept_requests = p.Requests
+			});
+			if (p == a && ((int?)q["notifications"] ?? 0) == 1)
+				r["notifications"] = JArray.FromObject(a.Inbox.Select(m => new { id = m.Id, sender = m.Sender, sendernickname = m.SenderNickname,
+					receiver = a.Id, type = m.Type, date = m.Date, status = m.Status, title = m.Title, message = m.Text, link = m.Link,
+					data_reference = m.DataReference, consumed = 0 }));
+			return r;
+		}
+
+		// Puts a message in an account's inbox (the server's own gifts and requests, or one the host sends).
+		public void Send(Account to, Message m)
+		{
+			m.Id = Accounts.Values.SelectMany(x => x.Inbox).Select(x => x.Id).DefaultIfEmpty(0).Max() + 1;
+			m.Date = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss");
+			to.Inbox.Add(m);
+		}
+
+		// Inbox operations (NotificationOperation: DELETE 2, CONSUME 3, READ 4). A gift is consumed once: its reward goes to
+		// the account and the message leaves the inbox.
+		JObject Notification(string name, Account a, JObject q)
+		{
+			Message m = a.Inbox.FirstOrDefault(x => x.Id == ((int?)q["notificationId"] ?? 0));
+			int op = (int?)q["operation"] ?? 0;
+			if (m == null || (op == 3 && m.Type != 2))
+				return Reply(name, Error);
+			if (op == 4)
+				m.Status = 1;
+			else if (op == 2)
+				a.Inbox.Remove(m);
+			if (op != 3)
+				return Reply(name, Ok);
+			a.Inbox.Remove(m);
+			if (m.Link == "friend_reward")
+			{
+				// friends_rewards: the row of the highest level the receiver's best pet reached; one of its soft, hard and food
+				// amounts drawn by their rates (food_n is a food item, one unit).
+				int level = Best(a) != null ? Best(a).Level : 1;
+				JObject row = Table("friends_rewards").Where(x => (int)x["level"] <= level).OrderBy(x => (int)x["level"]).LastOrDefault();
+				var options = new List<(int type, int value, int rate)>();
+				for (int i = 1; row != null && i <= 3; i++)
+				{
+					options.Add((SOFT, (int?)row["soft_" + i] ?? 0, (int?)row["soft_" + i + "_rate"] ?? 0));
+					options.Add((HARD, (int?)row["hard_" + i] ?? 0, (int?)row["hard_" + i + "_rate"] ?? 0));
+					options.Add((FOOD, (int?)row["food_" + i] ?? 0, (int?)row["food_" + i + "_rate"] ?? 0));
+				}
+				int roll = new Random().Next(Math.Max(1, options.Sum(o => o.rate)));
+				var pick = options.FirstOrDefault(o => o.rate > 0 && (roll -= o.rate) < 0);
+				if (pick.rate == 0)
+					return Reply(name, Error);
+				if (pick.type == SOFT)
+					a.Money += pick.value;
+				else if (pick.type == HARD)
+					a.HMoney += pick.value;
+				else
+					Add(a, FOOD, pick.value, 1);
+				return Reply(name, Ok, new { gift_type = m.Link, type = pick.type, itemid = pick.type == FOOD ? pick.value : 0,
+					amount = pick.type == FOOD ? 1 : pick.value, money = a.Money, hmoney = a.HMoney });
+			}
+			// tier_reward names its tier; level_cap_reward gives the reward of the account's tier. Hard currency and common,
+			// rare, epic and legendary materials (ids 1, 3, 5, 7).
+			int tier = m.Link == "tier_reward" ? int.Parse(m.DataReference) : Tier(a.Elo);
+			JObject t = Table("tiers_rewards").FirstOrDefault(x => (int)x["tier"] == tier) ?? new JObject();
+			Func<string, int> F = k => (int?)t[k] ?? 0;
+			a.HMoney += F("ftr_hmoney");
+			string[] mats = { "ftr_mat_c_q", "ftr_mat_r_q", "ftr_mat_e_q", "ftr_mat_l_q" };
+			for (int i = 0; i < mats.Length; i++)
+				Add(a, MATERIAL, 2 * i + 1, F(mats[i]));
+			return Reply(name, Ok, new { gift_type = m.Link, tier = tier, chest_id = F("chest_id"), fan_coin = F("fan_coin"), ftr_hmoney = F("ftr_hmoney"),
+				ftr_mat_c_q = F("ftr_mat_c_q"), ftr_mat_r_q = F("ftr_mat_r_q"), ftr_mat_e_q = F("ftr_mat_e_q"), ftr_mat_l_q = F("ftr_mat_l_q"),
+				money = a.Money, hmoney = a.HMoney });
+		}
+
+		// Friends (38), by operation.
+		JObject Friends(string name, Account a, JObject q)
+		{
+			// Ids come as the player types them, in dashed groups of four.
+			string op = (string)q["operation"], userid = ((string)q["user_id"] ?? string.Empty).Replace("-", string.Empty);
+			Account o = ByUserId(userid);
+			switch (op)
+			{
+			case "SearchFriend":
+				// A request to a visible player who accepts them: pending on this side, a friends message in the other's inbox.
+				if (o == null || o == a || o.Visible == 0 || o.Requests == 0)
+					return Reply(name, Ok, new { friend = new Dictionary<string, string>() });
+				if (!a.Friends.Any(f => f.Id == o.Id))
+				{
+					a.Friends.Add(new Friend { Id = o.Id });
+					Send(o, new Message { Sender = a.Id, SenderNickname = a.Nickname, Type = 3, Title = (string)q["add_friend_subject"] ?? string.Empty,
+						Text = (string)q["add_friend_message"] ?? string.Empty, DataReference = a.UserId });
+				}
+				return Reply(name, Ok, new { friend = new Dictionary<string, string> { { "userid", o.UserId }, { "nickname", o.Nickname } } });
+			case "AcceptFriend":
+				// user_id is the one who asked: accepted, both sides are friends; declined, the request is gone.
+				Friend asked = o != null ? o.Friends.FirstOrDefault(f => f.Id == a.Id) : null;
+				if (asked == null)
+					return Reply(name, Error);
+				if (((int?)q["accepted"] ?? 0) == 1)
+				{
+					asked.Confirmed = 1;
+					a.Friends.RemoveAll(f => f.Id == o.Id);
+					a.Friends.Add(new Friend { Id = o.Id, Confirmed = 1 });
+				}
+				else
+					o.Friends.Remove(asked);
+				return Reply(name, Ok);
+			case "DeleteFriend":
+				if (o == null)
+					return Reply(name, Error);
+				a.Friends.RemoveAll(f => f.Id == o.Id);
+				o.Friends.RemoveAll(f => f.Id == a.Id);
+				return Reply(name, Ok);
+			case "SetVisible":
+				a.Visible = (int?)q["visible"] ?? 0;
+				return Reply(name, Ok);
+			case "SetAcceptRequest":
+				a.Requests = (int?)q["accept_req"] ?? 0;
+				return Reply(name, Ok);
+			case "AllowDuels":
+				a.AllowDuels = (int?)q["allow_duels"] ?? 0;
+				return Reply(name, Ok);
+			case "SendReward":
+				// One gift a day to each confirmed friend named; it waits in the friend's inbox.
+				foreach (string id in userid.Split(','))
+				{
+					Account to = ByUserId(id);
+					Friend f = to != null ? a.Friends.FirstOrDefault(x => x.Id == to.Id && x.Confirmed == 1) : null;
+					if (f == null || Now - f.GiftTime < 86400)
+						continue;
+					f.GiftTime = Now;
+					Send(to, new Message { Sender = a.Id, SenderNickname = a.Nickname, Type = 2, Link = "friend_reward", Title = "_ui_open_present_friend_title",
+						DataReference = a.UserId });
+				}
+				return Reply(name, Ok);
+			case "GetList":
+			case "FacebookFriends":
+				// No account here has a Facebook id, so the Facebook list is the friends list.
+				return Reply(name, Ok, new { friend_list = a.Friends.Select(f => Accounts.TryGetValue(f.Id, out Account x) ? new
+				{
+					userid = x.UserId, nickname = x.Nickname, online = Now - x.LastSeen < 300 ? 1 : 0, elo = x.Elo, confirmed = f.Confirmed,
+					allow_duels = x.AllowDuels, can_reward = Now - f.GiftTime < 86400 ? 0 : 1, accepts_requests = x.Requests,
+					reward_time = Math.Max(0, 86400 - (Now - f.GiftTime))
+				} : null).Where(x => x != null).ToList() });
+			}
+			return Reply(name, Error);
 		}
 
 		// "data" and "locales" go as plain text, "datagz" as base64 of its gzip.

@@ -91,7 +91,8 @@ namespace UnityEngine
 			if (v == null) return null;
 			if (v is Object o) return map.TryGetValue(o, out Object m) ? m : o;
 			Type t = v.GetType();
-			if (t.IsValueType || v is string) return v;
+			// A project struct is copied field by field, so its references point into the copy too.
+			if (v is string || (t.IsValueType && (t.IsPrimitive || t.IsEnum || IsEngine(t) || !Kind(t)))) return v;
 			if (depth > 7) return null;
 			if (v is Array a)
 			{
