@@ -115,6 +115,7 @@ namespace GameTests
 		{
 			Player(run =>
 			{
+				// Dan is invisible: in no list
 				Other(run, "Fay", 500); Other(run, "Dan", 400, visible: 0); Other(run, "Bea", 250); Other(run, "Cid", 110); Other(run, "Gus", 108); Other(run, "Hal", 101); Other(run, "Eve", 50);
 				((HUD)Screen(GUIType.HUD)).OnEloButton();
 				Wait(run);
@@ -137,6 +138,10 @@ namespace GameTests
 				Assert.True(profile.gameObject.activeSelf);
 				Assert.Equal("Bea", Text(profile, "tubiTagText"));
 				Assert.Equal("Pet 2", Text(profile, "tubiNameText"));
+				profile.AddFriend(); // Bea accepts requests: she gets one from Ana
+				Wait(run);
+				Assert.False(profile.transform.Find("add_friend").gameObject.activeSelf);
+				Assert.Equal(new[] { "Ana" }, run.Server.Accounts.Values.First(a => a.Nickname == "Bea").Inbox.Select(m => m.SenderNickname));
 				profile.CloseScreen();
 				Wait(run);
 				Assert.IsType<StateEloRank>(GameMode_Base.Get().Player.getCurrentState());
@@ -151,6 +156,196 @@ namespace GameTests
 				ranking.CloseScreen();
 				Wait(run);
 				Assert.IsType<StateIdle>(GameMode_Base.Get().Player.getCurrentState());
+			});
+		}
+
+		static UIFriends ShowFriends(UIUserProfile profile, GameRun run)
+		{
+			profile.transform.Find("friendsButton").GetComponent<Button>().onClick.Invoke();
+			Wait(run);
+			return profile.Friends.GetComponent<UIFriends>();
+		}
+
+		static UIFriendsItem[] Rows(UIFriends friends) { return friends.GetComponentsInChildren<UIFriendsItem>(); }
+		static string Names(UIFriends friends) { return string.Join(" ", Rows(friends).Select(r => r.nameText.text + (r.friend.confirmed == 1 ? "" : "?"))); }
+
+		// Bea is Ana's friend (and asked her first); Cid is a friend, Gus asked by Ana and not answered yet.
+		static void Friends(Server server, Account me, params Account[] others)
+		{
+			foreach (Account o in others)
+			{
+				int yes = o.Nickname == "Gus" ? 0 : 1;
+				me.Friends.Add(new Friend { Id = o.Id, Confirmed = yes });
+				if (yes == 1) o.Friends.Add(new Friend { Id = me.Id, Confirmed = 1 });
+			}
+		}
+
+		[Fact]
+		public void APlayerAcceptsAFriendRequestInTheInboxAndAddsAnotherFoundByTheirId()
+		{
+			Account bea = null, cid = null;
+			Player(run =>
+			{
+				UIUserProfile profile = OpenProfile(run);
+				Tap(Inbox(profile)[0], "openButton");
+				((UIMessageInside)Screen(GUIType.NOTIFICATION)).successButton.onClick.Invoke();
+				Wait(run);
+				Assert.Empty(Inbox(profile));
+				Assert.Equal(1, bea.Friends.Single().Confirmed);
+				Assert.Equal(1, Me(run).Friends.Single().Confirmed);
+
+				UIFriends friends = ShowFriends(profile, run);
+				friends.ButtonAddFriend();
+				UIAddFriends add = (UIAddFriends)Screen(GUIType.ADDFRIENDS);
+				add.transform.Find("playerToSearch").GetComponent<InputField>().text = "ID: 0000-00" + cid.Id;
+				add.AllowAddFriend();
+				add.SearchPlayer();
+				Wait(run);
+				Assert.True(add.transform.Find("playerFound").gameObject.activeSelf);
+				Assert.Empty(Me(run).Inbox); // the answered request, deleted (queued until this search went)
+				Assert.Equal(new[] { "_ui_friends_message_subject" }, cid.Inbox.Select(m => m.Title));
+				Assert.Equal("Bea Cid? Ana", Names(friends));
+
+				add.OnButtonFBLink(); // not signed in to Facebook: the link button stays
+				Wait(run);
+				Assert.True(add.transform.Find("fbLinkButton").gameObject.activeSelf);
+				add.OnButtonInvite();
+				add.OnButtonShareApp();
+				Assert.Equal("Add me: 0000-0001\nhttps://example.com/petgame", AndroidJavaObject.StartedActivities.Last().Extras["EXTRA_TEXT"]);
+			}, before: (server, me) =>
+			{
+				bea = new Account { Id = 50, UserId = "00000050", Nickname = "Bea", Elo = 250 };
+				cid = new Account { Id = 51, UserId = "00000051", Nickname = "Cid", Elo = 110 };
+				server.Accounts[50] = bea;
+				server.Accounts[51] = cid;
+				bea.Friends.Add(new Friend { Id = me.Id });
+				server.Send(me, new Message { Type = (int)Notificationtype.friends, Sender = 50, SenderNickname = "Bea", DataReference = bea.UserId });
+			});
+		}
+
+		static void Online(Account a) { a.LastSeen = DateTimeOffset.UtcNow.ToUnixTimeSeconds(); }
+
+		[Fact]
+		public void TheFriendsListSortsByEloFiltersTheOnlineOnesSavesThePrivacySwitchesAndOpensAndDeletesAFriend()
+		{
+			Player(run =>
+			{
+				Account bea = Other(run, "Bea", 250), cid = Other(run, "Cid", 110), gus = Other(run, "Gus", 108);
+				Online(bea);
+				bea.Decks[0].AddRange(new[] { 5, 1 });
+				Friends(run.Server, Me(run), cid, bea, gus);
+				UIFriends friends = ShowFriends(OpenProfile(run), run);
+				Assert.Equal("Bea Cid Gus? Ana", Names(friends));
+				Assert.Equal("(1/2)", Text(friends, "friends_online")); // online of the confirmed friends
+				friends.OnlineToggle();
+				Assert.Equal("Bea", Names(friends));
+
+				friends.ShowPopupInfo();
+				friends.OnVisibleButton();
+				friends.OnAcceptReqButton();
+				friends.OnDuelsButton();
+				Wait(run);
+				Caccounts me = DAO.accounts.getByid(DAO.accounts.userAccount.id);
+				Assert.Equal((0, 1, 0), (me.visible, me.requests, me.allow_duels)); // each switch flips the player's value
+				Assert.Equal((0, 1, 0), (Me(run).Visible, Me(run).Requests, Me(run).AllowDuels));
+				Assert.False(Rows(friends)[0].duelFriendButton.interactable);
+
+				Rows(friends)[0].ShowFriendProfile();
+				Wait(run);
+				UIProfile profile = (UIProfile)Screen(GUIType.USERPROFILE);
+				Assert.Equal("Bea", Text(profile, "tubiTagText"));
+				Assert.Equal("1", Text(profile, "tubiNumText"));
+				Assert.Equal("tubiQualitySprite", profile.transform.Find("DeckPanel/Card1/Frame").GetComponent<Image>().sprite.name);
+				Assert.Equal("commonQualitySprite", profile.transform.Find("DeckPanel/Card2/Frame").GetComponent<Image>().sprite.name);
+				profile.DeleteFriend();
+				Accept();
+				Wait(run);
+				Assert.True(profile.transform.Find("add_friend").gameObject.activeSelf);
+				Assert.Empty(bea.Friends);
+				Assert.Equal("Cid Gus? Ana", Names(friends));
+			});
+		}
+
+		[Fact]
+		public void ADailyGiftToAFriendGoesWhenTheFriendsPanelClosesAndWaitsADay()
+		{
+			Player(run =>
+			{
+				Account bea = Other(run, "Bea", 250);
+				Friends(run.Server, Me(run), bea);
+				UIFriendsItem row = Rows(ShowFriends(OpenProfile(run), run))[0];
+				Assert.True(row.rewardButton.gameObject.activeSelf);
+				row.SendReward();
+				Wait(run);
+				Assert.Contains(row.pendingText.text, new[] { "24:00:00", "23:59:59" }); // the server's clock, in real seconds
+				Assert.Empty(bea.Inbox); // queued until the panel closes
+				Screen(GUIType.USERPROFILEEXTENDED).CloseScreen();
+				Wait(run);
+				Assert.IsType<StateIdle>(GameMode_Base.Get().Player.getCurrentState());
+
+				row = Rows(ShowFriends(OpenProfile(run), run))[0];
+				Assert.Equal(new[] { "friend_reward Ana" }, bea.Inbox.Select(m => m.Link + " " + m.SenderNickname));
+				Assert.False(row.rewardButton.gameObject.activeSelf); // inside its day
+				Assert.True(row.pendingText.gameObject.activeSelf);
+				row.SendReward(); // a second gift the same day: the server leaves it out
+				Screen(GUIType.USERPROFILEEXTENDED).CloseScreen();
+				Wait(run);
+				OpenProfile(run);
+				Assert.Single(bea.Inbox);
+			});
+		}
+
+		[Fact]
+		public void AFriendsGiftIsClaimedOnceAsAPresent()
+		{
+			Player(run =>
+			{
+				int soft = DAO.accounts.userAccount.money;
+				UIUserProfileInbox row = Inbox(OpenProfile(run))[0];
+				row.ClaimMessage();
+				row.ClaimMessage(); // a second tap before the row is gone
+				Wait(run);
+				UIScreenBase present = Screen(GUIType.PRESENT);
+				Assert.True(present.gameObject.activeSelf);
+				Assert.Equal("50", Text(present, "SoftAmountText"));
+				Assert.Equal(soft + 50, DAO.accounts.userAccount.money);
+				Assert.Equal(soft + 50, Me(run).Money);
+				((UIVisitPresent)present).OnButtonAccept();
+				Wait(run);
+				Assert.Null(Screen(GUIType.PRESENT));
+				Assert.IsType<StateProfile>(GameMode_Base.Get().Player.getCurrentState());
+			}, before: (server, me) => Gift(server, me, "friend_reward"));
+		}
+
+		[Fact]
+		public void NobodyIsFoundByAnUnknownOrInvisibleIdAndADeclinedRequestMakesNoFriends()
+		{
+			Account bea = null;
+			Player(run =>
+			{
+				Account dan = Other(run, "Dan", 400, visible: 0);
+				UIUserProfile profile = OpenProfile(run);
+				Tap(Inbox(profile)[0], "openButton");
+				((UIMessageInside)Screen(GUIType.NOTIFICATION)).deleteButton.onClick.Invoke(); // reject
+				ShowFriends(profile, run).ButtonAddFriend();
+				UIAddFriends add = (UIAddFriends)Screen(GUIType.ADDFRIENDS);
+				foreach (string id in new[] { "9999-9999", dan.UserId })
+				{
+					add.transform.Find("playerToSearch").GetComponent<InputField>().text = id;
+					add.SearchPlayer();
+					Wait(run);
+					Assert.True(add.transform.Find("playerNotFound").gameObject.activeSelf);
+				}
+				Assert.Empty(dan.Inbox);
+				Assert.Empty(bea.Friends);
+				Assert.Empty(Me(run).Friends);
+				Assert.Empty(Me(run).Inbox);
+			}, before: (server, me) =>
+			{
+				bea = new Account { Id = 50, UserId = "00000050", Nickname = "Bea" };
+				server.Accounts[50] = bea;
+				bea.Friends.Add(new Friend { Id = me.Id });
+				server.Send(me, new Message { Type = (int)Notificationtype.friends, Sender = 50, SenderNickname = "Bea", DataReference = bea.UserId });
 			});
 		}
 	}

@@ -66,13 +66,22 @@ namespace UnityEngine
 		public static CrashReport[] reports => new CrashReport[0];
 	}
 
-	// Outside Android: every call answers the default value.
+	// Outside Android: a static field answers its name (a Java object for an object field), a call that answers an
+	// object answers the object itself (as an intent's builder calls do) and keeps its "putExtra" pairs; any other call
+	// answers the default value. The intents passed to "startActivity" are kept in StartedActivities.
 	public class AndroidJavaObject : IDisposable
 	{
+		public static readonly System.Collections.Generic.List<AndroidJavaObject> StartedActivities = new System.Collections.Generic.List<AndroidJavaObject>();
+		public readonly System.Collections.Generic.Dictionary<string, object> Extras = new System.Collections.Generic.Dictionary<string, object>();
+
 		public AndroidJavaObject(string className, params object[] args) { }
-		public T Call<T>(string methodName, params object[] args) => default;
-		public void Call(string methodName, params object[] args) { }
-		public T GetStatic<T>(string fieldName) => default;
+		public T Call<T>(string methodName, params object[] args)
+		{
+			if (methodName == "putExtra" && args.Length == 2) Extras[(string)args[0]] = args[1];
+			return this is T t ? t : default;
+		}
+		public void Call(string methodName, params object[] args) { if (methodName == "startActivity") StartedActivities.Add((AndroidJavaObject)args[0]); }
+		public T GetStatic<T>(string fieldName) => typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject(fieldName) : fieldName is T t ? t : default;
 		public void Dispose() { }
 	}
 
