@@ -102,6 +102,13 @@ namespace GameTests
 				Assert.Equal(new[] { "level_cap_reward" }, Me(run).Inbox.Select(m => m.Title));
 				Assert.Equal(new[] { "level_cap_reward" }, Inbox(profile).Select(Subject));
 				Assert.Equal("(1)", Text(profile, "totalMessages"));
+
+				Tap(Inbox(profile)[0], "openButton");
+				((UIMessageInside)Screen(GUIType.NOTIFICATION)).successButton.onClick.Invoke(); // the reward of the player's tier (2)
+				Wait(run);
+				Assert.Equal(hard + 20, DAO.accounts.userAccount.hmoney);
+				Assert.Equal(4, GameMode_Base.Get().DataManager.inventory.TotalStock(1, Itemtype.MATERIAL));
+				Assert.Empty(Me(run).Inbox);
 			}, before: (server, me) =>
 			{
 				server.Send(me, new Message { Type = (int)Notificationtype.system_news, Title = "News", Text = "Read this" });
@@ -169,7 +176,17 @@ namespace GameTests
 		static UIFriendsItem[] Rows(UIFriends friends) { return friends.GetComponentsInChildren<UIFriendsItem>(); }
 		static string Names(UIFriends friends) { return string.Join(" ", Rows(friends).Select(r => r.nameText.text + (r.friend.confirmed == 1 ? "" : "?"))); }
 
-		// Bea is Ana's friend (and asked her first); Cid is a friend, Gus asked by Ana and not answered yet.
+		// Bea (elo 250) has asked Ana to be her friend: a request in Ana's inbox.
+		static Account Asked(Server server, Account me)
+		{
+			Account bea = new Account { Id = 50, UserId = "00000050", Nickname = "Bea", Elo = 250 };
+			server.Accounts[50] = bea;
+			bea.Friends.Add(new Friend { Id = me.Id });
+			server.Send(me, new Message { Type = (int)Notificationtype.friends, Sender = 50, SenderNickname = "Bea", DataReference = bea.UserId });
+			return bea;
+		}
+
+		// Friends of Ana's; Gus is asked by her and has not answered yet.
 		static void Friends(Server server, Account me, params Account[] others)
 		{
 			foreach (Account o in others)
@@ -206,24 +223,21 @@ namespace GameTests
 				Assert.Equal(new[] { "_ui_friends_message_subject" }, cid.Inbox.Select(m => m.Title));
 				Assert.Equal("Bea Cid? Ana", Names(friends));
 
-				add.OnButtonFBLink(); // not signed in to Facebook: the link button stays
+				add.OnButtonFBLink(); // not signed in to Facebook: the link and sync buttons stay
+				friends.OnButtonSyncFB();
 				Wait(run);
 				Assert.True(add.transform.Find("fbLinkButton").gameObject.activeSelf);
+				Assert.True(friends.transform.Find("syncFacebook").gameObject.activeSelf);
 				add.OnButtonInvite();
 				add.OnButtonShareApp();
 				Assert.Equal("Add me: 0000-0001\nhttps://example.com/petgame", AndroidJavaObject.StartedActivities.Last().Extras["EXTRA_TEXT"]);
 			}, before: (server, me) =>
 			{
-				bea = new Account { Id = 50, UserId = "00000050", Nickname = "Bea", Elo = 250 };
+				bea = Asked(server, me);
 				cid = new Account { Id = 51, UserId = "00000051", Nickname = "Cid", Elo = 110 };
-				server.Accounts[50] = bea;
 				server.Accounts[51] = cid;
-				bea.Friends.Add(new Friend { Id = me.Id });
-				server.Send(me, new Message { Type = (int)Notificationtype.friends, Sender = 50, SenderNickname = "Bea", DataReference = bea.UserId });
 			});
 		}
-
-		static void Online(Account a) { a.LastSeen = DateTimeOffset.UtcNow.ToUnixTimeSeconds(); }
 
 		[Fact]
 		public void TheFriendsListSortsByEloFiltersTheOnlineOnesSavesThePrivacySwitchesAndOpensAndDeletesAFriend()
@@ -231,7 +245,7 @@ namespace GameTests
 			Player(run =>
 			{
 				Account bea = Other(run, "Bea", 250), cid = Other(run, "Cid", 110), gus = Other(run, "Gus", 108);
-				Online(bea);
+				bea.LastSeen = DateTimeOffset.UtcNow.ToUnixTimeSeconds(); // online
 				bea.Decks[0].AddRange(new[] { 5, 1 });
 				Friends(run.Server, Me(run), cid, bea, gus);
 				UIFriends friends = ShowFriends(OpenProfile(run), run);
@@ -340,13 +354,7 @@ namespace GameTests
 				Assert.Empty(bea.Friends);
 				Assert.Empty(Me(run).Friends);
 				Assert.Empty(Me(run).Inbox);
-			}, before: (server, me) =>
-			{
-				bea = new Account { Id = 50, UserId = "00000050", Nickname = "Bea" };
-				server.Accounts[50] = bea;
-				bea.Friends.Add(new Friend { Id = me.Id });
-				server.Send(me, new Message { Type = (int)Notificationtype.friends, Sender = 50, SenderNickname = "Bea", DataReference = bea.UserId });
-			});
+			}, before: (server, me) => bea = Asked(server, me));
 		}
 	}
 }
