@@ -1,7 +1,7 @@
 // The host's part of the Unity player (not a Unity API): load the first scene, step frames on a simulated clock,
 // hand work from other threads to the frame loop, quit. Also the engine's internals the object model shares:
 // lifecycle messages, coroutine scheduling, end-of-frame destruction, Instantiate's copy.
-// A frame: posted work, Start, FixedUpdate, Update, Invoke and coroutines, LateUpdate, WaitForEndOfFrame,
+// A frame: posted work, Start, FixedUpdate, Update, Invoke and coroutines, animators, LateUpdate, WaitForEndOfFrame,
 // destruction, scene loads.
 using System;
 using System.Collections;
@@ -95,6 +95,7 @@ namespace UnityEngine
 			SendAll("Update");
 			RunInvokes();
 			RunCoroutines(false);
+			Animator.UpdateAll();
 			SendAll("LateUpdate");
 			s_eofPhase = true;
 			RunCoroutines(true);

@@ -1,6 +1,8 @@
 // Stand-in for UnityEngine's Animator, AnimatorStateInfo, AnimatorClipInfo, AnimationClip, RuntimeAnimatorController, StateMachineBehaviour (Unity engine, not rebuilt here).
-// No state machine runs: calls are recorded, no transition happens and no StateMachineBehaviour callback fires.
-// Each layer plays one clip at a time: the state last played on it (no animation data, so its length is 0).
+// Calls are recorded. Each layer plays one clip at a time: the state last played on it (no animation data, so its length is 0).
+// A controller a description gives (plain, not Unity's asset format) lists timed states: in the animation update of a
+// frame a set trigger enters its state from any state, and a state whose length has run out is left for `next`;
+// the state's StateMachineBehaviours get OnStateEnter and OnStateExit. Other triggers change nothing.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -10,13 +12,25 @@ namespace UnityEngine
 		public float length { get; set; }
 	}
 
-	public class RuntimeAnimatorController : Object { }
+	public class RuntimeAnimatorController : Object
+	{
+		public List<AnimatorControllerState> states = new List<AnimatorControllerState>();
+	}
+
+	// A state of a described controller (the stand-in's, not a Unity API).
+	public class AnimatorControllerState
+	{
+		public string name, trigger, next;
+		public float length;
+		public List<StateMachineBehaviour> behaviours = new List<StateMachineBehaviour>();
+	}
 
 	public struct AnimatorStateInfo
 	{
 		internal string name;
+		internal float m_length;
 		public bool IsName(string name) => name != null && name == this.name;
-		public float length => 0f;
+		public float length => m_length;
 	}
 
 	public struct AnimatorClipInfo
@@ -35,14 +49,51 @@ namespace UnityEngine
 		public int layerCount => 1;
 		public Vector3 rootPosition => transform.position;
 
-		public void SetTrigger(string name) => triggers.Add(name);
+		// The described state playing on layer 0, and when its length runs out.
+		AnimatorControllerState m_state;
+		double m_until;
+		static readonly List<Animator> s_running = new List<Animator>();
+
+		public void SetTrigger(string name)
+		{
+			triggers.Add(name);
+			if (runtimeAnimatorController != null && !s_running.Contains(this)) s_running.Add(this);
+		}
 		public void ResetTrigger(string name) => triggers.Remove(name);
 		public void SetBool(string name, bool value) => bools[name] = value;
 		public void Play(string stateName) => Play(stateName, -1);
-		public void Play(string stateName, int layer) => states[layer < 0 ? 0 : layer] = stateName;
+		public void Play(string stateName, int layer) { if (layer <= 0) Enter(stateName); else states[layer] = stateName; }
 		public void Play(string stateName, int layer, float normalizedTime) => Play(stateName, layer);
 		public float GetLayerWeight(int layerIndex) => layerIndex == 0 ? 1f : 0f;
-		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) => new AnimatorStateInfo { name = states.TryGetValue(layerIndex, out string s) ? s : null };
+		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) => new AnimatorStateInfo { name = states.TryGetValue(layerIndex, out string s) ? s : null, m_length = layerIndex == 0 && m_state != null ? m_state.length : 0f };
+
+		// Layer 0 leaves its state (its behaviours' OnStateExit) for the named one (OnStateEnter of the described state's).
+		void Enter(string stateName)
+		{
+			AnimatorControllerState old = m_state;
+			AnimatorStateInfo info = GetCurrentAnimatorStateInfo(0);
+			m_state = runtimeAnimatorController?.states.Find(x => x.name == stateName);
+			states[0] = stateName;
+			if (old != null) foreach (StateMachineBehaviour b in old.behaviours) b.OnStateExit(this, info, 0);
+			if (m_state == null) return;
+			m_until = Host.s_time + m_state.length;
+			if (!s_running.Contains(this)) s_running.Add(this);
+			foreach (StateMachineBehaviour b in m_state.behaviours) b.OnStateEnter(this, GetCurrentAnimatorStateInfo(0), 0);
+		}
+
+		// The animation update of a frame (after Update and its coroutines): triggers, then states whose time is up.
+		internal static void UpdateAll()
+		{
+			foreach (Animator a in s_running.ToArray())
+			{
+				if (a.m_destroyed || a.runtimeAnimatorController == null) { s_running.Remove(a); continue; }
+				if (!a.isActiveAndEnabled) continue;
+				AnimatorControllerState t = a.runtimeAnimatorController.states.Find(x => x.trigger != null && a.triggers.Contains(x.trigger));
+				if (t != null) { a.triggers.Remove(t.trigger); a.Enter(t.name); }
+				else if (a.m_state != null && Host.s_time >= a.m_until - 1e-6) a.Enter(a.m_state.next);
+				if (a.m_state == null && !a.runtimeAnimatorController.states.Exists(x => x.trigger != null && a.triggers.Contains(x.trigger))) s_running.Remove(a);
+			}
+		}
 		public AnimatorClipInfo[] GetCurrentAnimatorClipInfo(int layerIndex) => new[] { new AnimatorClipInfo { clip = new AnimationClip { name = GetCurrentAnimatorStateInfo(layerIndex).name ?? string.Empty } } };
 	}
 

@@ -1,0 +1,130 @@
+using System;
+using System.Linq;
+using DB;
+using TubiEnums;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using Xunit;
+
+namespace GameTests
+{
+	// Level-up and evolution, settings (music, sound, notifications, support), cross-promotion and account sign-in.
+	public class LevelUpSettingsJobsTests
+	{
+		static Ccharacters Pet { get { return DAO.characters.currentChar; } }
+		static PlayerControler Player { get { return GameMode_Base.Get().Player; } }
+		static UIScreenBase Screen(GUIType t) { return GM.Get().IsScreenOpen(t) ? GM.Get().GetGUI(t).screen : null; }
+
+		// A player at tutorial `step` (past it by default) whose pet is at `level` and `stage` comes back to the house.
+		static void ReturningPlayer(Action<GameRun> job, int level = 1, int stage = 2, TutorialSteps step = TutorialSteps.Complete)
+		{
+			using (GameRun first = new GameRun())
+			{
+				first.NewPlayer("Ana");
+				Host.Quit();
+				Pet.stage = stage;
+				Pet.level = level;
+				Pet.xp = DAO.characters.getExperienciePerLevel(level);
+				DAO.accounts.userAccount.tutorial_step = (int)step;
+				DAO.saveGame();
+				using (GameRun again = new GameRun(first.Data, first.Server))
+				{
+					again.Start();
+					Assert.True(again.Until(() => GameRun.InHouse && Player.getCurrentState() is StateIdle));
+					job(again);
+				}
+			}
+		}
+
+		static void Feed(GameRun run)
+		{
+			GameMode_Base.Get().DataManager.inventory.addItem(1, Itemtype.FOOD, 1);
+			Pet.hunger = 20f;
+			GM.Get().GetGUI(GUIType.TUBIINFO).screen.GetComponent<UITubiInfo>().OnRoomButtonClicked((int)RoomType.Kitchen);
+			Host.Frame();
+			UnityEngine.Object.FindObjectOfType<UIKitchenItem>().OnPointerUp(new PointerEventData(null));
+			Host.RunSeconds(0.5f);
+		}
+
+		static Transform Rewards { get { return Screen(GUIType.UPGRADELEVEL).transform.Find("Rewards"); } }
+		static UILevelUpRewardBox Box(int i) { return Rewards.GetChild(i).GetComponent<UILevelUpRewardBox>(); }
+
+		[Fact]
+		public void CareXpLevelsThePetUpAndTheLevelUpScreenShowsWhatItUnlocked()
+		{
+			ReturningPlayer(run =>
+			{
+				Pet.xp = DAO.characters.getExperienciePerLevel(3) - 0.01f;
+				Feed(run);
+				Assert.Equal(3, Pet.level);
+				Assert.NotNull(DAO.account_map.getByid(2)); // the fruit shop opens at level 3
+				GameMode_Base.Get().ActionManager.SendActionsNow();
+				Assert.True(run.Until(() => run.Server.Accounts[DAO.accounts.userAccount.id].Characters[0].Level == 3, 2f));
+				Assert.True(run.Until(() => Player.getCurrentState() is StateLevelUp, 10f));
+				UILevelUp up = (UILevelUp)Screen(GUIType.UPGRADELEVEL);
+				Assert.Equal(3, Rewards.childCount); // food 3 (from level 3), then level 3's soft and hard coins
+				Assert.True(Box(0).foodBox.activeSelf);
+				Assert.Equal("150", Box(1).softText.text);
+				Assert.Equal("3", Box(2).hardText.text);
+				up.click();
+				Assert.True(run.Until(() => Box(2).gameObject.activeSelf, 10f));
+				Assert.NotNull(Screen(GUIType.UPGRADELEVEL)); // the boxes show before it can close
+				run.Until(() => false, 3.5f);
+				up.click();
+				Assert.True(run.Until(() => Player.getCurrentState() is StateIdle, 3f));
+				Assert.Null(Screen(GUIType.UPGRADELEVEL));
+			}, level: 2);
+		}
+
+		[Fact]
+		public void DuringTheTutorialCareXpStopsShortOfLevel2()
+		{
+			ReturningPlayer(run =>
+			{
+				Pet.xp = DAO.characters.getExperienciePerLevel(2) - 0.01f;
+				Feed(run);
+				Assert.True(Pet.hunger > 20f); // eaten, but the xp that would reach level 2 is dropped
+				Assert.Equal(1, Pet.level);
+				Assert.Equal(DAO.characters.getExperienciePerLevel(2) - 0.01f, Pet.xp);
+				Assert.False(Player.getCurrentState() is StateLevelUp);
+			}, step: TutorialSteps.Hungry);
+		}
+
+		[Fact]
+		public void AtAnEvolveLevelThePetEvolvesToTheNextStagesBody()
+		{
+			ReturningPlayer(run =>
+			{
+				Pet.xp = DAO.characters.getExperienciePerLevel(5) - 0.01f;
+				Feed(run);
+				Assert.True(run.Until(() => Player.getCurrentState() is StateLevelUp, 10f));
+				TubiOnCamera preview = ((UILevelUp)Screen(GUIType.UPGRADELEVEL)).tubi.GetComponent<TubiOnCamera>();
+				Assert.Equal(CharStage.Baby, preview.cosmetics_manager.customizer.stage);
+				Assert.True(run.Until(() => Pet.stage == 3, 6f)); // gb_evolve_2 is 5
+				Assert.StartsWith("CosmeticsAdultMale", Player.charCustom.name);
+				Assert.Equal(CharStage.Kid, preview.cosmetics_manager.customizer.stage);
+				Assert.NotNull(GameObject.Find("EvolutionParticle(Clone)"));
+			}, level: 4);
+		}
+
+		[Fact]
+		public void TheLastStageEvolvesNoFurtherAndTheLevelCapStopsTheXp()
+		{
+			ReturningPlayer(run =>
+			{
+				Pet.xp = DAO.characters.getExperienciePerLevel(20) - 0.01f;
+				Feed(run);
+				Assert.True(run.Until(() => Player.getCurrentState() is StateLevelUp, 10f));
+				run.Until(() => false, 8f);
+				Assert.Equal(20, Pet.level);
+				Assert.Equal(5, Pet.stage);
+				((UILevelUp)Screen(GUIType.UPGRADELEVEL)).click();
+				run.Until(() => false, 1f);
+				Pet.level = DAO.game_balance.gb_level_cap.value;
+				float xp = Pet.xp;
+				Feed(run);
+				Assert.Equal(xp, Pet.xp);
+			}, level: 19, stage: 5);
+		}
+	}
+}
