@@ -109,6 +109,24 @@ public class GameMode_Base : MonoBehaviour
 		initialized = true;
 	}
 
+	/// <summary>
+	/// Leaving the game, to the background or for good: the pets' sleep and needs reminders and the
+	/// chests' are scheduled on the device.
+	/// </summary>
+	void OnApplicationPause(bool paused)
+	{
+		if (paused && GameLoaded && PlayerStatus != null)
+		{
+			PlayerStatus.ScheduleSleepNotifications();
+			DB.DAO.chests.ScheduleChestNotifications();
+		}
+	}
+
+	void OnApplicationQuit()
+	{
+		OnApplicationPause(true);
+	}
+
 	public virtual bool InitializeCustomManagers()
 	{
 		return true;

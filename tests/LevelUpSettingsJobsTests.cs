@@ -29,6 +29,7 @@ namespace GameTests
 				DAO.saveGame();
 				using (GameRun again = new GameRun(first.Data, first.Server))
 				{
+					SoundManager.currentMusic = string.Empty; // as a new process starts; GameRun leaves it
 					again.Start();
 					Assert.True(again.Until(() => GameRun.InHouse && Player.getCurrentState() is StateIdle));
 					job(again);
@@ -125,6 +126,117 @@ namespace GameTests
 				Feed(run);
 				Assert.Equal(xp, Pet.xp);
 			}, level: 19, stage: 5);
+		}
+
+		static UISettings Settings { get { return (UISettings)Screen(GUIType.SETUPSCREEN); } }
+		static string Switch(string image) { return Settings.transform.Find(image).GetComponent<UnityEngine.UI.Image>().sprite.name; }
+
+		// The player taps the settings button on the house menu.
+		static void OpenSettings()
+		{
+			((UIHome)GM.Get().GetGUI(GUIType.HOME).screen).OnButtonConfig();
+			Host.Frame();
+		}
+
+		[Fact]
+		public void MusicAndSoundEffectsSwitchOffAndStayOffAtTheNextStart()
+		{
+			ReturningPlayer(run =>
+			{
+				AudioSource music = SoundManager.instance.audioSource;
+				Assert.True(music.isPlaying);
+				OpenSettings();
+				Assert.Equal("buttonGreenSprite", Switch("musicImage"));
+				Settings.OnMusicToggle();
+				Settings.OnSfxToggle();
+				Assert.False(music.isPlaying);
+				Assert.Equal("buttonRedSprite", Switch("musicImage"));
+				Assert.Equal("buttonRedSprite", Switch("sfxImage"));
+				Assert.Equal(0, PlayerPrefs.GetInt("musicEnabled-game", 1));
+				Assert.Equal(0, PlayerPrefs.GetInt("soundEnabled-game", 1));
+				Settings.CloseScreen();
+				Pet.xp = 0f;
+				Feed(run);
+				Assert.Null(GameObject.Find("TempAudio Collect_XP")); // the xp sound is not played
+				Host.Quit();
+				using (GameRun again = new GameRun(run.Data, run.Server))
+				{
+					SoundManager.currentMusic = string.Empty;
+					again.Start();
+					Assert.True(again.Until(() => GameRun.InHouse && Player.getCurrentState() is StateIdle));
+					Assert.False(SoundManager.instance.audioSource.isPlaying);
+					OpenSettings();
+					Assert.Equal("buttonRedSprite", Switch("musicImage"));
+					Settings.OnMusicToggle();
+					Settings.OnSfxToggle();
+					Assert.True(SoundManager.instance.audioSource.isPlaying);
+					Settings.CloseScreen();
+					Feed(again);
+					Assert.NotNull(GameObject.Find("TempAudio Collect_XP"));
+				}
+			});
+		}
+
+		static System.Collections.Generic.List<string> Reminders { get { return LocalNotificationsManager.Scheduled.Select(n => n.title).ToList(); } }
+
+		// A sleeping pet and a chest whose wait ends in an hour.
+		static void SleepingPetAndAChestOpening()
+		{
+			Pet.sleeping = 1;
+			Pet.fatigue = 40f;
+			Cchests chest = DAO.chests.getBytype((int)ChestType.Free) ?? DAO.chests.NewChest(ChestType.Free);
+			chest.state = (int)ChestState.ChestWaitingTime;
+			chest.endopentime = GameMode_Base.Get().ActionManager.ServerInstance.GetTime() + 3600;
+		}
+
+		[Fact]
+		public void LeavingTheGameSchedulesTheSleepAndChestRemindersAndAPushLightsTheMessagesBadge()
+		{
+			ReturningPlayer(run =>
+			{
+				Assert.Empty(LocalNotificationsManager.Scheduled); // cleared at start
+				OneSignal.Deliver(new System.Collections.Generic.Dictionary<string, object> { { "action", "private_message" } });
+				Host.Frame();
+				Assert.Equal(1, UIHome.numNewMessages);
+				Assert.True(GM.Get().GetGUI(GUIType.HOME).screen.transform.Find("profileAlertImage").gameObject.activeSelf);
+				SleepingPetAndAChestOpening();
+				Host.Quit();
+				Assert.Contains("_notification_end_sleep_title", Reminders);
+				Assert.Contains("_notification_cero_needs_title", Reminders);
+				Assert.Contains("_notification_chest_ready_title", Reminders);
+				Assert.InRange(LocalNotificationsManager.Scheduled.Single(n => n.title == "_notification_chest_ready_title").delay, 3590, 3600);
+			});
+		}
+
+		[Fact]
+		public void TheNotificationSwitchIsSavedAndSentAndWhileOffNothingIsScheduled()
+		{
+			ReturningPlayer(run =>
+			{
+				GameServer.Account account = run.Server.Accounts[DAO.accounts.userAccount.id];
+				OpenSettings();
+				Settings.OnNotificationToggle();
+				Assert.Equal("buttonRedSprite", Switch("notificationsImage"));
+				GameMode_Base.Get().ActionManager.SendActionsNow();
+				Assert.True(run.Until(() => account.Settings.ContainsKey("notifications_enabled") && account.Settings["notifications_enabled"] == "0", 2f));
+				SleepingPetAndAChestOpening();
+				Host.Quit();
+				Assert.Empty(LocalNotificationsManager.Scheduled);
+				using (GameRun again = new GameRun(run.Data, run.Server))
+				{
+					again.Start();
+					Assert.True(again.Until(() => GameRun.InHouse && GM.Get().IsScreenOpen(GUIType.HOME)));
+					Assert.False(LocalNotificationsManager.NotificationsEnabled);
+					OpenSettings();
+					Settings.OnNotificationToggle();
+					Assert.Equal("buttonGreenSprite", Switch("notificationsImage"));
+					GameMode_Base.Get().ActionManager.SendActionsNow();
+					Assert.True(again.Until(() => account.Settings["notifications_enabled"] == "1", 2f));
+					SleepingPetAndAChestOpening();
+					Host.Quit();
+					Assert.Contains("_notification_chest_ready_title", Reminders);
+				}
+			});
 		}
 	}
 }

@@ -42,6 +42,8 @@ namespace GameServer
 			set { foreach (int[] i in value) Items[(i[0], i[1])] = i[2]; }
 		}
 		public List<int>[] Decks = { new List<int>(), new List<int>(), new List<int>() };
+		// The player's settings (UserSettings: param -> value).
+		public Dictionary<string, string> Settings = new Dictionary<string, string>();
 	}
 
 	public class Server : IDisposable
@@ -360,10 +362,12 @@ namespace GameServer
 			case 42:
 				a.Money += I("money");
 				return Ok;
+			case 39:
+				a.Settings[(string)x["param"] ?? string.Empty] = (string)x["value"];
+				return Ok;
 			case 10:
 			case 15:
 			case 23:
-			case 39:
 				return Ok;
 			}
 			return Error;

@@ -1,5 +1,5 @@
-// Stand-in for the OneSignal push SDK (outside service, not rebuilt): no push ever arrives, the ids are
-// empty; tags sent are kept and read back by GetTags on the frame loop.
+// Stand-in for the OneSignal push SDK (outside service, not rebuilt): a push arrives only when the host hands
+// one over (Deliver), the ids are empty; tags sent are kept and read back by GetTags on the frame loop.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -22,6 +22,7 @@ public class OneSignal
 
 		public UnityBuilder HandleNotificationReceived(NotificationReceived inNotificationReceivedDelegate)
 		{
+			received = inNotificationReceivedDelegate;
 			return this;
 		}
 
@@ -31,6 +32,15 @@ public class OneSignal
 	}
 
 	static readonly Dictionary<string, object> tags = new Dictionary<string, object>();
+	static NotificationReceived received;
+
+	// The host's call (not a OneSignal API): a push with this data arrives while the game runs; the
+	// received handler given at StartInit gets it on the frame loop.
+	public static void Deliver(Dictionary<string, object> additionalData)
+	{
+		OSNotification n = new OSNotification { payload = new OSNotificationPayload { additionalData = additionalData } };
+		Host.Post(() => { if (received != null) received(n); });
+	}
 
 	public static OSInFocusDisplayOption inFocusDisplayType;
 
