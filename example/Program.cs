@@ -1,6 +1,6 @@
 // The start: plays the Unity host's part over the stand-ins in stubs/. It starts the game server
-// stand-in on loopback, points the game at it (PETGAME_SERVER), loads scene 0 through the stand-in
-// engine, runs frames for the simulated seconds given on the command line, then quits as Unity does
+// stand-in on loopback, points the game and its WWW requests at it (PETGAME_SERVER, PETGAME_WWW),
+// loads scene 0 through the stand-in engine, runs frames for the simulated seconds given on the command line, then quits as Unity does
 // (OnApplicationQuit). Where the game waits for the player, it answers as a player would: a nickname
 // when asked for one, and the first pet offered.
 using System;
@@ -20,6 +20,7 @@ static class Program
 			server.StateFile = System.IO.Path.Combine(Application.persistentDataPath, "server-standin.json");
 			server.Start();
 			Environment.SetEnvironmentVariable("PETGAME_SERVER", server.BaseUrl);
+			Environment.SetEnvironmentVariable("PETGAME_WWW", server.BaseUrl);
 			Console.WriteLine("[example] data folder: " + Application.persistentDataPath);
 			Console.WriteLine("[example] game server stand-in: " + server.BaseUrl);
 			Host.Start(TSScenes.PreSplashScreen.name);

@@ -89,7 +89,9 @@ public class RenmeTraCrosspromo : MonoBehaviour
 			string bannerSeen = PlayerPrefs.GetString("CrossPromoBannersSeen", string.Empty);
 			string url = "http://www.promo-server.example/banner_server.php?id_producto="+gameID+"&accion=impresion&platform="+PLATFORM+"&version=3&lang="+Application.systemLanguage.ToString()+"&seen="+bannerSeen+"&gversion="+version+"&test="+testing;
 			
-			string response = "";
+			WWW www = new WWW(url);
+			while (!www.isDone) { }
+			string response = www.text;
 			bool resul = false;
 			Dictionary<string, object> responseJson = (Dictionary<string, object>)fastJSON.JsonParser.JsonDecode(response, ref resul);
 			if (resul) {

@@ -238,5 +238,123 @@ namespace GameTests
 				}
 			});
 		}
+
+		// The promo and report servers the game's WWW requests name are answered by the server stand-in, as a host sets it.
+		static void OutsideHosts(GameRun run, Action job)
+		{
+			Environment.SetEnvironmentVariable("PETGAME_WWW", run.Server.BaseUrl);
+			try { job(); } finally { Environment.SetEnvironmentVariable("PETGAME_WWW", null); }
+		}
+
+		static void Report(string text)
+		{
+			Settings.OnSupportRequest();
+			Settings.transform.Find("ReportPanel/Input").GetComponent<UnityEngine.UI.InputField>().text = text;
+			Settings.OnSendReport();
+		}
+
+		[Fact]
+		public void ASupportReportIsPostedWithTheRecentLogAndAcknowledged()
+		{
+			ReturningPlayer(run => OutsideHosts(run, () =>
+			{
+				OpenSettings();
+				Report("The pet will not eat");
+				Assert.False(Settings.transform.Find("ReportPanel").gameObject.activeSelf);
+				Assert.NotNull(Screen(GUIType.ALERTTEXT));
+				Assert.True(run.Until(() => run.Server.Reports.Count == 1, 2f));
+				var form = run.Server.Reports[0];
+				Assert.Equal("The pet will not eat", form["description"]);
+				Assert.Equal("Ana", form["user"]);
+				Assert.Equal(DAO.accounts.userAccount.userid, form["email"]);
+				Assert.Equal("None", form["reason"]);
+				Assert.Contains("Log CURRENT STATE", form["logs"]); // the settings screen's own log line
+			}));
+		}
+
+		[Fact]
+		public void ATextHoldingCheatIsNotSentAndTheTesterAndCheaterCodesSwitchTheirModes()
+		{
+			ReturningPlayer(run => OutsideHosts(run, () =>
+			{
+				OpenSettings();
+				Report("Cheat mode please");
+				Assert.True(Settings.transform.Find("ReportPanel").gameObject.activeSelf);
+				Assert.Null(Screen(GUIType.ALERTTEXT));
+				Report("imacheater");
+				Assert.Null(Screen(GUIType.SETUPSCREEN));
+				Assert.Equal(3, GM.Get().GetGUI(GUIType.SELECTTUBI).screen.GetComponentsInChildren<UISelectTubiBox>(true).Length); // pet 4 is not available
+				OpenSettings();
+				Report("  ImATester ");
+				Assert.True(ServerController._instance.imatester);
+				Assert.True(run.Until(() => GameRun.Scene == TSScenes.SplashScreen.name, 2f));
+				Assert.True(run.Until(() => GameRun.InHouse));
+				run.Until(() => false, 1f);
+				Assert.Empty(run.Server.Reports);
+			}));
+		}
+
+		static GameObject PromoPanel { get { return RenmeTraCrosspromo.Instance.promoPanel; } }
+
+		// The promo server offers `promos`; the game was installed `hours` ago and starts.
+		static void Promo(GameRun run, int hours, params GameServer.Promo[] promos)
+		{
+			run.Server.Promos.Clear();
+			run.Server.Promos.AddRange(promos);
+			PlayerPrefs.SetString("first_install_time", DateTime.Now.AddHours(-hours).ToString("yyyy/MM/dd HH:mm:ss"));
+			run.Start();
+			run.Until(() => GameRun.Scene == TSScenes.SplashScreen.name);
+			run.Until(() => false, 0.5f);
+		}
+
+		[Fact]
+		public void ThePromoBannerShowsWhenItsImageArrivesAndOkOpensThePromotedGame()
+		{
+			using (GameRun run = new GameRun())
+				OutsideHosts(run, () =>
+				{
+					Promo(run, 3, new GameServer.Promo { Id = 7, Title = "New game", Description = "Try it", Url = "https://store.example/new-game" });
+					Assert.True(PromoPanel.activeSelf);
+					Assert.Equal("New game", RenmeTraCrosspromo.Instance.titleText.text);
+					Assert.Equal("Try it", RenmeTraCrosspromo.Instance.descriptionText.text);
+					RenmeTraCrosspromo.Instance.buttonOKClicked();
+					Assert.False(PromoPanel.activeSelf);
+					Assert.Contains("id_banner=7&id_producto=1&accion=click", Application.OpenedURLs.Last());
+					Assert.Equal(1, PlayerPrefs.GetInt("CrossPromoShown7"));
+					Assert.Equal("7", PlayerPrefs.GetString("CrossPromoBannersSeen"));
+				});
+		}
+
+		[Fact]
+		public void NoBannerWithoutAPromoInTheFirstHoursOrWithinAnHourOfTheLast()
+		{
+			GameServer.Promo promo = new GameServer.Promo { Id = 8, Title = "Another game" };
+			using (GameRun run = new GameRun())
+				OutsideHosts(run, () =>
+				{
+					Promo(run, 3);
+					Assert.False(PromoPanel.activeSelf);
+					Host.Quit();
+					using (GameRun again = new GameRun(run.Data, run.Server))
+					{
+						Promo(again, 1, promo);
+						Assert.False(PromoPanel.activeSelf); // installed less than two hours ago
+						Host.Quit();
+					}
+					using (GameRun again = new GameRun(run.Data, run.Server))
+					{
+						Promo(again, 3, promo);
+						Assert.True(PromoPanel.activeSelf);
+						RenmeTraCrosspromo.Instance.buttonCancelClicked();
+						Assert.False(PromoPanel.activeSelf);
+						Host.Quit();
+					}
+					using (GameRun again = new GameRun(run.Data, run.Server))
+					{
+						Promo(again, 3, promo);
+						Assert.False(PromoPanel.activeSelf); // seen less than an hour ago
+					}
+				});
+		}
 	}
 }

@@ -1,6 +1,9 @@
 // Stand-in for the game's own server (not rebuilt here): listens on 127.0.0.1, keeps accounts, sessions,
 // pets and what they own in memory, and answers every POST to a path ending in .php (the body's `acc`
 // picks the request kind) with JSON computed from the request and that state, plus a Date header.
+// It also stands in for the two outside hosts the game's WWW requests name (PETGAME_WWW): the promo
+// server (banner_server.php and the banners' images, from the promo list the host gives) and the
+// report server (levelupload.php: each form received is kept).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -9,6 +12,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -46,6 +50,13 @@ namespace GameServer
 		public Dictionary<string, string> Settings = new Dictionary<string, string>();
 	}
 
+	public class Promo
+	{
+		public int Id;
+		public string Title = string.Empty, Description = string.Empty, Url = string.Empty;
+		public bool Image = true;
+	}
+
 	public class Server : IDisposable
 	{
 		// Result codes as the game reads them (TubiEnums.ServerExitCode); Error is none of them, so the
@@ -64,6 +75,9 @@ namespace GameServer
 		public string CloudSave;
 		public string StaticData = Resource("", "datos_est"), Locales = Resource("locales", "locales");
 		public readonly Dictionary<int, Account> Accounts = new Dictionary<int, Account>();
+		// The promo server's banners, offered in order (none: no banner); the report forms received (field -> text).
+		public readonly List<Promo> Promos = new List<Promo>();
+		public readonly List<Dictionary<string, string>> Reports = new List<Dictionary<string, string>>();
 		// A file the accounts are read from at Start and written to at Stop, so they outlive a run (the
 		// example keeps it in the data folder); null keeps them in memory only.
 		public string StateFile;
@@ -148,17 +162,52 @@ namespace GameServer
 		{
 			string body = new StreamReader(c.Request.InputStream, Encoding.UTF8).ReadToEnd();
 			string path = c.Request.Url.AbsolutePath, text = string.Empty;
-			if (path.EndsWith(".php"))
+			byte[] b = null;
+			if (path.EndsWith("/banner_server.php") || path.EndsWith("/levelupload.php") || path.StartsWith("/images/banners/"))
+			{
+				lock (this)
+					b = Outside(path, c.Request, body);
+				if (b == null)
+					c.Response.StatusCode = 404;
+			}
+			else if (path.EndsWith(".php"))
 				lock (this)
 					text = Handle(Path.GetFileNameWithoutExtension(path), body).ToString(Formatting.None);
 			else
 				c.Response.StatusCode = 404;
 			c.Response.Headers["Date"] = DateTime.UtcNow.ToString("R");
 			c.Response.ContentType = "application/json";
-			byte[] b = Encoding.UTF8.GetBytes(text);
+			b = b ?? Encoding.UTF8.GetBytes(text);
 			c.Response.ContentLength64 = b.Length;
 			c.Response.OutputStream.Write(b, 0, b.Length);
 			c.Response.Close();
+		}
+
+		// The promo and report servers' answers; null where there is nothing (404).
+		byte[] Outside(string path, HttpListenerRequest req, string body)
+		{
+			if (path.EndsWith("/levelupload.php"))
+			{
+				Match m = Regex.Match(req.ContentType ?? string.Empty, "boundary=\"?([^\";]+)\"?");
+				Dictionary<string, string> form = new Dictionary<string, string>();
+				foreach (string part in m.Success ? body.Split(new[] { "--" + m.Groups[1].Value }, StringSplitOptions.None) : new string[0])
+				{
+					int end = part.IndexOf("\r\n\r\n");
+					Match n = Regex.Match(part, "name=\"?([^\";\r\n]+)\"?");
+					if (end >= 0 && n.Success)
+						form[n.Groups[1].Value] = part.Substring(end + 4).TrimEnd('\r', '\n');
+				}
+				Reports.Add(form);
+				Console.WriteLine("[server] levelupload: " + (form.ContainsKey("description") ? form["description"] : string.Empty));
+				return Encoding.UTF8.GetBytes("ok");
+			}
+			if (path.StartsWith("/images/banners/"))
+				return Promos.Any(p => "banner" + p.Id + ".png" == Path.GetFileName(path)) ? new byte[] { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A } : null;
+			HashSet<string> seen = new HashSet<string>((req.QueryString["seen"] ?? string.Empty).Split(','));
+			Promo promo = Promos.FirstOrDefault(p => !seen.Contains(p.Id.ToString()));
+			JObject r = promo == null ? new JObject { ["codigo"] = "0" } : JObject.FromObject(new { codigo = "1", id_banner = promo.Id.ToString(), titulo = promo.Title,
+				descripcion = promo.Description, has_image = promo.Image ? "1" : "0", url = promo.Url });
+			return Encoding.UTF8.GetBytes(r.ToString(Formatting.None));
 		}
 
 		JObject Handle(string name, string body)
