@@ -1,8 +1,8 @@
 // The start: plays the Unity host's part over the stand-ins in stubs/. It starts the game server
 // stand-in on loopback, points the game and its WWW requests at it (PETGAME_SERVER, PETGAME_WWW),
-// loads scene 0 through the stand-in engine, runs frames for the simulated seconds given on the command line, then quits as Unity does
-// (OnApplicationQuit). Where the game waits for the player, it answers as a player would: a nickname
-// when asked for one, and the first pet offered.
+// loads scene 0 through the stand-in engine, runs frames for the simulated seconds given on the command
+// line, then quits as Unity does (OnApplicationQuit). Where the game waits for the player, it answers as
+// a player would: a nickname when asked for one, and the first pet offered.
 using System;
 using System.Globalization;
 using UnityEngine;

@@ -16,11 +16,12 @@ namespace GameTests
 		static UIScreenBase Screen(GUIType t) { return GM.Get().IsScreenOpen(t) ? GM.Get().GetGUI(t).screen : null; }
 
 		// A player at tutorial `step` (past it by default) whose pet is at `level` and `stage` comes back to the house.
-		static void ReturningPlayer(Action<GameRun> job, int level = 1, int stage = 2, TutorialSteps step = TutorialSteps.Complete)
+		static void ReturningPlayer(Action<GameRun> job, int level = 1, int stage = 2, TutorialSteps step = TutorialSteps.Complete,
+			GameServer.Server server = null, string nickname = "Ana")
 		{
-			using (GameRun first = new GameRun())
+			using (GameRun first = new GameRun(null, server))
 			{
-				first.NewPlayer("Ana");
+				first.NewPlayer(nickname);
 				Host.Quit();
 				Pet.stage = stage;
 				Pet.level = level;
@@ -355,6 +356,112 @@ namespace GameTests
 						Assert.False(PromoPanel.activeSelf); // seen less than an hour ago
 					}
 				});
+		}
+
+		static GameServer.Account Account(GameRun run, string nickname) { return run.Server.Accounts.Values.Single(a => a.Nickname == nickname); }
+
+		// In the settings, the player signs in with Facebook (or Google); a sign-in starts the game again from the splash screen.
+		static void SignIn(GameRun run, bool google = false)
+		{
+			OpenSettings();
+			if (google) Settings.OnGoogleButton(); else Settings.OnFacebookButton();
+			if (run.Until(() => GameRun.Scene == TSScenes.SplashScreen.name, 1f))
+				run.Until(() => GameRun.InHouse || UISplashScreen.m_instance.conflictWindow.gameObject.activeSelf);
+		}
+
+		[Fact]
+		public void SigningInBindsTheAccountAndAnotherDeviceGetsItBackFromTheAlreadyHaveAnAccountWindow()
+		{
+			ReturningPlayer(ana =>
+			{
+				GooglePlayGames.PlayGamesPlatform.HostUser = "g-ana";
+				try
+				{
+					SignIn(ana, google: true);
+					Assert.True(GameRun.InHouse);
+					Assert.Equal("g-ana", Account(ana, "Ana").GoogleId);
+					OpenSettings();
+					Assert.Equal("buttonGreenSprite", Switch("googleImage"));
+					int pet = Pet.id;
+					Host.Quit();
+					GooglePlayGames.PlayGamesPlatform.HostUser = null;
+					using (GameRun device = new GameRun(null, ana.Server))
+					{
+						device.Start();
+						Assert.True(device.Until(() => GameRun.Prompt != null));
+						UISplashScreen.m_instance.ShowAlreadyHaveAccount();
+						GooglePlayGames.PlayGamesPlatform.HostUser = "g-ana";
+						UISplashScreen.m_instance.alreadyWindow.OnGoogleButton();
+						Assert.True(device.Until(() => GameRun.InHouse));
+						Assert.Equal("Ana", DAO.accounts.userAccount.nickname); // Ana's cloud save replaced the new device's data
+						Assert.Equal(pet, Pet.id);
+						Assert.Equal(2, Pet.stage);
+					}
+				}
+				finally { GooglePlayGames.PlayGamesPlatform.HostUser = null; }
+			});
+		}
+
+		static UIAlertAccountConflict Conflict { get { return UISplashScreen.m_instance.conflictWindow; } }
+
+		// Ana signed in with Facebook on her device; Bea, on another, signs in with the same Facebook user.
+		static void Conflicting(Action<GameRun, int> job)
+		{
+			try
+			{
+				ReturningPlayer(ana =>
+				{
+					SignIn(ana);
+					SignIn(ana, google: true); // no user named: nobody signs in, no new start
+					Assert.True(GameRun.InHouse);
+					Assert.Equal("buttonRedSprite", Switch("facebookImage"));
+					Assert.Equal("buttonRedSprite", Switch("googleImage"));
+					Facebook.Unity.FB.HostUser = "fb-ana";
+					SignIn(ana);
+					Assert.Equal("fb-ana", Account(ana, "Ana").FacebookId);
+					int id = DAO.accounts.userAccount.id;
+					Host.Quit();
+					ReturningPlayer(bea =>
+					{
+						SignIn(bea);
+						Assert.True(Conflict.gameObject.activeSelf);
+						Assert.Equal("_ui_account_conflict_nickname", Conflict.server.transform.Find("aliasText").GetComponent<TMPro.TextMeshProUGUI>().text);
+						job(bea, id);
+					}, server: ana.Server, nickname: "Bea");
+				});
+			}
+			finally { Facebook.Unity.FB.HostUser = null; }
+		}
+
+		[Fact]
+		public void ASignInHeldByAnotherAccountAsksWhichToKeepAndTheOtherAccountsSaveReplacesTheLocalOne()
+		{
+			Conflicting((bea, ana) =>
+			{
+				Conflict.server.SelectAccount();
+				UISplashScreen.m_instance.alertWindow.OnButtonAccept();
+				Assert.True(bea.Until(() => GameRun.InHouse));
+				Assert.Equal(ana, DAO.accounts.userAccount.id);
+				Assert.Equal("Ana", DAO.accounts.userAccount.nickname);
+				Assert.Equal(ana, DAO.characters.currentChar.accounts_id);
+			});
+		}
+
+		[Fact]
+		public void WithNoNamedUserNobodySignsInAndKeepingTheLocalAccountMovesTheSignInToIt()
+		{
+			Conflicting((bea, ana) =>
+			{
+				Conflict.local.SelectAccount();
+				UISplashScreen.m_instance.alertWindow.OnbuttonCancel();
+				Assert.True(Conflict.gameObject.activeSelf);
+				Conflict.local.SelectAccount();
+				UISplashScreen.m_instance.alertWindow.OnButtonAccept();
+				Assert.True(bea.Until(() => GameRun.InHouse));
+				Assert.Equal("Bea", DAO.accounts.userAccount.nickname);
+				Assert.Equal("fb-ana", Account(bea, "Bea").FacebookId);
+				Assert.Null(bea.Server.Accounts[ana].FacebookId);
+			});
 		}
 	}
 }

@@ -1,5 +1,6 @@
-// Stand-in for the Facebook SDK (outside service, not rebuilt): initialises, never logged in; a login
-// answers cancelled, a graph call answers an error. Callbacks run on the frame loop.
+// Stand-in for the Facebook SDK (outside service, not rebuilt): initialises; a login signs in the user the host
+// names (FB.HostUser) and otherwise answers cancelled; a graph call answers an error. Callbacks run on the frame
+// loop. Like a process, a run of the engine (Host.Reset) starts uninitialised and logged out.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -40,21 +41,29 @@ namespace Facebook.Unity
 
 	public class AccessToken
 	{
-		public static AccessToken CurrentAccessToken { get { return null; } }
-		public string UserId { get; }
-		public IEnumerable<string> Permissions { get; }
+		internal static AccessToken s_current;
+		internal static int s_run = -1;
+
+		public static AccessToken CurrentAccessToken { get { return s_run == Host.s_runs ? s_current : null; } }
+		public string UserId { get; internal set; }
+		public IEnumerable<string> Permissions { get; internal set; }
 	}
 
 	public static class FB
 	{
-		public static bool IsInitialized { get; private set; }
-		public static bool IsLoggedIn { get { return false; } }
+		static int s_initRun = -1;
+
+		// The host's call (not an SDK API): the Facebook user a login signs in; null: nobody.
+		public static string HostUser;
+
+		public static bool IsInitialized { get { return s_initRun == Host.s_runs; } }
+		public static bool IsLoggedIn { get { return AccessToken.CurrentAccessToken != null; } }
 
 		public static void Init(InitDelegate onInitComplete, HideUnityDelegate onHideUnity)
 		{
 			Host.Post(() =>
 			{
-				IsInitialized = true;
+				s_initRun = Host.s_runs;
 				if (onInitComplete != null) onInitComplete();
 			});
 		}
@@ -65,7 +74,18 @@ namespace Facebook.Unity
 
 		public static void LogInWithReadPermissions(IEnumerable<string> permissions, FacebookDelegate<ILoginResult> callback)
 		{
-			Answer(callback, new Result { Cancelled = true, RawResult = string.Empty });
+			string user = HostUser;
+			if (user == null)
+			{
+				Answer(callback, new Result { Cancelled = true, RawResult = string.Empty });
+				return;
+			}
+			Host.Post(() =>
+			{
+				AccessToken.s_current = new AccessToken { UserId = user, Permissions = new List<string>(permissions) };
+				AccessToken.s_run = Host.s_runs;
+				if (callback != null) callback(new Result { RawResult = "{\"user_id\":\"" + user + "\"}" });
+			});
 		}
 
 		public static void LogInWithPublishPermissions(IEnumerable<string> permissions, FacebookDelegate<ILoginResult> callback)
@@ -75,6 +95,7 @@ namespace Facebook.Unity
 
 		public static void LogOut()
 		{
+			AccessToken.s_current = null;
 		}
 
 		public static void API(string query, HttpMethod method, FacebookDelegate<IGraphResult> callback)

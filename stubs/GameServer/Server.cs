@@ -32,7 +32,9 @@ namespace GameServer
 	public class Account
 	{
 		public int Id, Money, HMoney, Elo, MaxElo, TubiHouse;
-		public string DeviceId, Nickname, UserId;
+		public long LastLogin;
+		// The Facebook and Google ids signed in with it (bound at login); its last cloud save (UploadSaveData).
+		public string DeviceId, Nickname, UserId, FacebookId, GoogleId, Save;
 		public bool Banned;
 		public List<Character> Characters = new List<Character>();
 		public List<Chest> Chests = new List<Chest>();
@@ -61,7 +63,7 @@ namespace GameServer
 	{
 		// Result codes as the game reads them (TubiEnums.ServerExitCode); Error is none of them, so the
 		// game takes it as a failed call.
-		public const int Ok = 0, AccountNoFound = 500, SessionInexistent = 506, NoSoftEnough = 516, NoHardEnough = 517,
+		public const int Ok = 0, AccountNoFound = 500, SessionInexistent = 506, NoSoftEnough = 516, NoHardEnough = 517, AccountMerge = 524,
 			AccountBanned = 700, VersionIncorrect = 800, InMaintenance = 999, Error = -1;
 		// Itemtype numbers used here.
 		const int FOOD = 0, MATERIAL = 1, SOFT = 4, HARD = 5, CHEST = 6, VIDEOADCHEST = 7, TUBISLOT = 8, VIDEOADGIFT = 9;
@@ -282,10 +284,17 @@ namespace GameServer
 		{
 			int id = (int?)q["accountid"] ?? 0, app = (int?)q["appVersion"] ?? 0, isnew = 0;
 			string dev = (string)q["deviceid"] ?? string.Empty, nick = (string)q["nickname"];
+			string fb = (string)q["facebookid"] ?? string.Empty, gid = (string)q["googleid"] ?? string.Empty;
 			if (app < MinAppVersion)
 				return Reply(name, VersionIncorrect);
 			if (id > 0 && forgotten.Contains(id))
 				return Reply(name, AccountNoFound);
+			// The account a signed-in id belongs to: a device without an account gets it back with its cloud save; an
+			// account other than the device's is a conflict until the player picks one (resolveconflictid).
+			Account owner = Accounts.Values.FirstOrDefault(x => (fb != string.Empty && x.FacebookId == fb) || (gid != string.Empty && x.GoogleId == gid));
+			bool restore = id == 0 && owner != null;
+			if (restore)
+				id = owner.Id;
 			Account a = null;
 			if (id > 0 ? !Accounts.TryGetValue(id, out a) : (a = Accounts.Values.FirstOrDefault(x => x.DeviceId == dev)) == null)
 			{
@@ -300,13 +309,36 @@ namespace GameServer
 				a = new Account { Id = id, Money = StartSoft, HMoney = StartHard, Nickname = string.Empty, UserId = "u" + id };
 				Accounts[id] = a;
 			}
+			if (owner != null && owner != a)
+			{
+				int resolve = (int?)q["resolveconflictid"] ?? 0;
+				if (resolve == owner.Id)
+				{
+					a = owner;
+					restore = true;
+				}
+				else if (resolve != a.Id)
+					return Reply(name, AccountMerge, new { local_account = Summary(a), other_account = Summary(owner) });
+			}
 			if (a.Banned)
 				return Reply(name, AccountBanned);
+			foreach (Account x in Accounts.Values)
+			{
+				if (fb != string.Empty && x.FacebookId == fb)
+					x.FacebookId = null;
+				if (gid != string.Empty && x.GoogleId == gid)
+					x.GoogleId = null;
+			}
+			if (fb != string.Empty)
+				a.FacebookId = fb;
+			if (gid != string.Empty)
+				a.GoogleId = gid;
 			a.DeviceId = dev;
+			a.LastLogin = Now;
 			if (!string.IsNullOrEmpty(nick))
 				a.Nickname = nick;
 			Learn(a, q);
-			string ses = Guid.NewGuid().ToString("N"), save = CloudSave;
+			string ses = Guid.NewGuid().ToString("N"), save = restore && a.Save != null ? a.Save : CloudSave;
 			sessions[ses] = a;
 			CloudSave = null;
 			return Reply(name, Ok, new
@@ -317,6 +349,12 @@ namespace GameServer
 				season = new { id = Season, start_time = SeasonEnd - 30 * 86400, end_time = SeasonEnd, name_key = "_ui_season_name", finished = 0, season_num = Season },
 				season_loot = 0, season_chesttype = 0, last_elo_season = 0, visible = 1, allow_duels = 1
 			});
+		}
+
+		static object Summary(Account a)
+		{
+			return new { id = a.Id, elo = a.Elo, num_victories = 0, lastlogin = DateTimeOffset.FromUnixTimeSeconds(a.LastLogin).UtcDateTime.ToString("yyyy-MM-ddTHH:mm:ssZ"),
+				money = a.Money, hmoney = a.HMoney, nickname = a.Nickname };
 		}
 
 		// The pets' needs ride along on every request (chardata); known pets take them, and new pet ids stay above them.
@@ -414,9 +452,11 @@ namespace GameServer
 			case 39:
 				a.Settings[(string)x["param"] ?? string.Empty] = (string)x["value"];
 				return Ok;
+			case 23:
+				a.Save = (string)x["savegame"] + new string('A', I("a_count")) + new string('=', I("eq_count"));
+				return Ok;
 			case 10:
 			case 15:
-			case 23:
 				return Ok;
 			}
 			return Error;

@@ -18,6 +18,8 @@ namespace UnityEngine
 		public const float FrameStep = 1f / 30f;
 
 		internal static int s_frame, s_building, s_mainThread;
+		// How many times the engine was reset: a stand-in keeps a service's state for one run, as a process does.
+		internal static int s_runs;
 		internal static double s_time, s_levelLoadTime;
 		internal static bool s_eofPhase, s_inFrame, s_quitRequested, s_quit;
 		internal static readonly List<GameObject> s_objects = new List<GameObject>();
@@ -34,6 +36,7 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			s_mainThread = Thread.CurrentThread.ManagedThreadId;
+			s_runs++;
 			// Answers still due to the old run arrive now and are dropped with its posts.
 			SpinWait.SpinUntil(() => Volatile.Read(ref s_inFlight) <= 0, 60000);
 			foreach (GameObject g in s_objects) { g.m_destroyed = true; foreach (Component c in g.m_components) c.m_destroyed = true; }

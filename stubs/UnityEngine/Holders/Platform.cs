@@ -81,16 +81,26 @@ namespace UnityEngine
 		public AndroidJavaClass(string className) : base(className) { }
 	}
 
-	// No social platform: the local user never signs in.
+	// The social platform: Google Play Games once activated in this run (it signs in the user its host names), else none.
 	public static class Social
 	{
 		public static ILocalUser localUser { get; } = new LocalUser();
 
 		class LocalUser : ILocalUser
 		{
-			public string id => "0";
-			public bool authenticated => false;
-			public void Authenticate(Action<bool> callback) => callback?.Invoke(false);
+			string user;
+			int run = -1;
+			public string id => authenticated ? user : "0";
+			public bool authenticated => user != null && run == Host.s_runs;
+			public void Authenticate(Action<bool> callback)
+			{
+				if (GooglePlayGames.PlayGamesPlatform.s_activeRun == Host.s_runs && GooglePlayGames.PlayGamesPlatform.HostUser != null)
+				{
+					user = GooglePlayGames.PlayGamesPlatform.HostUser;
+					run = Host.s_runs;
+				}
+				callback?.Invoke(authenticated);
+			}
 		}
 	}
 }
