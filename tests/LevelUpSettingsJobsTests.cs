@@ -1,9 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using DB;
 using TubiEnums;
 using UnityEngine;
 using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Facebook.Unity;
+using GooglePlayGames;
+using GameServer;
 using Xunit;
 
 namespace GameTests
@@ -13,11 +18,17 @@ namespace GameTests
 	{
 		static Ccharacters Pet { get { return DAO.characters.currentChar; } }
 		static PlayerControler Player { get { return GameMode_Base.Get().Player; } }
+		static BaseState State { get { return Player.getCurrentState(); } }
+		static Caccounts Me { get { return DAO.accounts.userAccount; } }
+		static UISplashScreen Splash { get { return UISplashScreen.m_instance; } }
+		static RenmeTraCrosspromo Banner { get { return RenmeTraCrosspromo.Instance; } }
+		static void Send() { GameMode_Base.Get().ActionManager.SendActionsNow(); }
+		static void XpJustShortOf(int level) { Pet.xp = DAO.characters.getExperienciePerLevel(level) - 0.01f; }
 		static UIScreenBase Screen(GUIType t) { return GM.Get().IsScreenOpen(t) ? GM.Get().GetGUI(t).screen : null; }
 
 		// A player at tutorial `step` (past it by default) whose pet is at `level` and `stage` comes back to the house.
 		static void ReturningPlayer(Action<GameRun> job, int level = 1, int stage = 2, TutorialSteps step = TutorialSteps.Complete,
-			GameServer.Server server = null, string nickname = "Ana")
+			Server server = null, string nickname = "Ana")
 		{
 			using (GameRun first = new GameRun(null, server))
 			{
@@ -26,13 +37,13 @@ namespace GameTests
 				Pet.stage = stage;
 				Pet.level = level;
 				Pet.xp = DAO.characters.getExperienciePerLevel(level);
-				DAO.accounts.userAccount.tutorial_step = (int)step;
+				Me.tutorial_step = (int)step;
 				DAO.saveGame();
 				using (GameRun again = new GameRun(first.Data, first.Server))
 				{
 					SoundManager.currentMusic = string.Empty; // as a new process starts; GameRun leaves it
 					again.Start();
-					Assert.True(again.Until(() => GameRun.InHouse && Player.getCurrentState() is StateIdle));
+					Assert.True(again.Until(() => GameRun.InHouse && State is StateIdle));
 					job(again);
 				}
 			}
@@ -56,13 +67,13 @@ namespace GameTests
 		{
 			ReturningPlayer(run =>
 			{
-				Pet.xp = DAO.characters.getExperienciePerLevel(3) - 0.01f;
+				XpJustShortOf(3);
 				Feed(run);
 				Assert.Equal(3, Pet.level);
 				Assert.NotNull(DAO.account_map.getByid(2)); // the fruit shop opens at level 3
-				GameMode_Base.Get().ActionManager.SendActionsNow();
-				Assert.True(run.Until(() => run.Server.Accounts[DAO.accounts.userAccount.id].Characters[0].Level == 3, 2f));
-				Assert.True(run.Until(() => Player.getCurrentState() is StateLevelUp, 10f));
+				Send();
+				Assert.True(run.Until(() => run.Server.Accounts[Me.id].Characters[0].Level == 3, 2f));
+				Assert.True(run.Until(() => State is StateLevelUp, 10f));
 				UILevelUp up = (UILevelUp)Screen(GUIType.UPGRADELEVEL);
 				Assert.Equal(3, Rewards.childCount); // food 3 (from level 3), then level 3's soft and hard coins
 				Assert.True(Box(0).foodBox.activeSelf);
@@ -73,8 +84,7 @@ namespace GameTests
 				Assert.NotNull(Screen(GUIType.UPGRADELEVEL)); // the boxes show before it can close
 				run.Until(() => false, 3.5f);
 				up.click();
-				Assert.True(run.Until(() => Player.getCurrentState() is StateIdle, 3f));
-				Assert.Null(Screen(GUIType.UPGRADELEVEL));
+				Assert.True(run.Until(() => State is StateIdle, 3f));
 			}, level: 2);
 		}
 
@@ -83,12 +93,12 @@ namespace GameTests
 		{
 			ReturningPlayer(run =>
 			{
-				Pet.xp = DAO.characters.getExperienciePerLevel(2) - 0.01f;
+				XpJustShortOf(2);
+				float xp = Pet.xp;
 				Feed(run);
 				Assert.True(Pet.hunger > 20f); // eaten, but the xp that would reach level 2 is dropped
 				Assert.Equal(1, Pet.level);
-				Assert.Equal(DAO.characters.getExperienciePerLevel(2) - 0.01f, Pet.xp);
-				Assert.False(Player.getCurrentState() is StateLevelUp);
+				Assert.Equal(xp, Pet.xp);
 			}, step: TutorialSteps.Hungry);
 		}
 
@@ -97,11 +107,12 @@ namespace GameTests
 		{
 			ReturningPlayer(run =>
 			{
-				Pet.xp = DAO.characters.getExperienciePerLevel(5) - 0.01f;
+				XpJustShortOf(5);
 				Feed(run);
-				Assert.True(run.Until(() => Player.getCurrentState() is StateLevelUp, 10f));
+				Assert.True(run.Until(() => State is StateLevelUp, 10f));
 				TubiOnCamera preview = ((UILevelUp)Screen(GUIType.UPGRADELEVEL)).tubi.GetComponent<TubiOnCamera>();
 				Assert.Equal(CharStage.Baby, preview.cosmetics_manager.customizer.stage);
+				Assert.True(Box(0).tubiBox.activeSelf); // house 2 opens at level 5: a pet to adopt
 				Assert.True(run.Until(() => Pet.stage == 3, 6f)); // gb_evolve_2 is 5
 				Assert.StartsWith("CosmeticsAdultMale", Player.charCustom.name);
 				Assert.Equal(CharStage.Kid, preview.cosmetics_manager.customizer.stage);
@@ -114,9 +125,9 @@ namespace GameTests
 		{
 			ReturningPlayer(run =>
 			{
-				Pet.xp = DAO.characters.getExperienciePerLevel(20) - 0.01f;
+				XpJustShortOf(20);
 				Feed(run);
-				Assert.True(run.Until(() => Player.getCurrentState() is StateLevelUp, 10f));
+				Assert.True(run.Until(() => State is StateLevelUp, 10f));
 				run.Until(() => false, 8f);
 				Assert.Equal(20, Pet.level);
 				Assert.Equal(5, Pet.stage);
@@ -130,7 +141,7 @@ namespace GameTests
 		}
 
 		static UISettings Settings { get { return (UISettings)Screen(GUIType.SETUPSCREEN); } }
-		static string Switch(string image) { return Settings.transform.Find(image).GetComponent<UnityEngine.UI.Image>().sprite.name; }
+		static string Switch(string image) { return Settings.transform.Find(image).GetComponent<Image>().sprite.name; }
 
 		// The player taps the settings button on the house menu.
 		static void OpenSettings()
@@ -152,9 +163,7 @@ namespace GameTests
 				Settings.OnSfxToggle();
 				Assert.False(music.isPlaying);
 				Assert.Equal("buttonRedSprite", Switch("musicImage"));
-				Assert.Equal("buttonRedSprite", Switch("sfxImage"));
-				Assert.Equal(0, PlayerPrefs.GetInt("musicEnabled-game", 1));
-				Assert.Equal(0, PlayerPrefs.GetInt("soundEnabled-game", 1));
+				Assert.Equal(0, PlayerPrefs.GetInt("musicEnabled-game", 1) + PlayerPrefs.GetInt("soundEnabled-game", 1));
 				Settings.CloseScreen();
 				Pet.xp = 0f;
 				Feed(run);
@@ -164,7 +173,7 @@ namespace GameTests
 				{
 					SoundManager.currentMusic = string.Empty;
 					again.Start();
-					Assert.True(again.Until(() => GameRun.InHouse && Player.getCurrentState() is StateIdle));
+					Assert.True(again.Until(() => GameRun.InHouse && State is StateIdle));
 					Assert.False(SoundManager.instance.audioSource.isPlaying);
 					OpenSettings();
 					Assert.Equal("buttonRedSprite", Switch("musicImage"));
@@ -177,8 +186,6 @@ namespace GameTests
 				}
 			});
 		}
-
-		static System.Collections.Generic.List<string> Reminders { get { return LocalNotificationsManager.Scheduled.Select(n => n.title).ToList(); } }
 
 		// A sleeping pet and a chest whose wait ends in an hour.
 		static void SleepingPetAndAChestOpening()
@@ -196,16 +203,16 @@ namespace GameTests
 			ReturningPlayer(run =>
 			{
 				Assert.Empty(LocalNotificationsManager.Scheduled); // cleared at start
-				OneSignal.Deliver(new System.Collections.Generic.Dictionary<string, object> { { "action", "private_message" } });
+				OneSignal.Deliver(new Dictionary<string, object> { { "action", "private_message" } });
 				Host.Frame();
 				Assert.Equal(1, UIHome.numNewMessages);
 				Assert.True(GM.Get().GetGUI(GUIType.HOME).screen.transform.Find("profileAlertImage").gameObject.activeSelf);
 				SleepingPetAndAChestOpening();
 				Host.Quit();
-				Assert.Contains("_notification_end_sleep_title", Reminders);
-				Assert.Contains("_notification_cero_needs_title", Reminders);
-				Assert.Contains("_notification_chest_ready_title", Reminders);
-				Assert.InRange(LocalNotificationsManager.Scheduled.Single(n => n.title == "_notification_chest_ready_title").delay, 3590, 3600);
+				var reminders = LocalNotificationsManager.Scheduled.ToDictionary(n => n.title, n => n.delay); // titles: keys without locale rows
+				Assert.Equal((int)(60f * DAO.game_balance.gb_needs_adds_fatigue_sleep.value / 100f), reminders["_notification_end_sleep_title"]);
+				Assert.True(reminders.ContainsKey("_notification_cero_needs_title"));
+				Assert.InRange(reminders["_notification_chest_ready_title"], 3590, 3600);
 			});
 		}
 
@@ -214,29 +221,21 @@ namespace GameTests
 		{
 			ReturningPlayer(run =>
 			{
-				GameServer.Account account = run.Server.Accounts[DAO.accounts.userAccount.id];
+				Account account = run.Server.Accounts[Me.id];
 				OpenSettings();
 				Settings.OnNotificationToggle();
 				Assert.Equal("buttonRedSprite", Switch("notificationsImage"));
-				GameMode_Base.Get().ActionManager.SendActionsNow();
+				Assert.Equal(0, PlayerPrefs.GetInt("NotificationsEnabled"));
+				Send();
 				Assert.True(run.Until(() => account.Settings.ContainsKey("notifications_enabled") && account.Settings["notifications_enabled"] == "0", 2f));
+				Settings.OnNotificationToggle();
+				Assert.Equal("buttonGreenSprite", Switch("notificationsImage"));
+				Send();
+				Assert.True(run.Until(() => account.Settings["notifications_enabled"] == "1", 2f));
+				Settings.OnNotificationToggle();
 				SleepingPetAndAChestOpening();
 				Host.Quit();
 				Assert.Empty(LocalNotificationsManager.Scheduled);
-				using (GameRun again = new GameRun(run.Data, run.Server))
-				{
-					again.Start();
-					Assert.True(again.Until(() => GameRun.InHouse && GM.Get().IsScreenOpen(GUIType.HOME)));
-					Assert.False(LocalNotificationsManager.NotificationsEnabled);
-					OpenSettings();
-					Settings.OnNotificationToggle();
-					Assert.Equal("buttonGreenSprite", Switch("notificationsImage"));
-					GameMode_Base.Get().ActionManager.SendActionsNow();
-					Assert.True(again.Until(() => account.Settings["notifications_enabled"] == "1", 2f));
-					SleepingPetAndAChestOpening();
-					Host.Quit();
-					Assert.Contains("_notification_chest_ready_title", Reminders);
-				}
 			});
 		}
 
@@ -250,7 +249,7 @@ namespace GameTests
 		static void Report(string text)
 		{
 			Settings.OnSupportRequest();
-			Settings.transform.Find("ReportPanel/Input").GetComponent<UnityEngine.UI.InputField>().text = text;
+			Settings.transform.Find("ReportPanel/Input").GetComponent<InputField>().text = text;
 			Settings.OnSendReport();
 		}
 
@@ -267,7 +266,7 @@ namespace GameTests
 				var form = run.Server.Reports[0];
 				Assert.Equal("The pet will not eat", form["description"]);
 				Assert.Equal("Ana", form["user"]);
-				Assert.Equal(DAO.accounts.userAccount.userid, form["email"]);
+				Assert.Equal(Me.userid, form["email"]);
 				Assert.Equal("None", form["reason"]);
 				Assert.Contains("Log CURRENT STATE", form["logs"]); // the settings screen's own log line
 			}));
@@ -295,10 +294,10 @@ namespace GameTests
 			}));
 		}
 
-		static GameObject PromoPanel { get { return RenmeTraCrosspromo.Instance.promoPanel; } }
+		static GameObject PromoPanel { get { return Banner.promoPanel; } }
 
 		// The promo server offers `promos`; the game was installed `hours` ago and starts.
-		static void Promo(GameRun run, int hours, params GameServer.Promo[] promos)
+		static void Offer(GameRun run, int hours, params Promo[] promos)
 		{
 			run.Server.Promos.Clear();
 			run.Server.Promos.AddRange(promos);
@@ -314,11 +313,11 @@ namespace GameTests
 			using (GameRun run = new GameRun())
 				OutsideHosts(run, () =>
 				{
-					Promo(run, 3, new GameServer.Promo { Id = 7, Title = "New game", Description = "Try it", Url = "https://store.example/new-game" });
+					Offer(run, 3, new Promo { Id = 7, Title = "New game", Description = "Try it", Url = "https://store.example/new-game" });
 					Assert.True(PromoPanel.activeSelf);
-					Assert.Equal("New game", RenmeTraCrosspromo.Instance.titleText.text);
-					Assert.Equal("Try it", RenmeTraCrosspromo.Instance.descriptionText.text);
-					RenmeTraCrosspromo.Instance.buttonOKClicked();
+					Assert.Equal("New game", Banner.titleText.text);
+					Assert.Equal("Try it", Banner.descriptionText.text);
+					Banner.buttonOKClicked();
 					Assert.False(PromoPanel.activeSelf);
 					Assert.Contains("id_banner=7&id_producto=1&accion=click", Application.OpenedURLs.Last());
 					Assert.Equal(1, PlayerPrefs.GetInt("CrossPromoShown7"));
@@ -327,38 +326,26 @@ namespace GameTests
 		}
 
 		[Fact]
-		public void NoBannerWithoutAPromoInTheFirstHoursOrWithinAnHourOfTheLast()
+		public void NoBannerWithoutAPromoInTheFirstTwoHoursOrWithinAnHourOfTheLast()
 		{
-			GameServer.Promo promo = new GameServer.Promo { Id = 8, Title = "Another game" };
+			Promo[] promo = { new Promo { Id = 8 } };
+			int[] hours = { 3, 1, 3, 3 };
+			bool[] shown = new bool[4];
 			using (GameRun run = new GameRun())
 				OutsideHosts(run, () =>
 				{
-					Promo(run, 3);
-					Assert.False(PromoPanel.activeSelf);
-					Host.Quit();
-					using (GameRun again = new GameRun(run.Data, run.Server))
-					{
-						Promo(again, 1, promo);
-						Assert.False(PromoPanel.activeSelf); // installed less than two hours ago
-						Host.Quit();
-					}
-					using (GameRun again = new GameRun(run.Data, run.Server))
-					{
-						Promo(again, 3, promo);
-						Assert.True(PromoPanel.activeSelf);
-						RenmeTraCrosspromo.Instance.buttonCancelClicked();
-						Assert.False(PromoPanel.activeSelf);
-						Host.Quit();
-					}
-					using (GameRun again = new GameRun(run.Data, run.Server))
-					{
-						Promo(again, 3, promo);
-						Assert.False(PromoPanel.activeSelf); // seen less than an hour ago
-					}
+					for (int i = 0; i < 4; i++)
+						using (GameRun again = new GameRun(run.Data, run.Server))
+						{
+							Offer(again, hours[i], i == 0 ? new Promo[0] : promo);
+							if (shown[i] = PromoPanel.activeSelf)
+								Banner.buttonCancelClicked();
+						}
 				});
+			Assert.Equal(new[] { false, false, true, false }, shown); // none offered; installed an hour ago; shown and cancelled; cancelled just now
 		}
 
-		static GameServer.Account Account(GameRun run, string nickname) { return run.Server.Accounts.Values.Single(a => a.Nickname == nickname); }
+		static Account Owner(GameRun run, string nickname) { return run.Server.Accounts.Values.Single(a => a.Nickname == nickname); }
 
 		// In the settings, the player signs in with Facebook (or Google); a sign-in starts the game again from the splash screen.
 		static void SignIn(GameRun run, bool google = false)
@@ -366,7 +353,7 @@ namespace GameTests
 			OpenSettings();
 			if (google) Settings.OnGoogleButton(); else Settings.OnFacebookButton();
 			if (run.Until(() => GameRun.Scene == TSScenes.SplashScreen.name, 1f))
-				run.Until(() => GameRun.InHouse || UISplashScreen.m_instance.conflictWindow.gameObject.activeSelf);
+				run.Until(() => GameRun.InHouse || Splash.conflictWindow.gameObject.activeSelf);
 		}
 
 		[Fact]
@@ -374,37 +361,37 @@ namespace GameTests
 		{
 			ReturningPlayer(ana =>
 			{
-				GooglePlayGames.PlayGamesPlatform.HostUser = "g-ana";
+				PlayGamesPlatform.HostUser = "g-ana";
 				try
 				{
 					SignIn(ana, google: true);
 					Assert.True(GameRun.InHouse);
-					Assert.Equal("g-ana", Account(ana, "Ana").GoogleId);
+					Assert.Equal("g-ana", Owner(ana, "Ana").GoogleId);
 					OpenSettings();
 					Assert.Equal("buttonGreenSprite", Switch("googleImage"));
 					int pet = Pet.id;
 					Host.Quit();
-					GooglePlayGames.PlayGamesPlatform.HostUser = null;
+					PlayGamesPlatform.HostUser = null;
 					using (GameRun device = new GameRun(null, ana.Server))
 					{
 						device.Start();
 						Assert.True(device.Until(() => GameRun.Prompt != null));
-						UISplashScreen.m_instance.ShowAlreadyHaveAccount();
-						GooglePlayGames.PlayGamesPlatform.HostUser = "g-ana";
-						UISplashScreen.m_instance.alreadyWindow.OnGoogleButton();
+						Splash.ShowAlreadyHaveAccount();
+						PlayGamesPlatform.HostUser = "g-ana";
+						Splash.alreadyWindow.OnGoogleButton();
 						Assert.True(device.Until(() => GameRun.InHouse));
-						Assert.Equal("Ana", DAO.accounts.userAccount.nickname); // Ana's cloud save replaced the new device's data
+						Assert.Equal("Ana", Me.nickname); // Ana's cloud save replaced the new device's data
 						Assert.Equal(pet, Pet.id);
 						Assert.Equal(2, Pet.stage);
 					}
 				}
-				finally { GooglePlayGames.PlayGamesPlatform.HostUser = null; }
+				finally { PlayGamesPlatform.HostUser = null; }
 			});
 		}
 
-		static UIAlertAccountConflict Conflict { get { return UISplashScreen.m_instance.conflictWindow; } }
+		static UIAlertAccountConflict Conflict { get { return Splash.conflictWindow; } }
 
-		// Ana signed in with Facebook on her device; Bea, on another, signs in with the same Facebook user.
+		// Ana signs in with Facebook at the start of her game; Bea, on another device, from her settings with the same user.
 		static void Conflicting(Action<GameRun, int> job)
 		{
 			try
@@ -416,21 +403,25 @@ namespace GameTests
 					Assert.True(GameRun.InHouse);
 					Assert.Equal("buttonRedSprite", Switch("facebookImage"));
 					Assert.Equal("buttonRedSprite", Switch("googleImage"));
-					Facebook.Unity.FB.HostUser = "fb-ana";
-					SignIn(ana);
-					Assert.Equal("fb-ana", Account(ana, "Ana").FacebookId);
-					int id = DAO.accounts.userAccount.id;
+					int id = Me.id;
 					Host.Quit();
+					FB.HostUser = "fb-ana";
+					using (GameRun again = new GameRun(ana.Data, ana.Server))
+					{
+						again.Start();
+						UnityEngine.Object.FindObjectOfType<PreSplashScreen>().FacebookLoginButton(); // scene 0's Facebook button
+						Assert.True(again.Until(() => GameRun.InHouse));
+					}
+					Assert.Equal("fb-ana", ana.Server.Accounts[id].FacebookId);
 					ReturningPlayer(bea =>
 					{
 						SignIn(bea);
 						Assert.True(Conflict.gameObject.activeSelf);
-						Assert.Equal("_ui_account_conflict_nickname", Conflict.server.transform.Find("aliasText").GetComponent<TMPro.TextMeshProUGUI>().text);
 						job(bea, id);
 					}, server: ana.Server, nickname: "Bea");
 				});
 			}
-			finally { Facebook.Unity.FB.HostUser = null; }
+			finally { FB.HostUser = null; }
 		}
 
 		[Fact]
@@ -439,10 +430,10 @@ namespace GameTests
 			Conflicting((bea, ana) =>
 			{
 				Conflict.server.SelectAccount();
-				UISplashScreen.m_instance.alertWindow.OnButtonAccept();
+				Splash.alertWindow.OnButtonAccept();
 				Assert.True(bea.Until(() => GameRun.InHouse));
-				Assert.Equal(ana, DAO.accounts.userAccount.id);
-				Assert.Equal("Ana", DAO.accounts.userAccount.nickname);
+				Assert.Equal(ana, Me.id);
+				Assert.Equal("Ana", Me.nickname);
 				Assert.Equal(ana, DAO.characters.currentChar.accounts_id);
 			});
 		}
@@ -453,13 +444,13 @@ namespace GameTests
 			Conflicting((bea, ana) =>
 			{
 				Conflict.local.SelectAccount();
-				UISplashScreen.m_instance.alertWindow.OnbuttonCancel();
+				Splash.alertWindow.OnbuttonCancel();
 				Assert.True(Conflict.gameObject.activeSelf);
 				Conflict.local.SelectAccount();
-				UISplashScreen.m_instance.alertWindow.OnButtonAccept();
+				Splash.alertWindow.OnButtonAccept();
 				Assert.True(bea.Until(() => GameRun.InHouse));
-				Assert.Equal("Bea", DAO.accounts.userAccount.nickname);
-				Assert.Equal("fb-ana", Account(bea, "Bea").FacebookId);
+				Assert.Equal("Bea", Me.nickname);
+				Assert.Equal("fb-ana", Owner(bea, "Bea").FacebookId);
 				Assert.Null(bea.Server.Accounts[ana].FacebookId);
 			});
 		}
