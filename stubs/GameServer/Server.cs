@@ -1,6 +1,9 @@
 // Stand-in for the game's own server (not rebuilt here): listens on 127.0.0.1, keeps accounts, sessions,
 // pets and what they own in memory, and answers every POST to a path ending in .php (the body's `acc`
 // picks the request kind) with JSON computed from the request and that state, plus a Date header.
+// It also stands in for the two outside hosts the game's WWW requests name (PETGAME_WWW): the promo
+// server (banner_server.php and the banners' images, from the promo list the host gives) and the
+// report server (levelupload.php: each form received is kept).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -9,6 +12,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -42,7 +46,9 @@ namespace GameServer
 	public class Account
 	{
 		public int Id, Money, HMoney, Elo, MaxElo, TubiHouse, Visible = 1, Requests = 1, AllowDuels = 1, Victories, Matches;
-		public string DeviceId, Nickname, UserId;
+		public long LastLogin;
+		// The Facebook and Google ids signed in with it (bound at login); its last cloud save (UploadSaveData).
+		public string DeviceId, Nickname, UserId, FacebookId, GoogleId, Save;
 		public bool Banned;
 		public long LastSeen;
 		public List<Friend> Friends = new List<Friend>();
@@ -63,13 +69,22 @@ namespace GameServer
 		public int SeasonChest, LastEloSeason;
 		// The day's offer as GetOffer answers it (slot<n>_card_id / _material_id, _soft, _hard, _amount, _comprada).
 		public JObject Offer;
+		// The player's settings (UserSettings: param -> value).
+		public Dictionary<string, string> Settings = new Dictionary<string, string>();
+	}
+
+	public class Promo
+	{
+		public int Id;
+		public string Title = string.Empty, Description = string.Empty, Url = string.Empty;
+		public bool Image = true;
 	}
 
 	public class Server : IDisposable
 	{
 		// Result codes as the game reads them (TubiEnums.ServerExitCode); Error is none of them, so the
 		// game takes it as a failed call.
-		public const int Ok = 0, AccountNoFound = 500, SessionInexistent = 506, ChestBadState = 511, ChestTooSoon = 512, NoSoftEnough = 516, NoHardEnough = 517, ChestNotFound = 519, OfferNotFound = 519,
+		public const int Ok = 0, AccountNoFound = 500, SessionInexistent = 506, ChestBadState = 511, ChestTooSoon = 512, NoSoftEnough = 516, NoHardEnough = 517, ChestNotFound = 519, OfferNotFound = 519, AccountMerge = 524,
 			AccountBanned = 700, VersionIncorrect = 800, InMaintenance = 999, Error = -1;
 		// Itemtype numbers used here.
 		const int FOOD = 0, MATERIAL = 1, SOFT = 4, HARD = 5, CHEST = 6, VIDEOADCHEST = 7, TUBISLOT = 8, VIDEOADGIFT = 9;
@@ -85,6 +100,9 @@ namespace GameServer
 		public string CloudSave;
 		public string StaticData = Resource("", "datos_est"), Locales = Resource("locales", "locales");
 		public readonly Dictionary<int, Account> Accounts = new Dictionary<int, Account>();
+		// The promo server's banners, offered in order (none: no banner); the report forms received (field -> text).
+		public readonly List<Promo> Promos = new List<Promo>();
+		public readonly List<Dictionary<string, string>> Reports = new List<Dictionary<string, string>>();
 		// A file the accounts are read from at Start and written to at Stop, so they outlive a run (the
 		// example keeps it in the data folder); null keeps them in memory only.
 		public string StateFile;
@@ -173,17 +191,52 @@ namespace GameServer
 		{
 			string body = new StreamReader(c.Request.InputStream, Encoding.UTF8).ReadToEnd();
 			string path = c.Request.Url.AbsolutePath, text = string.Empty;
-			if (path.EndsWith(".php"))
+			byte[] b = null;
+			if (path.EndsWith("/banner_server.php") || path.EndsWith("/levelupload.php") || path.StartsWith("/images/banners/"))
+			{
+				lock (this)
+					b = Outside(path, c.Request, body);
+				if (b == null)
+					c.Response.StatusCode = 404;
+			}
+			else if (path.EndsWith(".php"))
 				lock (this)
 					text = Handle(Path.GetFileNameWithoutExtension(path), body).ToString(Formatting.None);
 			else
 				c.Response.StatusCode = 404;
 			c.Response.Headers["Date"] = DateTime.UtcNow.AddSeconds(TimeShift).ToString("R");
 			c.Response.ContentType = "application/json";
-			byte[] b = Encoding.UTF8.GetBytes(text);
+			b = b ?? Encoding.UTF8.GetBytes(text);
 			c.Response.ContentLength64 = b.Length;
 			c.Response.OutputStream.Write(b, 0, b.Length);
 			c.Response.Close();
+		}
+
+		// The promo and report servers' answers; null where there is nothing (404).
+		byte[] Outside(string path, HttpListenerRequest req, string body)
+		{
+			if (path.EndsWith("/levelupload.php"))
+			{
+				Match m = Regex.Match(req.ContentType ?? string.Empty, "boundary=\"?([^\";]+)\"?");
+				Dictionary<string, string> form = new Dictionary<string, string>();
+				foreach (string part in m.Success ? body.Split(new[] { "--" + m.Groups[1].Value }, StringSplitOptions.None) : new string[0])
+				{
+					int end = part.IndexOf("\r\n\r\n");
+					Match n = Regex.Match(part, "name=\"?([^\";\r\n]+)\"?");
+					if (end >= 0 && n.Success)
+						form[n.Groups[1].Value] = part.Substring(end + 4).TrimEnd('\r', '\n');
+				}
+				Reports.Add(form);
+				Console.WriteLine("[server] levelupload: " + (form.ContainsKey("description") ? form["description"] : string.Empty));
+				return Encoding.UTF8.GetBytes("ok");
+			}
+			if (path.StartsWith("/images/banners/"))
+				return Promos.Any(p => "banner" + p.Id + ".png" == Path.GetFileName(path)) ? new byte[] { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A } : null;
+			HashSet<string> seen = new HashSet<string>((req.QueryString["seen"] ?? string.Empty).Split(','));
+			Promo promo = Promos.FirstOrDefault(p => !seen.Contains(p.Id.ToString()));
+			JObject r = promo == null ? new JObject { ["codigo"] = "0" } : JObject.FromObject(new { codigo = "1", id_banner = promo.Id.ToString(), titulo = promo.Title,
+				descripcion = promo.Description, has_image = promo.Image ? "1" : "0", url = promo.Url });
+			return Encoding.UTF8.GetBytes(r.ToString(Formatting.None));
 		}
 
 		JObject Handle(string name, string body)
@@ -294,10 +347,17 @@ namespace GameServer
 		{
 			int id = (int?)q["accountid"] ?? 0, app = (int?)q["appVersion"] ?? 0, isnew = 0;
 			string dev = (string)q["deviceid"] ?? string.Empty, nick = (string)q["nickname"];
+			string fb = (string)q["facebookid"] ?? string.Empty, gid = (string)q["googleid"] ?? string.Empty;
 			if (app < MinAppVersion)
 				return Reply(name, VersionIncorrect);
 			if (id > 0 && forgotten.Contains(id))
 				return Reply(name, AccountNoFound);
+			// The account a signed-in id belongs to: a device without an account gets it back with its cloud save; an
+			// account other than the device's is a conflict until the player picks one (resolveconflictid).
+			Account owner = Accounts.Values.FirstOrDefault(x => (fb != string.Empty && x.FacebookId == fb) || (gid != string.Empty && x.GoogleId == gid));
+			bool restore = id == 0 && owner != null;
+			if (restore)
+				id = owner.Id;
 			Account a = null;
 			if (id > 0 ? !Accounts.TryGetValue(id, out a) : (a = Accounts.Values.FirstOrDefault(x => x.DeviceId == dev)) == null)
 			{
@@ -315,13 +375,36 @@ namespace GameServer
 				a.Chests.Add(new Chest { Id = nextChest++, Type = 1, State = 1, EndOpenTime = (int)Now, Level = 1 });
 				a.Chests.Add(new Chest { Id = nextChest++, Type = 2, State = 2, Level = 1 });
 			}
+			if (owner != null && owner != a)
+			{
+				int resolve = (int?)q["resolveconflictid"] ?? 0;
+				if (resolve == owner.Id)
+				{
+					a = owner;
+					restore = true;
+				}
+				else if (resolve != a.Id)
+					return Reply(name, AccountMerge, new { local_account = Summary(a), other_account = Summary(owner) });
+			}
 			if (a.Banned)
 				return Reply(name, AccountBanned);
+			foreach (Account x in Accounts.Values)
+			{
+				if (fb != string.Empty && x.FacebookId == fb)
+					x.FacebookId = null;
+				if (gid != string.Empty && x.GoogleId == gid)
+					x.GoogleId = null;
+			}
+			if (fb != string.Empty)
+				a.FacebookId = fb;
+			if (gid != string.Empty)
+				a.GoogleId = gid;
 			a.DeviceId = dev;
+			a.LastLogin = Now;
 			if (!string.IsNullOrEmpty(nick))
 				a.Nickname = nick;
 			Learn(a, q);
-			string ses = Guid.NewGuid().ToString("N"), save = CloudSave;
+			string ses = Guid.NewGuid().ToString("N"), save = restore && a.Save != null ? a.Save : CloudSave;
 			sessions[ses] = a;
 			CloudSave = null;
 			return Reply(name, Ok, new
@@ -332,6 +415,12 @@ namespace GameServer
 				season = new { id = Season, start_time = SeasonEnd - 30 * 86400, end_time = SeasonEnd, name_key = "_ui_season_name", finished = 0, season_num = Season },
 				season_loot = a.SeasonChest > 0 ? 1 : 0, season_chesttype = a.SeasonChest, last_elo_season = a.LastEloSeason, visible = a.Visible, allow_duels = a.AllowDuels
 			});
+		}
+
+		static object Summary(Account a)
+		{
+			return new { id = a.Id, elo = a.Elo, num_victories = 0, lastlogin = DateTimeOffset.FromUnixTimeSeconds(a.LastLogin).UtcDateTime.ToString("yyyy-MM-ddTHH:mm:ssZ"),
+				money = a.Money, hmoney = a.HMoney, nickname = a.Nickname };
 		}
 
 		// The pets' needs ride along on every request (chardata); known pets take them, and new pet ids stay above them.
@@ -430,10 +519,14 @@ namespace GameServer
 				return (int)Notification(null, a, x)["code"];
 			case 38:
 				return (int)Friends(null, a, x)["code"];
+			case 39:
+				a.Settings[(string)x["param"] ?? string.Empty] = (string)x["value"];
+				return Ok;
+			case 23:
+				a.Save = (string)x["savegame"] + new string('A', I("a_count")) + new string('=', I("eq_count"));
+				return Ok;
 			case 10:
 			case 15:
-			case 23:
-			case 39:
 				return Ok;
 			}
 			return Error;

@@ -1,7 +1,7 @@
 // The host's part of the Unity player (not a Unity API): load the first scene, step frames on a simulated clock,
 // hand work from other threads to the frame loop, quit. Also the engine's internals the object model shares:
 // lifecycle messages, coroutine scheduling, end-of-frame destruction, Instantiate's copy.
-// A frame: posted work, Start, FixedUpdate, Update, Invoke and coroutines, LateUpdate, WaitForEndOfFrame,
+// A frame: posted work, Start, FixedUpdate, Update, Invoke and coroutines, animators, LateUpdate, WaitForEndOfFrame,
 // destruction, scene loads.
 using System;
 using System.Collections;
@@ -18,6 +18,8 @@ namespace UnityEngine
 		public const float FrameStep = 1f / 30f;
 
 		internal static int s_frame, s_building, s_mainThread;
+		// How many times the engine was reset: a stand-in keeps a service's state for one run, as a process does.
+		internal static int s_runs;
 		internal static double s_time, s_levelLoadTime;
 		internal static bool s_eofPhase, s_inFrame, s_quitRequested, s_quit;
 		internal static readonly List<GameObject> s_objects = new List<GameObject>();
@@ -34,6 +36,7 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			s_mainThread = Thread.CurrentThread.ManagedThreadId;
+			s_runs++;
 			// Answers still due to the old run arrive now and are dropped with its posts.
 			SpinWait.SpinUntil(() => Volatile.Read(ref s_inFlight) <= 0, 60000);
 			foreach (GameObject g in s_objects) { g.m_destroyed = true; foreach (Component c in g.m_components) c.m_destroyed = true; }
@@ -95,6 +98,7 @@ namespace UnityEngine
 			SendAll("Update");
 			RunInvokes();
 			RunCoroutines(false);
+			Animator.UpdateAll();
 			SendAll("LateUpdate");
 			s_eofPhase = true;
 			RunCoroutines(true);
