@@ -18,6 +18,8 @@ namespace GameServer
 	public class Character
 	{
 		public int Id, YoutuberId, House, Level = 1, Stage = 1, Xp, Happiness, Hunger, Hygiene, Bladder, Fatigue, Sleeping, Wellness;
+		// The ids of the clothes it wears and of the decoration equipped in its house.
+		public List<int> Dress = new List<int>(), Deco = new List<int>();
 	}
 
 	public class Chest
@@ -42,6 +44,9 @@ namespace GameServer
 			set { foreach (int[] i in value) Items[(i[0], i[1])] = i[2]; }
 		}
 		public List<int>[] Decks = { new List<int>(), new List<int>(), new List<int>() };
+		// The account whose house it visits last, and those whose gift it has opened.
+		public int Visiting;
+		public List<int> Gifts = new List<int>();
 	}
 
 	public class Server : IDisposable
@@ -51,7 +56,7 @@ namespace GameServer
 		public const int Ok = 0, AccountNoFound = 500, SessionInexistent = 506, NoSoftEnough = 516, NoHardEnough = 517,
 			AccountBanned = 700, VersionIncorrect = 800, InMaintenance = 999, Error = -1;
 		// Itemtype numbers used here.
-		const int FOOD = 0, MATERIAL = 1, SOFT = 4, HARD = 5, CHEST = 6, VIDEOADCHEST = 7, TUBISLOT = 8, VIDEOADGIFT = 9;
+		const int FOOD = 0, MATERIAL = 1, DECO = 2, DRESS = 3, SOFT = 4, HARD = 5, CHEST = 6, VIDEOADCHEST = 7, TUBISLOT = 8, VIDEOADGIFT = 9;
 
 		public bool Maintenance;
 		public string MaintenanceMessage;
@@ -221,6 +226,8 @@ namespace GameServer
 				return Download(name, (string)q["asset"]);
 			case 35:
 				return Reply(name, Ok, new { chest_id = (int?)q["chestid"] ?? 0 });
+			case 40:
+				return (string)q["operation"] == "GetChest" ? Gift(name, a) : Visit(name, a, (int?)q["price"] ?? 0);
 			default:
 				code = Apply(a, q);
 				return Reply(name, code, code == Error ? null : new { money = a.Money, hmoney = a.HMoney });
@@ -320,6 +327,8 @@ namespace GameServer
 					Add(a, FOOD, item, amount);
 				else if (type == SOFT)
 					a.Money += amount;
+				else if (type == DECO || type == DRESS)
+					Add(a, type, item, amount);
 				else if (type == TUBISLOT)
 					a.TubiHouse = Math.Max(a.TubiHouse + 1, I("house"));
 				else if (type == VIDEOADGIFT)
@@ -360,13 +369,56 @@ namespace GameServer
 			case 42:
 				a.Money += I("money");
 				return Ok;
-			case 10:
 			case 15:
+				Character p = a.Characters.FirstOrDefault(ch => ch.Id == I("characterid"));
+				if (p == null)
+					return Error;
+				List<int> worn = type == DECO ? p.Deco : p.Dress;
+				worn.Remove(I("unequipitem"));
+				if (I("equipitem") > 0 && !worn.Contains(I("equipitem")))
+					worn.Add(I("equipitem"));
+				return Ok;
+			case 10:
 			case 23:
 			case 39:
 				return Ok;
 			}
 			return Error;
+		}
+
+		// A visit, paid with the travel price, goes to the next other account with a pet (after the one visited
+		// last): its first pet, what it wears and its equipped decoration; its gift waits until this visitor opens it.
+		JObject Visit(string name, Account a, int price)
+		{
+			List<Account> hosts = Accounts.Values.Where(x => x.Id != a.Id && x.Characters.Count > 0).OrderBy(x => x.Id).ToList();
+			if (hosts.Count == 0)
+				return Reply(name, Error);
+			Account host = hosts.FirstOrDefault(x => x.Id > a.Visiting) ?? hosts[0];
+			int code = Charge(a, price, 0);
+			if (code != Ok)
+				return Reply(name, code);
+			a.Visiting = host.Id;
+			Character pet = host.Characters[0];
+			return Reply(name, Ok, new { player_name = host.Nickname, char_id = pet.Id, youtuber_id = pet.YoutuberId, level = pet.Level, stage = pet.Stage,
+				has_chest = a.Gifts.Contains(host.Id) ? 0 : 1, dress_items = pet.Dress, deco_items = pet.Deco, money = a.Money });
+		}
+
+		// The visited house's gift: one unit of the material its owner holds most of, or else ten coins per level of its pet.
+		JObject Gift(string name, Account a)
+		{
+			Account host;
+			if (!Accounts.TryGetValue(a.Visiting, out host) || a.Gifts.Contains(host.Id))
+				return Reply(name, Error);
+			a.Gifts.Add(host.Id);
+			KeyValuePair<(int type, int id), int> most = host.Items.Where(p => p.Key.type == MATERIAL).OrderByDescending(p => p.Value).FirstOrDefault();
+			if (most.Value > 0)
+			{
+				Add(a, MATERIAL, most.Key.id, 1);
+				return Reply(name, Ok, new { is_soft = 0, amount = 1, mat_tier = 0, material = most.Key.id });
+			}
+			int coins = 10 * host.Characters[0].Level;
+			a.Money += coins;
+			return Reply(name, Ok, new { is_soft = 1, amount = coins, mat_tier = 0, material = 0 });
 		}
 
 		object Sync(Account a, int sync)
