@@ -34,7 +34,7 @@ namespace GameTests
 
 		// A player whose pet has hatched, at `level`, past the house tutorial (and, unless `tutorials`, past the
 		// section tutorials) starts the game again; then the job, in the house with the menu shown.
-		static void Player(Action<GameRun> job, int level = 1, int hard = 20, bool tutorials = false)
+		static void Player(Action<GameRun> job, int level = 1, int hard = 20, bool tutorials = false, Action saved = null)
 		{
 			using (GameRun first = new GameRun())
 			{
@@ -47,6 +47,8 @@ namespace GameTests
 				if (!tutorials)
 					foreach (accountConfigEntries e in new[] { accountConfigEntries.TutorialSectionWardrobe, accountConfigEntries.TutorialSectionDecoration, accountConfigEntries.TutorialSectionInventory })
 						DAO.account_config.setConfigEntry(e, 1);
+				if (saved != null)
+					saved();
 				DAO.saveGame();
 				using (GameRun run = new GameRun(first.Data, first.Server))
 				{
@@ -146,6 +148,121 @@ namespace GameTests
 				Assert.True(run.Until(() => State is StateStore, 5f));
 				Assert.Null(DAO.character_dress.fillDressByItemId(Pet.id, 7));
 				Assert.Equal(20, Account.hmoney);
+			});
+		}
+
+		static PlayerInventory Inventory { get { return GameMode_Base.Get().DataManager.inventory; } }
+		static Transform Anchor(DecoFamily f) { return Module_Decorations.Instance.getDecorationAnchor(f).transform; }
+		static Ccharacter_deco Deco(int item) { return DAO.character_deco.getByitem_idAndChar_id(item, Pet.id); }
+
+		static void OpenDeco(GameRun run, string family)
+		{
+			Home.OnButtonDeco();
+			Tap(Find(GUIType.ROOMDESIGN, "PlayroomPanel/" + family));
+			run.Until(() => false, 0.5f);
+		}
+
+		[Fact]
+		public void ABoughtDecoIsPlacedInTheRoomAndRaisesTheXpBonus()
+		{
+			Player(run =>
+			{
+				OpenDeco(run, "PosterButton");
+				Assert.IsType<StateModRoom>(State);
+				Assert.False(Pawn.gameObject.activeSelf);
+				Tap(Page(GUIType.ROOMDESIGN, 1).Find("button_playroom_poster_2")); // tried in the room
+				Assert.StartsWith("Prop_playroom_poster_2", Anchor(DecoFamily.playroom_poster).GetChild(0).name);
+				Assert.Null(Deco(48));
+				Tap(Page(GUIType.ROOMDESIGN, 1).Find("PurchasePanel/PurchaseButton"));
+				Assert.Equal(500 - 50, Account.money);
+				Assert.Equal(1, Deco(48).equiped);
+				Assert.Equal(0, Deco(3).equiped); // the default poster
+				Assert.Equal(1, Pet.xp_bonus);
+				Assert.Equal("+1 %", ((UIRoomDesign)Screen(GUIType.ROOMDESIGN)).TotalBonusXPText.text);
+				Tap(Find(GUIType.ROOMDESIGN, "CloseButton"));
+				Assert.True(run.Until(() => State is StateIdle, 2f));
+				Assert.True(Pawn.gameObject.activeSelf);
+				Assert.StartsWith("Prop_playroom_poster_2", Anchor(DecoFamily.playroom_poster).GetChild(0).name);
+				AtQuit(run, a => a.Characters[0].Deco.SequenceEqual(new[] { 48 }) && a.Money == 450);
+			});
+		}
+
+		[Fact]
+		public void AMissingDefaultDecoIsRestoredWhenTheHouseLoads()
+		{
+			Player(run =>
+			{
+				Assert.Equal(0, Deco(3).equiped); // the default poster is back, off: the bought one stays on
+				Assert.StartsWith("Prop_playroom_poster_2", Anchor(DecoFamily.playroom_poster).GetChild(0).name);
+				AtQuit(run, a => a.Items.ContainsKey(((int)Itemtype.DECO, 3))); // BuyItem (12)
+			}, saved: () =>
+			{
+				DAO.character_deco.Delete(Deco(3));
+				Ccharacter_deco bought = new Ccharacter_deco { item_id = 48, character_id = Pet.id, equiped = 1, mat1 = 1, mat2 = 1, mat3 = 1 };
+				DAO.character_deco.save(bought);
+			});
+		}
+
+		static Ccharacter_deco Upgrade(GameRun run, bool buyScrew)
+		{
+			OpenDeco(run, "TableButton");
+			Transform item = Page(GUIType.ROOMDESIGN, 1), panel = Find(GUIType.ROOMDESIGN, "Upgrade");
+			Tap(item.Find("button_playroom_table_2"));
+			Tap(item.Find("UpgradePanel/upgrade_playroom_table_2"));
+			Assert.False(panel.Find("Slot2").gameObject.activeSelf); // no third material
+			Tap(panel.Find("Slot0/Use")); // the two wood held
+			Assert.Equal(0, Inventory.TotalStock(1, Itemtype.MATERIAL));
+			Assert.Equal(1, Deco(49).mat1);
+			if (buyScrew)
+			{
+				Tap(panel.Find("Slot1/Buy"));
+				((UIAlertHardCoin)Screen(GUIType.CONFIRMPURCHASEHARD)).OnButtonAccept();
+				Assert.True(run.Until(() => !panel.gameObject.activeSelf, 5f));
+			}
+			else
+				Tap(panel.Find("Slot1/Use"));
+			Ccharacter_deco row = Deco(49);
+			Assert.Equal(60, row.arrivalTime - row.purchaseTime); // Time_Gating
+			Assert.Equal(0, row.equiped);
+			Assert.True(item.Find("TimePanel").gameObject.activeSelf);
+			return row;
+		}
+
+		[Fact]
+		public void ADecoUpgradedWithMaterialsIsBuiltWhenItsTimerEnds()
+		{
+			Player(run =>
+			{
+				Inventory.addItem(1, Itemtype.MATERIAL, 2);
+				Ccharacter_deco row = Upgrade(run, true);
+				Assert.Equal(20 - 5, Account.hmoney); // an epic screw
+				Assert.True(Find(GUIType.ROOMDESIGN, "PlayroomPanel/TableButton/Time").gameObject.activeSelf);
+				Tap(Find(GUIType.ROOMDESIGN, "CloseButton"));
+				run.Until(() => false, 50f);
+				Assert.Equal(0, row.equiped);
+				Assert.True(run.Until(() => row.equiped == 1, 20f));
+				Assert.Equal(0, Deco(4).equiped);
+				Assert.StartsWith("Prop_playroom_table_2", Anchor(DecoFamily.playroom_table).GetChild(0).name);
+			});
+		}
+
+		[Fact]
+		public void SpeedingUpADecoBuildFinishesItNowForHardCurrency()
+		{
+			Player(run =>
+			{
+				Inventory.addItem(1, Itemtype.MATERIAL, 2);
+				Inventory.addItem(3, Itemtype.MATERIAL, 1);
+				Ccharacter_deco row = Upgrade(run, false);
+				run.Until(() => false, 1f);
+				Assert.Equal(0, row.equiped);
+				Tap(Page(GUIType.ROOMDESIGN, 1).Find("TimePanel/TimeButton"));
+				((UIAlertHardCoin)Screen(GUIType.CONFIRMPURCHASEHARD)).OnButtonAccept();
+				Assert.True(run.Until(() => row.equiped == 1, 5f));
+				Assert.Equal(20 - 10, Account.hmoney); // hmoneyunlock for the whole build time left
+				Assert.Equal(10, Server(run).HMoney);
+				Assert.Equal(2, Pet.xp_bonus);
+				Assert.StartsWith("Prop_playroom_table_2", Anchor(DecoFamily.playroom_table).GetChild(0).name);
 			});
 		}
 	}

@@ -315,7 +315,8 @@ namespace GameServer
 		int Apply(Account a, JObject x)
 		{
 			Func<string, int> I = k => (int?)x[k] ?? 0;
-			int amount = I("amount"), item = I("itemid"), type = I("type"), code;
+			int amount = I("amount"), item = I("itemid"), type, code;
+			int.TryParse((string)x["type"], out type); // HardCurrency (14) names its use in `type`
 			switch (I("acc"))
 			{
 			case 12:

@@ -85,13 +85,14 @@ namespace UnityEngine
 			}
 		}
 
-		// By value, except UnityEngine.Object references, which point into the copy when they pointed into the original tree.
+		// By value, except UnityEngine.Object references (also inside serializable structs), which point into the copy when
+		// they pointed into the original tree.
 		static object Copy(object v, Dictionary<Object, Object> map, int depth)
 		{
 			if (v == null) return null;
 			if (v is Object o) return map.TryGetValue(o, out Object m) ? m : o;
 			Type t = v.GetType();
-			if (t.IsValueType || v is string) return v;
+			if (v is string || (t.IsValueType && (t.IsPrimitive || t.IsEnum || IsEngine(t) || !Kind(t)))) return v;
 			if (depth > 7) return null;
 			if (v is Array a)
 			{
