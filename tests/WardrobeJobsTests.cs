@@ -265,5 +265,60 @@ namespace GameTests
 				Assert.StartsWith("Prop_playroom_table_2", Anchor(DecoFamily.playroom_table).GetChild(0).name);
 			});
 		}
+
+		static int Slots { get { return DAO.account_progress.getByid("ap_inventory_slots").value; } }
+
+		[Fact]
+		public void TheInventoryShowsItsStacksAndSellsOne()
+		{
+			Player(run =>
+			{
+				Inventory.addItem(1, Itemtype.MATERIAL, 3);
+				Home.OnButtonInventory();
+				Transform items = Find(GUIType.INVENTORY, "Items");
+				Assert.Equal(6, items.childCount); // the new player's food and the wood, an empty slot, three locked (gb_inventory_total)
+				Tap(items.GetChild(1).Find("Item"));
+				Assert.True(Find(GUIType.INVENTORY, "Info").gameObject.activeSelf);
+				Assert.Equal("15", Find(GUIType.INVENTORY, "Info/Price").GetComponent<TMPro.TextMeshProUGUI>().text); // 3 common at 5
+				Tap(Find(GUIType.INVENTORY, "Info/SellButton"));
+				Assert.Equal(500 + 15, Account.money);
+				Assert.Equal(0, Inventory.TotalStock(1, Itemtype.MATERIAL));
+				Assert.False(Find(GUIType.INVENTORY, "Info").gameObject.activeSelf);
+				AtQuit(run, a => a.Money == 515); // SellItem (22)
+			});
+		}
+
+		[Fact]
+		public void InventorySlotsAreUnlockedWithHeldOrBoughtMaterials()
+		{
+			Player(run =>
+			{
+				Inventory.addItem(1, Itemtype.MATERIAL, 2);
+				Home.OnButtonInventory();
+				Transform items = Find(GUIType.INVENTORY, "Items"), panel = Find(GUIType.INVENTORY, "UnlockPanel");
+				Tap(TutorialSectionsManager.FindDeepChild(items, "LockedButton_3")); // the first locked slot
+				Assert.False(panel.Find("Material2").gameObject.activeSelf); // the first upgrade needs one material
+				Tap(panel.Find("Material1/Use")); // the two held
+				Assert.Equal(4, Slots);
+				Assert.Equal(0, Inventory.TotalStock(1, Itemtype.MATERIAL));
+				Assert.False(panel.gameObject.activeSelf);
+
+				Tap(TutorialSectionsManager.FindDeepChild(items, "LockedButton_4"));
+				Tap(panel.Find("Material1/Buy")); // four, bought
+				((UIAlertHardCoin)Screen(GUIType.CONFIRMPURCHASEHARD)).OnButtonAccept();
+				Assert.True(run.Until(() => Slots == 5, 5f));
+				Assert.Equal(20 - 4, Account.hmoney);
+				Assert.Equal(16, Server(run).HMoney);
+
+				Account.hmoney = 5;
+				Tap(Find(GUIType.INVENTORY, "CloseButton"));
+				Home.OnButtonInventory(); // the last locked slot takes taps once the screen is rebuilt
+				Tap(TutorialSectionsManager.FindDeepChild(Find(GUIType.INVENTORY, "Items"), "LockedButton_5"));
+				Tap(Find(GUIType.INVENTORY, "UnlockPanel/Material1/Buy")); // six: too few hard coins
+				((UIAlertHardCoin)Screen(GUIType.CONFIRMPURCHASEHARD)).OnButtonAccept();
+				Assert.True(run.Until(() => State is StateStore, 5f));
+				Assert.Equal(5, Slots);
+			});
+		}
 	}
 }
