@@ -320,5 +320,126 @@ namespace GameTests
 				Assert.Equal(5, Slots);
 			});
 		}
+
+		// Another player the server holds, with a pet at `level` in the hoodie, the bought poster in its house, and `screws`.
+		static void Other(GameRun run, int id, string name, int level, int screws = 0)
+		{
+			GameServer.Account a = new GameServer.Account { Id = id, Nickname = name };
+			a.Characters.Add(new GameServer.Character { Id = id, YoutuberId = 3, Level = level, Stage = 3, Dress = { 5 }, Deco = { 48 } });
+			if (screws > 0)
+				a.Items[((int)Itemtype.MATERIAL, 3)] = screws;
+			lock (run.Server)
+				run.Server.Accounts[id] = a;
+		}
+
+		static string Alert { get { return Find(GUIType.ALERTTEXT, "messageText").GetComponent<TMPro.TextMeshProUGUI>().text; } }
+		static UIAnotherHouse Visited { get { return (UIAnotherHouse)Screen(GUIType.ANOTHERHOUSE); } }
+
+		// The player taps the house menu's travel button, then travel.
+		static void Travel(GameRun run)
+		{
+			Home.OnButtonVisitTubi();
+			((UIVisitHouse)Screen(GUIType.VISITHOUSE)).OnVisitButton();
+			run.Until(() => false, 0.5f);
+		}
+
+		static void OpenGift(GameRun run)
+		{
+			GamePropVisitChest gift = Anchor(DecoFamily.visit_chest).GetComponentInChildren<GamePropVisitChest>();
+			gift.OnClicked(gift.GetClickCollider(), gift.transform.position, Vector3.zero);
+			Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.PRESENT), 5f));
+			Assert.False(gift.gameObject.activeSelf);
+		}
+
+		[Fact]
+		public void AVisitShowsAnotherPlayersPetInItsDecoratedHouse()
+		{
+			Player(run =>
+			{
+				Other(run, 50, "Bea", 4);
+				Travel(run);
+				Assert.IsType<StateVisitTubi>(State);
+				Assert.Equal("Bea", Visited.nameText.text);
+				Assert.Equal(500 - 50, Account.money); // gb_travel_price
+				Assert.Equal(450, Server(run).Money);
+				CharacterCustomizer bea = UnityEngine.Object.FindObjectOfType<VisitedTubi>().cosmetics_manager.customizer;
+				Assert.Equal(CharStage.Kid, bea.stage);
+				Assert.Equal(5, bea.id_dress_torso);
+				Assert.False(Pawn.gameObject.activeSelf);
+				Assert.StartsWith("Prop_playroom_poster_2", Anchor(DecoFamily.playroom_poster).GetChild(0).name);
+				Assert.StartsWith("Prop_playroom_wall_1", Anchor(DecoFamily.playroom_wall).GetChild(0).name); // a default where she has none
+				Tap(Find(GUIType.ANOTHERHOUSE, "KitchenButton"));
+				Assert.Equal(RoomType.Kitchen, ((HouseController)GameMode_Base.Get().GetModule(typeof(HouseController))).currentRoom);
+				Assert.False(Find(GUIType.ANOTHERHOUSE, "KitchenButton").GetComponent<Button>().interactable);
+				Tap(Find(GUIType.ANOTHERHOUSE, "PlayroomButton"));
+
+				Visited.OnBackButton();
+				Assert.True(run.Until(() => State is StateIdle, 2f));
+				run.Until(() => false, 1f); // the own decoration is placed again, one a frame
+				Assert.True(Pawn.gameObject.activeSelf);
+				Assert.Null(UnityEngine.Object.FindObjectOfType<VisitedTubi>());
+				Assert.StartsWith("Prop_playroom_poster_1", Anchor(DecoFamily.playroom_poster).GetChild(0).name);
+			});
+		}
+
+		[Fact]
+		public void AVisitedHousesGiftGivesAMaterialOrCoinsOnce()
+		{
+			Player(run =>
+			{
+				Other(run, 50, "Bea", 4, screws: 2);
+				Other(run, 60, "Carl", 4, screws: 2);
+				Other(run, 70, "Dan", 3);
+				Inventory.addItem(3, Itemtype.MATERIAL, 9);
+				Travel(run);
+				OpenGift(run); // a screw of Bea's
+				Assert.Equal(10, Inventory.TotalStock(3, Itemtype.MATERIAL));
+				Assert.True(Find(GUIType.PRESENT, "MaterialPanel").gameObject.activeSelf);
+				((UIVisitPresent)Screen(GUIType.PRESENT)).OnButtonAccept();
+
+				Visited.OnVisitButton(); // visit another: Carl
+				Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.ANOTHERHOUSE) && Visited.nameText.text == "Carl", 5f));
+				run.Until(() => false, 0.5f);
+				OpenGift(run); // a screw, but the stack is full (gb_inventory_acum): its resale price instead
+				Assert.Equal(10, Inventory.TotalStock(3, Itemtype.MATERIAL));
+				Assert.Equal(500 - 2 * 50 + 25, Account.money);
+				((UIVisitPresent)Screen(GUIType.PRESENT)).OnButtonAccept();
+
+				Visited.OnVisitButton(); // Dan holds no material: ten coins a level
+				run.Until(() => false, 1f);
+				OpenGift(run);
+				Assert.Equal(425 - 50 + 30, Account.money);
+				Assert.Equal("30", Find(GUIType.PRESENT, "SoftAmountText").GetComponent<TMPro.TextMeshProUGUI>().text);
+				((UIVisitPresent)Screen(GUIType.PRESENT)).OnButtonAccept();
+
+				Visited.OnVisitButton(); // Bea again: her gift was opened
+				run.Until(() => false, 1f);
+				Assert.Equal("Bea", Visited.nameText.text);
+				Assert.Equal(0, Anchor(DecoFamily.visit_chest).childCount);
+			}, hard: 20);
+		}
+
+		[Fact]
+		public void AVisitIsRefusedWithTooLittleFatigueOrMoney()
+		{
+			Player(run =>
+			{
+				Other(run, 50, "Bea", 4);
+				Pet.fatigue = 10; // below gb_travel_sleep
+				Travel(run);
+				Assert.IsType<StateIdle>(State);
+				Assert.Equal(Alert, LocaleManager.getLiteral("_ui_travel_no_tavel_desc_1"));
+				Assert.True(GM.Get().IsScreenOpen(GUIType.ALERTVIDEOADD)); // a video to sleep
+				Assert.Equal(500, Account.money);
+
+				Pet.fatigue = 50;
+				Account.money = 40; // below gb_travel_price
+				Travel(run);
+				Assert.IsType<StateIdle>(State);
+				Assert.Equal(Alert, LocaleManager.getLiteral("_ui_travel_no_tavel_desc_2"));
+				Assert.Equal(40, Account.money);
+				Assert.Equal(0, Server(run).Visiting); // the server was not asked
+			});
+		}
 	}
 }
