@@ -441,5 +441,54 @@ namespace GameTests
 				Assert.Equal(0, Server(run).Visiting); // the server was not asked
 			});
 		}
+
+		// The section's tutorial, if one shows when the screen opens: its message, and the only button left to tap.
+		static void Taught(GUIType screen, string message, Transform button)
+		{
+			Host.Frame();
+			Assert.True(TutorialSectionsManager.showingTutorial);
+			Assert.Equal(message, ((UITutorialBocadillo)Screen(GUIType.TUTORIALMESSAGE)).GetNextMessageKey());
+			Assert.Single(Screen(screen).GetComponentsInChildren<Button>(true), b => b.interactable);
+			Tap(button);
+			Assert.False(TutorialSectionsManager.showingTutorial);
+			Assert.False(GM.Get().IsScreenOpen(GUIType.TUTORIALMESSAGE));
+			Assert.True(Find(screen, "CloseButton").GetComponent<Button>().interactable);
+			Tap(Find(screen, "CloseButton"));
+		}
+
+		static void NotTaught(GameRun run, Action open, GUIType screen)
+		{
+			open();
+			run.Until(() => false, 0.2f);
+			Assert.True(GM.Get().IsScreenOpen(screen));
+			Assert.False(TutorialSectionsManager.showingTutorial);
+			Assert.False(GM.Get().IsScreenOpen(GUIType.TUTORIALMESSAGE));
+			Tap(Find(screen, "CloseButton"));
+		}
+
+		[Fact]
+		public void EachSectionTutorialIsShownOnTheFirstVisitOnly()
+		{
+			Player(run =>
+			{
+				Inventory.addItem(1, Itemtype.MATERIAL, 2); // the wood the decoration and inventory tutorials use
+				Home.OnButtonDress();
+				Taught(GUIType.WARDROPE, "_ui_tutorial_wardrobe", Find(GUIType.WARDROPE, "ShirtButton"));
+				Home.OnButtonDeco();
+				Taught(GUIType.ROOMDESIGN, "_ui_tutorial_decoration", Find(GUIType.ROOMDESIGN, "PlayroomPanel/PosterButton"));
+				Home.OnButtonInventory();
+				Taught(GUIType.INVENTORY, "_ui_tutorial_inventory", TutorialSectionsManager.FindDeepChild(Find(GUIType.INVENTORY, "Items"), "LockedButton_3"));
+				Assert.True(TutorialSectionsManager.isSectionComplete(TutorialSections.Inventory));
+				Host.Quit();
+				using (GameRun again = new GameRun(run.Data, run.Server))
+				{
+					again.Start();
+					Assert.True(again.Until(() => GameRun.InHouse && GM.Get().IsScreenOpen(GUIType.HOME)));
+					NotTaught(again, Home.OnButtonDress, GUIType.WARDROPE);
+					NotTaught(again, Home.OnButtonDeco, GUIType.ROOMDESIGN);
+					NotTaught(again, Home.OnButtonInventory, GUIType.INVENTORY);
+				}
+			}, tutorials: true);
+		}
 	}
 }
