@@ -350,6 +350,10 @@ namespace GameTests
 			Player(run =>
 			{
 				Other(run, 50, "Bea", 4);
+				Home.OnButtonVisitTubi();
+				Assert.False(GM.Get().IsScreenOpen(GUIType.HUD));
+				Tap(Find(VISITHOUSE, "CloseButton")); // back to the house
+				Assert.True(GM.Get().IsScreenOpen(GUIType.HUD) && !GM.Get().IsScreenOpen(VISITHOUSE));
 				Travel(run);
 				Assert.IsType<StateVisitTubi>(State);
 				Assert.Equal("Bea", Visited.nameText.text);
