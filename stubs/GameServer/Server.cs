@@ -22,6 +22,8 @@ namespace GameServer
 	public class Character
 	{
 		public int Id, YoutuberId, House, Level = 1, Stage = 1, Xp, Happiness, Hunger, Hygiene, Bladder, Fatigue, Sleeping, Wellness;
+		// The ids of the clothes it wears and of the decoration equipped in its house.
+		public List<int> Dress = new List<int>(), Deco = new List<int>();
 	}
 
 	public class Chest
@@ -71,6 +73,9 @@ namespace GameServer
 		public JObject Offer;
 		// The player's settings (UserSettings: param -> value).
 		public Dictionary<string, string> Settings = new Dictionary<string, string>();
+		// The account whose house it visits last, and those whose gift it has opened.
+		public int Visiting;
+		public List<int> Gifts = new List<int>();
 	}
 
 	public class Promo
@@ -87,7 +92,7 @@ namespace GameServer
 		public const int Ok = 0, AccountNoFound = 500, SessionInexistent = 506, ChestBadState = 511, ChestTooSoon = 512, NoSoftEnough = 516, NoHardEnough = 517, ChestNotFound = 519, OfferNotFound = 519, AccountMerge = 524,
 			AccountBanned = 700, VersionIncorrect = 800, InMaintenance = 999, Error = -1;
 		// Itemtype numbers used here.
-		const int FOOD = 0, MATERIAL = 1, SOFT = 4, HARD = 5, CHEST = 6, VIDEOADCHEST = 7, TUBISLOT = 8, VIDEOADGIFT = 9;
+		const int FOOD = 0, MATERIAL = 1, DECO = 2, DRESS = 3, SOFT = 4, HARD = 5, CHEST = 6, VIDEOADCHEST = 7, TUBISLOT = 8, VIDEOADGIFT = 9;
 
 		public bool Maintenance;
 		public string MaintenanceMessage;
@@ -337,6 +342,8 @@ namespace GameServer
 				return Notification(name, a, q);
 			case 38:
 				return Friends(name, a, q);
+			case 40:
+				return (string)q["operation"] == "GetChest" ? Gift(name, a) : Visit(name, a, (int?)q["price"] ?? 0);
 			default:
 				code = Apply(a, q);
 				return Reply(name, code, code == Error ? null : new { money = a.Money, hmoney = a.HMoney });
@@ -463,7 +470,8 @@ namespace GameServer
 		int Apply(Account a, JObject x)
 		{
 			Func<string, int> I = k => (int?)x[k] ?? 0;
-			int amount = I("amount"), item = I("itemid"), type = I("type"), code;
+			int amount = I("amount"), item = I("itemid"), type, code;
+			int.TryParse((string)x["type"], out type); // HardCurrency (14) names its use in `type`
 			switch (I("acc"))
 			{
 			case 12:
@@ -475,6 +483,8 @@ namespace GameServer
 					Add(a, FOOD, item, amount);
 				else if (type == SOFT)
 					a.Money += amount;
+				else if (type == DECO || type == DRESS)
+					Add(a, type, item, amount);
 				else if (type == TUBISLOT)
 					a.TubiHouse = Math.Max(a.TubiHouse + 1, I("house"));
 				else if (type == VIDEOADGIFT)
@@ -525,8 +535,16 @@ namespace GameServer
 			case 23:
 				a.Save = (string)x["savegame"] + new string('A', I("a_count")) + new string('=', I("eq_count"));
 				return Ok;
-			case 10:
 			case 15:
+				Character p = a.Characters.FirstOrDefault(ch => ch.Id == I("characterid"));
+				if (p == null)
+					return Error;
+				List<int> worn = type == DECO ? p.Deco : p.Dress;
+				worn.Remove(I("unequipitem"));
+				if (I("equipitem") > 0 && !worn.Contains(I("equipitem")))
+					worn.Add(I("equipitem"));
+				return Ok;
+			case 10:
 				return Ok;
 			}
 			return Error;
@@ -680,6 +698,41 @@ namespace GameServer
 			int amount = material > 0 && code == Ok ? a.Items[(MATERIAL, material)] : (int)o[s + "_amount"];
 			return Reply(name, code, new { soft_amount = (int)o[s + "_soft"], hard_amount = (int)o[s + "_hard"], item_amount = amount,
 				material_id = material, card_id = card, money = a.Money, hmoney = a.HMoney, slot = slot });
+		}
+
+		// A visit, paid with the travel price, goes to the next other account with a pet (after the one visited
+		// last): its first pet, what it wears and its equipped decoration; its gift waits until this visitor opens it.
+		JObject Visit(string name, Account a, int price)
+		{
+			List<Account> hosts = Accounts.Values.Where(x => x.Id != a.Id && x.Characters.Count > 0).OrderBy(x => x.Id).ToList();
+			if (hosts.Count == 0)
+				return Reply(name, Error);
+			Account host = hosts.FirstOrDefault(x => x.Id > a.Visiting) ?? hosts[0];
+			int code = Charge(a, price, 0);
+			if (code != Ok)
+				return Reply(name, code);
+			a.Visiting = host.Id;
+			Character pet = host.Characters[0];
+			return Reply(name, Ok, new { player_name = host.Nickname, char_id = pet.Id, youtuber_id = pet.YoutuberId, level = pet.Level, stage = pet.Stage,
+				has_chest = a.Gifts.Contains(host.Id) ? 0 : 1, dress_items = pet.Dress, deco_items = pet.Deco, money = a.Money });
+		}
+
+		// The visited house's gift: one unit of the material its owner holds most of, or else ten coins per level of its pet.
+		JObject Gift(string name, Account a)
+		{
+			Account host;
+			if (!Accounts.TryGetValue(a.Visiting, out host) || a.Gifts.Contains(host.Id))
+				return Reply(name, Error);
+			a.Gifts.Add(host.Id);
+			KeyValuePair<(int type, int id), int> most = host.Items.Where(p => p.Key.type == MATERIAL).OrderByDescending(p => p.Value).FirstOrDefault();
+			if (most.Value > 0)
+			{
+				Add(a, MATERIAL, most.Key.id, 1);
+				return Reply(name, Ok, new { is_soft = 0, amount = 1, mat_tier = 0, material = most.Key.id });
+			}
+			int coins = 10 * host.Characters[0].Level;
+			a.Money += coins;
+			return Reply(name, Ok, new { is_soft = 1, amount = coins, mat_tier = 0, material = 0 });
 		}
 
 		object Sync(Account a, int sync)

@@ -1,0 +1,488 @@
+using System;
+using System.Linq;
+using System.Threading;
+using DB;
+using TubiEnums;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.UI.Extensions;
+using Xunit;
+using static TubiEnums.GUIType;
+using Object = UnityEngine.Object;
+
+namespace GameTests
+{
+	// The wardrobe, room decoration, inventory and visit jobs, each from scene 0 for a player past the tutorial.
+	public class WardrobeJobsTests
+	{
+		static Ccharacters Pet { get { return DAO.characters.currentChar; } }
+		static Caccounts Account { get { return DAO.accounts.userAccount; } }
+		static BaseState State { get { return GameMode_Base.Get().Player.getCurrentState(); } }
+		static CharacterCustomizer Pawn { get { return GameMode_Base.Get().SpawnerManager.Pawn.charCustom; } }
+		static PlayerInventory Inventory { get { return GameMode_Base.Get().DataManager.inventory; } }
+		static UIHome Home { get { return (UIHome)Screen(HOME); } }
+		static UIScreenBase Screen(GUIType t) { return GM.Get().GetGUI(t).screen; }
+		static Transform Find(GUIType t, string path) { return Screen(t).transform.Find(path); }
+		static string Text(GUIType t, string path) { return Find(t, path).GetComponent<TMPro.TextMeshProUGUI>().text; }
+		static Transform Page(GUIType t, int i) { return Find(t, "Items").GetComponent<HorizontalScrollSnap>().ChildObjects[i].transform; }
+		static Transform Deep(GUIType t, string parent, string name) { return TutorialSectionsManager.FindDeepChild(Find(t, parent), name); }
+		static Ccharacter_dress Dress(int item) { return DAO.character_dress.fillDressByItemId(Pet.id, item); }
+		static Ccharacter_deco Deco(int item) { return DAO.character_deco.getByitem_idAndChar_id(item, Pet.id); }
+		static string Placed(DecoFamily f) { return Anchor(f).GetChild(0).name; }
+		static Transform Anchor(DecoFamily f) { return Module_Decorations.Instance.getDecorationAnchor(f).transform; }
+		static GameServer.Account Server(GameRun run) { return run.Server.Accounts[Account.id]; }
+		static void Accept() { ((UIAlertHardCoin)Screen(CONFIRMPURCHASEHARD)).OnButtonAccept(); }
+
+		// A tap on a button the player sees.
+		static void Tap(Transform t)
+		{
+			Button b = t.GetComponent<Button>();
+			Assert.True(b.gameObject.activeInHierarchy && b.interactable, t.name);
+			b.onClick.Invoke();
+			Host.Frame();
+		}
+
+		// A player whose pet has hatched, past the house tutorial (and, unless `tutorials`, the section tutorials),
+		// starts the game again; then the job, in the house with the menu shown.
+		static void Player(Action<GameRun> job, int hard = 20, bool tutorials = false, Action saved = null)
+		{
+			using (GameRun first = new GameRun())
+			{
+				first.Server.StartHard = hard;
+				first.NewPlayer("Ana");
+				Host.Quit();
+				Pet.stage = 2;
+				Account.tutorial_step = (int)TutorialSteps.Complete;
+				if (!tutorials)
+					foreach (accountConfigEntries e in new[] { accountConfigEntries.TutorialSectionWardrobe, accountConfigEntries.TutorialSectionDecoration, accountConfigEntries.TutorialSectionInventory })
+						DAO.account_config.setConfigEntry(e, 1);
+				if (saved != null)
+					saved();
+				DAO.saveGame();
+				using (GameRun run = new GameRun(first.Data, first.Server))
+				{
+					run.Start();
+					Assert.True(run.Until(() => GameRun.InHouse && GM.Get().IsScreenOpen(HOME)));
+					job(run);
+				}
+			}
+		}
+
+		// The player quits: the save sent at quit takes the queued actions to the server.
+		static void AtQuit(GameRun run, Func<GameServer.Account, bool> served)
+		{
+			GameServer.Account a = Server(run);
+			Host.Quit();
+			Assert.True(SpinWait.SpinUntil(() => { lock (run.Server) return served(a); }, 5000));
+		}
+
+		static void OpenWardrobe(GameRun run)
+		{
+			Home.OnButtonDress();
+			Tap(Find(WARDROPE, "ShirtButton"));
+			run.Until(() => false, 0.5f);
+		}
+
+		[Fact]
+		public void ThePetIsDressedInABoughtItemTheOldOneComesOffAndLeavingEndsThePreview()
+		{
+			Player(run =>
+			{
+				OpenWardrobe(run);
+				Assert.IsType<StateWardrope>(State);
+				Assert.Equal(5, Pawn.id_dress_torso); // the first page, the hoodie, is tried on
+				Tap(Page(WARDROPE, 0).Find("PurchasePanel/SoftButton"));
+				Assert.Equal(500 - 50, Account.money);
+				Assert.Equal(1, Dress(5).equiped);
+				Assert.Equal(0, Dress(1).equiped); // the default shirt came off
+				Tap(Page(WARDROPE, 0).Find("ItemButton")); // a second tap on the worn item does nothing
+				Assert.Equal(1, Dress(5).equiped);
+				Tap(Page(WARDROPE, 1).Find("ItemButton")); // scrolls to the jacket and tries it on
+				Assert.Equal(6, Pawn.id_dress_torso);
+				Tap(Find(WARDROPE, "CloseButton"));
+				Assert.True(run.Until(() => State is StateIdle, 2f));
+				Assert.Equal(5, Pawn.id_dress_torso);
+				Assert.Null(Dress(6));
+				AtQuit(run, a => a.Characters[0].Dress.SequenceEqual(new[] { 5 }) && a.Money == 450); // BuyItem, Equip
+			});
+		}
+
+		[Fact]
+		public void HardCurrencyBuysClothesAndUnlocksThemAboveThePetsLevel()
+		{
+			Player(run =>
+			{
+				OpenWardrobe(run);
+				Tap(Page(WARDROPE, 1).Find("ItemButton"));
+				Tap(Page(WARDROPE, 1).Find("PurchasePanel/HardButton"));
+				Accept();
+				Assert.True(run.Until(() => Account.hmoney == 40 - 5, 5f));
+				Assert.Equal(35, Server(run).HMoney);
+				Assert.Equal(1, Dress(6).equiped);
+
+				Tap(Page(WARDROPE, 2).Find("ItemButton")); // the tuxedo: level 10, the pet is at 1
+				Tap(Page(WARDROPE, 2).Find("UnlockPanel/UnlockButton"));
+				((UIAlertHardCoinUnlock)Screen(CONFIRMPURCHASEHARDUNLOCK)).OnButtonAccept();
+				int price = 300 / 100 + 10 * 2; // money / gb_soft_to_hard + level * gb_early_unlock
+				Assert.True(run.Until(() => Account.hmoney == 35 - price, 5f));
+				Assert.Equal(35 - price, Server(run).HMoney);
+				Assert.Equal(1, Dress(7).equiped);
+				Assert.Equal(0, Dress(6).equiped);
+				Assert.Equal(7, Pawn.id_dress_torso);
+			}, hard: 40);
+		}
+
+		[Fact]
+		public void WithTooLittleMoneyClothesAreNotBoughtAndTheStoreOpens()
+		{
+			Player(run =>
+			{
+				Account.money = 30;
+				OpenWardrobe(run);
+				Tap(Page(WARDROPE, 0).Find("PurchasePanel/SoftButton"));
+				Assert.True(run.Until(() => State is StateStore, 5f));
+				Assert.Null(Dress(5));
+				Assert.Equal(30, Account.money);
+
+				OpenWardrobe(run);
+				Tap(Page(WARDROPE, 2).Find("ItemButton"));
+				Tap(Page(WARDROPE, 2).Find("UnlockPanel/UnlockButton"));
+				((UIAlertHardCoinUnlock)Screen(CONFIRMPURCHASEHARDUNLOCK)).OnButtonAccept(); // 23 of 20 hard coins
+				Assert.True(run.Until(() => State is StateStore, 5f));
+				Assert.Null(Dress(7));
+				Assert.Equal(20, Account.hmoney);
+			});
+		}
+
+		static void OpenDeco(GameRun run, string family)
+		{
+			Home.OnButtonDeco();
+			Tap(Find(ROOMDESIGN, "PlayroomPanel/" + family));
+			run.Until(() => false, 0.5f);
+		}
+
+		[Fact]
+		public void ABoughtDecoIsPlacedInTheRoomAndRaisesTheXpBonus()
+		{
+			Player(run =>
+			{
+				OpenDeco(run, "PosterButton");
+				Assert.IsType<StateModRoom>(State);
+				Assert.False(Pawn.gameObject.activeSelf);
+				Tap(Page(ROOMDESIGN, 1).Find("button_playroom_poster_2")); // tried in the room
+				Assert.StartsWith("Prop_playroom_poster_2", Placed(DecoFamily.playroom_poster));
+				Tap(Page(ROOMDESIGN, 1).Find("PurchasePanel/PurchaseButton"));
+				Assert.Equal(500 - 50, Account.money);
+				Assert.Equal(1, Deco(48).equiped);
+				Assert.Equal(0, Deco(3).equiped); // the default poster
+				Assert.Equal(1, Pet.xp_bonus);
+				Assert.Equal("+1 %", ((UIRoomDesign)Screen(ROOMDESIGN)).TotalBonusXPText.text);
+				Tap(Find(ROOMDESIGN, "CloseButton"));
+				Assert.True(run.Until(() => State is StateIdle, 2f));
+				Assert.True(Pawn.gameObject.activeSelf);
+				AtQuit(run, a => a.Characters[0].Deco.SequenceEqual(new[] { 48 }) && a.Money == 450);
+			});
+		}
+
+		[Fact]
+		public void AMissingDefaultDecoIsRestoredWhenTheHouseLoads()
+		{
+			Player(run =>
+			{
+				Assert.Equal(0, Deco(3).equiped); // the default poster is back, off: the bought one stays on
+				Assert.StartsWith("Prop_playroom_poster_2", Placed(DecoFamily.playroom_poster));
+				AtQuit(run, a => a.Items.ContainsKey(((int)Itemtype.DECO, 3))); // BuyItem
+			}, saved: () =>
+			{
+				DAO.character_deco.Delete(Deco(3));
+				DAO.character_deco.save(new Ccharacter_deco { item_id = 48, character_id = Pet.id, equiped = 1, mat1 = 1, mat2 = 1, mat3 = 1 });
+			});
+		}
+
+		// The player upgrades the second table with the two wood held and a screw, held or bought.
+		static Ccharacter_deco Upgrade(GameRun run, bool buyScrew)
+		{
+			OpenDeco(run, "TableButton");
+			Transform item = Page(ROOMDESIGN, 1), panel = Find(ROOMDESIGN, "Upgrade");
+			Tap(item.Find("button_playroom_table_2"));
+			Tap(item.Find("UpgradePanel/upgrade_playroom_table_2"));
+			Assert.False(panel.Find("Slot2").gameObject.activeSelf); // no third material
+			Tap(panel.Find("Slot0/Use"));
+			Assert.Equal(0, Inventory.TotalStock(1, Itemtype.MATERIAL));
+			Assert.Equal(1, Deco(49).mat1);
+			if (buyScrew)
+			{
+				Tap(panel.Find("Slot1/Buy"));
+				Accept();
+				Assert.True(run.Until(() => !panel.gameObject.activeSelf, 5f));
+			}
+			else
+				Tap(panel.Find("Slot1/Use"));
+			Ccharacter_deco row = Deco(49);
+			Assert.Equal(60, row.arrivalTime - row.purchaseTime); // Time_Gating
+			Assert.Equal(0, row.equiped);
+			Assert.True(item.Find("TimePanel").gameObject.activeSelf);
+			return row;
+		}
+
+		[Fact]
+		public void ADecoUpgradedWithMaterialsIsBuiltWhenItsTimerEnds()
+		{
+			Player(run =>
+			{
+				Inventory.addItem(1, Itemtype.MATERIAL, 2);
+				Ccharacter_deco row = Upgrade(run, true);
+				Assert.Equal(20 - 5, Account.hmoney); // an epic screw
+				Assert.True(Find(ROOMDESIGN, "PlayroomPanel/TableButton/Time").gameObject.activeSelf);
+				Tap(Find(ROOMDESIGN, "CloseButton"));
+				run.Until(() => false, 50f);
+				Assert.Equal(0, row.equiped);
+				Assert.True(run.Until(() => row.equiped == 1, 20f));
+				Assert.StartsWith("Prop_playroom_table_2", Placed(DecoFamily.playroom_table));
+			});
+		}
+
+		[Fact]
+		public void SpeedingUpADecoBuildFinishesItNowForHardCurrency()
+		{
+			Player(run =>
+			{
+				Inventory.addItem(1, Itemtype.MATERIAL, 2);
+				Inventory.addItem(3, Itemtype.MATERIAL, 1);
+				Ccharacter_deco row = Upgrade(run, false);
+				run.Until(() => false, 1f);
+				Tap(Page(ROOMDESIGN, 1).Find("TimePanel/TimeButton"));
+				Accept();
+				Assert.True(run.Until(() => row.equiped == 1, 5f));
+				Assert.Equal(20 - 10, Account.hmoney); // hmoneyunlock for the whole build time left
+				Assert.Equal(10, Server(run).HMoney);
+				Assert.Equal(2, Pet.xp_bonus);
+				Assert.StartsWith("Prop_playroom_table_2", Placed(DecoFamily.playroom_table));
+			});
+		}
+
+		static int Slots { get { return DAO.account_progress.getByid("ap_inventory_slots").value; } }
+
+		[Fact]
+		public void TheInventoryShowsItsStacksAndSellsOne()
+		{
+			Player(run =>
+			{
+				Inventory.addItem(1, Itemtype.MATERIAL, 3);
+				Home.OnButtonInventory();
+				Transform items = Find(INVENTORY, "Items");
+				Assert.Equal(6, items.childCount); // the new pet's food, the wood, an empty slot, three locked
+				Tap(items.GetChild(1).Find("Item"));
+				Assert.Equal("15", Text(INVENTORY, "Info/Price")); // three common at gb_resale_common
+				Tap(Find(INVENTORY, "Info/SellButton"));
+				Assert.Equal(500 + 15, Account.money);
+				Assert.Equal(0, Inventory.TotalStock(1, Itemtype.MATERIAL));
+				Assert.False(Find(INVENTORY, "Info").gameObject.activeSelf);
+				AtQuit(run, a => a.Money == 515); // SellItem
+			});
+		}
+
+		[Fact]
+		public void InventorySlotsAreUnlockedWithHeldOrBoughtMaterials()
+		{
+			Player(run =>
+			{
+				Inventory.addItem(1, Itemtype.MATERIAL, 2);
+				Home.OnButtonInventory();
+				Transform panel = Find(INVENTORY, "UnlockPanel");
+				Tap(Deep(INVENTORY, "Items", "LockedButton_3")); // the first locked slot
+				Assert.False(panel.Find("Material2").gameObject.activeSelf); // the first upgrade needs one material
+				Tap(panel.Find("Material1/Use")); // the two held
+				Assert.Equal(4, Slots);
+				Assert.Equal(0, Inventory.TotalStock(1, Itemtype.MATERIAL));
+				Assert.False(panel.gameObject.activeSelf);
+
+				Tap(Deep(INVENTORY, "Items", "LockedButton_4"));
+				Tap(panel.Find("Material1/Buy")); // four, bought
+				Accept();
+				Assert.True(run.Until(() => Slots == 5, 5f));
+				Assert.Equal(20 - 4, Account.hmoney);
+				Assert.Equal(16, Server(run).HMoney);
+
+				Account.hmoney = 5;
+				Tap(Find(INVENTORY, "CloseButton"));
+				Home.OnButtonInventory(); // the last locked slot takes taps once the screen is rebuilt
+				Tap(Deep(INVENTORY, "Items", "LockedButton_5"));
+				Tap(Find(INVENTORY, "UnlockPanel/Material1/Buy")); // six: too few hard coins
+				Accept();
+				Assert.True(run.Until(() => State is StateStore, 5f));
+				Assert.Equal(5, Slots);
+			});
+		}
+
+		// Another player the server holds: a kid at `level` in the hoodie, the bought poster in its house, `screws`.
+		static void Other(GameRun run, int id, string name, int level, int screws = 0)
+		{
+			GameServer.Account a = new GameServer.Account { Id = id, Nickname = name };
+			a.Characters.Add(new GameServer.Character { Id = id, YoutuberId = 3, Level = level, Stage = 3, Dress = { 5 }, Deco = { 48 } });
+			if (screws > 0)
+				a.Items[((int)Itemtype.MATERIAL, 3)] = screws;
+			lock (run.Server)
+				run.Server.Accounts[id] = a;
+		}
+
+		static UIAnotherHouse Visited { get { return (UIAnotherHouse)Screen(ANOTHERHOUSE); } }
+
+		// The player taps the house menu's travel button, then travel.
+		static void Travel(GameRun run)
+		{
+			Home.OnButtonVisitTubi();
+			((UIVisitHouse)Screen(VISITHOUSE)).OnVisitButton();
+			run.Until(() => false, 0.5f);
+		}
+
+		static void OpenGift(GameRun run)
+		{
+			GamePropVisitChest gift = Anchor(DecoFamily.visit_chest).GetComponentInChildren<GamePropVisitChest>();
+			gift.OnClicked(gift.GetClickCollider(), gift.transform.position, Vector3.zero);
+			Assert.True(run.Until(() => GM.Get().IsScreenOpen(PRESENT), 5f));
+			Assert.False(gift.gameObject.activeSelf);
+		}
+
+		[Fact]
+		public void AVisitShowsAnotherPlayersPetInItsDecoratedHouse()
+		{
+			Player(run =>
+			{
+				Other(run, 50, "Bea", 4);
+				Home.OnButtonVisitTubi();
+				Assert.False(GM.Get().IsScreenOpen(GUIType.HUD));
+				Tap(Find(VISITHOUSE, "CloseButton")); // back to the house
+				Assert.True(GM.Get().IsScreenOpen(GUIType.HUD) && !GM.Get().IsScreenOpen(VISITHOUSE));
+				Travel(run);
+				Assert.IsType<StateVisitTubi>(State);
+				Assert.Equal("Bea", Visited.nameText.text);
+				Assert.Equal(500 - 50, Account.money); // gb_travel_price
+				Assert.Equal(450, Server(run).Money);
+				CharacterCustomizer bea = Object.FindObjectOfType<VisitedTubi>().cosmetics_manager.customizer;
+				Assert.Equal(CharStage.Kid, bea.stage);
+				Assert.Equal(5, bea.id_dress_torso);
+				Assert.False(Pawn.gameObject.activeSelf);
+				Assert.StartsWith("Prop_playroom_poster_2", Placed(DecoFamily.playroom_poster));
+				Assert.StartsWith("Prop_playroom_wall_1", Placed(DecoFamily.playroom_wall)); // a default where she has none
+				Tap(Find(ANOTHERHOUSE, "KitchenButton"));
+				Assert.False(Find(ANOTHERHOUSE, "KitchenButton").GetComponent<Button>().interactable); // the room shown
+				Tap(Find(ANOTHERHOUSE, "PlayroomButton"));
+
+				Visited.OnBackButton();
+				Assert.True(run.Until(() => State is StateIdle, 2f));
+				run.Until(() => false, 1f); // the own decoration is placed again, one a frame
+				Assert.True(Pawn.gameObject.activeSelf);
+				Assert.Null(Object.FindObjectOfType<VisitedTubi>());
+				Assert.StartsWith("Prop_playroom_poster_1", Placed(DecoFamily.playroom_poster));
+			});
+		}
+
+		[Fact]
+		public void AVisitedHousesGiftGivesAMaterialOrCoinsOnce()
+		{
+			Player(run =>
+			{
+				Other(run, 50, "Bea", 4, screws: 2);
+				Other(run, 60, "Carl", 4, screws: 2);
+				Other(run, 70, "Dan", 3);
+				Inventory.addItem(3, Itemtype.MATERIAL, 9);
+				Travel(run);
+				OpenGift(run); // a screw of Bea's
+				Assert.Equal(10, Inventory.TotalStock(3, Itemtype.MATERIAL));
+				Assert.True(Find(PRESENT, "MaterialPanel").gameObject.activeSelf);
+				((UIVisitPresent)Screen(PRESENT)).OnButtonAccept();
+
+				Visited.OnVisitButton(); // visit another: Carl
+				Assert.True(run.Until(() => GM.Get().IsScreenOpen(ANOTHERHOUSE) && Visited.nameText.text == "Carl", 5f));
+				run.Until(() => false, 0.5f);
+				OpenGift(run); // a screw, but the stack is full (gb_inventory_acum): its resale price instead
+				Assert.Equal(10, Inventory.TotalStock(3, Itemtype.MATERIAL));
+				Assert.Equal(500 - 2 * 50 + 25, Account.money);
+				((UIVisitPresent)Screen(PRESENT)).OnButtonAccept();
+
+				Visited.OnVisitButton(); // Dan holds no material: ten coins a level
+				run.Until(() => false, 1f);
+				OpenGift(run);
+				Assert.Equal(425 - 50 + 30, Account.money);
+				Assert.Equal("30", Text(PRESENT, "SoftAmountText"));
+				((UIVisitPresent)Screen(PRESENT)).OnButtonAccept();
+
+				Visited.OnVisitButton(); // Bea again: her gift was opened
+				run.Until(() => false, 1f);
+				Assert.Equal("Bea", Visited.nameText.text);
+				Assert.Equal(0, Anchor(DecoFamily.visit_chest).childCount);
+			});
+		}
+
+		[Fact]
+		public void AVisitIsRefusedWithTooLittleFatigueOrMoney()
+		{
+			Player(run =>
+			{
+				Other(run, 50, "Bea", 4);
+				Pet.fatigue = 10; // below gb_travel_sleep
+				Travel(run);
+				Assert.IsType<StateIdle>(State);
+				Assert.Equal(LocaleManager.getLiteral("_ui_travel_no_tavel_desc_1"), Text(ALERTTEXT, "messageText"));
+				Assert.True(GM.Get().IsScreenOpen(ALERTVIDEOADD)); // a video to sleep
+				Assert.Equal(500, Account.money);
+
+				Pet.fatigue = 50;
+				Account.money = 40; // below gb_travel_price
+				Travel(run);
+				Assert.IsType<StateIdle>(State);
+				Assert.Equal(LocaleManager.getLiteral("_ui_travel_no_tavel_desc_2"), Text(ALERTTEXT, "messageText"));
+				Assert.Equal(40, Account.money);
+				Assert.Equal(0, Server(run).Visiting); // the server was not asked
+			});
+		}
+
+		// The section's tutorial shows as the screen opens: its message, the only button left to tap, which ends it.
+		static void Taught(GUIType screen, string message, Transform button)
+		{
+			Host.Frame();
+			Assert.True(TutorialSectionsManager.showingTutorial);
+			Assert.Equal(message, ((UITutorialBocadillo)Screen(TUTORIALMESSAGE)).GetNextMessageKey());
+			Assert.Single(Screen(screen).GetComponentsInChildren<Button>(true), b => b.interactable);
+			Tap(button);
+			Assert.False(TutorialSectionsManager.showingTutorial);
+			Assert.False(GM.Get().IsScreenOpen(TUTORIALMESSAGE));
+			Tap(Find(screen, "CloseButton"));
+		}
+
+		static void NotTaught(GameRun run, Action open, GUIType screen)
+		{
+			open();
+			run.Until(() => false, 0.2f);
+			Assert.True(GM.Get().IsScreenOpen(screen));
+			Assert.False(TutorialSectionsManager.showingTutorial || GM.Get().IsScreenOpen(TUTORIALMESSAGE));
+			Tap(Find(screen, "CloseButton"));
+		}
+
+		[Fact]
+		public void EachSectionTutorialIsShownOnTheFirstVisitOnly()
+		{
+			Player(run =>
+			{
+				Inventory.addItem(1, Itemtype.MATERIAL, 2); // the wood the decoration and inventory tutorials use
+				Home.OnButtonDress();
+				Taught(WARDROPE, "_ui_tutorial_wardrobe", Find(WARDROPE, "ShirtButton"));
+				Home.OnButtonDeco();
+				Taught(ROOMDESIGN, "_ui_tutorial_decoration", Find(ROOMDESIGN, "PlayroomPanel/PosterButton"));
+				Home.OnButtonInventory();
+				Taught(INVENTORY, "_ui_tutorial_inventory", Deep(INVENTORY, "Items", "LockedButton_3"));
+				Assert.True(TutorialSectionsManager.isSectionComplete(TutorialSections.Inventory));
+				Host.Quit();
+				using (GameRun again = new GameRun(run.Data, run.Server))
+				{
+					again.Start();
+					Assert.True(again.Until(() => GameRun.InHouse && GM.Get().IsScreenOpen(HOME)));
+					NotTaught(again, Home.OnButtonDress, WARDROPE);
+					NotTaught(again, Home.OnButtonDeco, ROOMDESIGN);
+					NotTaught(again, Home.OnButtonInventory, INVENTORY);
+				}
+			}, tutorials: true);
+		}
+	}
+}
