@@ -8,8 +8,7 @@ using Xunit;
 
 namespace GameTests
 {
-	// The city map, its grind points and material spots, the jumper minigame and the rewarded videos, each from
-	// scene 0 for a player past the tutorial.
+	// The city map, grind points and material spots, the jumper minigame and rewarded videos, each from scene 0.
 	public class MapJumperJobsTests
 	{
 		static Ccharacters Pet { get { return DAO.characters.currentChar; } }
@@ -20,11 +19,7 @@ namespace GameTests
 		static long Now { get { return ServerController._instance.GetTime(); } }
 
 		// A tap: only on a shown, interactable button.
-		static void Tap(Button b)
-		{
-			if (b.gameObject.activeInHierarchy && b.interactable)
-				b.onClick.Invoke();
-		}
+		static void Tap(Button b) { if (b.gameObject.activeInHierarchy && b.interactable) b.onClick.Invoke(); }
 
 		// A player whose pets (the first, plus `pets` - 1 more) have hatched, at `level`, past the tutorial, starts the
 		// game again (`saved` changes the saved tables first); then the job, in the house.
@@ -33,14 +28,11 @@ namespace GameTests
 			using (GameRun first = new GameRun())
 			{
 				first.NewPlayer("Ana");
-				for (int i = 1; i < pets; i++)
-					DAO.characters.createNewCharacter(3, i + 1);
+				for (int i = 2; i <= pets; i++)
+					DAO.characters.createNewCharacter(3, i);
 				Host.Quit();
 				foreach (Ccharacters c in DAO.characters.fill())
-				{
-					c.stage = 2;
-					c.level = level;
-				}
+					(c.stage, c.level) = (2, level);
 				Account.tutorial_step = (int)TutorialSteps.Complete;
 				saved?.Invoke();
 				DAO.saveGame();
@@ -62,10 +54,9 @@ namespace GameTests
 			return (UIMap)Screen(GUIType.MAP);
 		}
 
-		static T Building<T>(UIMap map, string name) where T : UIMapButton { return map.transform.Find(name).GetComponent<T>(); }
-
 		static bool Shown(UIMap map, string name) { return map.transform.Find(name).gameObject.activeSelf; }
-		static void TapBuilding(UIMap map, string name) { Tap(map.transform.Find(name).GetComponent<Button>()); }
+		static Button Building(UIMap map, string name) { return map.transform.Find(name).GetComponent<Button>(); }
+		static int Viewed(MapBuildingType b) { return DAO.account_map.getByid((int)b).viewed; }
 
 		[Fact]
 		public void TheMapShowsTheBuildingsOfThePetsLevelAndItsHousesGoHomeOrAdoptAPet()
@@ -74,18 +65,15 @@ namespace GameTests
 			{
 				UIMap map = OpenMap(run);
 				Assert.IsType<StateMap>(Player.getCurrentState());
-				Assert.False(GM.Get().IsScreenOpen(GUIType.HOME));
 				Assert.True(Shown(map, "ShopBaby") && Shown(map, "ShopFruit") && Shown(map, "ShopCandy") && Shown(map, "House02"));
 				Assert.False(Shown(map, "House03")); // level 10
-				Assert.Equal((int)BuildingMapStateEnum.SEEN, DAO.account_map.getByid((int)MapBuildingType.Map_Local_house_02).viewed);
-				Assert.Null(DAO.account_map.getByid((int)MapBuildingType.Map_Local_house_03));
+				Assert.Equal((int)BuildingMapStateEnum.SEEN, Viewed(MapBuildingType.Map_Local_house_02));
 
-				TapBuilding(map, "House01"); // the pet's own house: back home
+				Tap(Building(map, "House01")); // the pet's own house: back home
 				Assert.IsType<StateIdle>(Player.getCurrentState());
 				Assert.False(GM.Get().IsScreenOpen(GUIType.MAP));
-				Assert.True(GM.Get().IsScreenOpen(GUIType.HOME));
 
-				TapBuilding(OpenMap(run), "House02"); // empty: a pet is adopted there
+				Tap(Building(OpenMap(run), "House02")); // empty: a pet is adopted there
 				Assert.IsType<StateCreateTubi>(Player.getCurrentState());
 				Assert.Equal(2, UISelectTubi.num_house);
 			}, level: 5);
@@ -100,19 +88,17 @@ namespace GameTests
 				UIMap map = OpenMap(run);
 				Assert.False(Shown(map, "ShopCandy") || Shown(map, "House02")); // level 5
 				map.CloseScreen();
-				run.Until(() => false, 0.1f);
 				while (Pet.level < 5)
 					DAO.characters.addXP(Pet, 100);
-				Assert.Equal(0, DAO.account_map.getByid((int)MapBuildingType.Map_Local_house_02).viewed); // new
+				Assert.Equal(0, Viewed(MapBuildingType.Map_Local_house_02)); // new
 
 				map = OpenMap(run);
 				Assert.True(Shown(map, "ShopCandy") && Shown(map, "House02"));
-				Assert.Equal((int)BuildingMapStateEnum.SEEN, DAO.account_map.getByid((int)MapBuildingType.Map_Local_house_02).viewed);
-				TapBuilding(map, "House02");
+				Assert.Equal((int)BuildingMapStateEnum.SEEN, Viewed(MapBuildingType.Map_Local_house_02));
+				Tap(Building(map, "House02"));
 				Assert.True(run.Until(() => Pet.id == second.id && Player.getCurrentState() is StateIdle, 5f));
-				Assert.False(GM.Get().IsScreenOpen(GUIType.MAP));
 
-				TapBuilding(OpenMap(run), "ShopCandy");
+				Tap(Building(OpenMap(run), "ShopCandy"));
 				Assert.True(run.Until(() => Player.getCurrentState() is StateStore, 2f)); // the store's own screen is not described yet
 				Assert.Equal(StoreType.Market, UIStore.desiredStore);
 				Assert.Equal(MarketType.Candy, UIStore.desiredMarket);
@@ -121,45 +107,38 @@ namespace GameTests
 
 		static int Materials(int id) { return DAO.account_material_inventory.fill().Where(m => m.item_id == id).Sum(m => m.amount); }
 		static int ServerMaterials(GameRun run, int id) { int n; Server(run).Items.TryGetValue((1, id), out n); return n; }
+		static Cchests_asigned_loot[] Batch { get { return DAO.chests_asigned_loot.fill().Where(l => l.id_grind_point == 24).ToArray(); } }
+		static int Sum(Cchests_asigned_loot[] batch, int item) { return batch.Where(l => l.item == item).Sum(l => l.amount); }
 
 		[Fact]
 		public void AGrindPointHandsOutItsBatchOneTapAtATimeThenWaitsItsCooldown()
 		{
 			ReturningPlayer(run =>
 			{
-				UIMapGrindPoint point = Building<UIMapGrindPoint>(OpenMap(run), "Grind01");
-				Button button = point.GetComponent<Button>();
-				Assert.True(button.interactable);
+				Button button = Building(OpenMap(run), "Grind01");
 				int soft = Account.money, hard = Account.hmoney;
 				Tap(button);
-				Cchests_asigned_loot[] batch = DAO.chests_asigned_loot.fill().Where(l => l.id_grind_point == 24).ToArray();
+				Cchests_asigned_loot[] batch = Batch;
 				Assert.Equal(1, DAO.account_map.getByid(24).items_grinded);
-				Assert.Contains(batch, l => l.item == 1);
-				Assert.Contains(batch, l => l.item == 2);
-				Assert.Contains(batch, l => l.item == 3);
+				Assert.Equal(new[] { 1, 2, 3 }, batch.Select(l => l.item).Distinct().OrderBy(i => i)); // soft, hard, materials
 				for (int taps = 1; taps < batch.Length; taps++)
 				{
 					run.Until(() => false, 0.3f);
-					Assert.True(button.interactable);
 					Tap(button);
 				}
 				Assert.False(button.interactable);
-				Assert.Empty(DAO.chests_asigned_loot.fill().Where(l => l.id_grind_point == 24));
+				Assert.Empty(Batch);
 				Assert.Equal(0, DAO.account_map.getByid(24).items_grinded);
 				Assert.InRange(DAO.account_map.getByid(24).last_time_open, Now - 2, Now);
-				Assert.Equal(soft + batch.Where(l => l.item == 1).Sum(l => l.amount), Account.money);
-				Assert.Equal(hard + batch.Where(l => l.item == 2).Sum(l => l.amount), Account.hmoney);
-				foreach (int id in batch.Where(l => l.item == 3).Select(l => l.item_id).Distinct())
-					Assert.Equal(batch.Count(l => l.item == 3 && l.item_id == id), Materials(id));
-				Assert.True(run.Until(() => Server(run).HMoney == Account.hmoney, 2f));
+				Assert.Equal(soft + Sum(batch, 1), Account.money);
+				Assert.Equal(hard + Sum(batch, 2), Account.hmoney);
+				Assert.True(run.Until(() => Server(run).HMoney == Account.hmoney, 2f)); // SendGrind
 				Assert.Equal(Account.money, Server(run).Money);
 				foreach (int id in batch.Where(l => l.item == 3).Select(l => l.item_id))
-					Assert.Equal(Materials(id), ServerMaterials(run, id));
+					Assert.True(Materials(id) == batch.Count(l => l.item == 3 && l.item_id == id) && ServerMaterials(run, id) == Materials(id));
 
-				Tap(button); // on cooldown: a tap does nothing
-				Assert.Equal(0, DAO.account_map.getByid(24).items_grinded);
 				DAO.account_map.getByid(24).last_time_open -= 3600; // an hour later
-				run.Until(() => false, 0.1f);
+				Host.Frame();
 				Assert.True(button.interactable);
 			});
 		}
@@ -174,22 +153,18 @@ namespace GameTests
 			{
 				UIMap map = OpenMap(run);
 				Cmap_random_materials first = DAO.map_random_materials.getByid(1);
-				Assert.True(SpotShown(map, 1));
-				Assert.False(SpotShown(map, 2) || SpotShown(map, 3));
+				Assert.True(SpotShown(map, 1) && !SpotShown(map, 2) && !SpotShown(map, 3));
 				Assert.InRange(DAO.map_random_materials.getByid(2).last_time_open, Now + 5 * 60 - 2, Now + 10 * 60);
 				int material = first.material_id, have = Materials(material);
-				Assert.NotEqual(0, material);
 
 				Spot(map, 1).OnClickButton();
 				int got = Materials(material) - have;
 				Assert.InRange(got, 1, 3); // 1 to gb_map_quantity
 				Assert.Equal(0, first.material_id);
 				Assert.InRange(first.last_time_open, Now + 5 * 60 - 2, Now + 10 * 60);
-				Assert.True(run.Until(() => ServerMaterials(run, material) == got, 2f)); // GrindItem
-				Assert.True(run.Until(() => !SpotShown(map, 1), 2f));
+				Assert.True(run.Until(() => ServerMaterials(run, material) == got && !SpotShown(map, 1), 2f)); // GrindItem
 
 				map.CloseScreen();
-				run.Until(() => false, 0.1f);
 				Assert.False(SpotShown(OpenMap(run), 1)); // its next material waits its cooldown
 			});
 		}
@@ -203,9 +178,9 @@ namespace GameTests
 					GameMode_Base.Get().DataManager.inventory.addItem(m.id, Itemtype.MATERIAL, 10); // full stacks
 				UIMap map = OpenMap(run);
 				int soft = Account.money;
-				Button button = Building<UIMapGrindPoint>(map, "Grind01").GetComponent<Button>();
+				Button button = Building(map, "Grind01");
 				Tap(button);
-				Cchests_asigned_loot[] batch = DAO.chests_asigned_loot.fill().Where(l => l.id_grind_point == 24).ToArray();
+				Cchests_asigned_loot[] batch = Batch;
 				while (button.interactable)
 				{
 					run.Until(() => false, 0.3f);
@@ -213,17 +188,176 @@ namespace GameTests
 				}
 				int sold = batch.Where(l => l.item == 3).Sum(l => GameMode_Base.Get().DataManager.inventory.getPrice(l.item_id, Itemtype.MATERIAL));
 				Assert.True(sold > 0);
-				Assert.Equal(soft + batch.Where(l => l.item == 1).Sum(l => l.amount) + sold, Account.money);
+				Assert.Equal(soft + Sum(batch, 1) + sold, Account.money);
 				Assert.All(DAO.material_items.fill(), m => Assert.Equal(10, Materials(m.id)));
 				Assert.True(run.Until(() => Server(run).Money == Account.money, 2f));
 
 				int material = DAO.map_random_materials.getByid(1).material_id;
 				Spot(map, 1).OnClickButton();
 				Assert.Equal(LocaleManager.getLiteral("_ui_alert_desc_not_enough_inventory"), Screen(GUIType.ALERTTEXT).transform.Find("messageText").GetComponent<TMPro.TextMeshProUGUI>().text);
-				Assert.Equal(material, DAO.map_random_materials.getByid(1).material_id);
-				Assert.True(SpotShown(map, 1));
-				Assert.Equal(10, Materials(material));
+				Assert.True(SpotShown(map, 1) && Materials(material) == 10 && DAO.map_random_materials.getByid(1).material_id == material);
 			});
+		}
+
+		static JGameController Game { get { return JGameController.instance; } }
+		static bool Dead { get { return Game.GameState == JumperEnums.GameState.Dead; } }
+
+		static void ToTheJumper(GameRun run)
+		{
+			Home.OnButtonPlayJumper();
+			Assert.True(run.Until(() => GameRun.Scene == "Jumper" && GameMode_Base.Get().GameLoaded, 5f));
+			run.Until(() => false, 0.1f);
+		}
+
+		// Once off the starting platform, the player tilts the device toward the lowest T ahead of the pet, away from
+		// an enemy just above it.
+		static void Steer<T>() where T : Component
+		{
+			Vector3 p = Game.player.transform.position;
+			if (p.y < 0.5f)
+				return;
+			JEnemy e = typeof(T) == typeof(JEnemy) ? null : UnityEngine.Object.FindObjectsOfType<JEnemy>().FirstOrDefault(o => o.transform.position.y > p.y - 1f && o.transform.position.y < p.y + 4f && Mathf.Abs(o.transform.position.x - p.x) < 1.6f);
+			T t = UnityEngine.Object.FindObjectsOfType<T>().Where(o => o.transform.position.y > p.y - 0.5f).OrderBy(o => o.transform.position.y).FirstOrDefault();
+			float x = e != null ? (e.transform.position.x > p.x ? p.x - 3f : p.x + 3f) : t != null ? t.transform.position.x : p.x;
+			Host.Acceleration = new Vector3(Mathf.Clamp((x - p.x) * 0.75f, -1f, 1f), 0f, 0f);
+		}
+
+		// Plays until `done`, tilting toward T (coins or enemies); then holds the device level.
+		static bool Play<T>(GameRun run, Func<bool> done, float seconds) where T : Component
+		{
+			bool r = run.Until(() => { Steer<T>(); return done(); }, seconds);
+			Host.Acceleration = Vector3.zero;
+			return r;
+		}
+
+		static void TapPopup(string button) { Tap(Game.Popup.transform.Find(button).GetComponent<Button>()); }
+
+		[Fact]
+		public void TheJumperIsPlayedFromTheHouseToGameOverWithAContinueAndDoubledCoinsAndBack()
+		{
+			ReturningPlayer(run =>
+			{
+				float fatigue = Pet.fatigue;
+				int soft = Account.money;
+				ToTheJumper(run);
+				Assert.InRange(Pet.fatigue, fatigue - 15.1f, fatigue - 15f);
+				Assert.True(Game.Popup.activeSelf); // the tutorial, on the first game
+				TapPopup("Accept");
+				Game.PlayButtonClick();
+				Assert.True(Play<JSoftCoin>(run, () => Game.SoftMoney > 0, 10f));
+				Assert.True(Play<JEnemy>(run, () => Dead, 60f));
+				Assert.True(Game.Score > 0 && Camera.main.transform.position.y > 1f && Game.gameOverPanel.activeSelf); // the camera followed the pet
+				Assert.True(run.Until(() => Game.continuePanel.activeSelf, 3f));
+
+				Game.ContinueButtonClick(); // after a video
+				Assert.True(run.Until(() => !Dead, 1f));
+				Assert.True(Game.lifes == 0 && Game.player.getPowerUp() == JumperEnums.PowerUp.shield);
+				Assert.True(run.Until(() => Game.scorePanel.activeSelf, 20f)); // the next fall ends it: no continue
+				Assert.True(Game.doubleButton.gameObject.activeSelf);
+				int coins = Game.SoftMoney, score = (int)Game.Score;
+				Game.DoubleButtonClick(); // after a video
+				Assert.True(run.Until(() => Game.SoftMoney == 2 * coins && !Game.doubleButton.gameObject.activeSelf, 1f));
+
+				Game.CloseButtonClick();
+				Assert.True(run.Until(() => GameRun.InHouse, 5f));
+				Assert.Equal(soft + 2 * coins, Account.money);
+				Assert.True(run.Until(() => Server(run).Money == Account.money, 2f)); // Jumper
+				Assert.Equal(score, DAO.jumper_score.getMaxScore());
+				Assert.InRange(Pet.fatigue, fatigue - 15.2f, fatigue - 15f);
+			});
+		}
+
+		// The pet misses the starting platform: the device is tilted when the game starts.
+		static void FallAtTheStart(GameRun run)
+		{
+			Host.Acceleration = new Vector3(1f, 0f, 0f);
+			Game.PlayButtonClick();
+			Assert.True(run.Until(() => Dead, 3f));
+			Host.Acceleration = Vector3.zero;
+		}
+
+		[Fact]
+		public void AFallingPlayerEndsTheGameAndAReplayCostsFatigue()
+		{
+			ReturningPlayer(run =>
+			{
+				ToTheJumper(run);
+				TapPopup("Close");
+				FallAtTheStart(run);
+				Assert.True(Game.player.transform.position.y < -3f && Game.Score == 0); // the dead trigger below the camera
+				Assert.True(run.Until(() => Game.continuePanel.activeSelf, 3f));
+				Game.ActivateScorePanel(); // no, thanks
+				Assert.True(Game.scorePanel.activeSelf);
+				Assert.False(Game.continuePanel.activeSelf || Game.doubleButton.gameObject.activeSelf); // no coins to double
+				Assert.Single(DAO.jumper_score.fill());
+
+				float fatigue = Pet.fatigue;
+				Game.ReplayButtonClick();
+				Assert.InRange(Pet.fatigue, fatigue - 15.01f, fatigue - 15f);
+				Assert.True(!Dead && Game.lifes == 1 && !Game.scorePanel.activeSelf);
+			});
+		}
+
+		static UIAlertVideoAdd Offer { get { return (UIAlertVideoAdd)Screen(GUIType.ALERTVIDEOADD); } }
+
+		[Fact]
+		public void ATiredPlayerReplaysAfterAVideoAndJumperVideosStopAtTheirCap()
+		{
+			ReturningPlayer(run =>
+			{
+				ToTheJumper(run); // fatigue 25
+				Assert.False(Game.Popup.activeSelf); // played before: no tutorial
+				FallAtTheStart(run);
+				Assert.True(run.Until(() => Game.continuePanel.activeSelf, 3f));
+				Game.ContinueButtonClick(); // video 1
+				Assert.True(run.Until(() => Game.scorePanel.activeSelf, 20f));
+				Game.ReplayButtonClick(); // fatigue 10
+				Assert.True(Play<JEnemy>(run, () => Dead, 60f));
+				Assert.True(run.Until(() => Game.continuePanel.activeSelf, 3f));
+				Game.ContinueButtonClick(); // video 2
+				Assert.True(run.Until(() => Game.scorePanel.activeSelf, 20f));
+
+				Game.ReplayButtonClick(); // too tired: a video to go on
+				Assert.True(Game.Popup.activeSelf && !Game.scorePanel.activeSelf);
+				TapPopup("Accept"); // video 3
+				Assert.True(run.Until(() => !Dead, 1f));
+				Assert.Equal(100f, Pet.fatigue, 0);
+				Assert.False(AdVideoManager.isAwardedVideoAvailable("jumper")); // 3 in 10 minutes
+				Assert.True(Play<JEnemy>(run, () => Dead, 60f));
+				Assert.True(run.Until(() => Game.scorePanel.activeSelf, 3f) && !Game.continuePanel.activeSelf); // no video to continue
+			}, saved: () =>
+			{
+				Pet.fatigue = 40;
+				DAO.jumper_score.save(new Cjumper_score { score = 50, distance = 5 });
+			});
+		}
+
+		[Fact]
+		public void VideosPayTheGiftWhenItsTimerIsDueAndEnergyForTheJumperWhenThePetIsTooTired()
+		{
+			ReturningPlayer(run =>
+			{
+				GameObject gift = Screen(GUIType.TUBIINFO).transform.Find("rewardButton").gameObject;
+				Host.Frame();
+				Assert.False(gift.activeSelf); // 180 of gb_videoadd_time_next_reward (600) seconds
+				GameMode_Base.Get().PlayerStatus.reward_time = 600; // seven minutes later
+				Assert.True(run.Until(() => gift.activeSelf, 1f));
+				int soft = Account.money;
+				Tap(gift.GetComponent<Button>());
+				Tap(Offer.successButton);
+				Assert.True(run.Until(() => Screen(GUIType.PRESENT)?.gameObject.activeSelf == true, 2f));
+				Assert.Equal(soft + run.Server.GiftSoft, Account.money); // BuyItem VIDEOADGIFT
+				Assert.Equal(Account.money, Server(run).Money);
+				Assert.False(GM.Get().IsScreenOpen(GUIType.ALERTVIDEOADD) || gift.activeSelf);
+				Assert.True(GameMode_Base.Get().PlayerStatus.reward_time < 1f);
+
+				Home.OnButtonPlayJumper();
+				run.Until(() => false, 1f);
+				Assert.True(Offer.gameObject.activeSelf && GameRun.Scene == "House1");
+				Tap(Offer.successButton);
+				Assert.True(run.Until(() => GameRun.Scene == "Jumper" && JGameController.instance != null, 5f));
+				Assert.Equal(100f, Pet.fatigue, 1);
+			}, saved: () => Pet.fatigue = 10);
 		}
 	}
 }

@@ -1,5 +1,6 @@
 // Stand-in for Google Mobile Ads / AdMob (outside service, not rebuilt): an ad loads on the next frame;
 // shown, it reports opened, (a rewarded video: started, watched to the end and rewarded,) then closed.
+// The shared rewarded-video instance belongs to one run of the host (a new process starts without it).
 using System;
 using UnityEngine;
 
@@ -38,8 +39,17 @@ namespace GoogleMobileAds.Api
 	{
 		static RewardBasedVideoAd instance;
 		bool loaded;
+		int run;
 
-		public static RewardBasedVideoAd Instance { get { return instance ??= new RewardBasedVideoAd(); } }
+		public static RewardBasedVideoAd Instance
+		{
+			get
+			{
+				if (instance == null || instance.run != Host.s_run)
+					instance = new RewardBasedVideoAd { run = Host.s_run };
+				return instance;
+			}
+		}
 
 		public event EventHandler<EventArgs> OnAdLoaded;
 		public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;

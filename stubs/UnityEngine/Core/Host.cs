@@ -1,7 +1,7 @@
 // The host's part of the Unity player (not a Unity API): load the first scene, step frames on a simulated clock,
 // hand work from other threads to the frame loop, quit. Also the engine's internals the object model shares:
 // lifecycle messages, coroutine scheduling, end-of-frame destruction, Instantiate's copy.
-// A frame: posted work, Start, FixedUpdate, Update, Invoke and coroutines, LateUpdate, WaitForEndOfFrame,
+// A frame: posted work, Start, FixedUpdate, the 2D physics step, Update, Invoke and coroutines, LateUpdate, WaitForEndOfFrame,
 // destruction, scene loads.
 using System;
 using System.Collections;
@@ -17,7 +17,8 @@ namespace UnityEngine
 	{
 		public const float FrameStep = 1f / 30f;
 
-		internal static int s_frame, s_building, s_mainThread;
+		// s_run: the runs since the process began (Reset starts a new one), for stand-ins that keep state per run.
+		internal static int s_frame, s_building, s_mainThread, s_run;
 		internal static double s_time, s_levelLoadTime;
 		internal static bool s_eofPhase, s_inFrame, s_quitRequested, s_quit;
 		internal static readonly List<GameObject> s_objects = new List<GameObject>();
@@ -42,7 +43,8 @@ namespace UnityEngine
 			s_inFlight = 0;
 			s_frame = 0; s_time = 0; s_levelLoadTime = 0; s_building = 0;
 			s_eofPhase = s_inFrame = s_quitRequested = s_quit = PointerHeld = false;
-			PointerPosition = Vector3.zero;
+			PointerPosition = Acceleration = Vector3.zero;
+			s_run++;
 			Resources.Clear();
 			SceneManager.ResetScenes();
 			PlayerPrefs.Unload();
@@ -61,6 +63,8 @@ namespace UnityEngine
 		// The player's pointer: its screen position and whether it is held down (Input reads them).
 		public static Vector3 PointerPosition;
 		public static bool PointerHeld;
+		// The device's tilt (Input.acceleration), as the player holds it.
+		public static Vector3 Acceleration;
 
 		// Work another thread does for the game (an HTTP request): the next frame waits for its answer
 		// before the clock moves on, so a run repeats whatever the network's speed.
@@ -92,6 +96,7 @@ namespace UnityEngine
 				}
 			} while (started);
 			SendAll("FixedUpdate");
+			Physics2D.Simulate(FrameStep);
 			SendAll("Update");
 			RunInvokes();
 			RunCoroutines(false);

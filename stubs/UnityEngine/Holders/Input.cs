@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's Input, Touch, TouchPhase, KeyCode, Screen (Unity engine, not rebuilt here). No device: the pointer (mouse or first finger) is where the host puts it (Host.PointerPosition, Host.PointerHeld).
+// Stand-in for UnityEngine's Input, Touch, TouchPhase, KeyCode, Screen (Unity engine, not rebuilt here). No device: the pointer (mouse or first finger) is where the host puts it (Host.PointerPosition, Host.PointerHeld), and so is the tilt (Host.Acceleration).
 namespace UnityEngine
 {
 	public enum TouchPhase { Began, Moved, Stationary }
@@ -15,7 +15,7 @@ namespace UnityEngine
 	public static class Input
 	{
 		public static Vector3 mousePosition => Host.PointerPosition;
-		public static Vector3 acceleration => Vector3.zero;
+		public static Vector3 acceleration => Host.Acceleration;
 		public static Touch[] touches => new Touch[0];
 		public static int touchCount => 0;
 		public static Touch GetTouch(int index) => touches[index];
