@@ -34,13 +34,12 @@ namespace BestHTTP
 		{
 			State = HTTPRequestStates.Processing;
 			Exception = null;
-			// The duel's long-poll (ws://) waits on the server; the frame loop does not wait for it.
-			bool awaited = Uri.Scheme != "ws" && Uri.Scheme != "wss";
-			if (awaited) UnityEngine.Host.WorkStarted();
-			_ = Run(awaited);
+			// The duel's long-poll (ws://) is answered at once by the server stand-in, so it is awaited like the rest.
+			UnityEngine.Host.WorkStarted();
+			_ = Run();
 		}
 
-		async Task Run(bool awaited)
+		async Task Run()
 		{
 			HTTPResponse resp = null;
 			Exception error = null;
@@ -72,7 +71,7 @@ namespace BestHTTP
 				Exception = error;
 				if (callback != null) callback(this, resp);
 			};
-			if (awaited) UnityEngine.Host.WorkDone(done); else UnityEngine.Host.Post(done);
+			UnityEngine.Host.WorkDone(done);
 		}
 
 		static HttpClient Client

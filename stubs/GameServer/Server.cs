@@ -25,7 +25,7 @@ namespace GameServer
 		public int Id, Level, State, EndOpenTime, TimeForOpen, NumVictories, PurchaseTime, StartOpenTime, ChestCicleId, Type;
 	}
 
-	public class Account
+	public partial class Account
 	{
 		public int Id, Money, HMoney, Elo, MaxElo, TubiHouse;
 		public string DeviceId, Nickname, UserId;
@@ -48,7 +48,7 @@ namespace GameServer
 		public JObject Offer;
 	}
 
-	public class Server : IDisposable
+	public partial class Server : IDisposable
 	{
 		// Result codes as the game reads them (TubiEnums.ServerExitCode); Error is none of them, so the
 		// game takes it as a failed call.
@@ -159,6 +159,9 @@ namespace GameServer
 			if (path.EndsWith(".php"))
 				lock (this)
 					text = Handle(Path.GetFileNameWithoutExtension(path), body).ToString(Formatting.None);
+			else if (path == "/long" || path == "/post")
+				lock (this)
+					text = Channel(path, body);
 			else
 				c.Response.StatusCode = 404;
 			c.Response.Headers["Date"] = DateTime.UtcNow.AddSeconds(TimeShift).ToString("R");
@@ -204,6 +207,10 @@ namespace GameServer
 			case 11:
 				Character c = new Character { Id = nextChar++, YoutuberId = (int?)q["id_youtuber"] ?? 0, House = (int?)q["house"] ?? 0 };
 				a.Characters.Add(c);
+				// As the game's first pet gives them, the decks hold the default cards and the pet's own.
+				for (int i = 0; i < 3; i++)
+					if (a.Decks[i].Count == 0)
+						a.Decks[i] = DefaultDeck(c.YoutuberId);
 				return Reply(name, Ok, new { serverTime = Now, youtuber_id = c.YoutuberId, char_id = c.Id, house = c.House });
 			case 12:
 				int type = (int?)q["type"] ?? 0;
@@ -225,13 +232,13 @@ namespace GameServer
 				return Reply(name, code, new { money = a.Money, hmoney = a.HMoney, index = (int?)q["index"] ?? 0, amount = (int?)q["amount"] ?? 0,
 					material = (int?)q["material"] ?? 0, itemid = (int?)q["deco_item_id"] ?? 0 });
 			case 16:
-				for (int i = 0; i < 3; i++)
-					a.Decks[i] = (q["deck" + (i + 1)] as JArray ?? new JArray()).Select(t => (int)t).ToList();
+				Apply(a, q);
 				return Reply(name, Ok, new { ok = 1, account_cards = new int[0], deck1 = a.Decks[0], deck2 = a.Decks[1], deck3 = a.Decks[2] });
 			case 17:
-				// A match at this server's loopback address and port. Its channel (/long, /post) is not answered yet:
-				// the scripted tutorial duels send nothing there.
-				return Reply(name, Ok, new { ok = 1, address = "127.0.0.1", port = Port, gameid = a.Id + "-" + nextGame++ });
+				// A match at this server's loopback address and port, played on its duel channel (Duel.cs).
+				return StartDuel(name, a, q);
+			case 41:
+				return DuelFriend(name, a, q);
 			case 26:
 				// A slot chest locked or opening is unlocked for the hard currency asked: ready to open.
 				Chest bought = a.Chests.FirstOrDefault(x => x.Id == ((int?)q["chestid"] ?? 0));
@@ -386,8 +393,14 @@ namespace GameServer
 			case 24:
 				Add(a, type, item, -amount);
 				return Ok;
+			case 16:
+				for (int i = 0; i < 3; i++)
+					a.Decks[i] = (x["deck" + (i + 1)] as JArray ?? new JArray()).Select(t => (int)t).ToList();
+				return Ok;
 			case 25:
-				return Charge(a, I("money"), 0);
+				if ((code = Charge(a, I("money"), 0)) == Ok)
+					a.Cards[I("cardid")] = I("level");
+				return code;
 			case 28:
 				Character c = a.Characters.FirstOrDefault(ch => ch.Id == I("characterid"));
 				if (c != null)

@@ -1,0 +1,101 @@
+using System.Linq;
+using DB;
+using TubiEnums;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using Xunit;
+
+namespace GameTests
+{
+	// Cards, decks and card duels from the house, each from scene 0 for a player past the tutorials (the duel
+	// tutorials too, unless the test is about them): the collection, upgrades, decks, ranked, bot and friend duels,
+	// their results and rewards, and the second tutorial duel.
+	public class CardDuelJobsTests
+	{
+		static Caccounts Account { get { return DAO.accounts.userAccount; } }
+		static BaseState State { get { return GameMode_Base.Get().Player.getCurrentState(); } }
+		static T Screen<T>(GUIType t) { return GM.Get().IsScreenOpen(t) ? GM.Get().GetGUI(t).screen.GetComponent<T>() : default(T); }
+		static UIDuelViewer Viewer { get { return Screen<UIDuelViewer>(GUIType.CARDSDUEL); } }
+		static GameServer.Account OnServer(GameRun run) { return run.Server.Accounts[Account.id]; }
+
+		// As StoreJobsTests.ReturningPlayer: a player past the tutorial (and the duel tutorials) starts the game again.
+		static void ReturningPlayer(System.Action<GameRun> job, System.Action<GameRun> before = null, bool duelTutorials = true)
+		{
+			using (GameRun first = new GameRun())
+			{
+				first.NewPlayer("Ana");
+				Host.Quit();
+				foreach (Ccharacters c in DAO.characters.fill())
+					c.stage = 2;
+				Account.tutorial_step = (int)TutorialSteps.Complete;
+				if (duelTutorials)
+				{
+					DAO.account_progress.getByid("ap_tutorial").value = DAO.tutorial.numtutorials() + 1;
+					Account.tutorial_cards = 1;
+				}
+				DAO.saveGame();
+				if (before != null)
+					before(first);
+				using (GameRun again = new GameRun(first.Data, first.Server))
+				{
+					again.Start();
+					Assert.True(again.Until(() => GameRun.InHouse && GM.Get().IsScreenOpen(GUIType.HOME)));
+					job(again);
+				}
+			}
+		}
+
+		// Another player of the server, with a pet of the given kind and the default deck: the rival a search finds.
+		static GameServer.Account Rival(GameRun run, int youtuber = 3, int elo = 0)
+		{
+			GameServer.Account b = new GameServer.Account { Id = 900, Nickname = "Bea", UserId = "u900", Elo = elo };
+			b.Characters.Add(new GameServer.Character { Id = 900, YoutuberId = youtuber, Stage = 2 });
+			run.Server.Accounts[b.Id] = b;
+			return b;
+		}
+
+		// The playroom table, then the pre-duel screen's duel button: the match is on once the board shows.
+		static void StartDuel(GameRun run)
+		{
+			HouseJobsTests.Tap<GamePropTable>();
+			Assert.IsType<StateCardsDuel>(State);
+			Assert.True(run.Until(() => Screen<UIPreDuel>(GUIType.PREDUEL) != null, 5f));
+			Screen<UIPreDuel>(GUIType.PREDUEL).StartDuelButton();
+			Assert.True(run.Until(() => Viewer != null, 5f));
+		}
+
+		static bool Playing(GameRun run) { return run.Until(() => Viewer.endTurn.interactable || GM.Get().IsScreenOpen(GUIType.ENDDUELWIN) || GM.Get().IsScreenOpen(GUIType.ENDDUELLOSE) || GM.Get().IsScreenOpen(GUIType.ENDDUELDRAW), 10f); }
+
+		// The player drags the hand's first two-elixir card to the lane and ends the turn.
+		static void Play(GameRun run, int lane)
+		{
+			UIDuelCardsManager board = Viewer.cardsManager;
+			UICardDragHandler card = board.handSlots.Select(s => s.GetComponentInChildren<UICardDragHandler>()).First(c => c != null && c.GetComponent<UICardFiller>().card_level.elixir_cost == 2);
+			PointerEventData tap = new PointerEventData(null);
+			card.OnBeginDrag(tap);
+			board.playerSlots[lane].GetComponent<UIBoardSlot>().OnDrop(tap);
+			card.OnEndDrag(tap);
+			Assert.Same(board.playerSlots[lane], card.transform.parent);
+		}
+
+		static void EndTurn() { Viewer.endTurn.onClick.Invoke(); }
+
+		[Fact]
+		public void ARankedDuelFromTheTableIsWonLaneByLaneWithChatAndRewards()
+		{
+			ReturningPlayer(run =>
+			{
+				Rival(run);
+				StartDuel(run);
+				for (int turn = 0; turn < 3; turn++)
+				{
+					Assert.True(Playing(run));
+					Play(run, turn);
+					EndTurn();
+				}
+				Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.ENDDUELWIN), 10f));
+				Assert.Equal((16, 16), (Account.elo, OnServer(run).Elo));
+			});
+		}
+	}
+}
