@@ -80,12 +80,77 @@ namespace GameTests
 
 		static void EndTurn() { Viewer.endTurn.onClick.Invoke(); }
 
+		static bool Shown(GUIType t) { return GM.Get().IsScreenOpen(t); }
+
 		[Fact]
-		public void ARankedDuelFromTheTableIsWonLaneByLaneWithChatAndRewards()
+		public void ARankedDuelFromTheTableIsWonLaneByLaneWithChatAndEndsWithAChestInTheChestHall()
 		{
 			ReturningPlayer(run =>
 			{
-				Rival(run);
+				int happiness = (int)DAO.characters.currentChar.happiness;
+				StartDuel(run);
+				Assert.True(Playing(run));
+				UIDuelChat chat = Screen<UIDuelChat>(GUIType.DUELCHAT);
+				chat.hiButton.onClick.Invoke();
+				for (int turn = 0; turn < 3; turn++) // the rival puts a card in its first free lane: the player faces it
+				{
+					Assert.True(Playing(run));
+					if (turn == 1)
+						Assert.Equal("_ui_duel_emote_salute", chat.rivalAnswerText.text); // the rival's answer
+					Play(run, turn);
+					Assert.Equal(1, Viewer.gamecontroller.elixir);
+					EndTurn();
+				}
+				Assert.True(run.Until(() => Shown(GUIType.ENDDUELWIN), 10f)); // no card got through: 100 to the rival pet's 90
+				Assert.Equal((16, 16), (Account.elo, OnServer(run).Elo)); // Elo at 32 for equal ratings
+				Assert.True(run.Until(() => DAO.chests.getBytype((int)ChestType.Duel).numvictories == 1, 5f)); // the chest sync
+				Screen<UIDuelResult>(GUIType.ENDDUELWIN).NextScreen();
+				UIDuelReward reward = Screen<UIDuelReward>(GUIType.ENDDUELREWARD);
+				Assert.True(reward.rewardsObjs[1].activeSelf); // the battle chest won
+				Assert.Single(OnServer(run).Chests, c => c.Type == 3);
+				reward.ExitScreen();
+				Assert.True(run.Until(() => State is StateStore, 5f)); // to the chest hall
+				Assert.NotNull(DAO.chests.getBytype(3));
+				Assert.Equal(happiness, (int)DAO.characters.currentChar.happiness);
+			}, before: first => Rival(first));
+		}
+
+		// The result screen's button, then the reward screen's exit: back in the house, happier.
+		static void BackToTheHouse(GameRun run, GUIType result)
+		{
+			Assert.True(run.Until(() => Shown(result), 40f));
+			Screen<UIDuelResult>(result).NextScreen();
+			Screen<UIDuelReward>(GUIType.ENDDUELREWARD).ExitScreen();
+			Assert.True(run.Until(() => State is StateIdle && Shown(GUIType.HOME), 5f));
+			Assert.False(Shown(GUIType.CARDSDUEL));
+		}
+
+		[Fact]
+		public void UnplayedTurnsEndByThemselvesIntoALossAndAResignLosesToo()
+		{
+			ReturningPlayer(run =>
+			{
+				DAO.characters.currentChar.happiness = 50f;
+				StartDuel(run);
+				Assert.True(Playing(run));
+				Assert.True(run.Until(() => Viewer.gamecontroller.turnstate == cardGameTurnState.done, 12f)); // the rival is ready: the countdown runs out
+				BackToTheHouse(run, GUIType.ENDDUELLOSE); // three lanes unopposed: 24 off the player's pet
+				Assert.Equal((34, 34), (Account.elo, OnServer(run).Elo)); // 16 off at equal ratings
+				Assert.Equal(60f, DAO.characters.currentChar.happiness, 0); // gb_needs_adds_happiness_duels
+
+				StartDuel(run);
+				Assert.True(Playing(run));
+				Viewer.CloseScreen();
+				BackToTheHouse(run, GUIType.ENDDUELLOSE);
+				Assert.Equal((19, 19), (Account.elo, OnServer(run).Elo)); // 15 off 34 against 50
+			}, before: first => { Rival(first, elo: 50); OnServer(first).Elo = 50; });
+		}
+
+		[Fact]
+		public void MirroredLanesAgainstTheSamePetDraw()
+		{
+			ReturningPlayer(run =>
+			{
 				StartDuel(run);
 				for (int turn = 0; turn < 3; turn++)
 				{
@@ -93,9 +158,10 @@ namespace GameTests
 					Play(run, turn);
 					EndTurn();
 				}
-				Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.ENDDUELWIN), 10f));
-				Assert.Equal((16, 16), (Account.elo, OnServer(run).Elo));
-			});
+				BackToTheHouse(run, GUIType.ENDDUELDRAW);
+				Assert.Equal((0, 0), (Account.elo, OnServer(run).Elo));
+				Assert.Equal(0, DAO.chests.getBytype((int)ChestType.Duel).numvictories);
+			}, before: first => Rival(first, youtuber: OnServer(first).Characters[0].YoutuberId));
 		}
 	}
 }
