@@ -163,5 +163,59 @@ namespace GameTests
 				Assert.Equal(0, DAO.chests.getBytype((int)ChestType.Duel).numvictories);
 			}, before: first => Rival(first, youtuber: OnServer(first).Characters[0].YoutuberId));
 		}
+
+		static UITubiBot BotOffered(GameRun run)
+		{
+			StartDuel(run);
+			Assert.True(run.Until(() => Shown(GUIType.TUBIBOT), 5f)); // no other player: the bot is offered
+			return Screen<UITubiBot>(GUIType.TUBIBOT);
+		}
+
+		[Fact]
+		public void WithNoRivalFoundAnEasyBotIsChosenAndBeaten()
+		{
+			ReturningPlayer(run =>
+			{
+				UITubiBot bot = BotOffered(run);
+				Assert.Equal("1", bot.easyFansText.text); // tiers_list 1's fans for each difficulty
+				bot.MediumBox.isOn = false;
+				bot.EasyBox.isOn = true;
+				bot.changeValue(true);
+				bot.playButton.onClick.Invoke();
+				for (int turn = 0; turn < 3; turn++)
+				{
+					Assert.True(Playing(run));
+					Play(run, turn);
+					EndTurn();
+				}
+				Assert.Equal("bot", GM.Get().GetGUI(GUIType.CARDSDUELINTRO).screen.transform.Find("rivalNameText").GetComponent<TMPro.TextMeshProUGUI>().text);
+				Assert.True(run.Until(() => Shown(GUIType.ENDDUELWIN), 10f)); // the bot's other pet has 90
+				Assert.Equal((1, 1), (Account.elo, OnServer(run).Elo));
+			});
+		}
+
+		[Fact]
+		public void KeepingTheSearchFindsTheRivalWhoComesAndCancellingLeavesTheSearch()
+		{
+			ReturningPlayer(run =>
+			{
+				BotOffered(run).keepButton.onClick.Invoke();
+				Assert.False(Shown(GUIType.TUBIBOT));
+				run.Until(() => false, 1f);
+				Assert.True(Shown(GUIType.DUELWAITING));
+				Rival(run);
+				Assert.True(Playing(run));
+				Assert.Equal("Bea", GM.Get().GetGUI(GUIType.CARDSDUELINTRO).screen.transform.Find("rivalNameText").GetComponent<TMPro.TextMeshProUGUI>().text);
+				Viewer.CloseScreen();
+				BackToTheHouse(run, GUIType.ENDDUELLOSE);
+
+				run.Server.Accounts.Remove(900);
+				BotOffered(run);
+				Screen<UIMatching>(GUIType.DUELWAITING).CancelMatch.onClick.Invoke();
+				Assert.True(run.Until(() => State is StateIdle && Shown(GUIType.HOME), 5f));
+				Assert.False(Shown(GUIType.CARDSDUEL));
+				Assert.False(Shown(GUIType.DUELWAITING));
+			});
+		}
 	}
 }
