@@ -33,9 +33,9 @@ namespace GameTests
 					DAO.account_progress.getByid("ap_tutorial").value = DAO.tutorial.numtutorials() + 1;
 					Account.tutorial_cards = 1;
 				}
-				DAO.saveGame();
 				if (before != null)
 					before(first);
+				DAO.saveGame();
 				using (GameRun again = new GameRun(first.Data, first.Server))
 				{
 					again.Start();
@@ -64,7 +64,7 @@ namespace GameTests
 			Assert.True(run.Until(() => Viewer != null, 5f));
 		}
 
-		static bool Playing(GameRun run) { return run.Until(() => Viewer.endTurn.interactable || GM.Get().IsScreenOpen(GUIType.ENDDUELWIN) || GM.Get().IsScreenOpen(GUIType.ENDDUELLOSE) || GM.Get().IsScreenOpen(GUIType.ENDDUELDRAW), 10f); }
+		static bool Playing(GameRun run) { return run.Until(() => Viewer != null && Viewer.endTurn.interactable && Viewer.gamecontroller.gamesubstate == cardGameSubState.preparation || GM.Get().IsScreenOpen(GUIType.ENDDUELWIN) || GM.Get().IsScreenOpen(GUIType.ENDDUELLOSE) || GM.Get().IsScreenOpen(GUIType.ENDDUELDRAW), 10f); }
 
 		// The player drags the hand's first two-elixir card to the lane and ends the turn.
 		static void Play(GameRun run, int lane)
@@ -216,6 +216,42 @@ namespace GameTests
 				Assert.False(Shown(GUIType.CARDSDUEL));
 				Assert.False(Shown(GUIType.DUELWAITING));
 			});
+		}
+
+		static int Tutorial { get { return DAO.account_progress.getByid("ap_tutorial").value; } }
+
+		[Fact]
+		public void AfterTheFirstDuelTutorialTheScriptedOnesAndThenARealMatchAgainstTheBotEndTheCardTutorial()
+		{
+			ReturningPlayer(run =>
+			{
+				for (int tutorial = 2; tutorial < DAO.tutorial.numtutorials(); tutorial++) // scripted: end the turn, the rival's pet falls
+				{
+					HouseJobsTests.Tap<GamePropTable>();
+					Assert.True(run.Until(() => Screen<UIMatching>(GUIType.DUELWAITING) != null, 5f));
+					Screen<UIMatching>(GUIType.DUELWAITING).TutorialMatch.onClick.Invoke();
+					Assert.True(run.Until(() => Screen<UITutorialBocadillo>(GUIType.TUTORIALMESSAGE)?.GetNextMessageKey() == "_ui_duel_tutorial_" + tutorial + "_1" && Viewer.endTurn.interactable, 3f));
+					EndTurn();
+					Assert.True(run.Until(() => Tutorial == tutorial + 1 && Shown(GUIType.ENDDUELWIN), 2f));
+					BackToTheHouse(run, GUIType.ENDDUELWIN);
+				}
+				HouseJobsTests.Tap<GamePropTable>(); // the last: a real match against the bot
+				Assert.True(run.Until(() => Screen<UIMatching>(GUIType.DUELWAITING) != null, 5f));
+				Assert.False(Shown(GUIType.CARDSDUEL));
+				Screen<UIMatching>(GUIType.DUELWAITING).TutorialMatch.onClick.Invoke();
+				for (int turn = 0; turn < 3; turn++)
+				{
+					Assert.True(Playing(run));
+					Play(run, turn);
+					EndTurn();
+				}
+				Assert.Equal((1, DAO.tutorial.numtutorials() + 1), (Account.tutorial_cards, Tutorial));
+				Assert.True(run.Until(() => Shown(GUIType.ENDDUELWIN), 10f));
+				Assert.Equal((0, 0), (Account.elo, OnServer(run).Elo)); // the tutorial's bot moves no rating
+				Screen<UIDuelResult>(GUIType.ENDDUELWIN).NextScreen();
+				Screen<UIDuelReward>(GUIType.ENDDUELREWARD).ExitScreen();
+				Assert.True(run.Until(() => State is StateStore, 5f)); // its battle chest, to the chest hall
+			}, before: first => DAO.account_progress.getByid("ap_tutorial").value = 2, duelTutorials: false);
 		}
 	}
 }
