@@ -253,5 +253,60 @@ namespace GameTests
 				Assert.True(run.Until(() => State is StateStore, 5f)); // its battle chest, to the chest hall
 			}, before: first => DAO.account_progress.getByid("ap_tutorial").value = 2, duelTutorials: false);
 		}
+
+		static void Push(string operation) { OneSignal.Deliver(new System.Collections.Generic.Dictionary<string, object> { ["operation"] = operation, ["user_id"] = "u900", ["nickname"] = "Bea" }); Host.Frame(); }
+
+		// A friend duel leaves the pre-duel screen's friend set (static); a new process starts without one.
+		static void FriendDuel(System.Action<GameRun> job)
+		{
+			try { ReturningPlayer(job, before: first => Rival(first)); }
+			finally
+			{
+				UIPreDuel.friend_id = null;
+				typeof(UIPreDuel).GetField("friendly_match", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
+			}
+		}
+
+		[Fact]
+		public void AFriendChallengedAcceptsThroughAPushAndTheDuelIsAgainstThatFriend()
+		{
+			FriendDuel(run =>
+			{
+				UIFriendsItem friend = new GameObject("Bea").AddComponent<UIFriendsItem>(); // the friends list's row of Bea
+				friend.duelFriendButton = friend.gameObject.AddComponent<UnityEngine.UI.Button>();
+				friend.friend = new FriendData { userid = "u900", nickname = "Bea" };
+				friend.DuelFriend();
+				Assert.True(run.Until(() => Shown(GUIType.ALERTDUELFRIEND), 5f)); // waiting for Bea
+				Assert.Equal(0, OnServer(run).FriendDuels["u900"]);
+				run.Server.Accounts[900].Elo = 300; // a ranked search would not find her first
+				Push("DuelAccepted"); // Bea's answer
+				Assert.True(run.Until(() => Screen<UIPreDuel>(GUIType.PREDUEL) != null, 5f));
+				Screen<UIPreDuel>(GUIType.PREDUEL).StartDuelButton();
+				Assert.True(Playing(run));
+				Assert.Equal("Bea", GM.Get().GetGUI(GUIType.CARDSDUELINTRO).screen.transform.Find("rivalNameText").GetComponent<TMPro.TextMeshProUGUI>().text);
+			});
+		}
+
+		[Fact]
+		public void AChallengeReceivedIsAcceptedOrDeclinedAndABusyPlayerAnswersSo()
+		{
+			FriendDuel(run =>
+			{
+				Push("DuelFriend");
+				Assert.True(Shown(GUIType.ALERTDUELFRIEND));
+				Screen<UIAlertDuelFriends>(GUIType.ALERTDUELFRIEND).OnbuttonCancel();
+				Assert.True(run.Until(() => OnServer(run).FriendDuels.ContainsKey("u900") && OnServer(run).FriendDuels["u900"] == 1 && !Shown(GUIType.ALERTDUELFRIEND), 5f));
+
+				Push("DuelFriend");
+				Screen<UIAlertDuelFriends>(GUIType.ALERTDUELFRIEND).OnButtonAccept();
+				Assert.True(run.Until(() => Screen<UIPreDuel>(GUIType.PREDUEL) != null, 5f));
+				Assert.True(run.Until(() => OnServer(run).FriendDuels["u900"] == 2, 5f));
+				Push("DuelFriend"); // in the duel's rooms: busy
+				Assert.True(run.Until(() => OnServer(run).FriendDuels["u900"] == 3, 5f));
+				Screen<UIPreDuel>(GUIType.PREDUEL).StartDuelButton();
+				Assert.True(Playing(run));
+				Assert.Equal("Bea", GM.Get().GetGUI(GUIType.CARDSDUELINTRO).screen.transform.Find("rivalNameText").GetComponent<TMPro.TextMeshProUGUI>().text);
+			});
+		}
 	}
 }

@@ -1,5 +1,6 @@
-// Stand-in for the OneSignal push SDK (outside service, not rebuilt): no push ever arrives, the ids are
-// empty; tags sent are kept and read back by GetTags on the frame loop.
+// Stand-in for the OneSignal push SDK (outside service, not rebuilt): the ids are empty; tags sent are kept and read
+// back by GetTags on the frame loop. A push arrives only when the host hands one to Deliver (not a OneSignal API): as a
+// device with the game in focus does, it reaches the received handler on the frame loop.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -22,6 +23,7 @@ public class OneSignal
 
 		public UnityBuilder HandleNotificationReceived(NotificationReceived inNotificationReceivedDelegate)
 		{
+			received = inNotificationReceivedDelegate;
 			return this;
 		}
 
@@ -31,6 +33,14 @@ public class OneSignal
 	}
 
 	static readonly Dictionary<string, object> tags = new Dictionary<string, object>();
+	static NotificationReceived received;
+
+	// The host's part: a push with this additional data reaches the device.
+	public static void Deliver(Dictionary<string, object> additionalData)
+	{
+		OSNotification n = new OSNotification { payload = new OSNotificationPayload { additionalData = additionalData } };
+		Host.Post(() => { if (received != null) received(n); });
+	}
 
 	public static OSInFocusDisplayOption inFocusDisplayType;
 
