@@ -83,7 +83,7 @@ namespace GameTests
 		static bool Shown(GUIType t) { return GM.Get().IsScreenOpen(t); }
 
 		[Fact]
-		public void ARankedDuelFromTheTableIsWonLaneByLaneWithChatAndEndsWithAChestInTheChestHall()
+		public void ARankedDuelFromTheTableIsWonLaneByLaneWithChatForTheNewTiersRewardsAndAChest()
 		{
 			ReturningPlayer(run =>
 			{
@@ -102,17 +102,20 @@ namespace GameTests
 					EndTurn();
 				}
 				Assert.True(run.Until(() => Shown(GUIType.ENDDUELWIN), 10f)); // no card got through: 100 to the rival pet's 90
-				Assert.Equal((16, 16), (Account.elo, OnServer(run).Elo)); // Elo at 32 for equal ratings
+				Assert.Equal((106, 106), (Account.elo, OnServer(run).Elo)); // Elo at 32 for equal ratings: 16 up, into tier 2
 				Assert.True(run.Until(() => DAO.chests.getBytype((int)ChestType.Duel).numvictories == 1, 5f)); // the chest sync
 				Screen<UIDuelResult>(GUIType.ENDDUELWIN).NextScreen();
 				UIDuelReward reward = Screen<UIDuelReward>(GUIType.ENDDUELREWARD);
 				Assert.True(reward.rewardsObjs[1].activeSelf); // the battle chest won
 				Assert.Single(OnServer(run).Chests, c => c.Type == 3);
+				Assert.Equal((30, 30), (Account.hmoney, OnServer(run).HMoney)); // tiers_rewards 2's first-time 10 hard
+				reward.ExitScreen(); // its materials' page
+				Assert.Equal((2, 2), (GameMode_Base.Get().DataManager.inventory.TotalStock(1, Itemtype.MATERIAL), OnServer(run).Items[(1, 1)]));
 				reward.ExitScreen();
 				Assert.True(run.Until(() => State is StateStore, 5f)); // to the chest hall
 				Assert.NotNull(DAO.chests.getBytype(3));
 				Assert.Equal(happiness, (int)DAO.characters.currentChar.happiness);
-			}, before: first => Rival(first));
+			}, before: first => { Rival(first, elo: 90); OnServer(first).Elo = 90; });
 		}
 
 		// The result screen's button, then the reward screen's exit: back in the house, happier.
