@@ -1,5 +1,6 @@
-// Stand-in for the OneSignal push SDK (outside service, not rebuilt): a push arrives only when the host hands
-// one over (Deliver), the ids are empty; tags sent are kept and read back by GetTags on the frame loop.
+// Stand-in for the OneSignal push SDK (outside service, not rebuilt): the ids are empty; tags sent are kept and read
+// back by GetTags on the frame loop. A push arrives only when the host hands one to Deliver (not a OneSignal API): as a
+// device with the game in focus does, it reaches the received handler on the frame loop.
 using System.Collections.Generic;
 using UnityEngine;
 

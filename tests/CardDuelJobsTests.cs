@@ -1,0 +1,315 @@
+using System.Linq;
+using DB;
+using TubiEnums;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using Xunit;
+
+namespace GameTests
+{
+	// Cards, decks and card duels from the house, each from scene 0 for a player past the tutorials (the duel
+	// tutorials too, unless the test is about them): the collection, upgrades, decks, ranked, bot and friend duels,
+	// their results and rewards, and the second tutorial duel.
+	public class CardDuelJobsTests
+	{
+		static Caccounts Account { get { return DAO.accounts.userAccount; } }
+		static BaseState State { get { return GameMode_Base.Get().Player.getCurrentState(); } }
+		static T Screen<T>(GUIType t) { return GM.Get().IsScreenOpen(t) ? GM.Get().GetGUI(t).screen.GetComponent<T>() : default(T); }
+		static UIDuelViewer Viewer { get { return Screen<UIDuelViewer>(GUIType.CARDSDUEL); } }
+		static GameServer.Account OnServer(GameRun run) { return run.Server.Accounts[Account.id]; }
+
+		// As StoreJobsTests.ReturningPlayer: a player past the tutorial (and the duel tutorials) starts the game again.
+		static void ReturningPlayer(System.Action<GameRun> job, System.Action<GameRun> before = null, bool duelTutorials = true)
+		{
+			using (GameRun first = new GameRun())
+			{
+				first.NewPlayer("Ana");
+				Host.Quit();
+				foreach (Ccharacters c in DAO.characters.fill())
+					c.stage = 2;
+				Account.tutorial_step = (int)TutorialSteps.Complete;
+				if (duelTutorials)
+				{
+					DAO.account_progress.getByid("ap_tutorial").value = DAO.tutorial.numtutorials() + 1;
+					Account.tutorial_cards = 1;
+				}
+				if (before != null)
+					before(first);
+				DAO.saveGame();
+				using (GameRun again = new GameRun(first.Data, first.Server))
+				{
+					again.Start();
+					Assert.True(again.Until(() => GameRun.InHouse && GM.Get().IsScreenOpen(GUIType.HOME)));
+					job(again);
+				}
+			}
+		}
+
+		// Another player of the server, with a pet of the given kind and the default deck: the rival a search finds.
+		static GameServer.Account Rival(GameRun run, int youtuber = 3, int elo = 0)
+		{
+			GameServer.Account b = new GameServer.Account { Id = 900, Nickname = "Bea", UserId = "u900", Elo = elo };
+			b.Characters.Add(new GameServer.Character { Id = 900, YoutuberId = youtuber, Stage = 2 });
+			run.Server.Accounts[b.Id] = b;
+			return b;
+		}
+
+		// The playroom table, then the pre-duel screen's duel button: the match is on once the board shows.
+		static void StartDuel(GameRun run)
+		{
+			HouseJobsTests.Tap<GamePropTable>();
+			Assert.IsType<StateCardsDuel>(State);
+			Assert.True(run.Until(() => Screen<UIPreDuel>(GUIType.PREDUEL) != null, 5f));
+			Screen<UIPreDuel>(GUIType.PREDUEL).StartDuelButton();
+			Assert.True(run.Until(() => Viewer != null, 5f));
+		}
+
+		static bool Playing(GameRun run) { return run.Until(() => Viewer != null && Viewer.endTurn.interactable && Viewer.gamecontroller.gamesubstate == cardGameSubState.preparation || GM.Get().IsScreenOpen(GUIType.ENDDUELWIN) || GM.Get().IsScreenOpen(GUIType.ENDDUELLOSE) || GM.Get().IsScreenOpen(GUIType.ENDDUELDRAW), 10f); }
+
+		// The player drags the hand's first two-elixir card to the lane and ends the turn.
+		static void Play(GameRun run, int lane)
+		{
+			UIDuelCardsManager board = Viewer.cardsManager;
+			UICardDragHandler card = board.handSlots.Select(s => s.GetComponentInChildren<UICardDragHandler>()).First(c => c != null && c.GetComponent<UICardFiller>().card_level.elixir_cost == 2);
+			PointerEventData tap = new PointerEventData(null);
+			card.OnBeginDrag(tap);
+			board.playerSlots[lane].GetComponent<UIBoardSlot>().OnDrop(tap);
+			card.OnEndDrag(tap);
+			Assert.Same(board.playerSlots[lane], card.transform.parent);
+		}
+
+		static void EndTurn() { Viewer.endTurn.onClick.Invoke(); }
+
+		static bool Shown(GUIType t) { return GM.Get().IsScreenOpen(t); }
+
+		[Fact]
+		public void ARankedDuelFromTheTableIsWonLaneByLaneWithChatForTheNewTiersRewardsAndAChest()
+		{
+			ReturningPlayer(run =>
+			{
+				int happiness = (int)DAO.characters.currentChar.happiness;
+				StartDuel(run);
+				Assert.True(Playing(run));
+				UIDuelChat chat = Screen<UIDuelChat>(GUIType.DUELCHAT);
+				chat.hiButton.onClick.Invoke();
+				for (int turn = 0; turn < 3; turn++) // the rival puts a card in its first free lane: the player faces it
+				{
+					Assert.True(Playing(run));
+					if (turn == 1)
+						Assert.Equal("_ui_duel_emote_salute", chat.rivalAnswerText.text); // the rival's answer
+					Play(run, turn);
+					Assert.Equal(1, Viewer.gamecontroller.elixir);
+					EndTurn();
+				}
+				Assert.True(run.Until(() => Shown(GUIType.ENDDUELWIN), 10f)); // no card got through: 100 to the rival pet's 90
+				Assert.Equal((106, 106), (Account.elo, OnServer(run).Elo)); // Elo at 32 for equal ratings: 16 up, into tier 2
+				Assert.True(run.Until(() => DAO.chests.getBytype((int)ChestType.Duel).numvictories == 1, 5f)); // the chest sync
+				Screen<UIDuelResult>(GUIType.ENDDUELWIN).NextScreen();
+				UIDuelReward reward = Screen<UIDuelReward>(GUIType.ENDDUELREWARD);
+				Assert.True(reward.rewardsObjs[1].activeSelf); // the battle chest won
+				Assert.Single(OnServer(run).Chests, c => c.Type == 3);
+				Assert.Equal((30, 30), (Account.hmoney, OnServer(run).HMoney)); // tiers_rewards 2's first-time 10 hard
+				reward.ExitScreen(); // its materials' page
+				Assert.Equal((2, 2), (GameMode_Base.Get().DataManager.inventory.TotalStock(1, Itemtype.MATERIAL), OnServer(run).Items[(1, 1)]));
+				reward.ExitScreen();
+				Assert.True(run.Until(() => State is StateStore, 5f)); // to the chest hall
+				Assert.NotNull(DAO.chests.getBytype(3));
+				Assert.Equal(happiness, (int)DAO.characters.currentChar.happiness);
+			}, before: first => { Rival(first, elo: 90); OnServer(first).Elo = 90; });
+		}
+
+		// The result screen's button, then the reward screen's exit: back in the house, happier.
+		static void BackToTheHouse(GameRun run, GUIType result)
+		{
+			Assert.True(run.Until(() => Shown(result), 40f));
+			Screen<UIDuelResult>(result).NextScreen();
+			Screen<UIDuelReward>(GUIType.ENDDUELREWARD).ExitScreen();
+			Assert.True(run.Until(() => State is StateIdle && Shown(GUIType.HOME), 5f));
+			Assert.False(Shown(GUIType.CARDSDUEL));
+		}
+
+		[Fact]
+		public void UnplayedTurnsEndByThemselvesIntoALossAndAResignLosesToo()
+		{
+			ReturningPlayer(run =>
+			{
+				DAO.characters.currentChar.happiness = 50f;
+				StartDuel(run);
+				Assert.True(Playing(run));
+				Assert.True(run.Until(() => Viewer.gamecontroller.turnstate == cardGameTurnState.done, 12f)); // the rival is ready: the countdown runs out
+				BackToTheHouse(run, GUIType.ENDDUELLOSE); // three lanes unopposed: 24 off the player's pet
+				Assert.Equal((34, 34), (Account.elo, OnServer(run).Elo)); // 16 off at equal ratings
+				Assert.Equal(60f, DAO.characters.currentChar.happiness, 0); // gb_needs_adds_happiness_duels
+
+				StartDuel(run);
+				Assert.True(Playing(run));
+				Viewer.CloseScreen();
+				BackToTheHouse(run, GUIType.ENDDUELLOSE);
+				Assert.Equal((19, 19), (Account.elo, OnServer(run).Elo)); // 15 off 34 against 50
+			}, before: first => { Rival(first, elo: 50); OnServer(first).Elo = 50; });
+		}
+
+		[Fact]
+		public void MirroredLanesAgainstTheSamePetDraw()
+		{
+			ReturningPlayer(run =>
+			{
+				StartDuel(run);
+				for (int turn = 0; turn < 3; turn++)
+				{
+					Assert.True(Playing(run));
+					Play(run, turn);
+					EndTurn();
+				}
+				BackToTheHouse(run, GUIType.ENDDUELDRAW);
+				Assert.Equal((0, 0), (Account.elo, OnServer(run).Elo));
+				Assert.Equal(0, DAO.chests.getBytype((int)ChestType.Duel).numvictories);
+			}, before: first => Rival(first, youtuber: OnServer(first).Characters[0].YoutuberId));
+		}
+
+		static UITubiBot BotOffered(GameRun run)
+		{
+			StartDuel(run);
+			Assert.True(run.Until(() => Shown(GUIType.TUBIBOT), 5f)); // no other player: the bot is offered
+			return Screen<UITubiBot>(GUIType.TUBIBOT);
+		}
+
+		[Fact]
+		public void WithNoRivalFoundAnEasyBotIsChosenAndBeaten()
+		{
+			ReturningPlayer(run =>
+			{
+				UITubiBot bot = BotOffered(run);
+				Assert.Equal("1", bot.easyFansText.text); // tiers_list 1's fans for each difficulty
+				bot.MediumBox.isOn = false;
+				bot.EasyBox.isOn = true;
+				bot.changeValue(true);
+				bot.playButton.onClick.Invoke();
+				for (int turn = 0; turn < 3; turn++)
+				{
+					Assert.True(Playing(run));
+					Play(run, turn);
+					EndTurn();
+				}
+				Assert.Equal("bot", GM.Get().GetGUI(GUIType.CARDSDUELINTRO).screen.transform.Find("rivalNameText").GetComponent<TMPro.TextMeshProUGUI>().text);
+				Assert.True(run.Until(() => Shown(GUIType.ENDDUELWIN), 10f)); // the bot's other pet has 90
+				Assert.Equal((1, 1), (Account.elo, OnServer(run).Elo));
+			});
+		}
+
+		[Fact]
+		public void KeepingTheSearchFindsTheRivalWhoComesAndCancellingLeavesTheSearch()
+		{
+			ReturningPlayer(run =>
+			{
+				BotOffered(run).keepButton.onClick.Invoke();
+				Assert.False(Shown(GUIType.TUBIBOT));
+				run.Until(() => false, 1f);
+				Assert.True(Shown(GUIType.DUELWAITING));
+				Rival(run);
+				Assert.True(Playing(run));
+				Assert.Equal("Bea", GM.Get().GetGUI(GUIType.CARDSDUELINTRO).screen.transform.Find("rivalNameText").GetComponent<TMPro.TextMeshProUGUI>().text);
+				Viewer.CloseScreen();
+				BackToTheHouse(run, GUIType.ENDDUELLOSE);
+
+				run.Server.Accounts.Remove(900);
+				BotOffered(run);
+				Screen<UIMatching>(GUIType.DUELWAITING).CancelMatch.onClick.Invoke();
+				Assert.True(run.Until(() => State is StateIdle && Shown(GUIType.HOME), 5f));
+				Assert.False(Shown(GUIType.CARDSDUEL));
+				Assert.False(Shown(GUIType.DUELWAITING));
+			});
+		}
+
+		static int Tutorial { get { return DAO.account_progress.getByid("ap_tutorial").value; } }
+
+		[Fact]
+		public void AfterTheFirstDuelTutorialTheScriptedOnesAndThenARealMatchAgainstTheBotEndTheCardTutorial()
+		{
+			ReturningPlayer(run =>
+			{
+				for (int tutorial = 2; tutorial < DAO.tutorial.numtutorials(); tutorial++) // scripted: end the turn, the rival's pet falls
+				{
+					HouseJobsTests.Tap<GamePropTable>();
+					Assert.True(run.Until(() => Screen<UIMatching>(GUIType.DUELWAITING) != null, 5f));
+					Screen<UIMatching>(GUIType.DUELWAITING).TutorialMatch.onClick.Invoke();
+					Assert.True(run.Until(() => Screen<UITutorialBocadillo>(GUIType.TUTORIALMESSAGE)?.GetNextMessageKey() == "_ui_duel_tutorial_" + tutorial + "_1" && Viewer.endTurn.interactable, 3f));
+					EndTurn();
+					Assert.True(run.Until(() => Tutorial == tutorial + 1 && Shown(GUIType.ENDDUELWIN), 2f));
+					BackToTheHouse(run, GUIType.ENDDUELWIN);
+				}
+				HouseJobsTests.Tap<GamePropTable>(); // the last: a real match against the bot
+				Assert.True(run.Until(() => Screen<UIMatching>(GUIType.DUELWAITING) != null, 5f));
+				Assert.False(Shown(GUIType.CARDSDUEL));
+				Screen<UIMatching>(GUIType.DUELWAITING).TutorialMatch.onClick.Invoke();
+				for (int turn = 0; turn < 3; turn++)
+				{
+					Assert.True(Playing(run));
+					Play(run, turn);
+					EndTurn();
+				}
+				Assert.Equal((1, DAO.tutorial.numtutorials() + 1), (Account.tutorial_cards, Tutorial));
+				Assert.True(run.Until(() => Shown(GUIType.ENDDUELWIN), 10f));
+				Assert.Equal((0, 0), (Account.elo, OnServer(run).Elo)); // the tutorial's bot moves no rating
+				Screen<UIDuelResult>(GUIType.ENDDUELWIN).NextScreen();
+				Screen<UIDuelReward>(GUIType.ENDDUELREWARD).ExitScreen();
+				Assert.True(run.Until(() => State is StateStore, 5f)); // its battle chest, to the chest hall
+			}, before: first => DAO.account_progress.getByid("ap_tutorial").value = 2, duelTutorials: false);
+		}
+
+		static void Push(string operation) { OneSignal.Deliver(new System.Collections.Generic.Dictionary<string, object> { ["operation"] = operation, ["user_id"] = "u900", ["nickname"] = "Bea" }); Host.Frame(); }
+
+		// A friend duel leaves the pre-duel screen's friend set (static); a new process starts without one.
+		static void FriendDuel(System.Action<GameRun> job)
+		{
+			try { ReturningPlayer(job, before: first => Rival(first)); }
+			finally
+			{
+				UIPreDuel.friend_id = null;
+				typeof(UIPreDuel).GetField("friendly_match", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
+			}
+		}
+
+		[Fact]
+		public void AFriendChallengedAcceptsThroughAPushAndTheDuelIsAgainstThatFriend()
+		{
+			FriendDuel(run =>
+			{
+				UIFriendsItem friend = new GameObject("Bea").AddComponent<UIFriendsItem>(); // the friends list's row of Bea
+				friend.duelFriendButton = friend.gameObject.AddComponent<UnityEngine.UI.Button>();
+				friend.friend = new FriendData { userid = "u900", nickname = "Bea" };
+				friend.DuelFriend();
+				Assert.True(run.Until(() => Shown(GUIType.ALERTDUELFRIEND), 5f)); // waiting for Bea
+				Assert.Equal(0, OnServer(run).FriendDuels["u900"]);
+				run.Server.Accounts[900].Elo = 300; // a ranked search would not find her first
+				Push("DuelAccepted"); // Bea's answer
+				Assert.True(run.Until(() => Screen<UIPreDuel>(GUIType.PREDUEL) != null, 5f));
+				Screen<UIPreDuel>(GUIType.PREDUEL).StartDuelButton();
+				Assert.True(Playing(run));
+				Assert.Equal("Bea", GM.Get().GetGUI(GUIType.CARDSDUELINTRO).screen.transform.Find("rivalNameText").GetComponent<TMPro.TextMeshProUGUI>().text);
+			});
+		}
+
+		[Fact]
+		public void AChallengeReceivedIsAcceptedOrDeclinedAndABusyPlayerAnswersSo()
+		{
+			FriendDuel(run =>
+			{
+				Push("DuelFriend");
+				Assert.True(Shown(GUIType.ALERTDUELFRIEND));
+				Screen<UIAlertDuelFriends>(GUIType.ALERTDUELFRIEND).OnbuttonCancel();
+				Assert.True(run.Until(() => OnServer(run).FriendDuels.ContainsKey("u900") && OnServer(run).FriendDuels["u900"] == 1 && !Shown(GUIType.ALERTDUELFRIEND), 5f));
+
+				Push("DuelFriend");
+				Screen<UIAlertDuelFriends>(GUIType.ALERTDUELFRIEND).OnButtonAccept();
+				Assert.True(run.Until(() => Screen<UIPreDuel>(GUIType.PREDUEL) != null, 5f));
+				Assert.True(run.Until(() => OnServer(run).FriendDuels["u900"] == 2, 5f));
+				Push("DuelFriend"); // in the duel's rooms: busy
+				Assert.True(run.Until(() => OnServer(run).FriendDuels["u900"] == 3, 5f));
+				Screen<UIPreDuel>(GUIType.PREDUEL).StartDuelButton();
+				Assert.True(Playing(run));
+				Assert.Equal("Bea", GM.Get().GetGUI(GUIType.CARDSDUELINTRO).screen.transform.Find("rivalNameText").GetComponent<TMPro.TextMeshProUGUI>().text);
+			});
+		}
+	}
+}
