@@ -68,6 +68,9 @@ namespace GameTests
 				Assert.True(Shown(map, "ShopBaby") && Shown(map, "ShopFruit") && Shown(map, "ShopCandy") && Shown(map, "House02"));
 				Assert.False(Shown(map, "House03")); // level 10
 				Assert.Equal((int)BuildingMapStateEnum.SEEN, Viewed(MapBuildingType.Map_Local_house_02));
+				map.openInventory(); // the inventory button
+				Assert.True(GM.Get().IsScreenOpen(GUIType.INVENTORY) && GM.Get().IsScreenOpen(GUIType.MAP));
+				Tap(Screen(GUIType.INVENTORY).transform.Find("CloseButton").GetComponent<Button>());
 
 				Tap(Building(map, "House01")); // the pet's own house: back home
 				Assert.IsType<StateIdle>(Player.getCurrentState());
@@ -357,6 +360,47 @@ namespace GameTests
 				Tap(Offer.successButton);
 				Assert.True(run.Until(() => GameRun.Scene == "Jumper" && JGameController.instance != null, 5f));
 				Assert.Equal(100f, Pet.fatigue, 1);
+			}, saved: () => Pet.fatigue = 10);
+		}
+
+		static UIStore Store { get { return (UIStore)Screen(GUIType.STORE); } }
+
+		[Fact]
+		public void VideosGiveEnergyForAVisitAndAFreeChestInTheChestHallUpToItsCap()
+		{
+			ReturningPlayer(run =>
+			{
+				GameServer.Account bea = new GameServer.Account { Id = 50, Nickname = "Bea" };
+				bea.Characters.Add(new GameServer.Character { Id = 50, YoutuberId = 3, Level = 4, Stage = 3 });
+				lock (run.Server)
+					run.Server.Accounts[50] = bea;
+				Home.OnButtonVisitTubi();
+				((UIVisitHouse)Screen(GUIType.VISITHOUSE)).OnVisitButton(); // too tired (gb_travel_sleep): the video offer
+				Tap(Offer.successButton);
+				Assert.True(run.Until(() => Player.getCurrentState() is StateVisitTubi && (Screen(GUIType.ANOTHERHOUSE) as UIAnotherHouse)?.nameText.text == "Bea", 5f));
+				Assert.Equal(100f, Pet.fatigue, 1);
+				Assert.True(run.Until(() => Server(run).Money == 500 + 5 - 50, 2f)); // gb_fatigue_reward, gb_travel_price
+				Assert.Equal(50, Server(run).Visiting);
+				((UIAnotherHouse)Screen(GUIType.ANOTHERHOUSE)).OnBackButton();
+				Assert.True(run.Until(() => Player.getCurrentState() is StateIdle, 2f));
+
+				PlayerPrefsEncrypted.SetInt("Num-userCanSeeVideo-ChestHall", 2); // two chest videos a minute ago
+				PlayerPrefsEncrypted.SetString("Start-userCanSeeVideo-ChestHall", DateTime.Now.ToString());
+				Screen(GUIType.TUBIINFO).GetComponent<UITubiInfo>().OnRoomButtonClicked((int)RoomType.Kitchen);
+				Host.Frame();
+				((UIKitchen)Screen(GUIType.KITCHEN)).OnButtonStore();
+				Assert.True(run.Until(() => Store != null, 5f));
+				Store.OnChestHallButton();
+				int soft = Account.money, server = Server(run).Money, cards = DAO.account_cards.fill().Sum(c => c.amount + 1);
+				Store.uiChestHall.OnButtonChestVideo();
+				Tap(Offer.successButton);
+				Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.CHESTLOOT), 5f)); // BuyItem VIDEOADCHEST: chest_loot of chest 9
+				Assert.InRange(Account.money - soft, 15, 25);
+				Assert.Equal(cards + 2, DAO.account_cards.fill().Sum(c => c.amount + 1));
+				Assert.True(run.Until(() => Server(run).Money - server == Account.money - soft, 2f));
+				Store.uiChestHall.OnButtonChestVideo(); // the third in ten minutes was the last
+				Assert.False(GM.Get().IsScreenOpen(GUIType.ALERTVIDEOADD));
+				Assert.True(AdVideoManager.isAwardedVideoAvailable("Gift")); // the cap is the placement's
 			}, saved: () => Pet.fatigue = 10);
 		}
 	}
