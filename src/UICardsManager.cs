@@ -553,13 +553,12 @@ public class UICardsManager : UIScreenBase
         currentstate = newstate;
         if (currentstate == state.editmode)
         {
-            // In edit mode, any slot click places editedcard. The slot pressed is not passed on,
-            // so the card goes to editedcard.deckindex.
+            // In edit mode, a slot click places editedcard in the slot pressed.
             for (int i = 0; i < slotNormalCardTrans.Length; i++)
             {
                 int index = i;
                 slotNormalCardTrans[i].GetComponent<Button>().onClick.RemoveAllListeners();
-                slotNormalCardTrans[i].GetComponent<Button>().onClick.AddListener(() => { setCardDeck(); });
+                slotNormalCardTrans[i].GetComponent<Button>().onClick.AddListener(() => { editedcard.deckindex = index; setCardDeck(); });
             }
         }
         else
