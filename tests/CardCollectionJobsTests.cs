@@ -89,7 +89,7 @@ namespace GameTests
 				Assert.Null(InDeck(4));
 				Assert.Equal(LocaleManager.getLiteral("_card_not_found"), Text(Card("NotFound", 7), "levelText"));
 
-				Card("Slot1", 1).GetComponent<Button>().onClick.Invoke(); // selected: not enough copies to upgrade
+				InDeck(0).GetComponent<Button>().onClick.Invoke(); // selected: not enough copies to upgrade
 				Assert.False(Find(InDeck(0), "UpgradeButton").gameObject.activeSelf);
 				Press(InDeck(0), "InfoButton");
 				UICardInfo info = Screen<UICardInfo>(GUIType.CARDINFO);
