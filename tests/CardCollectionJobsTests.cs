@@ -21,34 +21,13 @@ namespace GameTests
 		static Caccount_cards Owned(int card) { return DAO.account_cards.getBycard_id(card); }
 		static int PetCard { get { return DAO.card_items.getBytubi(DAO.characters.currentChar.youtubers_list_id).id; } }
 
-		// As CardDuelJobsTests.ReturningPlayer: a player past the tutorial and the duel tutorials starts the game again.
-		static void ReturningPlayer(System.Action<GameRun> job, System.Action before = null)
-		{
-			using (GameRun first = new GameRun())
-			{
-				first.NewPlayer("Ana");
-				Host.Quit();
-				foreach (Ccharacters c in DAO.characters.fill())
-					c.stage = 2;
-				Account.tutorial_step = (int)TutorialSteps.Complete;
-				DAO.account_progress.getByid("ap_tutorial").value = DAO.tutorial.numtutorials() + 1;
-				Account.tutorial_cards = 1;
-				if (before != null)
-					before();
-				DAO.saveGame();
-				using (GameRun again = new GameRun(first.Data, first.Server))
-				{
-					again.Start();
-					Assert.True(again.Until(() => GameRun.InHouse && GM.Get().IsScreenOpen(GUIType.HOME)));
-					job(again);
-				}
-			}
-		}
+		// A player past the tutorial and the duel tutorials starts the game again (CardDuelJobsTests.ReturningPlayer).
+		static void ReturningPlayer(System.Action<GameRun> job, System.Action<GameRun> before = null) { CardDuelJobsTests.ReturningPlayer(job, before); }
 
 		// Copies of cards, as chests give them.
-		static System.Action Copies(params (int card, int amount)[] cards)
+		static System.Action<GameRun> Copies(params (int card, int amount)[] cards)
 		{
-			return () =>
+			return first =>
 			{
 				foreach (var (card, amount) in cards)
 				{

@@ -19,7 +19,7 @@ namespace GameTests
 		static GameServer.Account OnServer(GameRun run) { return run.Server.Accounts[Account.id]; }
 
 		// As StoreJobsTests.ReturningPlayer: a player past the tutorial (and the duel tutorials) starts the game again.
-		static void ReturningPlayer(System.Action<GameRun> job, System.Action<GameRun> before = null, bool duelTutorials = true)
+		internal static void ReturningPlayer(System.Action<GameRun> job, System.Action<GameRun> before = null, bool duelTutorials = true)
 		{
 			using (GameRun first = new GameRun())
 			{
