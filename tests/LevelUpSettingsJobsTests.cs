@@ -67,13 +67,18 @@ namespace GameTests
 		{
 			ReturningPlayer(run =>
 			{
+				Account account = run.Server.Accounts[Me.id];
+				int soft = account.Money, hard = account.HMoney;
 				XpJustShortOf(3);
 				Feed(run);
 				Assert.Equal(3, Pet.level);
 				Assert.NotNull(DAO.account_map.getByid(2)); // the fruit shop opens at level 3
 				Send();
-				Assert.True(run.Until(() => run.Server.Accounts[Me.id].Characters[0].Level == 3, 2f));
+				Assert.True(run.Until(() => account.Characters[0].Level == 3, 2f));
+				Assert.Equal((soft + 10 + 250, hard + 5), (account.Money, account.HMoney)); // the care rewards, level_rewards of levels 2 and 3
+				Assert.True(run.Until(() => Me.money == account.Money && Me.hmoney == account.HMoney, 2f));
 				Assert.True(run.Until(() => State is StateLevelUp, 10f));
+				Assert.Equal("level_up", SoundManager.currentMusic);
 				UILevelUp up = (UILevelUp)Screen(GUIType.UPGRADELEVEL);
 				Assert.Equal(3, Rewards.childCount); // food 3 (from level 3), then level 3's soft and hard coins
 				Assert.True(Box(0).foodBox.activeSelf);
@@ -85,7 +90,9 @@ namespace GameTests
 				run.Until(() => false, 3.5f);
 				up.click();
 				Assert.True(run.Until(() => State is StateIdle, 3f));
-			}, level: 2);
+				Assert.Equal("main_theme", SoundManager.currentMusic);
+				Assert.True(SoundManager.instance.audioSource.isPlaying);
+			});
 		}
 
 		[Fact]
@@ -114,6 +121,8 @@ namespace GameTests
 				Assert.Equal(CharStage.Baby, preview.cosmetics_manager.customizer.stage);
 				Assert.True(Box(0).tubiBox.activeSelf); // house 2 opens at level 5: a pet to adopt
 				Assert.True(run.Until(() => Pet.stage == 3, 6f)); // gb_evolve_2 is 5
+				Send();
+				Assert.True(run.Until(() => run.Server.Accounts[Me.id].Characters[0].Stage == 3, 2f));
 				Assert.StartsWith("CosmeticsAdultMale", Player.charCustom.name);
 				Assert.Equal(CharStage.Kid, preview.cosmetics_manager.customizer.stage);
 				Assert.NotNull(GameObject.Find("EvolutionParticle(Clone)"));

@@ -530,9 +530,14 @@ namespace GameServer
 				Character c = a.Characters.FirstOrDefault(ch => ch.Id == I("characterid"));
 				if (c != null)
 				{
+					foreach (JObject l in Table("level_rewards").Where(l => (int?)l["level"] > c.Level && (int?)l["level"] <= I("level")))
+					{
+						a.Money += (int?)l["scoin"] ?? 0;
+						a.HMoney += (int?)l["hcoin"] ?? 0;
+					}
 					c.Level = I("level");
 					c.Xp = I("xp");
-					c.Stage = Math.Max(1, I("laststage"));
+					c.Stage = c.Level < Balance("gb_evolve_2", 0) ? 2 : c.Level < Balance("gb_evolve_3", 0) ? 3 : c.Level < Balance("gb_evolve_4", 0) ? 4 : 5;
 				}
 				return Ok;
 			case 42:
