@@ -306,6 +306,11 @@ public class UIHome : UIScreenBase
         GameMode_Base.Get().Player.ManageEvent(new ShowProfileEvent());
     }
 
+    public void OnSocialRank()
+    {
+        GameMode_Base.Get().Player.ManageEvent(new ShowSocialRankEvent());
+    }
+
     /// <summary>
     /// Before the decoration tutorial is complete, the playroom is forced so the tutorial starts in
     /// that room.

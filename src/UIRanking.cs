@@ -177,10 +177,10 @@ public class UIRanking : UIScreenBase
                 if (tubiInRanking)
                 {
                     // The player is reinserted before the first entry with lower elo; if no entry
-                    // is lower, the player is not reinserted and does not appear in the list.
-                    for (int i = 0; i < ranking.ranking.Count; i++)
+                    // is lower, at the end of the list.
+                    for (int i = 0; i <= ranking.ranking.Count; i++)
                     {
-                        if (tubiElo > ranking.ranking[i].elo)
+                        if (i == ranking.ranking.Count || tubiElo > ranking.ranking[i].elo)
                         {
                             ranking.ranking.Insert(i, DAO.accounts.userAccount);
                             ranking.cranking.Insert(i, DAO.characters.currentChar);

@@ -94,11 +94,12 @@ namespace GameTests
 
 				int hard = DAO.accounts.userAccount.hmoney;
 				Tap(Inbox(profile)[0], "openButton");
-				((UIMessageInside)Screen(GUIType.NOTIFICATION)).successButton.onClick.Invoke(); // claim the tier 2 reward
+				((UIMessageInside)Screen(GUIType.NOTIFICATION)).successButton.onClick.Invoke(); // claim the tier 3 reward
 				Wait(run);
-				Assert.Equal(hard + 10, DAO.accounts.userAccount.hmoney);
-				Assert.Equal(2, GameMode_Base.Get().DataManager.inventory.TotalStock(1, Itemtype.MATERIAL));
-				Assert.Equal(hard + 10, Me(run).HMoney);
+				Assert.Equal(hard + 15, DAO.accounts.userAccount.hmoney);
+				Assert.Equal(3, GameMode_Base.Get().DataManager.inventory.TotalStock(1, Itemtype.MATERIAL));
+				Assert.Equal(hard + 15, Me(run).HMoney);
+				Assert.Equal((3, 1, 1), (Me(run).Items[(1, 1)], Me(run).Items[(1, 2)], Me(run).Items[(1, 3)])); // common, rare and epic materials
 				Assert.Equal(new[] { "level_cap_reward" }, Me(run).Inbox.Select(m => m.Title));
 				Assert.Equal(new[] { "level_cap_reward" }, Inbox(profile).Select(Subject));
 				Assert.Equal("(1)", Text(profile, "totalMessages"));
@@ -106,13 +107,13 @@ namespace GameTests
 				Tap(Inbox(profile)[0], "openButton");
 				((UIMessageInside)Screen(GUIType.NOTIFICATION)).successButton.onClick.Invoke(); // the reward of the player's tier (2)
 				Wait(run);
-				Assert.Equal(hard + 20, DAO.accounts.userAccount.hmoney);
-				Assert.Equal(4, GameMode_Base.Get().DataManager.inventory.TotalStock(1, Itemtype.MATERIAL));
+				Assert.Equal(hard + 25, DAO.accounts.userAccount.hmoney);
+				Assert.Equal(5, GameMode_Base.Get().DataManager.inventory.TotalStock(1, Itemtype.MATERIAL));
 				Assert.Empty(Me(run).Inbox);
 			}, before: (server, me) =>
 			{
 				server.Send(me, new Message { Type = (int)Notificationtype.system_news, Title = "News", Text = "Read this" });
-				Gift(server, me, "tier_reward", "2");
+				Gift(server, me, "tier_reward", "3");
 				Gift(server, me, "level_cap_reward");
 			});
 		}
@@ -164,6 +165,23 @@ namespace GameTests
 				Wait(run);
 				Assert.IsType<StateIdle>(GameMode_Base.Get().Player.getCurrentState());
 			});
+		}
+
+		[Fact]
+		public void APlayerLastInTheRankingAndTiedAtZeroFansSeesTheirOwnRowOnBothTabs()
+		{
+			Player(run =>
+			{
+				Other(run, "Fay", 500); Other(run, "Hal", 80); Other(run, "Eve", 50); Other(run, "Bea", 0);
+				((HUD)Screen(GUIType.HUD)).OnEloButton();
+				Wait(run);
+				UIRanking ranking = (UIRanking)Screen(GUIType.ELORANK);
+				Func<string[]> rows = () => ranking.GetComponentsInChildren<UIRankingItem>().Select(r => Text(r, "positionText") + " " + Text(r, "nameText")).ToArray();
+				Assert.Equal(new[] { "4 Bea", "5 Ana" }, rows());
+				ranking.setLocalRanking(); // tier 1: Hal, Eve, Bea and Ana
+				Wait(run);
+				Assert.Equal(new[] { "4 Ana" }, rows());
+			}, elo: 0);
 		}
 
 		static UIFriends ShowFriends(UIUserProfile profile, GameRun run)
@@ -249,6 +267,7 @@ namespace GameTests
 				bea.Decks[0].AddRange(new[] { 5, 1 });
 				Friends(run.Server, Me(run), cid, bea, gus);
 				UIFriends friends = ShowFriends(OpenProfile(run), run);
+				Assert.Equal((0, 0), (DAO.accounts.userAccount.requests, Me(run).Requests)); // a new account's requests switch: off on both sides
 				Assert.Equal("Bea Cid Gus? Ana", Names(friends));
 				Assert.Equal("(1/2)", Text(friends, "friends_online")); // online of the confirmed friends
 				friends.OnlineToggle();

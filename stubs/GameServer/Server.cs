@@ -21,7 +21,7 @@ namespace GameServer
 {
 	public class Character
 	{
-		public int Id, YoutuberId, House, Level = 1, Stage = 1, Xp, Happiness, Hunger, Hygiene, Bladder, Fatigue, Sleeping, Wellness;
+		public int Id, YoutuberId, House, Level = 1, Stage = 1, Xp, Happiness, Hunger, Hygiene, Bladder, Fatigue, Sleeping, Wellness, Likes;
 		// The ids of the clothes it wears and of the decoration equipped in its house.
 		public List<int> Dress = new List<int>(), Deco = new List<int>();
 	}
@@ -76,6 +76,9 @@ namespace GameServer
 		// The account whose house it visits last, and those whose gift it has opened.
 		public int Visiting;
 		public List<int> Gifts = new List<int>();
+		// The pets it follows, and the day (days since 1970) it last liked each pet.
+		public List<int> Following = new List<int>();
+		public Dictionary<int, long> Liked = new Dictionary<int, long>();
 	}
 
 	public class Promo
@@ -345,6 +348,13 @@ namespace GameServer
 				return Ranking(name, a, (int?)q["tier"] ?? 0, (int?)q["amount"] ?? 0);
 			case 30:
 				return Profile(name, a, q);
+			case 5:
+			case 6:
+			case 7:
+				return Social(name, a, acc);
+			case 8:
+			case 9:
+				return Follow(name, a, acc, (int?)q["characterid"] ?? 0);
 			case 34:
 				return Notification(name, a, q);
 			case 38:
@@ -383,7 +393,7 @@ namespace GameServer
 					isnew = 1;
 				}
 				nextAccount = Math.Max(nextAccount, id + 1);
-				a = new Account { Id = id, Money = StartSoft, HMoney = StartHard, Nickname = string.Empty, UserId = id.ToString("D8") };
+				a = new Account { Id = id, Money = StartSoft, HMoney = StartHard, Nickname = string.Empty, UserId = id.ToString("D8"), Requests = 0 };
 				Accounts[id] = a;
 				// Every account has the free chest (ready now, then on its timer) and the match chest (six victories).
 				a.Chests.Add(new Chest { Id = nextChest++, Type = 1, State = 1, EndOpenTime = (int)Now, Level = 1 });
@@ -558,6 +568,13 @@ namespace GameServer
 					worn.Add(I("equipitem"));
 				return Ok;
 			case 10:
+				// A like: once a day for each pet, up to the day's like cap, counted on the pet liked.
+				Character liked = Accounts.Values.SelectMany(o => o.Characters).FirstOrDefault(ch => ch.Id == I("characterid"));
+				long day = Now / 86400;
+				if (liked == null || a.Liked.GetValueOrDefault(liked.Id) == day || a.Liked.Values.Count(d => d == day) >= Balance("gb_socialranking_like_day", 5))
+					return Error;
+				a.Liked[liked.Id] = day;
+				liked.Likes++;
 				return Ok;
 			}
 			return Error;
@@ -815,6 +832,36 @@ namespace GameServer
 			});
 		}
 
+		// The social ranking's pets: trending (5) every other visible account's pets by likes; followers (6) the best pet of
+		// each account following one of this account's pets; following (7) the pets this account follows.
+		JObject Social(string name, Account a, int acc)
+		{
+			IEnumerable<(Account x, Character c)> pets = Accounts.Values.SelectMany(x => x.Characters.Select(c => (x, c)));
+			if (acc == 5)
+				pets = pets.Where(p => p.x != a && p.x.Visible == 1).OrderByDescending(p => p.c.Likes).ThenBy(p => p.c.Id);
+			else if (acc == 6)
+				pets = Accounts.Values.Where(x => x != a && x.Characters.Count > 0 && x.Following.Any(id => a.Characters.Any(c => c.Id == id))).Select(x => (x, Best(x)));
+			else
+				pets = pets.Where(p => a.Following.Contains(p.c.Id));
+			return Reply(name, Ok, new { ranking = pets.Select(p => new
+			{
+				name = Row("youtuber_list", p.c.YoutuberId).Value<string>("name"), xp = p.c.Xp.ToString(), youtuber_id = p.c.YoutuberId, account_id = p.x.Id,
+				account_name = p.x.Nickname, characters_id = p.c.Id, level = p.c.Level, stage = p.c.Stage, sex = Row("youtuber_list", p.c.YoutuberId).Value<int?>("sex") ?? 0,
+				complexion = 0, likes = p.c.Likes, dress = p.c.Dress
+			}).ToList() });
+		}
+
+		// StartFollow (8) and StopFollow (9) another account's pet.
+		JObject Follow(string name, Account a, int acc, int pet)
+		{
+			if (!Accounts.Values.Any(x => x != a && x.Characters.Any(c => c.Id == pet)))
+				return Reply(name, Error);
+			a.Following.Remove(pet);
+			if (acc == 8)
+				a.Following.Add(pet);
+			return Reply(name, Ok, new { ok = 1, characterid = pet });
+		}
+
 		// A player's profile (by userid, else by account id); the own profile asked with notifications carries the inbox.
 		JObject Profile(string name, Account a, JObject q)
 		{
@@ -886,15 +933,19 @@ namespace GameServer
 				return Reply(name, Ok, new { gift_type = m.Link, type = pick.type, itemid = pick.type == FOOD ? pick.value : 0,
 					amount = pick.type == FOOD ? 1 : pick.value, money = a.Money, hmoney = a.HMoney });
 			}
-			// tier_reward names its tier; level_cap_reward gives the reward of the account's tier. Hard currency and common,
-			// rare, epic and legendary materials (ids 1, 3, 5, 7).
+			// tier_reward names its tier; level_cap_reward gives the reward of the account's tier. Hard currency and a
+			// common, rare, epic and legendary material (drawn as the duel's tier rewards are).
 			int tier = m.Link == "tier_reward" ? int.Parse(m.DataReference) : Tier(a.Elo);
 			JObject t = Table("tiers_rewards").FirstOrDefault(x => (int)x["tier"] == tier) ?? new JObject();
 			Func<string, int> F = k => (int?)t[k] ?? 0;
 			a.HMoney += F("ftr_hmoney");
-			string[] mats = { "ftr_mat_c_q", "ftr_mat_r_q", "ftr_mat_e_q", "ftr_mat_l_q" };
+			string[] mats = { "ftr_mat_c_q", "ftr_mat_r_q", "ftr_mat_e_q", "ftr_mat_l_q" }, qualities = { "common", "rare", "epic", "legendary" };
 			for (int i = 0; i < mats.Length; i++)
-				Add(a, MATERIAL, 2 * i + 1, F(mats[i]));
+			{
+				int mat = F(mats[i]) > 0 ? Material(qualities[i]) : 0;
+				if (mat > 0)
+					Add(a, MATERIAL, mat, F(mats[i]));
+			}
 			return Reply(name, Ok, new { gift_type = m.Link, tier = tier, chest_id = F("chest_id"), fan_coin = F("fan_coin"), ftr_hmoney = F("ftr_hmoney"),
 				ftr_mat_c_q = F("ftr_mat_c_q"), ftr_mat_r_q = F("ftr_mat_r_q"), ftr_mat_e_q = F("ftr_mat_e_q"), ftr_mat_l_q = F("ftr_mat_l_q"),
 				money = a.Money, hmoney = a.HMoney });
