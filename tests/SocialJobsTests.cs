@@ -184,6 +184,55 @@ namespace GameTests
 			}, elo: 0);
 		}
 
+		static UISocialRankingTubisBox[] Pets(UIScreenBase social) { return social.GetComponentsInChildren<UISocialRankingTubisBox>(); }
+
+		[Fact]
+		public void TheSocialRankingFromTheHouseLikesAPetOnceADayAndFollowsAndUnfollowsIt()
+		{
+			Player(run =>
+			{
+				Character bea = Other(run, "Bea", 250).Characters[0], cid = Other(run, "Cid", 110).Characters[0];
+				cid.Likes = 3;
+				Assert.True(Screen(GUIType.HOME).transform.Find("SocialButton").gameObject.activeSelf);
+				((UIHome)Screen(GUIType.HOME)).OnSocialRank();
+				Wait(run);
+				Assert.IsType<StateSocialRank>(GameMode_Base.Get().Player.getCurrentState());
+				UIScreenBase social = Screen(GUIType.SOCIALRANK);
+				Assert.Equal(new[] { "Cid 3", "Bea 0" }, Pets(social).Select(p => Text(p, "Active/Name") + " " + Text(p, "Active/Like/Count")));
+
+				Tap(Pets(social)[1], "Active/Like");
+				Assert.Equal("1", Text(Pets(social)[1], "Active/Like/Count"));
+				Assert.False(Pets(social)[1].transform.Find("Active/Like").GetComponent<Button>().interactable);
+				Tap(Pets(social)[1], "Active");
+				UIScreenBase info = Screen(GUIType.SOCIALTUBIINFO);
+				Assert.False(social.gameObject.activeSelf);
+				Assert.Equal("Pet 2", Text(info, "Name"));
+				Tap(info, "Like"); // the panel checks the day's cap only: the server takes no second like
+				Tap(info, "Follow");
+				Wait(run);
+				Assert.Equal(1, bea.Likes);
+				Assert.Equal(new[] { bea.Id }, Me(run).Following);
+				Assert.Equal("_ui_social_stopfollow", Text(info, "Follow/Text"));
+				Tap(info, "CloseButton");
+
+				Tap(social, "FollowingButton");
+				Wait(run);
+				Assert.Equal(new[] { "Bea" }, Pets(social).Select(p => Text(p, "Active/Name")));
+				Tap(Pets(social)[0], "Active");
+				info = Screen(GUIType.SOCIALTUBIINFO);
+				Tap(info, "Follow");
+				Wait(run);
+				Assert.Empty(Me(run).Following);
+				Tap(info, "CloseButton");
+				Tap(social, "FollowingButton");
+				Wait(run);
+				Assert.Empty(Pets(social));
+				Tap(social, "CloseButton");
+				Wait(run);
+				Assert.IsType<StateIdle>(GameMode_Base.Get().Player.getCurrentState());
+			});
+		}
+
 		static UIFriends ShowFriends(UIUserProfile profile, GameRun run)
 		{
 			profile.transform.Find("friendsButton").GetComponent<Button>().onClick.Invoke();
