@@ -197,6 +197,48 @@ namespace GameTests
 			});
 		}
 
+		// What the player owns as the game keeps it: cards (id, copies, level), the pet's worn clothes and equipped decoration.
+		static string Owned() { return string.Join(" ", DAO.account_cards.fill().OrderBy(c => c.card_id).Select(c => (c.card_id, c.amount, c.level))
+			.Concat(DAO.character_dress.fillDressEquiped(DAO.characters.currentChar.id).Select(d => d.item_id).OrderBy(i => i).Select(i => (i, 0, 0)))
+			.Concat(DAO.character_deco.fill().Where(d => d.equiped == 1).Select(d => d.item_id).OrderBy(i => i).Select(i => (i, 0, 0)))); }
+
+		[Fact]
+		public void AFullSyncAfterTheBattleChestIsOpenedKeepsWhatThePlayerOwns()
+		{
+			ReturningPlayer(run =>
+			{
+				BotOffered(run).playButton.onClick.Invoke();
+				for (int turn = 0; turn < 3; turn++)
+				{
+					Assert.True(Playing(run));
+					Play(run, turn);
+					EndTurn();
+				}
+				Assert.True(run.Until(() => Shown(GUIType.ENDDUELWIN), 10f));
+				Screen<UIDuelResult>(GUIType.ENDDUELWIN).NextScreen();
+				Screen<UIDuelReward>(GUIType.ENDDUELREWARD).ExitScreen();
+				Assert.True(run.Until(() => State is StateStore, 5f)); // its battle chest (chest_cycle 1), to the chest hall
+				UIChestHallChestBox box = Screen<UIStore>(GUIType.STORE).uiChestHall.GetComponentsInChildren<UIChestHallChestBox>().First(b => b.chest != null);
+				box.OnButtonStartOpenChest();
+				Screen<UIStoreAlertChest>(GUIType.IAPSSSTOREALERTCHEST).OnButtonStartOpeningChest();
+				Assert.True(run.Until(() => box.chest.state == (int)ChestState.ChestOpening, 5f));
+				box.OnButtonBuyUnlock(); // opened now for hard currency
+				Screen<UIStoreAlertChest>(GUIType.IAPSSSTOREALERTCHEST).OnButtonSuccessPressed();
+				Assert.True(run.Until(() => Shown(GUIType.CHESTLOOT), 5f));
+				string owned = Owned();
+				Host.Quit();
+				Account.isnew = 2; // as the login of an account restored to the device leaves it: the house asks the server for all
+				DAO.saveGame();
+				using (GameRun again = new GameRun(run.Data, run.Server))
+				{
+					again.Start();
+					Assert.True(again.Until(() => GameRun.InHouse && Shown(GUIType.HOME) && Account.isnew == 0));
+					Assert.Equal(owned, Owned());
+					Assert.Equal(1, Account.num_victories);
+				}
+			});
+		}
+
 		[Fact]
 		public void KeepingTheSearchFindsTheRivalWhoComesAndCancellingLeavesTheSearch()
 		{

@@ -26,6 +26,9 @@ namespace GameTests
 				DAO.account_config.setConfigEntry(accountConfigEntries.GameBaseGetLastTime, ServerController.getLocalTime() - 7200);
 				DAO.saveGame();
 				first.Server.DataVersion = 3;
+				string newer = System.IO.Path.Combine(first.Data, "server-data.json"); // where travel costs 60
+				System.IO.File.WriteAllText(newer, System.IO.File.ReadAllText(first.Server.StaticData).Replace("\"gb_travel_price\",\"value\":50", "\"gb_travel_price\",\"value\":60"));
+				first.Server.StaticData = newer;
 
 				using (GameRun again = new GameRun(first.Data, first.Server))
 				{
@@ -37,7 +40,8 @@ namespace GameTests
 					Assert.Equal(RoomType.Playroom, House.currentRoom);
 					Assert.InRange(Pet.hunger, 54f, 56f); // 80 less two hours at gb_needs_reduction_time_hunger (8 h per 100)
 					Assert.Equal(3, PlayerPrefs.GetInt("DataVersion"));
-					Assert.True(System.IO.File.Exists(DAO.path_est));
+					Assert.DoesNotContain("gb_travel_price", System.IO.File.ReadAllText(DAO.path_est)); // stored encrypted
+					Assert.Equal(60, DAO.game_balance.gb_travel_price.value);
 				}
 			}
 		}

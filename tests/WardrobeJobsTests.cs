@@ -315,13 +315,11 @@ namespace GameTests
 			});
 		}
 
-		// Another player the server holds: a kid at `level` in the hoodie, the bought poster in its house, `screws`.
-		static void Other(GameRun run, int id, string name, int level, int screws = 0)
+		// Another player the server holds: a kid at `level` in the hoodie, the bought poster in its house.
+		static void Other(GameRun run, int id, string name, int level)
 		{
 			GameServer.Account a = new GameServer.Account { Id = id, Nickname = name };
 			a.Characters.Add(new GameServer.Character { Id = id, YoutuberId = 3, Level = level, Stage = 3, Dress = { 5 }, Deco = { 48 } });
-			if (screws > 0)
-				a.Items[((int)Itemtype.MATERIAL, 3)] = screws;
 			lock (run.Server)
 				run.Server.Accounts[id] = a;
 		}
@@ -379,33 +377,34 @@ namespace GameTests
 		}
 
 		[Fact]
-		public void AVisitedHousesGiftGivesAMaterialOrCoinsOnce()
+		public void AVisitedHousesGiftIsDrawnFromTheTravelRewardsOnce()
 		{
 			Player(run =>
 			{
-				Other(run, 50, "Bea", 4, screws: 2);
-				Other(run, 60, "Carl", 4, screws: 2);
+				Other(run, 50, "Bea", 4);
+				Other(run, 60, "Carl", 4);
 				Other(run, 70, "Dan", 3);
 				Inventory.addItem(3, Itemtype.MATERIAL, 9);
 				Travel(run);
-				OpenGift(run); // a screw of Bea's
-				Assert.Equal(10, Inventory.TotalStock(3, Itemtype.MATERIAL));
-				Assert.True(Find(PRESENT, "MaterialPanel").gameObject.activeSelf);
+				OpenGift(run); // travel_reward of level 1: 30 coins
+				Assert.Equal(500 - 50 + 30, Account.money);
+				Assert.Equal("30", Text(PRESENT, "SoftAmountText"));
 				((UIVisitPresent)Screen(PRESENT)).OnButtonAccept();
 
+				Server(run).Characters[0].Level = 3; // travel_reward of level 3: an epic material, a screw
 				Visited.OnVisitButton(); // visit another: Carl
 				Assert.True(run.Until(() => GM.Get().IsScreenOpen(ANOTHERHOUSE) && Visited.nameText.text == "Carl", 5f));
 				run.Until(() => false, 0.5f);
-				OpenGift(run); // a screw, but the stack is full (gb_inventory_acum): its resale price instead
-				Assert.Equal(10, Inventory.TotalStock(3, Itemtype.MATERIAL));
-				Assert.Equal(500 - 2 * 50 + 25, Account.money);
+				OpenGift(run);
+				Assert.Equal((10, 1), (Inventory.TotalStock(3, Itemtype.MATERIAL), Server(run).Items[((int)Itemtype.MATERIAL, 3)]));
+				Assert.True(Find(PRESENT, "MaterialPanel").gameObject.activeSelf);
 				((UIVisitPresent)Screen(PRESENT)).OnButtonAccept();
 
-				Visited.OnVisitButton(); // Dan holds no material: ten coins a level
+				Visited.OnVisitButton(); // Dan: a screw, but the stack is full (gb_inventory_acum): its resale price instead
 				run.Until(() => false, 1f);
 				OpenGift(run);
-				Assert.Equal(425 - 50 + 30, Account.money);
-				Assert.Equal("30", Text(PRESENT, "SoftAmountText"));
+				Assert.Equal(10, Inventory.TotalStock(3, Itemtype.MATERIAL));
+				Assert.Equal(480 - 2 * 50 + 25, Account.money);
 				((UIVisitPresent)Screen(PRESENT)).OnButtonAccept();
 
 				Visited.OnVisitButton(); // Bea again: her gift was opened

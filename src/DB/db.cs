@@ -256,7 +256,7 @@ public class Caccount_mapDAO {
             {
                 DAO.accounts.addSoftCurrency(tmp.amount, TubiEnums.CurrencyItemType.mapGrindPoint, "grindPoint_" + grind.id.ToString("00"),true);
                 ServerGrindPoint msg = new ServerGrindPoint();
-                msg.acc = 20; msg.amount = tmp.amount; msg.item_id = 0; msg.idGrindPoint= grind_item.id;             
+                msg.acc = 27; msg.amount = tmp.amount; msg.item_id = 0; msg.idGrindPoint= grind_item.id;             
                 msg.type = TubiEnums.assignedLoot.softmoney;
                 GameMode_Base.Get().ActionManager.SendToServerAsync(msg);                
             }

@@ -17,6 +17,11 @@ namespace GameServer
 	{
 		// Card id -> level (UpdateCard); a card not named is at level 1.
 		public Dictionary<int, int> Cards = new Dictionary<int, int>();
+		// Card id -> copies beyond the one that unlocked it, as the game counts them, for the cards handed out
+		// (chests, offers) or upgraded; the default deck's and the pets' own cards are owned from the start, at 0.
+		public Dictionary<int, int> Copies = new Dictionary<int, int>();
+		// The chest_cycle row its next battle chest is taken from.
+		public int ChestCycle = 1;
 		// The other player's userid -> the last DuelFriend operation between them (0 challenge, 1 declined or
 		// left, 2 accepted, 3 busy).
 		public Dictionary<string, int> FriendDuels = new Dictionary<string, int>();
@@ -170,6 +175,26 @@ namespace GameServer
 		List<int> DefaultDeck(int youtuber)
 		{
 			return Table("card_items").Where(c => (int?)c["default_deck"] == 1 || (youtuber > 0 && (int?)c["tubi"] == youtuber)).Select(c => (int)c["id"]).ToList();
+		}
+
+		// The account's cards as the game keeps them (account_cards): card id -> copies.
+		Dictionary<int, int> Owned(Account a)
+		{
+			Dictionary<int, int> owned = a.Characters.SelectMany(c => DefaultDeck(c.YoutuberId)).Concat(DefaultDeck(0)).Distinct().ToDictionary(c => c, c => 0);
+			foreach (var c in a.Copies)
+				owned[c.Key] = c.Value;
+			return owned;
+		}
+
+		// Copies handed out; the first of a card not owned yet unlocks it.
+		void GiveCards(Account a, int card, int n)
+		{
+			a.Copies[card] = Owned(a).TryGetValue(card, out int had) ? had + n : n - 1;
+		}
+
+		object AccountCards(Account a)
+		{
+			return Owned(a).Select(c => new { account_id = a.Id, card_id = c.Key, amount = c.Value, level = a.Cards.GetValueOrDefault(c.Key, 1) }).ToList();
 		}
 
 		Side NewSide(Account a, int deckId, int botLevel)
@@ -326,7 +351,7 @@ namespace GameServer
 		}
 
 		// The result: the rating change (Elo, K 32, against a player; the tier's fans for the bot's difficulty, none in
-		// the tutorial's), and for a win the match chest's victory and a battle chest in a free slot; a tier reached
+		// the tutorial's), and for a win the match chest's victory and a battle chest (chest_cycle) in a free slot; a tier reached
 		// for the first time gives its tiers_rewards first-time hard currency and materials.
 		void End(Match m, bool won, bool draw)
 		{
@@ -358,7 +383,10 @@ namespace GameServer
 					match.NumVictories = Math.Min(6, match.NumVictories + 1);
 				if (a.Chests.Count(c => c.Type > 2) < 4)
 				{
-					Chest c = new Chest { Id = nextChest++, Type = 3, State = 2, Level = 1, ChestCicleId = 1 };
+					// The account's next chest_cycle row, from the first again past the last.
+					JObject cycle = Table("chest_cycle").FirstOrDefault(r => (int)r["id"] == a.ChestCycle) ?? Table("chest_cycle")[0];
+					a.ChestCycle = (int)cycle["id"] + 1;
+					Chest c = new Chest { Id = nextChest++, Type = (int)cycle["type_id"], State = 2, Level = 1, ChestCicleId = (int)cycle["id"] };
 					a.Chests.Add(c);
 					end["Reward"] = JObject.FromObject(new { id = c.Id, type = c.Type, state = c.State, level = c.Level, chest_cicle_id = c.ChestCicleId, account_id = a.Id,
 						loot = new { soft_amount = 0, hard_amount = 0, materials = new int[0], cardsloot = new int[0] } });

@@ -22,8 +22,8 @@ namespace GameServer
 	public class Character
 	{
 		public int Id, YoutuberId, House, Level = 1, Stage = 1, Xp, Happiness, Hunger, Hygiene, Bladder, Fatigue, Sleeping, Wellness;
-		// The ids of the clothes it wears and of the decoration equipped in its house.
-		public List<int> Dress = new List<int>(), Deco = new List<int>();
+		// The ids of the clothes it wears and of the decoration equipped in its house, and of those bought for it.
+		public List<int> Dress = new List<int>(), Deco = new List<int>(), DressBought = new List<int>(), DecoBought = new List<int>();
 	}
 
 	public class Chest
@@ -76,6 +76,8 @@ namespace GameServer
 		// The account whose house it visits last, and those whose gift it has opened.
 		public int Visiting;
 		public List<int> Gifts = new List<int>();
+		// Whether the house visited last shows a gift not opened yet.
+		public bool GiftShown;
 	}
 
 	public class Promo
@@ -309,7 +311,7 @@ namespace GameServer
 					material = (int?)q["material"] ?? 0, itemid = (int?)q["deco_item_id"] ?? 0 });
 			case 16:
 				Apply(a, q);
-				return Reply(name, Ok, new { ok = 1, account_cards = new int[0], deck1 = a.Decks[0], deck2 = a.Decks[1], deck3 = a.Decks[2] });
+				return Reply(name, Ok, new { ok = 1, account_cards = AccountCards(a), deck1 = a.Decks[0], deck2 = a.Decks[1], deck3 = a.Decks[2] });
 			case 17:
 				// A match at this server's loopback address and port, played on its duel channel (Duel.cs).
 				return StartDuel(name, a, q);
@@ -433,7 +435,7 @@ namespace GameServer
 
 		static object Summary(Account a)
 		{
-			return new { id = a.Id, elo = a.Elo, num_victories = 0, lastlogin = DateTimeOffset.FromUnixTimeSeconds(a.LastLogin).UtcDateTime.ToString("yyyy-MM-ddTHH:mm:ssZ"),
+			return new { id = a.Id, elo = a.Elo, num_victories = a.Victories, lastlogin = DateTimeOffset.FromUnixTimeSeconds(a.LastLogin).UtcDateTime.ToString("yyyy-MM-ddTHH:mm:ssZ"),
 				money = a.Money, hmoney = a.HMoney, nickname = a.Nickname };
 		}
 
@@ -491,7 +493,12 @@ namespace GameServer
 				else if (type == SOFT)
 					a.Money += amount;
 				else if (type == DECO || type == DRESS)
+				{
 					Add(a, type, item, amount);
+					Character buyer = a.Characters.FirstOrDefault(ch => ch.Id == I("character_id"));
+					if (buyer != null)
+						(type == DECO ? buyer.DecoBought : buyer.DressBought).Add(item);
+				}
 				else if (type == TUBISLOT)
 					a.TubiHouse = Math.Max(a.TubiHouse + 1, I("house"));
 				else if (type == VIDEOADGIFT)
@@ -524,7 +531,12 @@ namespace GameServer
 				return Ok;
 			case 25:
 				if ((code = Charge(a, I("money"), 0)) == Ok)
+				{
+					// The copies the level took: card_progress of the level before, for the card's quality.
+					JObject progress = Table("card_progress").First(r => (int)r["level"] == I("level") - 1 && (string)r["quality"] == (string)Row("card_items", I("cardid"))["quality"]);
+					a.Copies[I("cardid")] = Owned(a).GetValueOrDefault(I("cardid")) - (int)progress["amount"];
 					a.Cards[I("cardid")] = I("level");
+				}
 				return code;
 			case 28:
 				Character c = a.Characters.FirstOrDefault(ch => ch.Id == I("characterid"));
@@ -632,6 +644,8 @@ namespace GameServer
 			a.HMoney += hard;
 			foreach (var m in mats)
 				Add(a, MATERIAL, m.Key, m.Value);
+			foreach (var c in cards)
+				GiveCards(a, c.Key, c.Value);
 			return JObject.FromObject(new { soft_amount = soft, hard_amount = hard,
 				materials = mats.Select(m => new { material = m.Key, material_amount = m.Value }),
 				cardsloot = cards.Select(c => new { card = c.Key, card_amount = c.Value }) });
@@ -706,6 +720,8 @@ namespace GameServer
 				o[s + "_comprada"] = 1;
 				if (material > 0)
 					Add(a, MATERIAL, material, (int)o[s + "_amount"]);
+				else if (card > 0)
+					GiveCards(a, card, (int)o[s + "_amount"]);
 			}
 			// The game sets a material to the amount answered (the account's total) and adds a card's.
 			int amount = material > 0 && code == Ok ? a.Items[(MATERIAL, material)] : (int)o[s + "_amount"];
@@ -714,7 +730,8 @@ namespace GameServer
 		}
 
 		// A visit, paid with the travel price, goes to the next other account with a pet (after the one visited
-		// last): its first pet, what it wears and its equipped decoration; its gift waits until this visitor opens it.
+		// last): its first pet, what it wears and its equipped decoration; a gift (gb_travel_reward_chance in 100)
+		// waits unless this visitor has opened that house's.
 		JObject Visit(string name, Account a, int price)
 		{
 			List<Account> hosts = Accounts.Values.Where(x => x.Id != a.Id && x.Characters.Count > 0).OrderBy(x => x.Id).ToList();
@@ -725,27 +742,48 @@ namespace GameServer
 			if (code != Ok)
 				return Reply(name, code);
 			a.Visiting = host.Id;
+			a.GiftShown = !a.Gifts.Contains(host.Id) && random.Next(100) < Balance("gb_travel_reward_chance", 0);
 			Character pet = host.Characters[0];
 			return Reply(name, Ok, new { player_name = host.Nickname, char_id = pet.Id, youtuber_id = pet.YoutuberId, level = pet.Level, stage = pet.Stage,
-				has_chest = a.Gifts.Contains(host.Id) ? 0 : 1, dress_items = pet.Dress, deco_items = pet.Deco, money = a.Money });
+				has_chest = a.GiftShown ? 1 : 0, dress_items = pet.Dress, deco_items = pet.Deco, money = a.Money });
 		}
 
-		// The visited house's gift: one unit of the material its owner holds most of, or else ten coins per level of its pet.
+		// The visited house's gift: the travel_reward row of the highest level the visitor's best pet reached; one
+		// of its soft amounts or materials (mat_0n: that many of a material of tier n) drawn by their rates.
 		JObject Gift(string name, Account a)
 		{
-			Account host;
-			if (!Accounts.TryGetValue(a.Visiting, out host) || a.Gifts.Contains(host.Id))
+			if (!a.GiftShown)
 				return Reply(name, Error);
-			a.Gifts.Add(host.Id);
-			KeyValuePair<(int type, int id), int> most = host.Items.Where(p => p.Key.type == MATERIAL).OrderByDescending(p => p.Value).FirstOrDefault();
-			if (most.Value > 0)
-			{
-				Add(a, MATERIAL, most.Key.id, 1);
-				return Reply(name, Ok, new { is_soft = 0, amount = 1, mat_tier = 0, material = most.Key.id });
-			}
-			int coins = 10 * host.Characters[0].Level;
-			a.Money += coins;
-			return Reply(name, Ok, new { is_soft = 1, amount = coins, mat_tier = 0, material = 0 });
+			a.GiftShown = false;
+			a.Gifts.Add(a.Visiting);
+			int level = Best(a).Level;
+			JObject row = Table("travel_reward").Where(x => (int)x["level"] <= level).OrderBy(x => (int)x["level"]).LastOrDefault() ?? new JObject();
+			var options = new List<(int tier, string key)>();
+			for (int i = 1; i <= 5; i++)
+				options.Add((0, "soft_" + i));
+			for (int i = 1; i <= 3; i++)
+				options.Add((i, "mat_0" + i));
+			int roll = random.Next(Math.Max(1, options.Sum(o => (int?)row[o.key + "_rate"] ?? 0)));
+			var pick = options.FirstOrDefault(o => (int?)row[o.key + "_rate"] > 0 && (roll -= (int)row[o.key + "_rate"]) < 0);
+			if (pick.key == null)
+				return Reply(name, Error);
+			int amount = (int)row[pick.key], material = pick.tier > 0 ? Material(new[] { "common", "rare", "epic" }[pick.tier - 1]) : 0;
+			if (pick.tier == 0)
+				a.Money += amount;
+			else
+				Add(a, MATERIAL, material, amount);
+			return Reply(name, Ok, new { is_soft = pick.tier == 0 ? 1 : 0, amount = amount, mat_tier = pick.tier, material = material });
+		}
+
+		// A pet's clothes or decoration as the game keeps them (item id -> equipped): the defaults every pet is given,
+		// worn unless it wears another of their family, what it wears and what was bought for it.
+		Dictionary<int, int> Kept(List<int> worn, List<int> bought, IEnumerable<int> defaults, string table, Func<JObject, string> family)
+		{
+			HashSet<string> families = new HashSet<string>(worn.Select(i => family(Row(table, i))));
+			Dictionary<int, int> kept = defaults.ToDictionary(i => i, i => families.Contains(family(Row(table, i))) ? 0 : 1);
+			foreach (int i in bought.Concat(worn))
+				kept[i] = worn.Contains(i) ? 1 : 0;
+			return kept;
 		}
 
 		object Sync(Account a, int sync)
@@ -755,11 +793,11 @@ namespace GameServer
 			{
 				sync = sync,
 				account = new { id = a.Id, mail = string.Empty, lastlogin = 0, nickname = a.Nickname, facebookid = string.Empty, googleid = string.Empty,
-					gamecenterid = string.Empty, hmoney = a.HMoney, money = a.Money, deviceid = a.DeviceId, elo = a.Elo, num_victories = 0, tutorial_step = 0,
+					gamecenterid = string.Empty, hmoney = a.HMoney, money = a.Money, deviceid = a.DeviceId, elo = a.Elo, num_victories = a.Victories, tutorial_step = 0,
 					tutorial_cards = 0, isnew = 0, operation_num = 0, tubi_house = a.TubiHouse, userid = a.UserId, keepaneye = 0, requests = a.Requests, visible = a.Visible,
 					allow_duels = a.AllowDuels, max_elo = a.MaxElo },
 				food_inventory = inv(FOOD), materials_inventory = inv(MATERIAL), account_progress = new int[0], account_map = new int[0],
-				account_cards = new int[0], likes = new int[0],
+				account_cards = AccountCards(a), likes = new int[0],
 				chests = a.Chests.Select(c => new { id = c.Id, level = c.Level, state = c.State, endopentime = c.EndOpenTime, timeforopen = c.TimeForOpen,
 					numvictories = c.NumVictories, purchasetime = c.PurchaseTime, startopentime = c.StartOpenTime, chest_cicle_id = c.ChestCicleId, type = c.Type,
 					loot = new { soft_amount = 0, hard_amount = 0, materials = new int[0], cardsloot = new int[0] } }).ToList(),
@@ -769,7 +807,10 @@ namespace GameServer
 					character = new { id = c.Id, xp = c.Xp, level = c.Level, stage = c.Stage, happiness = c.Happiness, hunger = c.Hunger, hygiene = c.Hygiene,
 						bladder = c.Bladder, fatigue = c.Fatigue, sleeping = c.Sleeping, wellness = c.Wellness, youtubers_list_id = c.YoutuberId,
 						accounts_id = a.Id, house = c.House },
-					character_deco = new int[0], character_dress = new int[0]
+					character_deco = Kept(c.Deco, c.DecoBought, Table("deco_items").Where(d => (int?)d["level_family"] == 1).Select(d => (int)d["id"]), "deco_items",
+						d => (string)d["room_type"] + (string)d["deco_family"]).Select(p => new { item_id = p.Key, character_id = c.Id, equiped = p.Value, mat1 = 1, mat2 = 1, mat3 = 1 }).ToList(),
+					character_dress = Kept(c.Dress, c.DressBought, new[] { "default_torso", "default_pants", "default_shoes" }.Select(k => (int)Row("youtuber_list", c.YoutuberId)[k]),
+						"dress_items", d => (string)d["dress_family"]).Select(p => new { item_id = p.Key, character_id = c.Id, equiped = p.Value }).ToList()
 				}).ToList()
 			};
 		}

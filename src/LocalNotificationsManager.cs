@@ -1,9 +1,10 @@
-// Stand-in for the device's local notifications (outside service, not rebuilt; the game's wrapper over
-// SimpleAndroidNotifications is lost): scheduled notifications are kept in a list, nothing is shown. The
-// player's switch is kept in PlayerPrefs ("NotificationsEnabled"); while it is off nothing is scheduled.
 using System.Collections.Generic;
 using UnityEngine;
 
+/// <summary>
+/// The game's local notifications: the player's switch is kept in PlayerPrefs ("NotificationsEnabled");
+/// while it is off nothing is scheduled. No device shows them here: scheduled ones are kept in a list.
+/// </summary>
 public static class LocalNotificationsManager
 {
 	public class Notification
