@@ -351,8 +351,8 @@ namespace GameServer
 		}
 
 		// The result: the rating change (Elo, K 32, against a player; the tier's fans for the bot's difficulty, none in
-		// the tutorial's), and for a win the match chest's victory and a battle chest (chest_cycle) in a free slot; a tier reached
-		// for the first time gives its tiers_rewards first-time hard currency and materials.
+		// the tutorial's), and for a win the match chest's victory and a battle chest (chest_cycle) in a free slot; a tier
+		// reached for the first time gives its tiers_rewards first-time hard currency and materials.
 		void End(Match m, bool won, bool draw)
 		{
 			Account a = m.Player;
