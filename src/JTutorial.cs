@@ -38,22 +38,13 @@ public class JTutorial : MonoBehaviour
     }
 
     /// <summary>
-    /// Awake runs before init can set the callback, so for an instance activated on creation
-    /// callback is still null here and the example branch is taken.
+    /// The buttons follow the callback that init was last given: with one, Accept calls it and
+    /// Close returns to the main scene; without one (the tutorial example), both close the popup.
     /// </summary>
     private void Awake()
     {
-        Close.onClick.AddListener(() => { CloseTutorial(); });
-        if (callback != null)
-        {
-            Accept.onClick.AddListener(() => { callCallback(); });
-
-            Close.onClick.AddListener(() => { returnMainScene(); });
-        }
-        else//tuto example
-        {
-            Accept.onClick.AddListener(() => { CloseTutorial(); });
-        }
+        Close.onClick.AddListener(() => { CloseTutorial(); if (callback != null) returnMainScene(); });
+        Accept.onClick.AddListener(() => { if (callback != null) callCallback(); else CloseTutorial(); });
     }
 
     public void returnMainScene()
@@ -63,8 +54,6 @@ public class JTutorial : MonoBehaviour
 
     public void CloseTutorial()
     {
-        // Clearing the Close listeners also drops any return-to-main-scene handler added in Awake.
-        Close.onClick.RemoveAllListeners();
         gameObject.SetActive(false);
     }
 

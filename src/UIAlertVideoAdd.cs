@@ -142,9 +142,8 @@ public class UIAlertVideoAdd : UIScreenBase
 
     private void okalvideo()
     {
-        // Ad placement names differ from the availability types used in Init. For example,
-        // freechest is checked as "ChestHall" and also played as "ChestHall", but speed_sleep is
-        // checked as "Sleep" and played as "VisitTubi".
+        // Each reward is played under the name Init checks its cap under, so the video counts
+        // toward that cap.
         string placement = "PlayRoomReward";
 
         if (reward == TubiEnums.videoReward.freechest)
@@ -152,13 +151,13 @@ public class UIAlertVideoAdd : UIScreenBase
             placement = "ChestHall";
         } else if (reward == TubiEnums.videoReward.freegift)
         {
-            placement = "PlayRoomReward";
+            placement = "Gift";
         } else if (reward == TubiEnums.videoReward.speed_sleep)
         {
-            placement = "VisitTubi";
+            placement = "Sleep";
         } else if (reward == TubiEnums.videoReward.speed_minigame)
         {
-            placement = "MiniGame";
+            placement = "Minigame";
         }
         // Everything in this callback runs after the video, and it reads the static reward at that
         // time.

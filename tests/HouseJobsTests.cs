@@ -179,8 +179,9 @@ namespace GameTests
 		{
 			StateUseBath bath = (StateUseBath)State;
 			Collider2D pet = Player.getCollider();
-			bath.OnSpongeClickDown(UnityEngine.Object.FindObjectOfType<GamePropSponge>().GetClickCollider(), Vector3.zero, Vector3.zero);
-			Host.PointerHeld = true;
+			Host.PointerPosition = ScreenPoint(UnityEngine.Object.FindObjectOfType<GamePropSponge>().GetClickCollider().bounds.center);
+			Host.PointerHeld = true; // pressed on the sponge
+			Host.Frame();
 			for (int i = 0; i < StateUseBath.grid_size_x; i++)
 				for (int j = 0; j < StateUseBath.grid_size_y; j++)
 				{
@@ -190,8 +191,9 @@ namespace GameTests
 				}
 			Host.PointerHeld = false;
 			Host.Frame();
-			bath.OnShowerClickDown(UnityEngine.Object.FindObjectOfType<GamePropShower2>().GetClickCollider(), Vector3.zero, Vector3.zero);
-			Host.PointerHeld = true;
+			Host.PointerPosition = ScreenPoint(UnityEngine.Object.FindObjectOfType<GamePropShower2>().GetClickCollider().bounds.center);
+			Host.PointerHeld = true; // pressed on the shower
+			Host.Frame();
 			for (int k = 0; k < 12; k++)
 				for (int i = 0; i < StateUseBath.grid_size_x; i++)
 				{

@@ -71,6 +71,13 @@ namespace GameTests
 				map.openInventory(); // the inventory button
 				Assert.True(GM.Get().IsScreenOpen(GUIType.INVENTORY) && GM.Get().IsScreenOpen(GUIType.MAP));
 				Tap(Screen(GUIType.INVENTORY).transform.Find("CloseButton").GetComponent<Button>());
+				Assert.True(run.Until(() => !GM.Get().IsScreenOpen(GUIType.INVENTORY), 1f)); // back to the map
+				Assert.True(Player.getCurrentState() is StateMap && GM.Get().IsScreenOpen(GUIType.MAP));
+				for (int id = 24; id <= 27; id++) // the four grind points
+				{
+					Tap(Building(map, "Grind0" + (id - 23)));
+					Assert.Equal(1, DAO.account_map.getByid(id).items_grinded);
+				}
 
 				Tap(Building(map, "House01")); // the pet's own house: back home
 				Assert.IsType<StateIdle>(Player.getCurrentState());
@@ -148,6 +155,13 @@ namespace GameTests
 
 		static UIMapGrindMaterial Spot(UIMap map, int id) { return map.transform.Find("Material" + id).GetComponent<UIMapGrindMaterial>(); }
 		static bool SpotShown(UIMap map, int id) { return Spot(map, id).img_material.gameObject.activeSelf; }
+		// The spot's button, shown and interactable, calls the handler the Inspector hangs on it.
+		static void TapSpot(UIMap map, int id)
+		{
+			Button b = Spot(map, id).GetComponent<Button>();
+			Assert.True(b.gameObject.activeInHierarchy && b.interactable);
+			Spot(map, id).OnClickButton();
+		}
 
 		[Fact]
 		public void OneRandomMaterialWaitsOnTheMapAndThenTheNextAfterItsCooldown()
@@ -160,7 +174,7 @@ namespace GameTests
 				Assert.InRange(DAO.map_random_materials.getByid(2).last_time_open, Now + 5 * 60 - 2, Now + 10 * 60);
 				int material = first.material_id, have = Materials(material);
 
-				Spot(map, 1).OnClickButton();
+				TapSpot(map, 1);
 				int got = Materials(material) - have;
 				Assert.InRange(got, 1, 3); // 1 to gb_map_quantity
 				Assert.Equal(0, first.material_id);
@@ -298,7 +312,15 @@ namespace GameTests
 				Game.ReplayButtonClick();
 				Assert.InRange(Pet.fatigue, fatigue - 15.01f, fatigue - 15f);
 				Assert.True(!Dead && Game.lifes == 1 && !Game.scorePanel.activeSelf);
-			});
+
+				Assert.True(Play<JEnemy>(run, () => Dead, 60f)); // fatigue 10: too tired, the popup offers a video
+				Assert.True(run.Until(() => Game.continuePanel.activeSelf, 3f));
+				Game.ActivateScorePanel();
+				Assert.True(Game.Popup.activeSelf && !Game.scorePanel.activeSelf);
+				TapPopup("Accept");
+				Assert.True(run.Until(() => !Dead, 1f));
+				Assert.Equal(100f, Pet.fatigue, 0);
+			}, saved: () => Pet.fatigue = 40);
 		}
 
 		static UIAlertVideoAdd Offer { get { return (UIAlertVideoAdd)Screen(GUIType.ALERTVIDEOADD); } }
@@ -344,22 +366,39 @@ namespace GameTests
 				Host.Frame();
 				Assert.False(gift.activeSelf); // 180 of gb_videoadd_time_next_reward (600) seconds
 				GameMode_Base.Get().PlayerStatus.reward_time = 600; // seven minutes later
-				Assert.True(run.Until(() => gift.activeSelf, 1f));
-				int soft = Account.money;
-				Tap(gift.GetComponent<Button>());
-				Tap(Offer.successButton);
-				Assert.True(run.Until(() => Screen(GUIType.PRESENT)?.gameObject.activeSelf == true, 2f));
-				Assert.Equal(soft + run.Server.GiftSoft, Account.money); // BuyItem VIDEOADGIFT
-				Assert.Equal(Account.money, Server(run).Money);
-				Assert.False(GM.Get().IsScreenOpen(GUIType.ALERTVIDEOADD) || gift.activeSelf);
-				Assert.True(GameMode_Base.Get().PlayerStatus.reward_time < 1f);
+				for (int n = 0, frame = 0; n < 2; n++)
+				{
+					Assert.True(run.Until(() => gift.activeSelf, 1f));
+					int soft = Account.money, hard = Account.hmoney;
+					Tap(gift.GetComponent<Button>());
+					Tap(Offer.successButton);
+					Assert.True(run.Until(() => Screen(GUIType.PRESENT)?.gameObject.activeSelf == true, 2f));
+					// BuyItem VIDEOADGIFT: videoad_rewards at level 1, 50 soft coins or 2 hard
+					Assert.True((Account.money - soft, Account.hmoney - hard) is (50, 0) or (0, 2));
+					Assert.True(Account.money == Server(run).Money && Account.hmoney == Server(run).HMoney);
+					Assert.False(GM.Get().IsScreenOpen(GUIType.ALERTVIDEOADD) || gift.activeSelf);
+					Assert.True(GameMode_Base.Get().PlayerStatus.reward_time < 1f);
+					((UIVisitPresent)Screen(GUIType.PRESENT)).OnButtonAccept();
+					Assert.True(run.Until(() => Screen(GUIType.PRESENT) == null, 1f));
+					// Ten minutes more, the player tapping now and then (a press keeps the session open): the next gift.
+					Assert.True(run.Until(() => { Host.PointerHeld = ++frame % 3000 == 0; return n == 1 || gift.activeSelf; }, 700f));
+				}
+				Assert.False(ServerController._instance.sessionExpired);
 
+				PlayerPrefsEncrypted.SetInt("Num-userCanSeeVideo-Minigame", 2); // two minigame videos a minute ago
+				PlayerPrefsEncrypted.SetString("Start-userCanSeeVideo-Minigame", DateTime.Now.ToString());
 				Home.OnButtonPlayJumper();
 				run.Until(() => false, 1f);
 				Assert.True(Offer.gameObject.activeSelf && GameRun.Scene == "House1");
 				Tap(Offer.successButton);
 				Assert.True(run.Until(() => GameRun.Scene == "Jumper" && JGameController.instance != null, 5f));
 				Assert.Equal(100f, Pet.fatigue, 1);
+
+				Game.CloseButtonClick();
+				Assert.True(run.Until(() => GameRun.InHouse && Home != null, 5f));
+				Pet.fatigue = 10;
+				Home.OnButtonPlayJumper(); // the fourth in ten minutes is refused
+				Assert.True(Offer.gameObject.activeSelf && !Offer.successButton.interactable);
 			}, saved: () => Pet.fatigue = 10);
 		}
 

@@ -97,7 +97,7 @@ namespace GameServer
 		public bool Maintenance;
 		public string MaintenanceMessage;
 		public int AppVersion, MinAppVersion, DataVersion, LocalesVersion;
-		public int StartSoft = 500, StartHard = 20, GiftSoft = 50;
+		public int StartSoft = 500, StartHard = 20;
 		public int Season = 1;
 		public long SeasonEnd = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 30 * 86400;
 		// Seconds the server's clock runs ahead of the real one (the host lets time pass); the Date header follows it.
@@ -291,8 +291,8 @@ namespace GameServer
 			case 12:
 				int type = (int?)q["type"] ?? 0;
 				code = Apply(a, q);
-				JObject r = Reply(name, code, new { money = a.Money, hmoney = a.HMoney, itemid = (int?)q["itemid"] ?? 0, index = 0,
-					amount = type == VIDEOADGIFT ? GiftSoft : (int?)q["amount"] ?? 0, type = type == VIDEOADGIFT ? SOFT : type });
+				JObject r = Reply(name, code, new { money = a.Money, hmoney = a.HMoney, itemid = type == VIDEOADGIFT ? gift.item : (int?)q["itemid"] ?? 0, index = 0,
+					amount = type == VIDEOADGIFT ? gift.amount : (int?)q["amount"] ?? 0, type = type == VIDEOADGIFT ? gift.type : type });
 				if ((type == CHEST || type == VIDEOADCHEST) && code == Ok)
 				{
 					// A store chest is the inappstore_items row's chest type; a video chest is VideoAdFree (9).
@@ -473,6 +473,33 @@ namespace GameServer
 				a.Items.Remove((type, id));
 		}
 
+		// The video gift last drawn, as the reply names it.
+		(int type, int item, int amount) gift;
+
+		// videoad_rewards: the row of the highest level the account's best pet reached; one of its soft, hard and food
+		// amounts drawn by their rates (food_n is a food item, one unit), as the friends' gift is.
+		int VideoGift(Account a)
+		{
+			int level = Best(a) != null ? Best(a).Level : 1;
+			JObject row = Table("videoad_rewards").Where(x => (int)x["level"] <= level).OrderBy(x => (int)x["level"]).LastOrDefault();
+			var options = new List<(int type, int value, int rate)>();
+			for (int i = 1; row != null && i <= 3; i++)
+				foreach (var (t, k) in new[] { (SOFT, "soft_"), (HARD, "hard_"), (FOOD, "food_") })
+					options.Add((t, (int?)row[k + i] ?? 0, (int?)row[k + i + "_rate"] ?? 0));
+			int roll = random.Next(Math.Max(1, options.Sum(o => o.rate)));
+			var pick = options.FirstOrDefault(o => o.rate > 0 && (roll -= o.rate) < 0);
+			if (pick.rate == 0)
+				return Error;
+			if (pick.type == SOFT)
+				a.Money += pick.value;
+			else if (pick.type == HARD)
+				a.HMoney += pick.value;
+			else
+				Add(a, FOOD, pick.value, 1);
+			gift = pick.type == FOOD ? (FOOD, pick.value, 1) : (pick.type, 0, pick.value);
+			return Ok;
+		}
+
 		// Applies one request that changes what the account owns (alone or inside the action buffer).
 		int Apply(Account a, JObject x)
 		{
@@ -495,7 +522,7 @@ namespace GameServer
 				else if (type == TUBISLOT)
 					a.TubiHouse = Math.Max(a.TubiHouse + 1, I("house"));
 				else if (type == VIDEOADGIFT)
-					a.Money += GiftSoft;
+					return VideoGift(a);
 				return Ok;
 			case 13:
 				a.Money += amount;

@@ -44,7 +44,7 @@ namespace UnityEngine
 			while (s_posts.TryDequeue(out _)) { }
 			s_inFlight = 0;
 			s_frame = 0; s_time = 0; s_levelLoadTime = 0; s_building = 0;
-			s_eofPhase = s_inFrame = s_quitRequested = s_quit = PointerHeld = false;
+			s_eofPhase = s_inFrame = s_quitRequested = s_quit = PointerHeld = s_held = s_heldBefore = false;
 			PointerPosition = Acceleration = Vector3.zero;
 			Resources.Clear();
 			SceneManager.ResetScenes();
@@ -64,6 +64,8 @@ namespace UnityEngine
 		// The player's pointer: its screen position and whether it is held down (Input reads them).
 		public static Vector3 PointerPosition;
 		public static bool PointerHeld;
+		// Whether the pointer was held in this frame and the one before (Input reports a press and a release from them).
+		internal static bool s_held, s_heldBefore;
 		// The device's tilt (Input.acceleration), as the player holds it.
 		public static Vector3 Acceleration;
 
@@ -81,6 +83,7 @@ namespace UnityEngine
 			SpinWait.SpinUntil(() => Volatile.Read(ref s_inFlight) <= 0, 60000);
 			s_frame++;
 			s_time = s_frame * (double)FrameStep;
+			s_heldBefore = s_held; s_held = PointerHeld;
 			for (int n = s_posts.Count; n > 0 && s_posts.TryDequeue(out Action a); n--)
 			{
 				try { a(); } catch (Exception e) { Debug.LogException(e); }

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's Input, Touch, TouchPhase, KeyCode, Screen (Unity engine, not rebuilt here). No device: the pointer (mouse or first finger) is where the host puts it (Host.PointerPosition, Host.PointerHeld), and so is the tilt (Host.Acceleration).
+// Stand-in for UnityEngine's Input, Touch, TouchPhase, KeyCode, Screen (Unity engine, not rebuilt here). No device: the pointer (mouse or first finger) is where the host puts it (Host.PointerPosition, Host.PointerHeld: pressed on the frame it goes down, released on the frame it goes up), and so is the tilt (Host.Acceleration).
 namespace UnityEngine
 {
 	public enum TouchPhase { Began, Moved, Stationary }
@@ -21,8 +21,8 @@ namespace UnityEngine
 		public static Touch GetTouch(int index) => touches[index];
 		public static float GetAxis(string axisName) => 0f;
 		public static bool GetMouseButton(int button) => button == 0 && Host.PointerHeld;
-		public static bool GetMouseButtonDown(int button) => false;
-		public static bool GetMouseButtonUp(int button) => false;
+		public static bool GetMouseButtonDown(int button) => button == 0 && Host.s_held && !Host.s_heldBefore;
+		public static bool GetMouseButtonUp(int button) => button == 0 && !Host.s_held && Host.s_heldBefore;
 		public static bool GetKeyDown(KeyCode key) => false;
 	}
 
