@@ -373,8 +373,8 @@ namespace GameTests
 					Tap(gift.GetComponent<Button>());
 					Tap(Offer.successButton);
 					Assert.True(run.Until(() => Screen(GUIType.PRESENT)?.gameObject.activeSelf == true, 2f));
-					// BuyItem VIDEOADGIFT: videoad_rewards at level 1, 50 soft coins or 2 hard
-					Assert.True((Account.money - soft, Account.hmoney - hard) is (50, 0) or (0, 2));
+					// BuyItem VIDEOADGIFT: videoad_rewards at level 1, 40 soft coins or 2 hard
+					Assert.True((Account.money - soft, Account.hmoney - hard) is (40, 0) or (0, 2));
 					Assert.True(Account.money == Server(run).Money && Account.hmoney == Server(run).HMoney);
 					Assert.False(GM.Get().IsScreenOpen(GUIType.ALERTVIDEOADD) || gift.activeSelf);
 					Assert.True(GameMode_Base.Get().PlayerStatus.reward_time < 1f);
