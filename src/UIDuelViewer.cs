@@ -142,6 +142,7 @@ public class UIDuelViewer : UIScreenBase
 		if (gamecontroller.turnstate == TubiEnums.cardGameTurnState.animating)
 			gamecontroller.turnstate = TubiEnums.cardGameTurnState.waiting;
 		gamecontroller.gamesubstate = TubiEnums.cardGameSubState.preparation;
+		cardsManager.EnablePlayerSlots();
 		endTurn.interactable = true;
 		endTurnText.text = LocaleManager.getLiteral("_ui_duel_end_turn");
 	}

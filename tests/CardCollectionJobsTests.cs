@@ -117,6 +117,10 @@ namespace GameTests
 				Assert.Equal("2/2", upgrade.numCardsText.text);
 				Assert.Equal("+1", Text(Find(upgrade, "Attack").GetComponent<UICardUpgradeBox>(), "earnedPointsText"));
 				Assert.False(Find(info, "cardUpgradeButton").gameObject.activeSelf); // one copy left
+				Assert.False(upgrade.closeScreenButton.interactable); // until its animation has played
+				Assert.True(run.Until(() => upgrade.closeScreenButton.interactable, 5f));
+				upgrade.closeScreenButton.onClick.Invoke();
+				Assert.True(run.Until(() => !Shown(GUIType.CARDUPGRADE), 2f));
 				info.CloseScreen();
 				Host.Frame();
 				Close(run); // the decks sent: the upgrade queued before them goes first

@@ -82,6 +82,21 @@ namespace GameTests
 
 		static bool Shown(GUIType t) { return GM.Get().IsScreenOpen(t); }
 
+		// The reward screen's exit button, pressed once it shows (its Inspector call, ExitScreen).
+		internal static void ExitRewards(GameRun run)
+		{
+			UIDuelReward reward = GM.Get().GetGUI(GUIType.ENDDUELREWARD).screen.GetComponent<UIDuelReward>();
+			Assert.True(run.Until(() => reward.exitButton.gameObject.activeInHierarchy, 10f));
+			reward.ExitScreen();
+		}
+
+		// The rival's name on the duel's intro, while it is shown.
+		static string IntroRival(GameRun run)
+		{
+			Assert.True(run.Until(() => Shown(GUIType.CARDSDUELINTRO), 10f));
+			return GM.Get().GetGUI(GUIType.CARDSDUELINTRO).screen.transform.Find("rivalNameText").GetComponent<TMPro.TextMeshProUGUI>().text;
+		}
+
 		[Fact]
 		public void ARankedDuelFromTheTableIsWonLaneByLaneWithChatForTheNewTiersRewardsAndAChest()
 		{
@@ -109,9 +124,11 @@ namespace GameTests
 				Assert.True(reward.rewardsObjs[1].activeSelf); // the battle chest won
 				Assert.Single(OnServer(run).Chests, c => c.Type == 3);
 				Assert.Equal((30, 30), (Account.hmoney, OnServer(run).HMoney)); // tiers_rewards 2's first-time 10 hard
-				reward.ExitScreen(); // its materials' page
+				Assert.False(reward.exitButton.gameObject.activeSelf); // until the tier's change and the rewards have played
+				ExitRewards(run); // its materials' page
+				Assert.Equal(LocaleManager.getLiteral("_ui_duel_tier_up"), reward.ascText.text);
 				Assert.Equal((2, 2), (GameMode_Base.Get().DataManager.inventory.TotalStock(1, Itemtype.MATERIAL), OnServer(run).Items[(1, 1)]));
-				reward.ExitScreen();
+				ExitRewards(run);
 				Assert.True(run.Until(() => State is StateStore, 5f)); // to the chest hall
 				Assert.NotNull(DAO.chests.getBytype(3));
 				Assert.Equal(happiness, (int)DAO.characters.currentChar.happiness);
@@ -123,9 +140,9 @@ namespace GameTests
 		{
 			Assert.True(run.Until(() => Shown(result), 40f));
 			Screen<UIDuelResult>(result).NextScreen();
-			Screen<UIDuelReward>(GUIType.ENDDUELREWARD).ExitScreen();
-			Assert.True(run.Until(() => State is StateIdle && Shown(GUIType.HOME), 5f));
-			Assert.False(Shown(GUIType.CARDSDUEL));
+			ExitRewards(run);
+			Assert.True(run.Until(() => State is StateIdle && Shown(GUIType.HOME) && !Shown(GUIType.CARDSDUELINTRO), 5f)); // the intro's animation over
+			Assert.False(Shown(GUIType.CARDSDUEL) || Shown(GUIType.ENDDUELREWARD));
 		}
 
 		[Fact]
@@ -185,13 +202,13 @@ namespace GameTests
 				bot.EasyBox.isOn = true;
 				bot.changeValue(true);
 				bot.playButton.onClick.Invoke();
+				Assert.Equal("bot", IntroRival(run));
 				for (int turn = 0; turn < 3; turn++)
 				{
 					Assert.True(Playing(run));
 					Play(run, turn);
 					EndTurn();
 				}
-				Assert.Equal("bot", GM.Get().GetGUI(GUIType.CARDSDUELINTRO).screen.transform.Find("rivalNameText").GetComponent<TMPro.TextMeshProUGUI>().text);
 				Assert.True(run.Until(() => Shown(GUIType.ENDDUELWIN), 10f)); // the bot's other pet has 90
 				Assert.Equal((1, 1), (Account.elo, OnServer(run).Elo));
 			});
@@ -207,8 +224,12 @@ namespace GameTests
 				run.Until(() => false, 1f);
 				Assert.True(Shown(GUIType.DUELWAITING));
 				Rival(run);
+				Assert.Equal("Bea", IntroRival(run));
 				Assert.True(Playing(run));
-				Assert.Equal("Bea", GM.Get().GetGUI(GUIType.CARDSDUELINTRO).screen.transform.Find("rivalNameText").GetComponent<TMPro.TextMeshProUGUI>().text);
+				Play(run, 0);
+				EndTurn();
+				Assert.True(Playing(run));
+				Play(run, 0); // the lane taken last turn opens again
 				Viewer.CloseScreen();
 				BackToTheHouse(run, GUIType.ENDDUELLOSE);
 
@@ -252,7 +273,7 @@ namespace GameTests
 				Assert.True(run.Until(() => Shown(GUIType.ENDDUELWIN), 10f));
 				Assert.Equal((0, 0), (Account.elo, OnServer(run).Elo)); // the tutorial's bot moves no rating
 				Screen<UIDuelResult>(GUIType.ENDDUELWIN).NextScreen();
-				Screen<UIDuelReward>(GUIType.ENDDUELREWARD).ExitScreen();
+				ExitRewards(run);
 				Assert.True(run.Until(() => State is StateStore, 5f)); // its battle chest, to the chest hall
 			}, before: first => DAO.account_progress.getByid("ap_tutorial").value = 2, duelTutorials: false);
 		}
@@ -285,8 +306,8 @@ namespace GameTests
 				Push("DuelAccepted"); // Bea's answer
 				Assert.True(run.Until(() => Screen<UIPreDuel>(GUIType.PREDUEL) != null, 5f));
 				Screen<UIPreDuel>(GUIType.PREDUEL).StartDuelButton();
+				Assert.Equal("Bea", IntroRival(run));
 				Assert.True(Playing(run));
-				Assert.Equal("Bea", GM.Get().GetGUI(GUIType.CARDSDUELINTRO).screen.transform.Find("rivalNameText").GetComponent<TMPro.TextMeshProUGUI>().text);
 			});
 		}
 
@@ -307,8 +328,8 @@ namespace GameTests
 				Push("DuelFriend"); // in the duel's rooms: busy
 				Assert.True(run.Until(() => OnServer(run).FriendDuels["u900"] == 3, 5f));
 				Screen<UIPreDuel>(GUIType.PREDUEL).StartDuelButton();
+				Assert.Equal("Bea", IntroRival(run));
 				Assert.True(Playing(run));
-				Assert.Equal("Bea", GM.Get().GetGUI(GUIType.CARDSDUELINTRO).screen.transform.Find("rivalNameText").GetComponent<TMPro.TextMeshProUGUI>().text);
 			});
 		}
 	}

@@ -54,11 +54,9 @@ namespace GameTests
 			Assert.Equal(2, DAO.account_progress.getByid("ap_tutorial").value);
 			Assert.Equal(0, DAO.accounts.userAccount.tutorial_cards);
 			Screen<UIDuelResult>(GUIType.ENDDUELWIN).NextScreen();
-			Host.Frame();
-			Screen<UIDuelReward>(GUIType.ENDDUELREWARD).ExitScreen();
-			Host.Frame();
-			Assert.IsType<StateIdle>(State);
-			Assert.False(GM.Get().IsScreenOpen(GUIType.CARDSDUEL));
+			CardDuelJobsTests.ExitRewards(run);
+			Assert.True(run.Until(() => State is StateIdle, 1f));
+			Assert.False(GM.Get().IsScreenOpen(GUIType.CARDSDUEL) || GM.Get().IsScreenOpen(GUIType.CARDSDUELINTRO));
 			Assert.Equal(RoomType.Playroom, ((HouseController)GameMode_Base.Get().GetModule(typeof(HouseController))).currentRoom);
 		}
 	

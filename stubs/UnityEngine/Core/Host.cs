@@ -204,6 +204,7 @@ namespace UnityEngine
 			foreach (GameObject g in gos)
 				foreach (Component c in g.m_components.ToArray())
 				{
+					if (c is Animator an && an.m_enabled && g.activeInHierarchy) an.Activated();
 					if (!(c is MonoBehaviour mb) || mb.m_destroyed || !g.activeInHierarchy) continue;
 					if (!mb.m_awoken) { mb.m_awoken = true; Send(mb, "Awake"); }
 					if (mb.m_enabled && !mb.m_onEnabled && !mb.m_destroyed && g.activeInHierarchy) { mb.m_onEnabled = true; Send(mb, "OnEnable"); }

@@ -2,7 +2,9 @@
 // Calls are recorded. Each layer plays one clip at a time: the state last played on it (no animation data, so its length is 0).
 // A controller a description gives (plain, not Unity's asset format) lists timed states: in the animation update of a
 // frame a set trigger enters its state from any state, and a state whose length has run out is left for `next`;
-// the state's StateMachineBehaviours get OnStateEnter and OnStateExit. Other triggers change nothing.
+// the state's StateMachineBehaviours get OnStateEnter and OnStateExit, and when its length runs out its `calls` (an
+// animation's events, by method name) are sent to the animator's object. The `entry` state is entered each time
+// the animator becomes active. Other triggers change nothing.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -14,6 +16,7 @@ namespace UnityEngine
 
 	public class RuntimeAnimatorController : Object
 	{
+		public string entry;
 		public List<AnimatorControllerState> states = new List<AnimatorControllerState>();
 	}
 
@@ -23,6 +26,7 @@ namespace UnityEngine
 		public string name, trigger, next;
 		public float length;
 		public List<StateMachineBehaviour> behaviours = new List<StateMachineBehaviour>();
+		public List<string> calls = new List<string>();
 	}
 
 	public struct AnimatorStateInfo
@@ -81,6 +85,14 @@ namespace UnityEngine
 			foreach (StateMachineBehaviour b in m_state.behaviours) b.OnStateEnter(this, GetCurrentAnimatorStateInfo(0), 0);
 		}
 
+		// Becoming active starts the entry state afresh (what played before is dropped, as Unity does).
+		internal void Activated()
+		{
+			if (runtimeAnimatorController?.entry == null) return;
+			m_state = null;
+			Enter(runtimeAnimatorController.entry);
+		}
+
 		// The animation update of a frame (after Update and its coroutines): triggers, then states whose time is up.
 		internal static void UpdateAll()
 		{
@@ -90,7 +102,13 @@ namespace UnityEngine
 				if (!a.isActiveAndEnabled) continue;
 				AnimatorControllerState t = a.runtimeAnimatorController.states.Find(x => x.trigger != null && a.triggers.Contains(x.trigger));
 				if (t != null) { a.triggers.Remove(t.trigger); a.Enter(t.name); }
-				else if (a.m_state != null && Host.s_time >= a.m_until - 1e-6) a.Enter(a.m_state.next);
+				else if (a.m_state != null && Host.s_time >= a.m_until - 1e-6)
+				{
+					AnimatorControllerState s = a.m_state;
+					foreach (string call in s.calls)
+						foreach (Component c in a.m_go.m_components.ToArray()) if (c is MonoBehaviour mb) Host.Send(mb, call);
+					if (a.m_state == s) a.Enter(s.next);
+				}
 				if (a.m_state == null && !a.runtimeAnimatorController.states.Exists(x => x.trigger != null && a.triggers.Contains(x.trigger))) s_running.Remove(a);
 			}
 		}
