@@ -130,6 +130,7 @@ namespace GameTests
 				Assert.Equal((2, 2), (GameMode_Base.Get().DataManager.inventory.TotalStock(1, Itemtype.MATERIAL), OnServer(run).Items[(1, 1)]));
 				ExitRewards(run);
 				Assert.True(run.Until(() => State is StateStore, 5f)); // to the chest hall
+				Assert.False(Shown(GUIType.CARDSDUEL) || Shown(GUIType.CARDSDUELINTRO) || Shown(GUIType.ENDDUELREWARD));
 				Assert.NotNull(DAO.chests.getBytype(3));
 				Assert.Equal(happiness, (int)DAO.characters.currentChar.happiness);
 			}, before: first => { Rival(first, elo: 90); OnServer(first).Elo = 90; });
