@@ -54,7 +54,7 @@ namespace GameTests
 
 		static void Close(GameRun run)
 		{
-			Manager.CloseScreen();
+			Press(Manager, "CloseButton");
 			Assert.True(run.Until(() => State is StateIdle && Shown(GUIType.HOME) && !Shown(GUIType.CARDMANAGER), 15f));
 		}
 
@@ -121,8 +121,7 @@ namespace GameTests
 				Assert.True(run.Until(() => upgrade.closeScreenButton.interactable, 5f));
 				upgrade.closeScreenButton.onClick.Invoke();
 				Assert.True(run.Until(() => !Shown(GUIType.CARDUPGRADE), 2f));
-				info.CloseScreen();
-				Host.Frame();
+				Press(info, "CloseButton");
 				Close(run); // the decks sent: the upgrade queued before them goes first
 				Assert.Equal((2, 480), (OnServer(run).Cards[1], OnServer(run).Money));
 

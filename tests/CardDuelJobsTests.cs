@@ -130,10 +130,21 @@ namespace GameTests
 				Assert.Equal((2, 2), (GameMode_Base.Get().DataManager.inventory.TotalStock(1, Itemtype.MATERIAL), OnServer(run).Items[(1, 1)]));
 				ExitRewards(run);
 				Assert.True(run.Until(() => State is StateStore, 5f)); // to the chest hall
-				Assert.False(Shown(GUIType.CARDSDUEL) || Shown(GUIType.CARDSDUELINTRO) || Shown(GUIType.ENDDUELREWARD));
 				Assert.NotNull(DAO.chests.getBytype(3));
 				Assert.Equal(happiness, (int)DAO.characters.currentChar.happiness);
+				HouseFromTheChestHall(run);
 			}, before: first => { Rival(first, elo: 90); OnServer(first).Elo = 90; });
+		}
+
+		// The chest hall's close button: back in the house, no duel screen left.
+		static void HouseFromTheChestHall(GameRun run)
+		{
+			UIStore store = Screen<UIStore>(GUIType.STORE);
+			Assert.True(store.closeButton.gameObject.activeInHierarchy);
+			Host.Frame(); // the chest hall as the player sees it
+			store.closeButton.onClick.Invoke();
+			Assert.True(run.Until(() => State is StateIdle && Shown(GUIType.HOME) && !Shown(GUIType.CARDSDUELINTRO), 5f));
+			Assert.False(Shown(GUIType.CARDSDUEL) || Shown(GUIType.ENDDUELREWARD) || Shown(GUIType.STORE));
 		}
 
 		// The result screen's button, then the reward screen's exit: back in the house, happier.
@@ -212,6 +223,10 @@ namespace GameTests
 				}
 				Assert.True(run.Until(() => Shown(GUIType.ENDDUELWIN), 10f)); // the bot's other pet has 90
 				Assert.Equal((1, 1), (Account.elo, OnServer(run).Elo));
+				Screen<UIDuelResult>(GUIType.ENDDUELWIN).NextScreen();
+				ExitRewards(run);
+				Assert.True(run.Until(() => State is StateStore, 5f)); // the battle chest, to the chest hall
+				HouseFromTheChestHall(run);
 			});
 		}
 
