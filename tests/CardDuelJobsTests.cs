@@ -82,12 +82,15 @@ namespace GameTests
 
 		static bool Shown(GUIType t) { return GM.Get().IsScreenOpen(t); }
 
-		// The reward screen's exit button, pressed once it shows (its Inspector call, ExitScreen).
+		// The result screen's button.
+		internal static void Next(GUIType result) { Screen<UIDuelResult>(result).transform.Find("NextButton").GetComponent<UnityEngine.UI.Button>().onClick.Invoke(); }
+
+		// The reward screen's exit button, pressed once it shows.
 		internal static void ExitRewards(GameRun run)
 		{
 			UIDuelReward reward = GM.Get().GetGUI(GUIType.ENDDUELREWARD).screen.GetComponent<UIDuelReward>();
 			Assert.True(run.Until(() => reward.exitButton.gameObject.activeInHierarchy, 10f));
-			reward.ExitScreen();
+			reward.exitButton.GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
 		}
 
 		// The rival's name on the duel's intro, while it is shown.
@@ -119,7 +122,7 @@ namespace GameTests
 				Assert.True(run.Until(() => Shown(GUIType.ENDDUELWIN), 10f)); // no card got through: 100 to the rival pet's 90
 				Assert.Equal((106, 106), (Account.elo, OnServer(run).Elo)); // Elo at 32 for equal ratings: 16 up, into tier 2
 				Assert.True(run.Until(() => DAO.chests.getBytype((int)ChestType.Duel).numvictories == 1, 5f)); // the chest sync
-				Screen<UIDuelResult>(GUIType.ENDDUELWIN).NextScreen();
+				Next(GUIType.ENDDUELWIN);
 				UIDuelReward reward = Screen<UIDuelReward>(GUIType.ENDDUELREWARD);
 				Assert.True(reward.rewardsObjs[1].activeSelf); // the battle chest won
 				Assert.Single(OnServer(run).Chests, c => c.Type == 3);
@@ -151,7 +154,7 @@ namespace GameTests
 		static void BackToTheHouse(GameRun run, GUIType result)
 		{
 			Assert.True(run.Until(() => Shown(result), 40f));
-			Screen<UIDuelResult>(result).NextScreen();
+			Next(result);
 			ExitRewards(run);
 			Assert.True(run.Until(() => State is StateIdle && Shown(GUIType.HOME) && !Shown(GUIType.CARDSDUELINTRO), 5f)); // the intro's animation over
 			Assert.False(Shown(GUIType.CARDSDUEL) || Shown(GUIType.ENDDUELREWARD));
@@ -223,7 +226,7 @@ namespace GameTests
 				}
 				Assert.True(run.Until(() => Shown(GUIType.ENDDUELWIN), 10f)); // the bot's other pet has 90
 				Assert.Equal((1, 1), (Account.elo, OnServer(run).Elo));
-				Screen<UIDuelResult>(GUIType.ENDDUELWIN).NextScreen();
+				Next(GUIType.ENDDUELWIN);
 				ExitRewards(run);
 				Assert.True(run.Until(() => State is StateStore, 5f)); // the battle chest, to the chest hall
 				HouseFromTheChestHall(run);
@@ -248,8 +251,8 @@ namespace GameTests
 					EndTurn();
 				}
 				Assert.True(run.Until(() => Shown(GUIType.ENDDUELWIN), 10f));
-				Screen<UIDuelResult>(GUIType.ENDDUELWIN).NextScreen();
-				Screen<UIDuelReward>(GUIType.ENDDUELREWARD).ExitScreen();
+				Next(GUIType.ENDDUELWIN);
+				ExitRewards(run);
 				Assert.True(run.Until(() => State is StateStore, 5f)); // its battle chest (chest_cycle 1), to the chest hall
 				UIChestHallChestBox box = Screen<UIStore>(GUIType.STORE).uiChestHall.GetComponentsInChildren<UIChestHallChestBox>().First(b => b.chest != null);
 				box.OnButtonStartOpenChest();
@@ -330,7 +333,7 @@ namespace GameTests
 				Assert.Equal((1, DAO.tutorial.numtutorials() + 1), (Account.tutorial_cards, Tutorial));
 				Assert.True(run.Until(() => Shown(GUIType.ENDDUELWIN), 10f));
 				Assert.Equal((0, 0), (Account.elo, OnServer(run).Elo)); // the tutorial's bot moves no rating
-				Screen<UIDuelResult>(GUIType.ENDDUELWIN).NextScreen();
+				Next(GUIType.ENDDUELWIN);
 				ExitRewards(run);
 				Assert.True(run.Until(() => State is StateStore, 5f)); // its battle chest, to the chest hall
 			}, before: first => DAO.account_progress.getByid("ap_tutorial").value = 2, duelTutorials: false);

@@ -53,7 +53,7 @@ namespace GameTests
 			Assert.Equal(TutorialSteps.Acariciar, Step);
 			Assert.Equal(2, DAO.account_progress.getByid("ap_tutorial").value);
 			Assert.Equal(0, DAO.accounts.userAccount.tutorial_cards);
-			Screen<UIDuelResult>(GUIType.ENDDUELWIN).NextScreen();
+			CardDuelJobsTests.Next(GUIType.ENDDUELWIN);
 			CardDuelJobsTests.ExitRewards(run);
 			Assert.True(run.Until(() => State is StateIdle, 1f));
 			Assert.False(GM.Get().IsScreenOpen(GUIType.CARDSDUEL) || GM.Get().IsScreenOpen(GUIType.CARDSDUELINTRO));

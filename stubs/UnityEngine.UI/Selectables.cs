@@ -14,9 +14,10 @@ namespace UnityEngine.UI
 
 	public class Button : Selectable
 	{
+		[System.Serializable]
 		public class ButtonClickedEvent : UnityEvent { }
 
-		[System.NonSerialized] ButtonClickedEvent m_OnClick;
+		[SerializeField] ButtonClickedEvent m_OnClick;
 		public ButtonClickedEvent onClick { get { return m_OnClick ?? (m_OnClick = new ButtonClickedEvent()); } set { m_OnClick = value; } }
 	}
 
