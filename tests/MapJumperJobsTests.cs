@@ -155,12 +155,12 @@ namespace GameTests
 
 		static UIMapGrindMaterial Spot(UIMap map, int id) { return map.transform.Find("Material" + id).GetComponent<UIMapGrindMaterial>(); }
 		static bool SpotShown(UIMap map, int id) { return Spot(map, id).img_material.gameObject.activeSelf; }
-		// The spot's button, shown and interactable, calls the handler the Inspector hangs on it.
+		// The spot's button, shown and interactable.
 		static void TapSpot(UIMap map, int id)
 		{
 			Button b = Spot(map, id).GetComponent<Button>();
 			Assert.True(b.gameObject.activeInHierarchy && b.interactable);
-			Spot(map, id).OnClickButton();
+			b.onClick.Invoke();
 		}
 
 		[Fact]
@@ -210,7 +210,7 @@ namespace GameTests
 				Assert.True(run.Until(() => Server(run).Money == Account.money, 2f));
 
 				int material = DAO.map_random_materials.getByid(1).material_id;
-				Spot(map, 1).OnClickButton();
+				TapSpot(map, 1);
 				Assert.Equal(LocaleManager.getLiteral("_ui_alert_desc_not_enough_inventory"), Screen(GUIType.ALERTTEXT).transform.Find("messageText").GetComponent<TMPro.TextMeshProUGUI>().text);
 				Assert.True(SpotShown(map, 1) && Materials(material) == 10 && DAO.map_random_materials.getByid(1).material_id == material);
 			});

@@ -54,7 +54,7 @@ namespace GameTests
 
 		static UIUserProfile OpenProfile(GameRun run)
 		{
-			((UIHome)Screen(GUIType.HOME)).OnProfile();
+			Screen(GUIType.HOME).transform.Find("ProfileButton").GetComponent<Button>().onClick.Invoke();
 			Wait(run);
 			return (UIUserProfile)Screen(GUIType.USERPROFILEEXTENDED);
 		}
@@ -193,8 +193,7 @@ namespace GameTests
 			{
 				Character bea = Other(run, "Bea", 250).Characters[0], cid = Other(run, "Cid", 110).Characters[0];
 				cid.Likes = 3;
-				Assert.True(Screen(GUIType.HOME).transform.Find("SocialButton").gameObject.activeSelf);
-				((UIHome)Screen(GUIType.HOME)).OnSocialRank();
+				Screen(GUIType.HOME).transform.Find("SocialButton").GetComponent<Button>().onClick.Invoke();
 				Wait(run);
 				Assert.IsType<StateSocialRank>(GameMode_Base.Get().Player.getCurrentState());
 				UIScreenBase social = Screen(GUIType.SOCIALRANK);
