@@ -489,28 +489,33 @@ namespace GameServer
 		// The video gift last drawn, as the reply names it.
 		(int type, int item, int amount) gift;
 
-		// videoad_rewards: the row of the highest level the account's best pet reached; one of its soft, hard and food
-		// amounts drawn by their rates (food_n is a food item, one unit), as the friends' gift is.
+		// videoad_rewards as the friends' gift is drawn.
 		int VideoGift(Account a)
 		{
+			var pick = Draw(a, "videoad_rewards");
+			gift = pick.type == FOOD ? (FOOD, pick.value, 1) : (pick.type, 0, pick.value);
+			return pick.rate == 0 ? Error : Ok;
+		}
+
+		// A gift table (videoad_rewards, friends_rewards): the row of the highest level the account's best pet reached; one
+		// of its soft, hard and food amounts drawn by their rates and credited (food_n is a food item, one unit). Rate 0: none.
+		(int type, int value, int rate) Draw(Account a, string table)
+		{
 			int level = Best(a) != null ? Best(a).Level : 1;
-			JObject row = Table("videoad_rewards").Where(x => (int)x["level"] <= level).OrderBy(x => (int)x["level"]).LastOrDefault();
+			JObject row = Table(table).Where(x => (int)x["level"] <= level).OrderBy(x => (int)x["level"]).LastOrDefault();
 			var options = new List<(int type, int value, int rate)>();
 			for (int i = 1; row != null && i <= 3; i++)
 				foreach (var (t, k) in new[] { (SOFT, "soft_"), (HARD, "hard_"), (FOOD, "food_") })
 					options.Add((t, (int?)row[k + i] ?? 0, (int?)row[k + i + "_rate"] ?? 0));
 			int roll = random.Next(Math.Max(1, options.Sum(o => o.rate)));
 			var pick = options.FirstOrDefault(o => o.rate > 0 && (roll -= o.rate) < 0);
-			if (pick.rate == 0)
-				return Error;
 			if (pick.type == SOFT)
 				a.Money += pick.value;
 			else if (pick.type == HARD)
 				a.HMoney += pick.value;
-			else
+			else if (pick.rate > 0)
 				Add(a, FOOD, pick.value, 1);
-			gift = pick.type == FOOD ? (FOOD, pick.value, 1) : (pick.type, 0, pick.value);
-			return Ok;
+			return pick;
 		}
 
 		// Applies one request that changes what the account owns (alone or inside the action buffer).
@@ -984,27 +989,9 @@ namespace GameServer
 			a.Inbox.Remove(m);
 			if (m.Link == "friend_reward")
 			{
-				// friends_rewards: the row of the highest level the receiver's best pet reached; one of its soft, hard and food
-				// amounts drawn by their rates (food_n is a food item, one unit).
-				int level = Best(a) != null ? Best(a).Level : 1;
-				JObject row = Table("friends_rewards").Where(x => (int)x["level"] <= level).OrderBy(x => (int)x["level"]).LastOrDefault();
-				var options = new List<(int type, int value, int rate)>();
-				for (int i = 1; row != null && i <= 3; i++)
-				{
-					options.Add((SOFT, (int?)row["soft_" + i] ?? 0, (int?)row["soft_" + i + "_rate"] ?? 0));
-					options.Add((HARD, (int?)row["hard_" + i] ?? 0, (int?)row["hard_" + i + "_rate"] ?? 0));
-					options.Add((FOOD, (int?)row["food_" + i] ?? 0, (int?)row["food_" + i + "_rate"] ?? 0));
-				}
-				int roll = new Random().Next(Math.Max(1, options.Sum(o => o.rate)));
-				var pick = options.FirstOrDefault(o => o.rate > 0 && (roll -= o.rate) < 0);
+				var pick = Draw(a, "friends_rewards");
 				if (pick.rate == 0)
 					return Reply(name, Error);
-				if (pick.type == SOFT)
-					a.Money += pick.value;
-				else if (pick.type == HARD)
-					a.HMoney += pick.value;
-				else
-					Add(a, FOOD, pick.value, 1);
 				return Reply(name, Ok, new { gift_type = m.Link, type = pick.type, itemid = pick.type == FOOD ? pick.value : 0,
 					amount = pick.type == FOOD ? 1 : pick.value, money = a.Money, hmoney = a.HMoney });
 			}
