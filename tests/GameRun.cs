@@ -6,6 +6,7 @@ using DB;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
+using Xunit;
 
 namespace GameTests
 {
@@ -48,6 +49,22 @@ namespace GameTests
 		// Scene 0, as the player starts the game.
 		public void Start() { Host.Start(TSScenes.PreSplashScreen.name); }
 
+		// The player uses a described control: the object at `path` under `screen` ("" for the screen's own object) must be
+		// shown and interactable. A button is pressed, a toggle switched, an input field given `text`, a text's link
+		// showing `text` tapped.
+		public static void Press(Component screen, string path, string text = null)
+		{
+			Transform t = path.Length == 0 ? screen.transform : screen.transform.Find(path);
+			Assert.True(t != null, path + " is described");
+			Assert.True(t.gameObject.activeInHierarchy, path + " is shown");
+			if (t.GetComponent<TMPro.TMP_TextEventHandler>() is TMPro.TMP_TextEventHandler links) { Assert.True(links.TapLink(text), path + " shows the link " + text); return; }
+			Selectable s = t.GetComponent<Selectable>();
+			Assert.True(s != null && s.interactable, path + " is interactable");
+			if (s is Button b) b.onClick.Invoke();
+			else if (s is Toggle toggle) toggle.isOn = !toggle.isOn;
+			else ((InputField)s).text = text;
+		}
+
 		public bool Until(Func<bool> done, float seconds = 60f) { return Host.RunUntil(done, seconds); }
 
 		// The house is set up (GameMode_House.Init has run to its end).
@@ -66,9 +83,9 @@ namespace GameTests
 		// The player taps the first pet offered, then Create.
 		public void ChooseFirstPet()
 		{
-			UnityEngine.Object.FindObjectOfType<UISelectTubiBox>().OnClick();
+			Press(UnityEngine.Object.FindObjectOfType<UISelectTubiBox>(), "");
 			Host.Frame();
-			UnityEngine.Object.FindObjectOfType<UISelectTubi>().OnCreateTubi();
+			Press(UnityEngine.Object.FindObjectOfType<UISelectTubi>(), "TubiInfo/CreateButton");
 		}
 
 		// A new player from scene 0 to the house with the egg.

@@ -35,14 +35,25 @@ namespace UnityEngine.UI
 		}
 	}
 
+	// Setting isOn or text to a new value calls the control's onValueChanged, as a player's change does.
 	public class Toggle : Selectable
 	{
-		public bool isOn;
+		[System.Serializable]
+		public class ToggleEvent : UnityEvent<bool> { }
+
+		[SerializeField] bool m_IsOn;
+		public ToggleEvent onValueChanged = new ToggleEvent();
+		public bool isOn { get { return m_IsOn; } set { if (m_IsOn == value) return; m_IsOn = value; onValueChanged.Invoke(value); } }
 	}
 
 	public class InputField : Selectable
 	{
-		public string text = "";
+		[System.Serializable]
+		public class OnChangeEvent : UnityEvent<string> { }
+
+		[SerializeField] string m_Text = "";
 		public Graphic placeholder;
+		public OnChangeEvent onValueChanged = new OnChangeEvent();
+		public string text { get { return m_Text; } set { value = value ?? ""; if (m_Text == value) return; m_Text = value; onValueChanged.Invoke(value); } }
 	}
 }
