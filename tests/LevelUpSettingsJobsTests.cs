@@ -84,11 +84,11 @@ namespace GameTests
 				Assert.True(Box(0).foodBox.activeSelf);
 				Assert.Equal("150", Box(1).softText.text);
 				Assert.Equal("3", Box(2).hardText.text);
-				up.click();
+				GameRun.Press(up, "");
 				Assert.True(run.Until(() => Box(2).gameObject.activeSelf, 10f));
 				Assert.NotNull(Screen(GUIType.UPGRADELEVEL)); // the boxes show before it can close
 				run.Until(() => false, 3.5f);
-				up.click();
+				GameRun.Press(up, "");
 				Assert.True(run.Until(() => State is StateIdle, 3f));
 				Assert.Equal("main_theme", SoundManager.currentMusic);
 				Assert.True(SoundManager.instance.audioSource.isPlaying);
@@ -140,7 +140,7 @@ namespace GameTests
 				run.Until(() => false, 8f);
 				Assert.Equal(20, Pet.level);
 				Assert.Equal(5, Pet.stage);
-				((UILevelUp)Screen(GUIType.UPGRADELEVEL)).click();
+				GameRun.Press(Screen(GUIType.UPGRADELEVEL), "");
 				run.Until(() => false, 1f);
 				Pet.level = DAO.game_balance.gb_level_cap.value;
 				float xp = Pet.xp;
@@ -155,7 +155,7 @@ namespace GameTests
 		// The player taps the settings button on the house menu.
 		static void OpenSettings()
 		{
-			((UIHome)GM.Get().GetGUI(GUIType.HOME).screen).OnButtonConfig();
+			GameRun.Press(GM.Get().GetGUI(GUIType.HOME).screen, "ConfigButton");
 			Host.Frame();
 		}
 
@@ -167,11 +167,11 @@ namespace GameTests
 				AudioSource music = SoundManager.instance.audioSource;
 				Assert.True(music.isPlaying);
 				OpenSettings();
-				Assert.Equal("buttonGreenSprite", Switch("musicImage"));
-				Settings.OnMusicToggle();
-				Settings.OnSfxToggle();
+				Assert.Equal("buttonGreenSprite", Switch("MusicButton"));
+				GameRun.Press(Settings, "MusicButton");
+				GameRun.Press(Settings, "SfxButton");
 				Assert.False(music.isPlaying);
-				Assert.Equal("buttonRedSprite", Switch("musicImage"));
+				Assert.Equal("buttonRedSprite", Switch("MusicButton"));
 				Assert.Equal(0, PlayerPrefs.GetInt("musicEnabled-game", 1) + PlayerPrefs.GetInt("soundEnabled-game", 1));
 				Settings.CloseScreen();
 				Pet.xp = 0f;
@@ -185,9 +185,9 @@ namespace GameTests
 					Assert.True(again.Until(() => GameRun.InHouse && State is StateIdle));
 					Assert.False(SoundManager.instance.audioSource.isPlaying);
 					OpenSettings();
-					Assert.Equal("buttonRedSprite", Switch("musicImage"));
-					Settings.OnMusicToggle();
-					Settings.OnSfxToggle();
+					Assert.Equal("buttonRedSprite", Switch("MusicButton"));
+					GameRun.Press(Settings, "MusicButton");
+					GameRun.Press(Settings, "SfxButton");
 					Assert.True(SoundManager.instance.audioSource.isPlaying);
 					Settings.CloseScreen();
 					Feed(again);
@@ -232,16 +232,16 @@ namespace GameTests
 			{
 				Account account = run.Server.Accounts[Me.id];
 				OpenSettings();
-				Settings.OnNotificationToggle();
-				Assert.Equal("buttonRedSprite", Switch("notificationsImage"));
+				GameRun.Press(Settings, "NotificationsButton");
+				Assert.Equal("buttonRedSprite", Switch("NotificationsButton"));
 				Assert.Equal(0, PlayerPrefs.GetInt("NotificationsEnabled"));
 				Send();
 				Assert.True(run.Until(() => account.Settings.ContainsKey("notifications_enabled") && account.Settings["notifications_enabled"] == "0", 2f));
-				Settings.OnNotificationToggle();
-				Assert.Equal("buttonGreenSprite", Switch("notificationsImage"));
+				GameRun.Press(Settings, "NotificationsButton");
+				Assert.Equal("buttonGreenSprite", Switch("NotificationsButton"));
 				Send();
 				Assert.True(run.Until(() => account.Settings["notifications_enabled"] == "1", 2f));
-				Settings.OnNotificationToggle();
+				GameRun.Press(Settings, "NotificationsButton");
 				SleepingPetAndAChestOpening();
 				Host.Quit();
 				Assert.Empty(LocalNotificationsManager.Scheduled);
@@ -257,9 +257,9 @@ namespace GameTests
 
 		static void Report(string text)
 		{
-			Settings.OnSupportRequest();
-			Settings.transform.Find("ReportPanel/Input").GetComponent<InputField>().text = text;
-			Settings.OnSendReport();
+			GameRun.Press(Settings, "SupportButton");
+			GameRun.Press(Settings, "ReportPanel/Input", text);
+			GameRun.Press(Settings, "ReportPanel/SendButton");
 		}
 
 		[Fact]
@@ -326,7 +326,7 @@ namespace GameTests
 					Assert.True(PromoPanel.activeSelf);
 					Assert.Equal("New game", Banner.titleText.text);
 					Assert.Equal("Try it", Banner.descriptionText.text);
-					Banner.buttonOKClicked();
+					GameRun.Press(Banner, "PromoPanel/OkButton");
 					Assert.False(PromoPanel.activeSelf);
 					Assert.Contains("id_banner=7&id_producto=1&accion=click", Application.OpenedURLs.Last());
 					Assert.Equal(1, PlayerPrefs.GetInt("CrossPromoShown7"));
@@ -337,7 +337,7 @@ namespace GameTests
 		[Fact]
 		public void NoBannerWithoutAPromoInTheFirstTwoHoursOrWithinAnHourOfTheLast()
 		{
-			Promo[] promo = { new Promo { Id = 8 } };
+			Promo[] promo = { new Promo { Id = 8, Url = "https://store.example/other-game" } }; // a link: the banner can be cancelled
 			int[] hours = { 3, 1, 3, 3 };
 			bool[] shown = new bool[4];
 			using (GameRun run = new GameRun())
@@ -348,7 +348,7 @@ namespace GameTests
 						{
 							Offer(again, hours[i], i == 0 ? new Promo[0] : promo);
 							if (shown[i] = PromoPanel.activeSelf)
-								Banner.buttonCancelClicked();
+								GameRun.Press(Banner, "PromoPanel/CancelButton");
 						}
 				});
 			Assert.Equal(new[] { false, false, true, false }, shown); // none offered; installed an hour ago; shown and cancelled; cancelled just now
@@ -359,8 +359,8 @@ namespace GameTests
 		// In the settings, the player signs in with Facebook (or Google); a sign-in starts the game again from the splash screen.
 		static void SignIn(GameRun run, bool google = false)
 		{
-			OpenSettings();
-			if (google) Settings.OnGoogleButton(); else Settings.OnFacebookButton();
+			if (Settings == null) OpenSettings(); // a sign-in that failed leaves them open
+			GameRun.Press(Settings, google ? "GooglePanel/GoogleButton" : "FacebookButton");
 			if (run.Until(() => GameRun.Scene == TSScenes.SplashScreen.name, 1f))
 				run.Until(() => GameRun.InHouse || Splash.conflictWindow.gameObject.activeSelf);
 		}
@@ -377,7 +377,7 @@ namespace GameTests
 					Assert.True(GameRun.InHouse);
 					Assert.Equal("g-ana", Owner(ana, "Ana").GoogleId);
 					OpenSettings();
-					Assert.Equal("buttonGreenSprite", Switch("googleImage"));
+					Assert.Equal("buttonGreenSprite", Switch("GooglePanel/GoogleButton"));
 					int pet = Pet.id;
 					Host.Quit();
 					PlayGamesPlatform.HostUser = null;
@@ -385,9 +385,9 @@ namespace GameTests
 					{
 						device.Start();
 						Assert.True(device.Until(() => GameRun.Prompt != null));
-						Splash.ShowAlreadyHaveAccount();
+						GameRun.Press(Splash, "InputWindow/AlreadyHaveAccountButton");
 						PlayGamesPlatform.HostUser = "g-ana";
-						Splash.alreadyWindow.OnGoogleButton();
+						GameRun.Press(Splash.alreadyWindow, "GooglePanel/GoogleButton");
 						Assert.True(device.Until(() => GameRun.InHouse));
 						Assert.Equal("Ana", Me.nickname); // Ana's cloud save replaced the new device's data
 						Assert.Equal(pet, Pet.id);
@@ -410,15 +410,15 @@ namespace GameTests
 					SignIn(ana);
 					SignIn(ana, google: true); // no user named: nobody signs in, no new start
 					Assert.True(GameRun.InHouse);
-					Assert.Equal("buttonRedSprite", Switch("facebookImage"));
-					Assert.Equal("buttonRedSprite", Switch("googleImage"));
+					Assert.Equal("buttonRedSprite", Switch("FacebookButton"));
+					Assert.Equal("buttonRedSprite", Switch("GooglePanel/GoogleButton"));
 					int id = Me.id;
 					Host.Quit();
 					FB.HostUser = "fb-ana";
 					using (GameRun again = new GameRun(ana.Data, ana.Server))
 					{
 						again.Start();
-						UnityEngine.Object.FindObjectOfType<PreSplashScreen>().FacebookLoginButton(); // scene 0's Facebook button
+						GameRun.Press(UnityEngine.Object.FindObjectOfType<PreSplashScreen>(), "FacebookButton"); // scene 0's Facebook button
 						Assert.True(again.Until(() => GameRun.InHouse));
 					}
 					Assert.Equal("fb-ana", ana.Server.Accounts[id].FacebookId);
@@ -438,7 +438,7 @@ namespace GameTests
 		{
 			Conflicting((bea, ana) =>
 			{
-				Conflict.server.SelectAccount();
+				GameRun.Press(Conflict, "Server");
 				Splash.alertWindow.OnButtonAccept();
 				Assert.True(bea.Until(() => GameRun.InHouse));
 				Assert.Equal(ana, Me.id);
@@ -452,10 +452,10 @@ namespace GameTests
 		{
 			Conflicting((bea, ana) =>
 			{
-				Conflict.local.SelectAccount();
+				GameRun.Press(Conflict, "Local");
 				Splash.alertWindow.OnbuttonCancel();
 				Assert.True(Conflict.gameObject.activeSelf);
-				Conflict.local.SelectAccount();
+				GameRun.Press(Conflict, "Local");
 				Splash.alertWindow.OnButtonAccept();
 				Assert.True(bea.Until(() => GameRun.InHouse));
 				Assert.Equal("Bea", Me.nickname);

@@ -48,7 +48,7 @@ namespace GameTests
 		// The player taps the pet manager's button on the house menu.
 		static void OpenManager(GameRun run)
 		{
-			((UIHome)GM.Get().GetGUI(GUIType.HOME).screen).OnButtonLevel();
+			GameRun.Press(GM.Get().GetGUI(GUIType.HOME).screen, "LevelButton");
 			run.Until(() => false, 0.1f);
 		}
 
@@ -65,14 +65,14 @@ namespace GameTests
 				Assert.NotNull(Box(1).GetComponent<UITubiManagerTubiBox>());
 				Assert.NotNull(Box(2).GetComponent<UITubiManagerTubiBoxEmpty>());
 
-				Manager.ChangeSection(2);
+				GameRun.Press(Manager, "EvolutionButton");
 				UITubiManagerEvolutionBox[] evolutions = Manager.GetComponentsInChildren<UITubiManagerEvolutionBox>();
 				Assert.Equal(2, evolutions.Length);
 				Assert.True(evolutions[1].transform.Find("Stage1/Current").gameObject.activeSelf); // stage 2 (baby)
 				Assert.True(evolutions[1].transform.Find("Stage2/Lock").gameObject.activeSelf);
 				Assert.False(evolutions[1].transform.Find("Stage1/Lock").gameObject.activeSelf);
 
-				Manager.ChangeSection(1);
+				GameRun.Press(Manager, "TubiButton");
 				Tap(Box(1), "ViewButton");
 				Assert.True(GM.Get().GetGUI(GUIType.MANAGEINFOTUBI).screen.gameObject.activeSelf);
 				Assert.Equal(second.hunger, GM.Get().GetGUI(GUIType.MANAGEINFOTUBI).screen.transform.Find("HungerSlider").GetComponent<Slider>().value);
@@ -113,11 +113,11 @@ namespace GameTests
 				int first = Pet.id;
 				OpenManager(run);
 				Assert.True(Box(1).Find("CreateButton").gameObject.activeSelf); // the second house opens at level 5
-				Box(1).GetComponent<UITubiManagerTubiBoxEmpty>().OnClickCreate();
+				GameRun.Press(Box(1), "CreateButton");
 				Assert.True(run.Until(() => Object.FindObjectOfType<UISelectTubi>() != null, 5f));
 				Assert.IsType<StateCreateTubi>(Player.getCurrentState());
-				Object.FindObjectsOfType<UISelectTubiBox>()[1].OnClick();
-				Object.FindObjectOfType<UISelectTubi>().OnCreateTubi();
+				GameRun.Press(Object.FindObjectsOfType<UISelectTubiBox>()[1], "");
+				GameRun.Press(Object.FindObjectOfType<UISelectTubi>(), "TubiInfo/CreateButton");
 
 				Assert.True(run.Until(() => GameRun.InHouse && Pet.id != first));
 				Assert.Equal(2, DAO.characters.fill().Count);
@@ -135,9 +135,9 @@ namespace GameTests
 			ReturningPlayer(run =>
 			{
 				OpenManager(run);
-				Box(1).GetComponent<UITubiManagerTubiBoxEmpty>().OnClickCreate();
+				GameRun.Press(Box(1), "CreateButton");
 				run.Until(() => Object.FindObjectOfType<UISelectTubi>() != null, 5f);
-				Object.FindObjectOfType<UISelectTubi>().OnCloseClicked();
+				GameRun.Press(Object.FindObjectOfType<UISelectTubi>(), "CloseButton");
 				run.Until(() => false, 0.5f);
 				Assert.IsType<StateTubiManager>(Player.getCurrentState());
 				Assert.Single(DAO.characters.fill());
@@ -145,7 +145,7 @@ namespace GameTests
 				for (int i = 2; i <= 6; i++)
 					DAO.characters.createNewCharacter(3, i);
 				Assert.Equal(0, DAO.characters.createNewCharacter(3, 7)); // no seventh pet
-				Manager.ChangeSection(1);
+				GameRun.Press(Manager, "TubiButton");
 				Assert.Equal(6, Manager.GetComponentsInChildren<UITubiManagerTubiBox>().Length);
 				Assert.Empty(Manager.GetComponentsInChildren<UITubiManagerTubiBoxEmpty>());
 			}, level: 5);
@@ -205,7 +205,7 @@ namespace GameTests
 				StateIdle.showReviewPopup = true; // a level-up, a tier change or a new pet sets it
 				BackToTheHouse(run);
 				Assert.True(Prompted);
-				((UIAlertReviewApp)GM.Get().GetGUI(GUIType.RATEAPP).screen).LikeGame();
+				GameRun.Press(GM.Get().GetGUI(GUIType.RATEAPP).screen, "LikeButton");
 				Assert.Equal("https://play.google.com/store/apps/details?id=com.example.petgame", Application.OpenedURLs.Last());
 				Assert.Equal("1", DAO.account_config.getConfigEntry("app_rated", "0"));
 				Assert.False(GM.Get().IsScreenOpen(GUIType.RATEAPP));
@@ -224,7 +224,7 @@ namespace GameTests
 			{
 				StateIdle.showReviewPopup = true;
 				BackToTheHouse(run);
-				((UIAlertReviewApp)GM.Get().GetGUI(GUIType.RATEAPP).screen).DislikeGame();
+				GameRun.Press(GM.Get().GetGUI(GUIType.RATEAPP).screen, "DislikeButton");
 				Assert.False(GM.Get().IsScreenOpen(GUIType.RATEAPP));
 				Assert.Equal("0", DAO.account_config.getConfigEntry("app_rated", "0"));
 
