@@ -83,7 +83,7 @@ namespace GameTests
 				Assert.Equal(("6", LocaleManager.getLiteral("_card_not_found")), (Text(info, "cardAttackText"), Text(info, "cardLevelText")));
 				Assert.False(Find(info, "cardUpgradeButton").gameObject.activeSelf);
 				Assert.True(info.buttonInfo.activeSelf);
-				info.ShowPopupInfo();
+				GameRun.Press(info, "InfoButton");
 				Assert.True(info.infoAlertCard.activeSelf);
 				info.mouseDown(0, Vector3.zero); // a press anywhere
 				Assert.False(info.infoAlertCard.activeSelf);
@@ -93,6 +93,7 @@ namespace GameTests
 				Press(Manager, "TubiSlot"); // the pet's own card
 				UITubiCardInfo pet = Screen<UITubiCardInfo>(GUIType.TUBICARDINFO);
 				Assert.Equal(("4", "3", LocaleManager.getLiteral("_ui_level", "level", "1")), (Text(pet, "attackText"), Text(pet, "elixirText"), Text(pet, "levelText")));
+				Assert.False(pet.buttonInfo.activeSelf); // no skill
 				pet.CloseScreen();
 				Host.Frame();
 				Assert.False(Shown(GUIType.TUBICARDINFO));
@@ -190,7 +191,7 @@ namespace GameTests
 				Assert.DoesNotContain(7, OnServer(run).Decks[0]);
 				run.Server.Start();
 				HouseJobsTests.Tap<GamePropTable>();
-				Screen<UIPreDuel>(GUIType.PREDUEL).StartDuelButton(); // StartDuel, after the queue
+				GameRun.Press(Screen<UIPreDuel>(GUIType.PREDUEL), "DuelButton"); // StartDuel, after the queue
 				Assert.True(run.Until(() => OnServer(run).Decks[0].Contains(7), 5f));
 				Assert.Equal(new[] { PetCard, 7, 2, 3, 4, 1 }, OnServer(run).Decks[0]);
 			}, Copies((7, 0)));

@@ -60,7 +60,7 @@ namespace GameTests
 			HouseJobsTests.Tap<GamePropTable>();
 			Assert.IsType<StateCardsDuel>(State);
 			Assert.True(run.Until(() => Screen<UIPreDuel>(GUIType.PREDUEL) != null, 5f));
-			Screen<UIPreDuel>(GUIType.PREDUEL).StartDuelButton();
+			GameRun.Press(Screen<UIPreDuel>(GUIType.PREDUEL), "DuelButton");
 			Assert.True(run.Until(() => Viewer != null, 5f));
 		}
 
@@ -213,9 +213,8 @@ namespace GameTests
 			{
 				UITubiBot bot = BotOffered(run);
 				Assert.Equal("1", bot.easyFansText.text); // tiers_list 1's fans for each difficulty
-				bot.MediumBox.isOn = false;
-				bot.EasyBox.isOn = true;
-				bot.changeValue(true);
+				GameRun.Press(bot, "MediumBox"); // off
+				GameRun.Press(bot, "EasyBox"); // on
 				bot.playButton.onClick.Invoke();
 				Assert.Equal("bot", IntroRival(run));
 				for (int turn = 0; turn < 3; turn++)
@@ -366,7 +365,7 @@ namespace GameTests
 				run.Server.Accounts[900].Elo = 300; // a ranked search would not find her first
 				Push("DuelAccepted"); // Bea's answer
 				Assert.True(run.Until(() => Screen<UIPreDuel>(GUIType.PREDUEL) != null, 5f));
-				Screen<UIPreDuel>(GUIType.PREDUEL).StartDuelButton();
+				GameRun.Press(Screen<UIPreDuel>(GUIType.PREDUEL), "DuelButton");
 				Assert.Equal("Bea", IntroRival(run));
 				Assert.True(Playing(run));
 			});
@@ -388,7 +387,7 @@ namespace GameTests
 				Assert.True(run.Until(() => OnServer(run).FriendDuels["u900"] == 2, 5f));
 				Push("DuelFriend"); // in the duel's rooms: busy
 				Assert.True(run.Until(() => OnServer(run).FriendDuels["u900"] == 3, 5f));
-				Screen<UIPreDuel>(GUIType.PREDUEL).StartDuelButton();
+				GameRun.Press(Screen<UIPreDuel>(GUIType.PREDUEL), "DuelButton");
 				Assert.Equal("Bea", IntroRival(run));
 				Assert.True(Playing(run));
 			});
