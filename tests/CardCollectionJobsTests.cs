@@ -167,8 +167,7 @@ namespace GameTests
 				Assert.True(run.Until(() => Screen<UIPreDuel>(GUIType.PREDUEL) != null, 5f));
 				UIPreDuel preduel = Screen<UIPreDuel>(GUIType.PREDUEL);
 				Assert.False(preduel.deckButton[0].interactable);
-				preduel.deckButton[1].onClick.Invoke(); // the second deck (the button calls ButtonStates(1) too)
-				preduel.ButtonStates(1);
+				GameRun.Press(preduel, "Deck2"); // the second deck
 				Assert.Equal(2, PlayerPrefs.GetInt("currentdeck"));
 				Assert.True(preduel.selectedGo[1].activeSelf && !preduel.deckButton[1].interactable);
 				preduel.CloseScreen();

@@ -215,7 +215,7 @@ namespace GameTests
 				Assert.Equal("1", bot.easyFansText.text); // tiers_list 1's fans for each difficulty
 				GameRun.Press(bot, "MediumBox"); // off
 				GameRun.Press(bot, "EasyBox"); // on
-				bot.playButton.onClick.Invoke();
+				GameRun.Press(bot, "PlayButton");
 				Assert.Equal("bot", IntroRival(run));
 				for (int turn = 0; turn < 3; turn++)
 				{
@@ -242,7 +242,7 @@ namespace GameTests
 		{
 			ReturningPlayer(run =>
 			{
-				BotOffered(run).playButton.onClick.Invoke();
+				GameRun.Press(BotOffered(run), "PlayButton");
 				for (int turn = 0; turn < 3; turn++)
 				{
 					Assert.True(Playing(run));
@@ -279,7 +279,7 @@ namespace GameTests
 		{
 			ReturningPlayer(run =>
 			{
-				BotOffered(run).keepButton.onClick.Invoke();
+				GameRun.Press(BotOffered(run), "KeepButton");
 				Assert.False(Shown(GUIType.TUBIBOT));
 				run.Until(() => false, 1f);
 				Assert.True(Shown(GUIType.DUELWAITING));
