@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using DB;
+using Facebook.Unity;
 using GameServer;
 using TMPro;
 using TubiEnums;
@@ -19,7 +20,7 @@ namespace GameTests
 		static void Tap(Component c, string path) { c.transform.Find(path).GetComponent<Button>().onClick.Invoke(); }
 		static Account Me(GameRun run) { return run.Server.Accounts[DAO.accounts.userAccount.id]; }
 
-		// Ana (elo `elo`), past the tutorial with a pet at level 3, starts the game again and is in the house.
+		// Ana (elo `elo`), past the tutorials with a pet at level 3, starts the game again and is in the house.
 		static void Player(Action<GameRun> job, int elo = 105, Action<Server, Account> before = null)
 		{
 			using (GameRun first = new GameRun())
@@ -28,6 +29,8 @@ namespace GameTests
 				Host.Quit();
 				foreach (Ccharacters c in DAO.characters.fill()) { c.stage = 2; c.level = 3; }
 				DAO.accounts.userAccount.tutorial_step = (int)TutorialSteps.Complete;
+				DAO.account_progress.getByid("ap_tutorial").value = DAO.tutorial.numtutorials() + 1; // and the duel tutorials: the HUD shows the rank button
+				DAO.accounts.userAccount.tutorial_cards = 1;
 				DAO.saveGame();
 				Me(first).Elo = Me(first).MaxElo = elo;
 				if (before != null) before(first.Server, Me(first));
@@ -54,7 +57,7 @@ namespace GameTests
 
 		static UIUserProfile OpenProfile(GameRun run)
 		{
-			Screen(GUIType.HOME).transform.Find("ProfileButton").GetComponent<Button>().onClick.Invoke();
+			GameRun.Press(Screen(GUIType.HOME), "ProfileButton");
 			Wait(run);
 			return (UIUserProfile)Screen(GUIType.USERPROFILEEXTENDED);
 		}
@@ -82,9 +85,9 @@ namespace GameTests
 
 				Tap(Inbox(profile)[0], "openButton");
 				UIMessageInside message = (UIMessageInside)Screen(GUIType.NOTIFICATION);
-				Assert.Equal("Read this", message.message.text);
+				Assert.Equal("Read <link=\"https://example.com/news\">here</link>", message.message.text);
 				Assert.Equal(2, UIHome.numNewMessages);
-				message.OnDescriptionLinkSelection("https://example.com/news", "here", 0);
+				GameRun.Press(message, "Message", "here");
 				Assert.Equal("https://example.com/news", Application.OpenedURLs.Last());
 				message.deleteButton.onClick.Invoke();
 				Accept();
@@ -112,7 +115,7 @@ namespace GameTests
 				Assert.Empty(Me(run).Inbox);
 			}, before: (server, me) =>
 			{
-				server.Send(me, new Message { Type = (int)Notificationtype.system_news, Title = "News", Text = "Read this" });
+				server.Send(me, new Message { Type = (int)Notificationtype.system_news, Title = "News", Text = "Read <link=\"https://example.com/news\">here</link>" });
 				Gift(server, me, "tier_reward", "3");
 				Gift(server, me, "level_cap_reward");
 			});
@@ -125,7 +128,7 @@ namespace GameTests
 			{
 				// Dan is invisible: in no list
 				Other(run, "Fay", 500); Other(run, "Dan", 400, visible: 0); Other(run, "Bea", 250); Other(run, "Cid", 110); Other(run, "Gus", 108); Other(run, "Hal", 101); Other(run, "Eve", 50);
-				((HUD)Screen(GUIType.HUD)).OnEloButton();
+				GameRun.Press(Screen(GUIType.HUD), "EloButton");
 				Wait(run);
 				UIRanking ranking = (UIRanking)Screen(GUIType.ELORANK);
 				Assert.IsType<StateEloRank>(GameMode_Base.Get().Player.getCurrentState());
@@ -135,7 +138,7 @@ namespace GameTests
 				Assert.Equal(180, rows[1].GetComponent<LayoutElement>().minHeight); // the player's row, centred
 				Assert.Equal(2 / 3f, ranking.transform.Find("List").GetComponent<ScrollRect>().normalizedPosition.y, 3);
 
-				ranking.setLocalRanking(); // tier 2: 101..300
+				GameRun.Press(ranking, "LocalButton"); // tier 2: 101..300
 				Wait(run);
 				Assert.Equal(new[] { "Bea", "Cid", "Gus" }, new[] { 1, 2, 3 }.Select(i => Text(ranking, "Podium" + i + "/Name")));
 				Assert.Equal(new[] { "Ana", "Hal" }, ranking.GetComponentsInChildren<UIRankingItem>().Select(r => Text(r, "nameText")));
@@ -146,9 +149,9 @@ namespace GameTests
 				Assert.True(profile.gameObject.activeSelf);
 				Assert.Equal("Bea", Text(profile, "tubiTagText"));
 				Assert.Equal("Pet 2", Text(profile, "tubiNameText"));
-				profile.AddFriend(); // Bea accepts requests: she gets one from Ana
+				GameRun.Press(profile, "AddFriendButton"); // Bea accepts requests: she gets one from Ana
 				Wait(run);
-				Assert.False(profile.transform.Find("add_friend").gameObject.activeSelf);
+				Assert.False(profile.transform.Find("AddFriendButton").gameObject.activeSelf);
 				Assert.Equal(new[] { "Ana" }, run.Server.Accounts.Values.First(a => a.Nickname == "Bea").Inbox.Select(m => m.SenderNickname));
 				profile.CloseScreen();
 				Wait(run);
@@ -173,14 +176,17 @@ namespace GameTests
 			Player(run =>
 			{
 				Other(run, "Fay", 500); Other(run, "Hal", 80); Other(run, "Eve", 50); Other(run, "Bea", 0);
-				((HUD)Screen(GUIType.HUD)).OnEloButton();
+				GameRun.Press(Screen(GUIType.HUD), "EloButton");
 				Wait(run);
 				UIRanking ranking = (UIRanking)Screen(GUIType.ELORANK);
 				Func<string[]> rows = () => ranking.GetComponentsInChildren<UIRankingItem>().Select(r => Text(r, "positionText") + " " + Text(r, "nameText")).ToArray();
 				Assert.Equal(new[] { "4 Bea", "5 Ana" }, rows());
-				ranking.setLocalRanking(); // tier 1: Hal, Eve, Bea and Ana
+				GameRun.Press(ranking, "LocalButton"); // tier 1: Hal, Eve, Bea and Ana
 				Wait(run);
 				Assert.Equal(new[] { "4 Ana" }, rows());
+				GameRun.Press(ranking, "GlobalButton");
+				Wait(run);
+				Assert.Equal(new[] { "4 Bea", "5 Ana" }, rows());
 			}, elo: 0);
 		}
 
@@ -193,7 +199,7 @@ namespace GameTests
 			{
 				Character bea = Other(run, "Bea", 250).Characters[0], cid = Other(run, "Cid", 110).Characters[0];
 				cid.Likes = 3;
-				Screen(GUIType.HOME).transform.Find("SocialButton").GetComponent<Button>().onClick.Invoke();
+				GameRun.Press(Screen(GUIType.HOME), "SocialButton");
 				Wait(run);
 				Assert.IsType<StateSocialRank>(GameMode_Base.Get().Player.getCurrentState());
 				UIScreenBase social = Screen(GUIType.SOCIALRANK);
@@ -278,24 +284,31 @@ namespace GameTests
 				Assert.Equal(1, Me(run).Friends.Single().Confirmed);
 
 				UIFriends friends = ShowFriends(profile, run);
-				friends.ButtonAddFriend();
+				GameRun.Press(friends, "AddFriendButton");
 				UIAddFriends add = (UIAddFriends)Screen(GUIType.ADDFRIENDS);
-				add.transform.Find("playerToSearch").GetComponent<InputField>().text = "ID: 0000-00" + cid.Id;
-				add.AllowAddFriend();
-				add.SearchPlayer();
+				GameRun.Press(add, "PlayerToSearch", "ID: 0000-00" + cid.Id);
+				GameRun.Press(add, "SearchButton");
 				Wait(run);
 				Assert.True(add.transform.Find("playerFound").gameObject.activeSelf);
 				Assert.Empty(Me(run).Inbox); // the answered request, deleted (queued until this search went)
 				Assert.Equal(new[] { "_ui_friends_message_subject" }, cid.Inbox.Select(m => m.Title));
 				Assert.Equal("Bea Cid? Ana", Names(friends));
 
-				add.OnButtonFBLink(); // not signed in to Facebook: the link and sync buttons stay
-				friends.OnButtonSyncFB();
+				GameRun.Press(add, "FbLinkButton"); // not signed in to Facebook: the link and sync buttons stay
+				GameRun.Press(friends, "SyncFacebookButton");
 				Wait(run);
-				Assert.True(add.transform.Find("fbLinkButton").gameObject.activeSelf);
-				Assert.True(friends.transform.Find("syncFacebook").gameObject.activeSelf);
-				add.OnButtonInvite();
-				add.OnButtonShareApp();
+				Assert.True(add.transform.Find("FbLinkButton").gameObject.activeSelf);
+				Assert.True(friends.transform.Find("SyncFacebookButton").gameObject.activeSelf);
+				try
+				{
+					FB.HostUser = "fb-ana"; // signed in: the invite button in the link's place
+					GameRun.Press(add, "FbLinkButton");
+					Wait(run);
+					Assert.False(add.transform.Find("FbLinkButton").gameObject.activeSelf);
+					GameRun.Press(add, "FbInviteButton");
+				}
+				finally { FB.HostUser = null; }
+				GameRun.Press(add, "ShareAppButton");
 				Assert.Equal("Add me: 0000-0001\nhttps://example.com/petgame", AndroidJavaObject.StartedActivities.Last().Extras["EXTRA_TEXT"]);
 			}, before: (server, me) =>
 			{
@@ -318,30 +331,30 @@ namespace GameTests
 				Assert.Equal((0, 0), (DAO.accounts.userAccount.requests, Me(run).Requests)); // a new account's requests switch: off on both sides
 				Assert.Equal("Bea Cid Gus? Ana", Names(friends));
 				Assert.Equal("(1/2)", Text(friends, "friends_online")); // online of the confirmed friends
-				friends.OnlineToggle();
+				GameRun.Press(friends, "OnlineFilterButton");
 				Assert.Equal("Bea", Names(friends));
 
-				friends.ShowPopupInfo();
-				friends.OnVisibleButton();
-				friends.OnAcceptReqButton();
-				friends.OnDuelsButton();
+				GameRun.Press(friends, "SettingsButton");
+				GameRun.Press(friends, "SettingsPanel/VisibleButton");
+				GameRun.Press(friends, "SettingsPanel/RequestsButton");
+				GameRun.Press(friends, "SettingsPanel/DuelsButton");
 				Wait(run);
 				Caccounts me = DAO.accounts.getByid(DAO.accounts.userAccount.id);
 				Assert.Equal((0, 1, 0), (me.visible, me.requests, me.allow_duels)); // each switch flips the player's value
 				Assert.Equal((0, 1, 0), (Me(run).Visible, Me(run).Requests, Me(run).AllowDuels));
 				Assert.False(Rows(friends)[0].duelFriendButton.interactable);
 
-				Rows(friends)[0].ShowFriendProfile();
+				GameRun.Press(Rows(friends)[0], ""); // Bea's row
 				Wait(run);
 				UIProfile profile = (UIProfile)Screen(GUIType.USERPROFILE);
 				Assert.Equal("Bea", Text(profile, "tubiTagText"));
 				Assert.Equal("1", Text(profile, "tubiNumText"));
 				Assert.Equal("tubiQualitySprite", profile.transform.Find("DeckPanel/Card1/Frame").GetComponent<Image>().sprite.name);
 				Assert.Equal("commonQualitySprite", profile.transform.Find("DeckPanel/Card2/Frame").GetComponent<Image>().sprite.name);
-				profile.DeleteFriend();
+				GameRun.Press(profile, "DeleteFriendButton");
 				Accept();
 				Wait(run);
-				Assert.True(profile.transform.Find("add_friend").gameObject.activeSelf);
+				Assert.True(profile.transform.Find("AddFriendButton").gameObject.activeSelf);
 				Assert.Empty(bea.Friends);
 				Assert.Equal("Cid Gus? Ana", Names(friends));
 			});
@@ -356,7 +369,7 @@ namespace GameTests
 				Friends(run.Server, Me(run), bea);
 				UIFriendsItem row = Rows(ShowFriends(OpenProfile(run), run))[0];
 				Assert.True(row.rewardButton.gameObject.activeSelf);
-				row.SendReward();
+				GameRun.Press(row, "RewardButton");
 				Wait(run);
 				Assert.Contains(row.pendingText.text, new[] { "24:00:00", "23:59:59" }); // the server's clock, in real seconds
 				Assert.Empty(bea.Inbox); // queued until the panel closes
@@ -367,8 +380,7 @@ namespace GameTests
 				row = Rows(ShowFriends(OpenProfile(run), run))[0];
 				Assert.Equal(new[] { "friend_reward Ana" }, bea.Inbox.Select(m => m.Link + " " + m.SenderNickname));
 				Assert.False(row.rewardButton.gameObject.activeSelf); // inside its day
-				Assert.True(row.pendingText.gameObject.activeSelf);
-				row.SendReward(); // a second gift the same day: the server leaves it out
+				Assert.True(row.pendingText.gameObject.activeSelf); // no second gift the same day
 				Screen(GUIType.USERPROFILEEXTENDED).CloseScreen();
 				Wait(run);
 				OpenProfile(run);
@@ -408,12 +420,12 @@ namespace GameTests
 				UIUserProfile profile = OpenProfile(run);
 				Tap(Inbox(profile)[0], "openButton");
 				((UIMessageInside)Screen(GUIType.NOTIFICATION)).deleteButton.onClick.Invoke(); // reject
-				ShowFriends(profile, run).ButtonAddFriend();
+				GameRun.Press(ShowFriends(profile, run), "AddFriendButton");
 				UIAddFriends add = (UIAddFriends)Screen(GUIType.ADDFRIENDS);
 				foreach (string id in new[] { "9999-9999", dan.UserId })
 				{
-					add.transform.Find("playerToSearch").GetComponent<InputField>().text = id;
-					add.SearchPlayer();
+					GameRun.Press(add, "PlayerToSearch", id);
+					GameRun.Press(add, "SearchButton");
 					Wait(run);
 					Assert.True(add.transform.Find("playerNotFound").gameObject.activeSelf);
 				}
