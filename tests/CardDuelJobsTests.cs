@@ -343,7 +343,7 @@ namespace GameTests
 		// A friend duel leaves the pre-duel screen's friend set (static); a new process starts without one.
 		static void FriendDuel(System.Action<GameRun> job)
 		{
-			try { ReturningPlayer(job, before: first => Rival(first)); }
+			try { ReturningPlayer(job, before: first => { Rival(first).Friends.Add(new GameServer.Friend { Id = Account.id, Confirmed = 1 }); OnServer(first).Friends.Add(new GameServer.Friend { Id = 900, Confirmed = 1 }); }); }
 			finally
 			{
 				UIPreDuel.friend_id = null;
@@ -356,10 +356,12 @@ namespace GameTests
 		{
 			FriendDuel(run =>
 			{
-				UIFriendsItem friend = new GameObject("Bea").AddComponent<UIFriendsItem>(); // the friends list's row of Bea
-				friend.duelFriendButton = friend.gameObject.AddComponent<UnityEngine.UI.Button>();
-				friend.friend = new FriendData { userid = "u900", nickname = "Bea" };
-				friend.DuelFriend();
+				GameRun.Press(Screen<UIScreenBase>(GUIType.HOME), "ProfileButton"); // the profile's friends tab, Bea's row
+				run.Until(() => false, 0.5f); // the profile's answer
+				UIUserProfile profile = Screen<UIUserProfile>(GUIType.USERPROFILEEXTENDED);
+				GameRun.Press(profile, "FriendsTab");
+				Assert.True(run.Until(() => profile.Friends.GetComponentsInChildren<UIFriendsItem>().Any(r => r.friend.nickname == "Bea"), 5f));
+				GameRun.Press(profile.Friends.GetComponentsInChildren<UIFriendsItem>().First(r => r.friend.nickname == "Bea"), "DuelButton");
 				Assert.True(run.Until(() => Shown(GUIType.ALERTDUELFRIEND), 5f)); // waiting for Bea
 				Assert.Equal(0, OnServer(run).FriendDuels["u900"]);
 				run.Server.Accounts[900].Elo = 300; // a ranked search would not find her first

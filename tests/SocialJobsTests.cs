@@ -240,7 +240,7 @@ namespace GameTests
 
 		static UIFriends ShowFriends(UIUserProfile profile, GameRun run)
 		{
-			profile.transform.Find("friendsButton").GetComponent<Button>().onClick.Invoke();
+			GameRun.Press(profile, "FriendsTab");
 			Wait(run);
 			return profile.Friends.GetComponent<UIFriends>();
 		}
