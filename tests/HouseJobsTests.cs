@@ -134,7 +134,7 @@ namespace GameTests
 				Assert.True(Hand.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("DragSoap"));
 				Wash();
 				Assert.Equal(TutorialSteps.Happiness, Step);
-				UnityEngine.Object.FindObjectOfType<UIShower>().OnCloseButton();
+				GameRun.Press(UnityEngine.Object.FindObjectOfType<UIShower>(), "CloseButton");
 				Host.Frame();
 				Room(RoomType.Playroom);
 				DuelTutorialTests.PlayTheTutorialDuel(run);
@@ -223,7 +223,7 @@ namespace GameTests
 				Assert.Equal(RoomType.Shower, House.currentRoom);
 				Assert.IsType<StateUseBath>(State);
 				Assert.Equal(9.5f, Cam.orthographicSize);
-				UnityEngine.Object.FindObjectOfType<UIShower>().OnCloseButton();
+				GameRun.Press(UnityEngine.Object.FindObjectOfType<UIShower>(), "CloseButton");
 				Host.Frame();
 				Assert.Equal(RoomType.Bathroom, House.currentRoom);
 				Assert.IsType<StateIdle>(State);
@@ -340,7 +340,7 @@ namespace GameTests
 				Assert.Equal(100f, Pet.hygiene, 0);
 				Assert.True(Player.charCustom.IsClean());
 				Assert.Equal(money + DAO.game_balance.gb_hygiene_reward.value, Money);
-				UnityEngine.Object.FindObjectOfType<UIShower>().OnCloseButton();
+				GameRun.Press(UnityEngine.Object.FindObjectOfType<UIShower>(), "CloseButton");
 				Host.Frame();
 				Assert.Equal(RoomType.Bathroom, House.currentRoom);
 				Assert.IsType<StateIdle>(State);

@@ -49,7 +49,7 @@ namespace GameTests
 
 		static UIMap OpenMap(GameRun run)
 		{
-			Home.OnButtonMap();
+			GameRun.Press(Home, "MapButton");
 			Assert.True(run.Until(() => Screen(GUIType.MAP) != null, 2f));
 			return (UIMap)Screen(GUIType.MAP);
 		}
@@ -68,7 +68,7 @@ namespace GameTests
 				Assert.True(Shown(map, "ShopBaby") && Shown(map, "ShopFruit") && Shown(map, "ShopCandy") && Shown(map, "House02"));
 				Assert.False(Shown(map, "House03")); // level 10
 				Assert.Equal((int)BuildingMapStateEnum.SEEN, Viewed(MapBuildingType.Map_Local_house_02));
-				map.openInventory(); // the inventory button
+				GameRun.Press(map, "InventoryButton");
 				Assert.True(GM.Get().IsScreenOpen(GUIType.INVENTORY) && GM.Get().IsScreenOpen(GUIType.MAP));
 				Tap(Screen(GUIType.INVENTORY).transform.Find("CloseButton").GetComponent<Button>());
 				Assert.True(run.Until(() => !GM.Get().IsScreenOpen(GUIType.INVENTORY), 1f)); // back to the map
@@ -221,7 +221,7 @@ namespace GameTests
 
 		static void ToTheJumper(GameRun run)
 		{
-			Home.OnButtonPlayJumper();
+			GameRun.Press(Home, "PlayJumperButton");
 			Assert.True(run.Until(() => GameRun.Scene == "Jumper" && GameMode_Base.Get().GameLoaded, 5f));
 			run.Until(() => false, 0.1f);
 		}
@@ -247,7 +247,8 @@ namespace GameTests
 			return r;
 		}
 
-		static void TapPopup(string button) { Tap(Game.Popup.transform.Find(button).GetComponent<Button>()); }
+		// The jumper's buttons: PlayButton, Popup/Close and Accept, ContinuePanel/..., ScorePanel/...
+		static void Press(string path) { GameRun.Press(Game.Popup.transform.parent, path); }
 
 		[Fact]
 		public void TheJumperIsPlayedFromTheHouseToGameOverWithAContinueAndDoubledCoinsAndBack()
@@ -259,23 +260,23 @@ namespace GameTests
 				ToTheJumper(run);
 				Assert.InRange(Pet.fatigue, fatigue - 15.1f, fatigue - 15f);
 				Assert.True(Game.Popup.activeSelf); // the tutorial, on the first game
-				TapPopup("Accept");
-				Game.PlayButtonClick();
+				Press("Popup/Accept");
+				Press("PlayButton");
 				Assert.True(Play<JSoftCoin>(run, () => Game.SoftMoney > 0, 10f));
 				Assert.True(Play<JEnemy>(run, () => Dead, 60f));
 				Assert.True(Game.Score > 0 && Camera.main.transform.position.y > 1f && Game.gameOverPanel.activeSelf); // the camera followed the pet
 				Assert.True(run.Until(() => Game.continuePanel.activeSelf, 3f));
 
-				Game.ContinueButtonClick(); // after a video
+				Press("ContinuePanel/ContinueButton"); // after a video
 				Assert.True(run.Until(() => !Dead, 1f));
 				Assert.True(Game.lifes == 0 && Game.player.getPowerUp() == JumperEnums.PowerUp.shield);
 				Assert.True(run.Until(() => Game.scorePanel.activeSelf, 20f)); // the next fall ends it: no continue
 				Assert.True(Game.doubleButton.gameObject.activeSelf);
 				int coins = Game.SoftMoney, score = (int)Game.Score;
-				Game.DoubleButtonClick(); // after a video
+				Press("ScorePanel/DoubleButton"); // after a video
 				Assert.True(run.Until(() => Game.SoftMoney == 2 * coins && !Game.doubleButton.gameObject.activeSelf, 1f));
 
-				Game.CloseButtonClick();
+				Press("ScorePanel/CloseButton");
 				Assert.True(run.Until(() => GameRun.InHouse, 5f));
 				Assert.Equal(soft + 2 * coins, Account.money);
 				Assert.True(run.Until(() => Server(run).Money == Account.money, 2f)); // Jumper
@@ -288,7 +289,7 @@ namespace GameTests
 		static void FallAtTheStart(GameRun run)
 		{
 			Host.Acceleration = new Vector3(1f, 0f, 0f);
-			Game.PlayButtonClick();
+			Press("PlayButton");
 			Assert.True(run.Until(() => Dead, 3f));
 			Host.Acceleration = Vector3.zero;
 		}
@@ -299,25 +300,25 @@ namespace GameTests
 			ReturningPlayer(run =>
 			{
 				ToTheJumper(run);
-				TapPopup("Close");
+				Press("Popup/Close");
 				FallAtTheStart(run);
 				Assert.True(Game.player.transform.position.y < -3f && Game.Score == 0); // the dead trigger below the camera
 				Assert.True(run.Until(() => Game.continuePanel.activeSelf, 3f));
-				Game.ActivateScorePanel(); // no, thanks
+				Press("ContinuePanel/NoThanksButton");
 				Assert.True(Game.scorePanel.activeSelf);
 				Assert.False(Game.continuePanel.activeSelf || Game.doubleButton.gameObject.activeSelf); // no coins to double
 				Assert.Single(DAO.jumper_score.fill());
 
 				float fatigue = Pet.fatigue;
-				Game.ReplayButtonClick();
+				Press("ScorePanel/ReplayButton");
 				Assert.InRange(Pet.fatigue, fatigue - 15.01f, fatigue - 15f);
 				Assert.True(!Dead && Game.lifes == 1 && !Game.scorePanel.activeSelf);
 
 				Assert.True(Play<JEnemy>(run, () => Dead, 60f)); // fatigue 10: too tired, the popup offers a video
 				Assert.True(run.Until(() => Game.continuePanel.activeSelf, 3f));
-				Game.ActivateScorePanel();
+				Press("ContinuePanel/NoThanksButton");
 				Assert.True(Game.Popup.activeSelf && !Game.scorePanel.activeSelf);
-				TapPopup("Accept");
+				Press("Popup/Accept");
 				Assert.True(run.Until(() => !Dead, 1f));
 				Assert.Equal(100f, Pet.fatigue, 0);
 			}, saved: () => Pet.fatigue = 40);
@@ -334,17 +335,17 @@ namespace GameTests
 				Assert.False(Game.Popup.activeSelf); // played before: no tutorial
 				FallAtTheStart(run);
 				Assert.True(run.Until(() => Game.continuePanel.activeSelf, 3f));
-				Game.ContinueButtonClick(); // video 1
+				Press("ContinuePanel/ContinueButton"); // video 1
 				Assert.True(run.Until(() => Game.scorePanel.activeSelf, 20f));
-				Game.ReplayButtonClick(); // fatigue 10
+				Press("ScorePanel/ReplayButton"); // fatigue 10
 				Assert.True(Play<JEnemy>(run, () => Dead, 60f));
 				Assert.True(run.Until(() => Game.continuePanel.activeSelf, 3f));
-				Game.ContinueButtonClick(); // video 2
+				Press("ContinuePanel/ContinueButton"); // video 2
 				Assert.True(run.Until(() => Game.scorePanel.activeSelf, 20f));
 
-				Game.ReplayButtonClick(); // too tired: a video to go on
+				Press("ScorePanel/ReplayButton"); // too tired: a video to go on
 				Assert.True(Game.Popup.activeSelf && !Game.scorePanel.activeSelf);
-				TapPopup("Accept"); // video 3
+				Press("Popup/Accept"); // video 3
 				Assert.True(run.Until(() => !Dead, 1f));
 				Assert.Equal(100f, Pet.fatigue, 0);
 				Assert.False(AdVideoManager.isAwardedVideoAvailable("jumper")); // 3 in 10 minutes
@@ -387,17 +388,21 @@ namespace GameTests
 
 				PlayerPrefsEncrypted.SetInt("Num-userCanSeeVideo-Minigame", 2); // two minigame videos a minute ago
 				PlayerPrefsEncrypted.SetString("Start-userCanSeeVideo-Minigame", DateTime.Now.ToString());
-				Home.OnButtonPlayJumper();
+				GameRun.Press(Home, "PlayJumperButton");
 				run.Until(() => false, 1f);
 				Assert.True(Offer.gameObject.activeSelf && GameRun.Scene == "House1");
 				Tap(Offer.successButton);
 				Assert.True(run.Until(() => GameRun.Scene == "Jumper" && JGameController.instance != null, 5f));
 				Assert.Equal(100f, Pet.fatigue, 1);
 
-				Game.CloseButtonClick();
+				Press("Popup/Close"); // the tutorial; home is the score's close button, after a game
+				FallAtTheStart(run);
+				Assert.True(run.Until(() => Game.continuePanel.activeSelf, 3f));
+				Press("ContinuePanel/NoThanksButton");
+				Press("ScorePanel/CloseButton");
 				Assert.True(run.Until(() => GameRun.InHouse && Home != null, 5f));
 				Pet.fatigue = 10;
-				Home.OnButtonPlayJumper(); // the fourth in ten minutes is refused
+				GameRun.Press(Home, "PlayJumperButton"); // the fourth in ten minutes is refused
 				Assert.True(Offer.gameObject.activeSelf && !Offer.successButton.interactable);
 			}, saved: () => Pet.fatigue = 10);
 		}
@@ -413,14 +418,14 @@ namespace GameTests
 				bea.Characters.Add(new GameServer.Character { Id = 50, YoutuberId = 3, Level = 4, Stage = 3 });
 				lock (run.Server)
 					run.Server.Accounts[50] = bea;
-				Home.OnButtonVisitTubi();
-				((UIVisitHouse)Screen(GUIType.VISITHOUSE)).OnVisitButton(); // too tired (gb_travel_sleep): the video offer
+				GameRun.Press(Home, "VisitTubiButton");
+				GameRun.Press(Screen(GUIType.VISITHOUSE), "VisitButton"); // too tired (gb_travel_sleep): the video offer
 				Tap(Offer.successButton);
 				Assert.True(run.Until(() => Player.getCurrentState() is StateVisitTubi && (Screen(GUIType.ANOTHERHOUSE) as UIAnotherHouse)?.nameText.text == "Bea", 5f));
 				Assert.Equal(100f, Pet.fatigue, 1);
 				Assert.True(run.Until(() => Server(run).Money == 500 + 5 - 50, 2f)); // gb_fatigue_reward, gb_travel_price
 				Assert.Equal(50, Server(run).Visiting);
-				((UIAnotherHouse)Screen(GUIType.ANOTHERHOUSE)).OnBackButton();
+				GameRun.Press(Screen(GUIType.ANOTHERHOUSE), "BackButton");
 				Assert.True(run.Until(() => Player.getCurrentState() is StateIdle, 2f));
 
 				PlayerPrefsEncrypted.SetInt("Num-userCanSeeVideo-ChestHall", 2); // two chest videos a minute ago

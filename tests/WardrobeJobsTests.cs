@@ -51,7 +51,7 @@ namespace GameTests
 				first.Server.StartHard = hard;
 				first.NewPlayer("Ana");
 				Host.Quit();
-				Pet.stage = 2;
+				(Pet.stage, Pet.level) = (3, 5); // a kid (gb_evolve_2; the stage follows the level at start): HOME's dress button is off for a baby
 				Account.tutorial_step = (int)TutorialSteps.Complete;
 				if (!tutorials)
 					foreach (accountConfigEntries e in new[] { accountConfigEntries.TutorialSectionWardrobe, accountConfigEntries.TutorialSectionDecoration, accountConfigEntries.TutorialSectionInventory })
@@ -78,7 +78,7 @@ namespace GameTests
 
 		static void OpenWardrobe(GameRun run)
 		{
-			Home.OnButtonDress();
+			GameRun.Press(Home, "DressButton");
 			Tap(Find(WARDROPE, "ShirtButton"));
 			run.Until(() => false, 0.5f);
 		}
@@ -120,7 +120,7 @@ namespace GameTests
 				Assert.Equal(35, Server(run).HMoney);
 				Assert.Equal(1, Dress(6).equiped);
 
-				Tap(Page(WARDROPE, 2).Find("ItemButton")); // the tuxedo: level 10, the pet is at 1
+				Tap(Page(WARDROPE, 2).Find("ItemButton")); // the tuxedo: level 10, the pet is at 5
 				Tap(Page(WARDROPE, 2).Find("UnlockPanel/UnlockButton"));
 				((UIAlertHardCoinUnlock)Screen(CONFIRMPURCHASEHARDUNLOCK)).OnButtonAccept();
 				int price = 300 / 100 + 10 * 2; // money / gb_soft_to_hard + level * gb_early_unlock
@@ -143,6 +143,8 @@ namespace GameTests
 				Assert.True(run.Until(() => State is StateStore, 5f));
 				Assert.Null(Dress(5));
 				Assert.Equal(30, Account.money);
+				Tap(Find(STORE, "CloseButton")); // back to the house
+				Assert.True(run.Until(() => State is StateIdle, 5f));
 
 				OpenWardrobe(run);
 				Tap(Page(WARDROPE, 2).Find("ItemButton"));
@@ -156,7 +158,7 @@ namespace GameTests
 
 		static void OpenDeco(GameRun run, string family)
 		{
-			Home.OnButtonDeco();
+			GameRun.Press(Home, "DecoButton");
 			Tap(Find(ROOMDESIGN, "PlayroomPanel/" + family));
 			run.Until(() => false, 0.5f);
 		}
@@ -269,7 +271,7 @@ namespace GameTests
 			Player(run =>
 			{
 				Inventory.addItem(1, Itemtype.MATERIAL, 3);
-				Home.OnButtonInventory();
+				GameRun.Press(Home, "InventoryButton");
 				Transform items = Find(INVENTORY, "Items");
 				Assert.Equal(6, items.childCount); // the new pet's food, the wood, an empty slot, three locked
 				Tap(items.GetChild(1).Find("Item"));
@@ -288,7 +290,7 @@ namespace GameTests
 			Player(run =>
 			{
 				Inventory.addItem(1, Itemtype.MATERIAL, 2);
-				Home.OnButtonInventory();
+				GameRun.Press(Home, "InventoryButton");
 				Transform panel = Find(INVENTORY, "UnlockPanel");
 				Tap(Deep(INVENTORY, "Items", "LockedButton_3")); // the first locked slot
 				Assert.False(panel.Find("Material2").gameObject.activeSelf); // the first upgrade needs one material
@@ -306,7 +308,7 @@ namespace GameTests
 
 				Account.hmoney = 5;
 				Tap(Find(INVENTORY, "CloseButton"));
-				Home.OnButtonInventory(); // the last locked slot takes taps once the screen is rebuilt
+				GameRun.Press(Home, "InventoryButton"); // the last locked slot takes taps once the screen is rebuilt
 				Tap(Deep(INVENTORY, "Items", "LockedButton_5"));
 				Tap(Find(INVENTORY, "UnlockPanel/Material1/Buy")); // six: too few hard coins
 				Accept();
@@ -329,8 +331,8 @@ namespace GameTests
 		// The player taps the house menu's travel button, then travel.
 		static void Travel(GameRun run)
 		{
-			Home.OnButtonVisitTubi();
-			((UIVisitHouse)Screen(VISITHOUSE)).OnVisitButton();
+			GameRun.Press(Home, "VisitTubiButton");
+			GameRun.Press(Screen(VISITHOUSE), "VisitButton");
 			run.Until(() => false, 0.5f);
 		}
 
@@ -348,7 +350,7 @@ namespace GameTests
 			Player(run =>
 			{
 				Other(run, 50, "Bea", 4);
-				Home.OnButtonVisitTubi();
+				GameRun.Press(Home, "VisitTubiButton");
 				Assert.False(GM.Get().IsScreenOpen(GUIType.HUD));
 				Tap(Find(VISITHOUSE, "CloseButton")); // back to the house
 				Assert.True(GM.Get().IsScreenOpen(GUIType.HUD) && !GM.Get().IsScreenOpen(VISITHOUSE));
@@ -367,7 +369,7 @@ namespace GameTests
 				Assert.False(Find(ANOTHERHOUSE, "KitchenButton").GetComponent<Button>().interactable); // the room shown
 				Tap(Find(ANOTHERHOUSE, "PlayroomButton"));
 
-				Visited.OnBackButton();
+				GameRun.Press(Visited, "BackButton");
 				Assert.True(run.Until(() => State is StateIdle, 2f));
 				run.Until(() => false, 1f); // the own decoration is placed again, one a frame
 				Assert.True(Pawn.gameObject.activeSelf);
@@ -392,7 +394,7 @@ namespace GameTests
 				((UIVisitPresent)Screen(PRESENT)).OnButtonAccept();
 
 				Server(run).Characters[0].Level = 3; // travel_reward of level 3: an epic material, a screw
-				Visited.OnVisitButton(); // visit another: Carl
+				GameRun.Press(Visited, "VisitButton"); // visit another: Carl
 				Assert.True(run.Until(() => GM.Get().IsScreenOpen(ANOTHERHOUSE) && Visited.nameText.text == "Carl", 5f));
 				run.Until(() => false, 0.5f);
 				OpenGift(run);
@@ -400,14 +402,14 @@ namespace GameTests
 				Assert.True(Find(PRESENT, "MaterialPanel").gameObject.activeSelf);
 				((UIVisitPresent)Screen(PRESENT)).OnButtonAccept();
 
-				Visited.OnVisitButton(); // Dan: a screw, but the stack is full (gb_inventory_acum): its resale price instead
+				GameRun.Press(Visited, "VisitButton"); // Dan: a screw, but the stack is full (gb_inventory_acum): its resale price instead
 				run.Until(() => false, 1f);
 				OpenGift(run);
 				Assert.Equal(10, Inventory.TotalStock(3, Itemtype.MATERIAL));
 				Assert.Equal(480 - 2 * 50 + 25, Account.money);
 				((UIVisitPresent)Screen(PRESENT)).OnButtonAccept();
 
-				Visited.OnVisitButton(); // Bea again: her gift was opened
+				GameRun.Press(Visited, "VisitButton"); // Bea again: her gift was opened
 				run.Until(() => false, 1f);
 				Assert.Equal("Bea", Visited.nameText.text);
 				Assert.Equal(0, Anchor(DecoFamily.visit_chest).childCount);
@@ -450,9 +452,9 @@ namespace GameTests
 			Tap(Find(screen, "CloseButton"));
 		}
 
-		static void NotTaught(GameRun run, Action open, GUIType screen)
+		static void NotTaught(GameRun run, string open, GUIType screen)
 		{
-			open();
+			GameRun.Press(Home, open);
 			run.Until(() => false, 0.2f);
 			Assert.True(GM.Get().IsScreenOpen(screen));
 			Assert.False(TutorialSectionsManager.showingTutorial || GM.Get().IsScreenOpen(TUTORIALMESSAGE));
@@ -465,11 +467,11 @@ namespace GameTests
 			Player(run =>
 			{
 				Inventory.addItem(1, Itemtype.MATERIAL, 2); // the wood the decoration and inventory tutorials use
-				Home.OnButtonDress();
+				GameRun.Press(Home, "DressButton");
 				Taught(WARDROPE, "_ui_tutorial_wardrobe", Find(WARDROPE, "ShirtButton"));
-				Home.OnButtonDeco();
+				GameRun.Press(Home, "DecoButton");
 				Taught(ROOMDESIGN, "_ui_tutorial_decoration", Find(ROOMDESIGN, "PlayroomPanel/PosterButton"));
-				Home.OnButtonInventory();
+				GameRun.Press(Home, "InventoryButton");
 				Taught(INVENTORY, "_ui_tutorial_inventory", Deep(INVENTORY, "Items", "LockedButton_3"));
 				Assert.True(TutorialSectionsManager.isSectionComplete(TutorialSections.Inventory));
 				Host.Quit();
@@ -477,9 +479,9 @@ namespace GameTests
 				{
 					again.Start();
 					Assert.True(again.Until(() => GameRun.InHouse && GM.Get().IsScreenOpen(HOME)));
-					NotTaught(again, Home.OnButtonDress, WARDROPE);
-					NotTaught(again, Home.OnButtonDeco, ROOMDESIGN);
-					NotTaught(again, Home.OnButtonInventory, INVENTORY);
+					NotTaught(again, "DressButton", WARDROPE);
+					NotTaught(again, "DecoButton", ROOMDESIGN);
+					NotTaught(again, "InventoryButton", INVENTORY);
 				}
 			}, tutorials: true);
 		}
