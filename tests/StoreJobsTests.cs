@@ -67,16 +67,22 @@ namespace GameTests
 				UIMarketShopBox[] boxes = Market(run);
 				Assert.Equal(new[] { 1, 2, 3, 4 }, boxes.Select(b => b.food.id));
 				int had = Stock(1);
-				boxes[0].OnBuyButton();
+				GameRun.Press(boxes[0], "PurchaseButton");
 				Assert.Equal(500 - 10, Account.money);
 				Assert.Equal(had + 1, Stock(1));
 				Assert.True(run.Until(() => OnServer(run).Money == 500 - 10, 5f));
 				Assert.Equal(1, OnServer(run).Items[(0, 1)]);
 
-				boxes[3].OnBuyButton();
+				GameRun.Press(boxes[3], "PurchaseButton");
 				Screen<UIAlertHardCoin>(GUIType.CONFIRMPURCHASEHARD).OnButtonAccept();
 				Assert.True(run.Until(() => Stock(4) == 1, 5f));
 				Assert.Equal((17, 17), (Account.hmoney, OnServer(run).HMoney));
+
+				Account.hmoney = 2; // too little: the hard currency packs
+				GameRun.Press(boxes[3], "PurchaseButton");
+				Screen<UIAlertHardCoin>(GUIType.CONFIRMPURCHASEHARD).OnButtonAccept();
+				Assert.Equal((StoreType.InApps, StoreIAPsType.Hard), (UIStore.desiredStore, UIStore.desiredIAP));
+				Assert.Equal(1, Stock(4));
 			}, level: 3);
 		}
 
@@ -88,29 +94,28 @@ namespace GameTests
 				PlayerInventory inventory = GameMode_Base.Get().DataManager.inventory;
 				UIMarketShopBox[] boxes = Market(run);
 				Assert.True(boxes[2].transform.Find("lockedPanel").gameObject.activeSelf); // the fruit shop opens at level 3
+				Assert.False(boxes[3].transform.Find("PurchaseButton").GetComponent<UnityEngine.UI.Button>().interactable);
 				Assert.False(boxes[0].transform.Find("lockedPanel").gameObject.activeSelf);
 
 				inventory.addItem(1, Itemtype.FOOD, 10 - Stock(1));
-				boxes[0].OnBuyButton(); // a full stack (gb_inventory_acum)
+				GameRun.Press(boxes[0], "PurchaseButton"); // a full stack (gb_inventory_acum)
 				Assert.Equal(500, Account.money);
 				Assert.True(Screen<UIAlertText>(GUIType.ALERTTEXT).gameObject.activeSelf);
 
 				Account.money = 5;
-				boxes[1].OnBuyButton();
+				GameRun.Press(boxes[1], "PurchaseButton");
 				Assert.Equal((StoreType.InApps, StoreIAPsType.Soft), (UIStore.desiredStore, UIStore.desiredIAP));
-				Account.hmoney = 2;
-				boxes[3].OnBuyButton();
-				Screen<UIAlertHardCoin>(GUIType.CONFIRMPURCHASEHARD).OnButtonAccept();
-				Assert.Equal((StoreType.InApps, StoreIAPsType.Hard), (UIStore.desiredStore, UIStore.desiredIAP));
 
 				Account.money = 500;
 				GM.Get().DisableGUI(GUIType.ALERTTEXT);
+				GameRun.Press(Store, "CloseButton"); // back to the market
+				boxes = Market(run);
 				for (int food = 101; food <= 110; food++)
 					inventory.addItem(food, Itemtype.FOOD, 1);
-				boxes[1].OnBuyButton(); // ten foods fill the fridge
+				GameRun.Press(boxes[1], "PurchaseButton"); // ten foods fill the fridge
 				Assert.True(GM.Get().IsScreenOpen(GUIType.ALERTTEXT));
 				run.Until(() => false, 1f);
-				Assert.Equal((500, 2, 0, 0), (Account.money, Account.hmoney, Stock(2), Stock(4)));
+				Assert.Equal((500, 20, 0, 0), (Account.money, Account.hmoney, Stock(2), Stock(4)));
 				Assert.Equal((500, 20), (OnServer(run).Money, OnServer(run).HMoney));
 			});
 		}
@@ -125,10 +130,10 @@ namespace GameTests
 		// The HUD's hard currency button, then the first hard currency pack.
 		static void BuyHardPack(GameRun run)
 		{
-			Screen<HUD>(GUIType.HUD).OnHardCoinButton();
+			GameRun.Press(Screen<HUD>(GUIType.HUD), "HardCoinButton");
 			Assert.True(InStore(run));
 			Assert.Equal(StoreIAPsType.Hard, UIStore.desiredIAP);
-			Store.GetComponentsInChildren<UIStorePageCoinsBox>(true).First(b => b.id == 4).OnButtonHardPressed();
+			GameRun.Press(Store.GetComponentsInChildren<UIStorePageCoinsBox>(true).First(b => b.id == 4), "BuyButton");
 		}
 
 		[Fact]
@@ -175,18 +180,18 @@ namespace GameTests
 		{
 			ReturningPlayer(run =>
 			{
-				Screen<HUD>(GUIType.HUD).OnSoftCoinButton();
+				GameRun.Press(Screen<HUD>(GUIType.HUD), "SoftCoinButton");
 				Assert.True(InStore(run));
 				UIStorePageCoinsBox pack = Store.GetComponentsInChildren<UIStorePageCoinsBox>(true).First(b => b.id == 1);
-				pack.ShowPopupAlert();
-				Screen<UIStoreAlertSoftCoin>(GUIType.IAPSSTOREALERTSOFT).OnButtonSuccessPressed();
+				GameRun.Press(pack, "BuyButton");
+				GameRun.Press(Screen<UIStoreAlertSoftCoin>(GUIType.IAPSSTOREALERTSOFT), "SuccessButton");
 				Assert.True(run.Until(() => Account.money == 500 + 1000, 5f)); // inappstore_items 1: 1000 soft for 10 hard
 				Assert.Equal((10, 1500, 10), (Account.hmoney, OnServer(run).Money, OnServer(run).HMoney));
 				Assert.Equal("1,500", Screen<HUD>(GUIType.HUD).transform.Find("softCoinText").GetComponent<TMPro.TextMeshProUGUI>().text);
 
 				Account.hmoney = 9;
-				pack.ShowPopupAlert();
-				Screen<UIStoreAlertSoftCoin>(GUIType.IAPSSTOREALERTSOFT).OnButtonSuccessPressed();
+				GameRun.Press(pack, "BuyButton");
+				GameRun.Press(Screen<UIStoreAlertSoftCoin>(GUIType.IAPSSTOREALERTSOFT), "SuccessButton");
 				run.Until(() => false, 1f);
 				Assert.Equal(StoreIAPsType.Hard, UIStore.desiredIAP);
 				Assert.Equal((1500, 9, 10), (Account.money, Account.hmoney, OnServer(run).HMoney));
@@ -197,28 +202,24 @@ namespace GameTests
 		static int Cards() { return DAO.account_cards.fill().Sum(c => c.amount + 1); }
 		static int Material(int id) { return GameMode_Base.Get().DataManager.inventory.TotalStock(id, Itemtype.MATERIAL); }
 
-		// The loot screen as the player sees it through: a tap opens the chest, each of the chest's reveal events
-		// shows one reward and a tap moves on; a last tap shows the recap, which closes a second later.
-		static int SeeTheLoot(GameRun run)
+		// The loot screen as the player sees it through: the chest's intro opens it and its clips bring out each reward;
+		// a tap anywhere moves on to the next (or hurries the one still coming out), the tap after the last shows the
+		// recap, whose close button the player presses once it is enabled. Returns the recap's count of rewards.
+		internal static int SeeTheLoot(GameRun run)
 		{
 			UIChestLoot loot = Screen<UIChestLoot>(GUIType.CHESTLOOT);
-			UIChest chest = loot.GetComponentInChildren<UIChest>();
 			UIChestLootRecap recap = loot.GetComponent<UIChestLootRecap>();
-			run.Until(() => false, 0.6f);
-			loot.OpenChest();
-			System.Func<bool> recapShown = () => recap.parent.childCount > 0 && recap.parent.Cast<Transform>().All(box => box.gameObject.activeSelf);
-			for (int shown = 0; !recapShown() && shown < 12; shown++)
+			for (int taps = 0; !run.Until(() => recap.closeButton.interactable, 2f); taps++)
 			{
-				chest.AnimShowItem();
-				run.Until(() => false, 2f);
-				loot.OpenChest();
-				run.Until(() => false, 1.5f);
+				Assert.True(taps < 20, "the recap is shown");
+				GameRun.Press(loot, "TapArea");
 			}
-			Assert.True(recapShown());
+			Assert.True(recap.parent.childCount > 0 && recap.parent.Cast<Transform>().All(box => box.gameObject.activeSelf));
+			int rewards = recap.parent.childCount;
 			run.Until(() => false, 1f);
-			loot.RecapCloseScreen();
+			GameRun.Press(loot, "RecapCloseButton");
 			Assert.False(GM.Get().IsScreenOpen(GUIType.CHESTLOOT));
-			return recap.parent.childCount;
+			return rewards;
 		}
 
 		[Fact]
@@ -227,10 +228,10 @@ namespace GameTests
 			ReturningPlayer(run =>
 			{
 				int cards = Cards();
-				Screen<UIHome>(GUIType.HOME).OnHardCoinButton(); // the home's store button: the offers page
+				GameRun.Press(Screen<UIHome>(GUIType.HOME), "HardCoinButton"); // the home's store button: the offers page
 				Assert.True(InStore(run));
-				Store.GetComponentsInChildren<UIStorePageChestBox>(true).First(b => b.id == 5).ShowPopupAlert();
-				Screen<UIStoreAlertChest>(GUIType.IAPSSSTOREALERTCHEST).OnButtonSuccessPressed();
+				GameRun.Press(Store.GetComponentsInChildren<UIStorePageChestBox>(true).First(b => b.id == 5), "BuyButton");
+				GameRun.Press(Screen<UIStoreAlertChest>(GUIType.IAPSSSTOREALERTCHEST), "SuccessButton");
 				Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.CHESTLOOT), 5f));
 
 				// chest_loot of chest 7: 3 hard, 80-120 soft, 2 of the common chest material, 3 common cards
@@ -252,36 +253,36 @@ namespace GameTests
 			ReturningPlayer(run =>
 			{
 				int cards = Cards();
-				Screen<UIHome>(GUIType.HOME).OnHardCoinButton(); // the home's store button: the offers page
+				GameRun.Press(Screen<UIHome>(GUIType.HOME), "HardCoinButton"); // the home's store button: the offers page
 				Assert.True(InStore(run));
 				Assert.True(run.Until(() => DAO.offers.getByid(1) != null && Offer(0).gameObject.activeSelf, 5f));
 				Coffers day = DAO.offers.getByid(1);
 				Assert.Equal(((long)OnServer(run).Offer["slot1_card_id"], 100, 2), (day.slot1_card_id, day.slot1_soft, day.slot1_amount)); // daily_offer_cycle 1
 
-				Offer(0).OpenConfirmation();
-				Screen<UIStoreAlertSale>(GUIType.STOREALERTSALE).OnButtonSuccessPressed();
+				GameRun.Press(Offer(0), "ConfirmButton");
+				GameRun.Press(Screen<UIStoreAlertSale>(GUIType.STOREALERTSALE), "SuccessButton");
 				Assert.True(run.Until(() => Cards() == cards + 2, 5f));
 				Assert.Equal((400, 400), (Account.money, OnServer(run).Money));
 				Assert.Equal(1, DAO.offers.getByid(1).slot1_comprada);
 				Assert.True(Offer(0).purchasedGo.activeSelf);
 
-				Offer(2).OpenConfirmation(); // slot 3 is free: taken at once
+				GameRun.Press(Offer(2), "ConfirmButton"); // slot 3 is free: taken at once
 				Assert.True(run.Until(() => Cards() == cards + 3, 5f));
-				Offer(3).OpenConfirmation(); // slot 4: 3 of a common material for 50 soft
-				Screen<UIStoreAlertSale>(GUIType.STOREALERTSALE).OnButtonSuccessPressed();
+				GameRun.Press(Offer(3), "ConfirmButton"); // slot 4: 3 of a common material for 50 soft
+				GameRun.Press(Screen<UIStoreAlertSale>(GUIType.STOREALERTSALE), "SuccessButton");
 				Assert.True(run.Until(() => Account.money == 350, 5f));
 				Assert.Equal((350, 3), (OnServer(run).Money, OnServer(run).Items[(1, (int)day.slot4_material_id)]));
 				Assert.Equal(3, Material(day.slot4_material_id));
 
 				Account.hmoney = 4;
-				Offer(1).OpenConfirmation(); // slot 2 costs 5 hard
+				GameRun.Press(Offer(1), "ConfirmButton"); // slot 2 costs 5 hard
 				Assert.Equal(StoreIAPsType.Hard, UIStore.desiredIAP);
 				Assert.False(GM.Get().IsScreenOpen(GUIType.STOREALERTSALE));
 
 				StateIdle.showOffersPopup = true; // GameMode_GUIManager.UpdateOfferPopup sets it once a day
 				Store.CloseScreen();
 				Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.OFFERALERT), 5f));
-				Screen<UIAlertSales>(GUIType.OFFERALERT).OnButtonVerOfertas();
+				GameRun.Press(Screen<UIAlertSales>(GUIType.OFFERALERT), "OffersButton");
 				Assert.True(InStore(run));
 				Assert.Equal((StoreType.InApps, StoreIAPsType.Offers), (UIStore.desiredStore, UIStore.desiredIAP));
 			});
@@ -304,10 +305,10 @@ namespace GameTests
 			{
 				UIChestHall hall = Hall(run);
 				UIChestHallChestFree free = hall.GetComponentInChildren<UIChestHallChestFree>();
-				Assert.True(run.Until(() => free.transform.Find("claimButton").gameObject.activeSelf, 5f)); // ready since the account began
+				Assert.True(run.Until(() => free.transform.Find("ClaimButton").gameObject.activeSelf, 5f)); // ready since the account began
 				GameMode_Base.Get().DataManager.inventory.addItem(1, Itemtype.MATERIAL, 10); // a full stack: the material won is sold
 				int cards = Cards(), money = Account.money;
-				free.OnOpenChest();
+				GameRun.Press(free, "ClaimButton");
 				Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.CHESTLOOT), 5f));
 				Assert.Equal((10, 2), (Material(1), Cards() - cards)); // chest_loot 1: 15-25 soft, 1 common material (sold for 5), 2 cards
 				Assert.InRange(Account.money - money, 15 + 5, 25 + 5);
@@ -315,13 +316,10 @@ namespace GameTests
 				Assert.Equal((int)TubiEnums.ChestState.ChestWaitingTime, Chest(1).state);
 				Assert.InRange(ServerChest(run, 1).EndOpenTime - Chest(1).endopentime, -2, 2); // again in chest_items 1's 4 hours
 				SeeTheLoot(run);
-				free.OnOpenChest(); // not before its time
-				run.Until(() => false, 1f);
-				Assert.False(GM.Get().IsScreenOpen(GUIType.CHESTLOOT));
+				Assert.False(free.transform.Find("ClaimButton").gameObject.activeSelf); // not before its time
 
 				UIChestHallChestMatch match = hall.GetComponentInChildren<UIChestHallChestMatch>();
-				Assert.True(match.transform.Find("openpanelGO").gameObject.activeSelf); // six victories came with the chest sync
-				match.OnOpenChest();
+				GameRun.Press(match, "OpenPanel"); // six victories came with the chest sync
 				Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.CHESTLOOT), 5f));
 				Assert.Equal((0, 0), (Chest(2).numvictories, ServerChest(run, 2).NumVictories));
 				Assert.Equal(cards + 4, Cards());
@@ -334,34 +332,30 @@ namespace GameTests
 			ReturningPlayer(run =>
 			{
 				UIChestHallChestBox[] slots = Hall(run).GetComponentsInChildren<UIChestHallChestBox>();
-				Assert.True(slots[0].transform.Find("chestPanelGO").gameObject.activeSelf);
-				slots[0].OnButtonStartOpenChest();
+				GameRun.Press(slots[0], "ChestPanel/ClaimButton");
 				UIStoreAlertChest alert = Screen<UIStoreAlertChest>(GUIType.IAPSSSTOREALERTCHEST);
-				alert.OnButtonStartOpeningChest();
+				GameRun.Press(alert, "StartOpeningButton");
 				Assert.True(run.Until(() => DAO.chests.getByid(100).state == (int)TubiEnums.ChestState.ChestOpening, 5f));
 				Assert.Equal(3, ServerChest(run, 3).State);
-				Assert.True(slots[0].transform.Find("buyPanelGO").gameObject.activeSelf);
+				Assert.True(slots[0].transform.Find("BuyPanel").gameObject.activeSelf);
 
-				slots[1].OnButtonStartOpenChest(); // a second chest: only for hard currency while the first opens
+				GameRun.Press(slots[1], "ChestPanel/ClaimButton"); // a second chest: only for hard currency while the first opens
 				Assert.True(Screen<UIStoreAlertChest>(GUIType.IAPSSSTOREALERTCHEST).isUnlockChest);
 				Screen<UIStoreAlertChest>(GUIType.IAPSSSTOREALERTCHEST).CloseScreen();
 
-				slots[0].OnButtonOpenChest(); // before its time: the server refuses and the chests are synced
-				run.Until(() => false, 1f);
-				Assert.Equal((int)TubiEnums.ChestState.ChestOpening, DAO.chests.getByid(100).state);
-				Assert.False(GM.Get().IsScreenOpen(GUIType.CHESTLOOT));
+				Assert.False(slots[0].transform.Find("OpenPanel").gameObject.activeSelf); // not before its time
 
-				slots[0].OnButtonBuyUnlock();
+				GameRun.Press(slots[0], "BuyPanel/BuyButton");
 				int cost = DB.DAO.chests.getChestUnlockCost(DAO.chests.getByid(100)); // the time left's share of chest_items 3's 5 hard
-				Screen<UIStoreAlertChest>(GUIType.IAPSSSTOREALERTCHEST).OnButtonSuccessPressed();
+				GameRun.Press(Screen<UIStoreAlertChest>(GUIType.IAPSSSTOREALERTCHEST), "SuccessButton");
 				Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.CHESTLOOT), 5f));
 				Assert.Equal((20 - cost, 20 - cost), (Account.hmoney, OnServer(run).HMoney));
 				Assert.Null(DAO.chests.getByid(100));
 				Assert.DoesNotContain(OnServer(run).Chests, c => c.Id == 100);
 				SeeTheLoot(run);
 
-				slots.First(b => b.chest != null && b.chest.id == 101).OnButtonStartOpenChest(); // now the other one may open
-				Screen<UIStoreAlertChest>(GUIType.IAPSSSTOREALERTCHEST).OnButtonStartOpeningChest();
+				GameRun.Press(slots.First(b => b.chest != null && b.chest.id == 101), "ChestPanel/ClaimButton"); // now the other one may open
+				GameRun.Press(Screen<UIStoreAlertChest>(GUIType.IAPSSSTOREALERTCHEST), "StartOpeningButton");
 				Assert.True(run.Until(() => ServerChest(run, 3).State == 3, 5f));
 
 				Host.Quit(); // the player comes back when chest_items 3's hour is over
@@ -372,7 +366,7 @@ namespace GameTests
 					Assert.True(later.Until(() => GameRun.InHouse && GM.Get().IsScreenOpen(GUIType.HOME)));
 					UIChestHallChestBox box = Hall(later).GetComponentsInChildren<UIChestHallChestBox>().First(b => b.chest != null && b.chest.id == 101);
 					Assert.True(later.Until(() => box.transform.Find("OpenPanel").gameObject.activeSelf, 5f));
-					box.OnButtonOpenChest();
+					GameRun.Press(box, "OpenPanel");
 					Assert.True(later.Until(() => GM.Get().IsScreenOpen(GUIType.CHESTLOOT), 5f));
 					Assert.Empty(OnServer(later).Chests.Where(c => c.Type == 3));
 				}
