@@ -100,9 +100,9 @@ namespace GameTests
 				((UIMessageInside)Screen(GUIType.NOTIFICATION)).successButton.onClick.Invoke(); // claim the tier 3 reward
 				Wait(run);
 				Assert.Equal(hard + 15, DAO.accounts.userAccount.hmoney);
-				Assert.Equal(3, GameMode_Base.Get().DataManager.inventory.TotalStock(1, Itemtype.MATERIAL));
 				Assert.Equal(hard + 15, Me(run).HMoney);
-				Assert.Equal((3, 1, 1), (Me(run).Items[(1, 1)], Me(run).Items[(1, 2)], Me(run).Items[(1, 3)])); // common, rare and epic materials
+				foreach (var (id, amount, quality) in new[] { (1, 3, "common"), (3, 1, "rare"), (5, 1, "epic") }) // the same materials on both sides
+					Assert.Equal((amount, amount, quality), (GameMode_Base.Get().DataManager.inventory.TotalStock(id, Itemtype.MATERIAL), Me(run).Items[(1, id)], DAO.material_items.getByid(id).quality));
 				Assert.Equal(new[] { "level_cap_reward" }, Me(run).Inbox.Select(m => m.Title));
 				Assert.Equal(new[] { "level_cap_reward" }, Inbox(profile).Select(Subject));
 				Assert.Equal("(1)", Text(profile, "totalMessages"));

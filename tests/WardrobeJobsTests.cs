@@ -250,7 +250,7 @@ namespace GameTests
 			Player(run =>
 			{
 				Inventory.addItem(1, Itemtype.MATERIAL, 2);
-				Inventory.addItem(3, Itemtype.MATERIAL, 1);
+				Inventory.addItem(5, Itemtype.MATERIAL, 1);
 				Ccharacter_deco row = Upgrade(run, false);
 				run.Until(() => false, 1f);
 				Tap(Page(ROOMDESIGN, 1).Find("TimePanel/TimeButton"));
@@ -386,7 +386,7 @@ namespace GameTests
 				Other(run, 50, "Bea", 4);
 				Other(run, 60, "Carl", 4);
 				Other(run, 70, "Dan", 3);
-				Inventory.addItem(3, Itemtype.MATERIAL, 9);
+				Inventory.addItem(5, Itemtype.MATERIAL, 9);
 				Travel(run);
 				OpenGift(run); // travel_reward of level 1: 30 coins
 				Assert.Equal(500 - 50 + 30, Account.money);
@@ -398,14 +398,14 @@ namespace GameTests
 				Assert.True(run.Until(() => GM.Get().IsScreenOpen(ANOTHERHOUSE) && Visited.nameText.text == "Carl", 5f));
 				run.Until(() => false, 0.5f);
 				OpenGift(run);
-				Assert.Equal((10, 1), (Inventory.TotalStock(3, Itemtype.MATERIAL), Server(run).Items[((int)Itemtype.MATERIAL, 3)]));
+				Assert.Equal((10, 1), (Inventory.TotalStock(5, Itemtype.MATERIAL), Server(run).Items[((int)Itemtype.MATERIAL, 5)]));
 				Assert.True(Find(PRESENT, "MaterialPanel").gameObject.activeSelf);
 				((UIVisitPresent)Screen(PRESENT)).OnButtonAccept();
 
 				GameRun.Press(Visited, "VisitButton"); // Dan: a screw, but the stack is full (gb_inventory_acum): its resale price instead
 				run.Until(() => false, 1f);
 				OpenGift(run);
-				Assert.Equal(10, Inventory.TotalStock(3, Itemtype.MATERIAL));
+				Assert.Equal(10, Inventory.TotalStock(5, Itemtype.MATERIAL));
 				Assert.Equal(480 - 2 * 50 + 25, Account.money);
 				((UIVisitPresent)Screen(PRESENT)).OnButtonAccept();
 
