@@ -254,11 +254,11 @@ namespace GameTests
 				ExitRewards(run);
 				Assert.True(run.Until(() => State is StateStore, 5f)); // its battle chest (chest_cycle 1), to the chest hall
 				UIChestHallChestBox box = Screen<UIStore>(GUIType.STORE).uiChestHall.GetComponentsInChildren<UIChestHallChestBox>().First(b => b.chest != null);
-				box.OnButtonStartOpenChest();
-				Screen<UIStoreAlertChest>(GUIType.IAPSSSTOREALERTCHEST).OnButtonStartOpeningChest();
+				GameRun.Press(box, "ChestPanel/ClaimButton");
+				GameRun.Press(Screen<UIStoreAlertChest>(GUIType.IAPSSSTOREALERTCHEST), "StartOpeningButton");
 				Assert.True(run.Until(() => box.chest.state == (int)ChestState.ChestOpening, 5f));
-				box.OnButtonBuyUnlock(); // opened now for hard currency
-				Screen<UIStoreAlertChest>(GUIType.IAPSSSTOREALERTCHEST).OnButtonSuccessPressed();
+				GameRun.Press(box, "BuyPanel/BuyButton"); // opened now for hard currency
+				GameRun.Press(Screen<UIStoreAlertChest>(GUIType.IAPSSSTOREALERTCHEST), "SuccessButton");
 				Assert.True(run.Until(() => Shown(GUIType.CHESTLOOT), 5f));
 				string owned = Owned();
 				Host.Quit();

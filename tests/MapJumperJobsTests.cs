@@ -436,14 +436,14 @@ namespace GameTests
 				Assert.True(run.Until(() => Store != null, 5f));
 				Store.OnChestHallButton();
 				int soft = Account.money, server = Server(run).Money, cards = DAO.account_cards.fill().Sum(c => c.amount + 1);
-				Store.uiChestHall.OnButtonChestVideo();
+				GameRun.Press(Store, "ChestHall/VideoButton");
 				Tap(Offer.successButton);
 				Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.CHESTLOOT), 5f)); // BuyItem VIDEOADCHEST: chest_loot of chest 9
 				Assert.InRange(Account.money - soft, 15, 25);
 				Assert.Equal(cards + 2, DAO.account_cards.fill().Sum(c => c.amount + 1));
 				Assert.True(run.Until(() => Server(run).Money - server == Account.money - soft, 2f));
-				Store.uiChestHall.OnButtonChestVideo(); // the third in ten minutes was the last
-				Assert.False(GM.Get().IsScreenOpen(GUIType.ALERTVIDEOADD));
+				StoreJobsTests.SeeTheLoot(run);
+				Assert.False(Store.transform.Find("ChestHall/VideoButton").GetComponent<Button>().interactable); // the third in ten minutes was the last
 				Assert.True(AdVideoManager.isAwardedVideoAvailable("Gift")); // the cap is the placement's
 			}, saved: () => Pet.fatigue = 10);
 		}
