@@ -76,8 +76,8 @@ namespace GameTests
 		// The player types a nickname and taps Accept.
 		public void GiveNickname(string nickname)
 		{
-			Prompt.GetComponentInChildren<InputField>(true).text = nickname;
-			Prompt.OnButtonAccept();
+			Press(Prompt, "Input", nickname);
+			Press(Prompt, "AcceptButton");
 		}
 
 		// The player taps the first pet offered, then Create.

@@ -363,7 +363,7 @@ namespace GameTests
 		{
 			ReturningPlayer(run =>
 			{
-				GameObject gift = Screen(GUIType.TUBIINFO).transform.Find("rewardButton").gameObject;
+				GameObject gift = Screen(GUIType.TUBIINFO).transform.Find("RewardButton").gameObject;
 				Host.Frame();
 				Assert.False(gift.activeSelf); // 180 of gb_videoadd_time_next_reward (600) seconds
 				GameMode_Base.Get().PlayerStatus.reward_time = 600; // seven minutes later

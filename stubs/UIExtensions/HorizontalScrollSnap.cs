@@ -1,5 +1,6 @@
 // Stand-in for Unity UI Extensions' HorizontalScrollSnap (UnityEngine.UI.Extensions), not rebuilt here:
-// a list of pages and a current page index; GoToScreen moves it at once and reports the page.
+// a list of pages and a current page index; GoToScreen moves it at once and reports the page (to the listeners and
+// to the calls a description gives the page-changed event); the Next and Prev buttons move one page.
 using System.Collections.Generic;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
@@ -8,6 +9,7 @@ namespace UnityEngine.UI.Extensions
 {
 	public class HorizontalScrollSnap : UIBehaviour, IBeginDragHandler, IDragHandler, IEndDragHandler
 	{
+		[System.Serializable]
 		public class SelectionPageChangedEvent : UnityEvent<int> { }
 
 		public ScrollRect _scroll_rect;
@@ -16,7 +18,7 @@ namespace UnityEngine.UI.Extensions
 		public float transitionSpeed = 7.5f;
 		public bool MovementScale;
 		public GameObject NextButton, PrevButton;
-		[System.NonSerialized] SelectionPageChangedEvent m_OnSelectionPageChangedEvent;
+		[SerializeField] SelectionPageChangedEvent m_OnSelectionPageChangedEvent;
 		[System.NonSerialized] Vector2 dragStart;
 
 		public int CurrentPage { get; set; }
@@ -30,6 +32,8 @@ namespace UnityEngine.UI.Extensions
 			ScrollRect own = GetComponent<ScrollRect>();
 			if (own != null) _scroll_rect = own;
 			CurrentPage = StartingScreen;
+			if (NextButton) NextButton.GetComponent<Button>().onClick.AddListener(() => GoToScreen(CurrentPage + 1));
+			if (PrevButton) PrevButton.GetComponent<Button>().onClick.AddListener(() => GoToScreen(CurrentPage - 1));
 		}
 
 		// The callers parent the page themselves; it is only listed here.
