@@ -40,7 +40,6 @@ namespace GameTests
 
 		static Transform Find(Component screen, string name) { return screen.transform.Find(name); }
 		static string Text(Component screen, string name) { return Find(screen, name).GetComponent<TextMeshProUGUI>().text; }
-		static void Press(Component screen, string name) { Find(screen, name).GetComponent<Button>().onClick.Invoke(); Host.Frame(); }
 		static UICardsManagerCard Card(string panel, int id) { return Find(Manager, panel).GetComponentsInChildren<UICardsManagerCard>(true).Single(c => c.card.id == id); }
 		static UICardsManagerCard InDeck(int slot) { return Find(Manager, "Slot" + (slot + 1)).GetComponentInChildren<UICardsManagerCard>(); }
 
@@ -54,7 +53,7 @@ namespace GameTests
 
 		static void Close(GameRun run)
 		{
-			Press(Manager, "CloseButton");
+			GameRun.Press(Manager, "CloseButton");
 			Assert.True(run.Until(() => State is StateIdle && Shown(GUIType.HOME) && !Shown(GUIType.CARDMANAGER), 15f));
 		}
 
@@ -68,33 +67,33 @@ namespace GameTests
 				Assert.Null(InDeck(4));
 				Assert.Equal(LocaleManager.getLiteral("_card_not_found"), Text(Card("NotFound", 7), "levelText"));
 
-				InDeck(0).GetComponent<Button>().onClick.Invoke(); // selected: not enough copies to upgrade
+				GameRun.Press(InDeck(0), ""); // selected: not enough copies to upgrade
 				Assert.False(Find(InDeck(0), "UpgradeButton").gameObject.activeSelf);
-				Press(InDeck(0), "InfoButton");
+				GameRun.Press(InDeck(0), "InfoButton");
 				UICardInfo info = Screen<UICardInfo>(GUIType.CARDINFO);
 				Assert.Equal(("4", "12", "0/2"), (Text(info, "cardAttackText"), Text(info, "cardHealthText"), Text(info, "cardSliderLevelText")));
 				Assert.Equal(LocaleManager.getLiteral("_ui_level", "level", "1"), Text(info, "cardLevelText"));
 				Assert.False(info.buttonInfo.activeSelf); // no skill
-				info.CloseScreen();
+				GameRun.Press(info, "CloseButton");
 				Host.Frame();
 
-				Card("NotFound", 7).GetComponent<Button>().onClick.Invoke(); // not found yet: its level 1 values, its skill
+				GameRun.Press(Card("NotFound", 7), ""); // not found yet: its level 1 values, its skill
 				info = Screen<UICardInfo>(GUIType.CARDINFO);
 				Assert.Equal(("6", LocaleManager.getLiteral("_card_not_found")), (Text(info, "cardAttackText"), Text(info, "cardLevelText")));
-				Assert.False(Find(info, "cardUpgradeButton").gameObject.activeSelf);
+				Assert.False(Find(info, "UpgradeButton").gameObject.activeSelf);
 				Assert.True(info.buttonInfo.activeSelf);
 				GameRun.Press(info, "InfoButton");
 				Assert.True(info.infoAlertCard.activeSelf);
 				info.mouseDown(0, Vector3.zero); // a press anywhere
 				Assert.False(info.infoAlertCard.activeSelf);
-				info.CloseScreen();
+				GameRun.Press(info, "CloseButton");
 				Host.Frame();
 
-				Press(Manager, "TubiSlot"); // the pet's own card
+				GameRun.Press(Manager, "TubiSlot"); // the pet's own card
 				UITubiCardInfo pet = Screen<UITubiCardInfo>(GUIType.TUBICARDINFO);
 				Assert.Equal(("4", "3", LocaleManager.getLiteral("_ui_level", "level", "1")), (Text(pet, "attackText"), Text(pet, "elixirText"), Text(pet, "levelText")));
 				Assert.False(pet.buttonInfo.activeSelf); // no skill
-				pet.CloseScreen();
+				GameRun.Press(pet, "CloseButton");
 				Host.Frame();
 				Assert.False(Shown(GUIType.TUBICARDINFO));
 				Assert.IsType<StateCardManager>(State);
@@ -108,32 +107,32 @@ namespace GameTests
 			ReturningPlayer(run =>
 			{
 				OpenCards();
-				InDeck(0).GetComponent<Button>().onClick.Invoke(); // three copies of card 1: its upgrade button
-				Press(InDeck(0), "UpgradeButton");
+				GameRun.Press(InDeck(0), ""); // three copies of card 1: its upgrade button
+				GameRun.Press(InDeck(0), "UpgradeButton");
 				UICardInfo info = Screen<UICardInfo>(GUIType.CARDINFO);
 				Assert.Equal("20", Text(info, "cardUpgradeCostText"));
-				Press(info, "cardUpgradeButton");
+				GameRun.Press(info, "UpgradeButton");
 				Assert.Equal((2, 1, 480), (Owned(1).level, Owned(1).amount, Account.money)); // card_progress: 2 copies and 20 coins
 				UICardUpgrade upgrade = Screen<UICardUpgrade>(GUIType.CARDUPGRADE);
 				Assert.Equal("2/2", upgrade.numCardsText.text);
 				Assert.Equal("+1", Text(Find(upgrade, "Attack").GetComponent<UICardUpgradeBox>(), "earnedPointsText"));
-				Assert.False(Find(info, "cardUpgradeButton").gameObject.activeSelf); // one copy left
+				Assert.False(Find(info, "UpgradeButton").gameObject.activeSelf); // one copy left
 				Assert.False(upgrade.closeScreenButton.interactable); // until its animation has played
 				Assert.True(run.Until(() => upgrade.closeScreenButton.interactable, 5f));
-				upgrade.closeScreenButton.onClick.Invoke();
+				GameRun.Press(upgrade, "CloseButton");
 				Assert.True(run.Until(() => !Shown(GUIType.CARDUPGRADE), 2f));
-				Press(info, "CloseButton");
+				GameRun.Press(info, "CloseButton");
 				Close(run); // the decks sent: the upgrade queued before them goes first
 				Assert.Equal((2, 480), (OnServer(run).Cards[1], OnServer(run).Money));
 
 				OpenCards();
-				InDeck(1).GetComponent<Button>().onClick.Invoke(); // one copy of card 2: its details only
+				GameRun.Press(InDeck(1), ""); // one copy of card 2: its details only
 				Assert.False(Find(InDeck(1), "UpgradeButton").gameObject.activeSelf);
 				Assert.True(Find(InDeck(1), "InfoButton").gameObject.activeSelf);
 				Account.money = 10;
-				InDeck(2).GetComponent<Button>().onClick.Invoke(); // card 3: copies enough, coins not
-				Press(InDeck(2), "UpgradeButton");
-				Press(Screen<UICardInfo>(GUIType.CARDINFO), "cardUpgradeButton");
+				GameRun.Press(InDeck(2), ""); // card 3: copies enough, coins not
+				GameRun.Press(InDeck(2), "UpgradeButton");
+				GameRun.Press(Screen<UICardInfo>(GUIType.CARDINFO), "UpgradeButton");
 				Assert.Equal((1, 2, 10), (Owned(3).level, Owned(3).amount, Account.money));
 				Assert.True(run.Until(() => State is StateStore, 5f)); // to the store for coins
 				Assert.False(OnServer(run).Cards.ContainsKey(3));
@@ -144,12 +143,12 @@ namespace GameTests
 		static void Build()
 		{
 			OpenCards();
-			Card("Available", 7).GetComponent<Button>().onClick.Invoke();
+			GameRun.Press(Card("Available", 7), "");
 			Assert.Equal(UICardsManager.state.editmode, Manager.currentstate);
-			InDeck(0).GetComponent<Button>().onClick.Invoke();
+			GameRun.Press(InDeck(0), "");
 			Assert.Equal((7, 1), (InDeck(0).card.id, Card("Available", 1).card.id));
-			Card("Available", 1).GetComponent<Button>().onClick.Invoke();
-			Press(Manager, "Slot5");
+			GameRun.Press(Card("Available", 1), "");
+			GameRun.Press(Manager, "Slot5");
 			Assert.Equal(new[] { 7, 2, 3, 4, 1 }, Enumerable.Range(0, 5).Select(i => InDeck(i).card.id));
 		}
 
@@ -170,7 +169,13 @@ namespace GameTests
 				GameRun.Press(preduel, "Deck2"); // the second deck
 				Assert.Equal(2, PlayerPrefs.GetInt("currentdeck"));
 				Assert.True(preduel.selectedGo[1].activeSelf && !preduel.deckButton[1].interactable);
-				preduel.CloseScreen();
+				GameRun.Press(preduel, "Tiers/Next"); // the next tier's page
+				Assert.True(preduel.backToTier.gameObject.activeSelf);
+				GameRun.Press(preduel, "BackToTierButton");
+				Host.Frame(); // at the frame's end
+				Assert.Equal(DAO.accounts.getTier(Account.elo) - 1, preduel.scrollSnap.CurrentPage);
+				Assert.False(preduel.backToTier.gameObject.activeSelf);
+				GameRun.Press(preduel, "CloseButton");
 				Assert.True(run.Until(() => State is StateIdle && Shown(GUIType.HOME), 5f));
 
 				OpenCards(); // on the deck chosen

@@ -78,19 +78,17 @@ namespace GameTests
 			Assert.Same(board.playerSlots[lane], card.transform.parent);
 		}
 
-		static void EndTurn() { Viewer.endTurn.onClick.Invoke(); }
-
 		static bool Shown(GUIType t) { return GM.Get().IsScreenOpen(t); }
 
 		// The result screen's button.
-		internal static void Next(GUIType result) { Screen<UIDuelResult>(result).transform.Find("NextButton").GetComponent<UnityEngine.UI.Button>().onClick.Invoke(); }
+		internal static void Next(GUIType result) { GameRun.Press(Screen<UIDuelResult>(result), "NextButton"); }
 
 		// The reward screen's exit button, pressed once it shows.
 		internal static void ExitRewards(GameRun run)
 		{
 			UIDuelReward reward = GM.Get().GetGUI(GUIType.ENDDUELREWARD).screen.GetComponent<UIDuelReward>();
 			Assert.True(run.Until(() => reward.exitButton.gameObject.activeInHierarchy, 10f));
-			reward.exitButton.GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
+			GameRun.Press(reward, "ExitButton");
 		}
 
 		// The rival's name on the duel's intro, while it is shown.
@@ -109,7 +107,8 @@ namespace GameTests
 				StartDuel(run);
 				Assert.True(Playing(run));
 				UIDuelChat chat = Screen<UIDuelChat>(GUIType.DUELCHAT);
-				chat.hiButton.onClick.Invoke();
+				GameRun.Press(chat, "OpenButton");
+				GameRun.Press(chat, "BottomPanel/HiButton");
 				for (int turn = 0; turn < 3; turn++) // the rival puts a card in its first free lane: the player faces it
 				{
 					Assert.True(Playing(run));
@@ -117,7 +116,7 @@ namespace GameTests
 						Assert.Equal("_ui_duel_emote_salute", chat.rivalAnswerText.text); // the rival's answer
 					Play(run, turn);
 					Assert.Equal(1, Viewer.gamecontroller.elixir);
-					EndTurn();
+					GameRun.Press(Viewer, "EndTurnButton");
 				}
 				Assert.True(run.Until(() => Shown(GUIType.ENDDUELWIN), 10f)); // no card got through: 100 to the rival pet's 90
 				Assert.Equal((106, 106), (Account.elo, OnServer(run).Elo)); // Elo at 32 for equal ratings: 16 up, into tier 2
@@ -145,7 +144,7 @@ namespace GameTests
 			UIStore store = Screen<UIStore>(GUIType.STORE);
 			Assert.True(store.closeButton.gameObject.activeInHierarchy);
 			Host.Frame(); // the chest hall as the player sees it
-			store.closeButton.onClick.Invoke();
+			GameRun.Press(store, "CloseButton");
 			Assert.True(run.Until(() => State is StateIdle && Shown(GUIType.HOME) && !Shown(GUIType.CARDSDUELINTRO), 5f));
 			Assert.False(Shown(GUIType.CARDSDUEL) || Shown(GUIType.ENDDUELREWARD) || Shown(GUIType.STORE));
 		}
@@ -175,7 +174,7 @@ namespace GameTests
 
 				StartDuel(run);
 				Assert.True(Playing(run));
-				Viewer.CloseScreen();
+				GameRun.Press(Viewer, "CloseButton");
 				BackToTheHouse(run, GUIType.ENDDUELLOSE);
 				Assert.Equal((19, 19), (Account.elo, OnServer(run).Elo)); // 15 off 34 against 50
 			}, before: first => { Rival(first, elo: 50); OnServer(first).Elo = 50; });
@@ -191,7 +190,7 @@ namespace GameTests
 				{
 					Assert.True(Playing(run));
 					Play(run, turn);
-					EndTurn();
+					GameRun.Press(Viewer, "EndTurnButton");
 				}
 				BackToTheHouse(run, GUIType.ENDDUELDRAW);
 				Assert.Equal((0, 0), (Account.elo, OnServer(run).Elo));
@@ -221,7 +220,7 @@ namespace GameTests
 				{
 					Assert.True(Playing(run));
 					Play(run, turn);
-					EndTurn();
+					GameRun.Press(Viewer, "EndTurnButton");
 				}
 				Assert.True(run.Until(() => Shown(GUIType.ENDDUELWIN), 10f)); // the bot's other pet has 90
 				Assert.Equal((1, 1), (Account.elo, OnServer(run).Elo));
@@ -247,7 +246,7 @@ namespace GameTests
 				{
 					Assert.True(Playing(run));
 					Play(run, turn);
-					EndTurn();
+					GameRun.Press(Viewer, "EndTurnButton");
 				}
 				Assert.True(run.Until(() => Shown(GUIType.ENDDUELWIN), 10f));
 				Next(GUIType.ENDDUELWIN);
@@ -287,15 +286,15 @@ namespace GameTests
 				Assert.Equal("Bea", IntroRival(run));
 				Assert.True(Playing(run));
 				Play(run, 0);
-				EndTurn();
+				GameRun.Press(Viewer, "EndTurnButton");
 				Assert.True(Playing(run));
 				Play(run, 0); // the lane taken last turn opens again
-				Viewer.CloseScreen();
+				GameRun.Press(Viewer, "CloseButton");
 				BackToTheHouse(run, GUIType.ENDDUELLOSE);
 
 				run.Server.Accounts.Remove(900);
 				BotOffered(run);
-				Screen<UIMatching>(GUIType.DUELWAITING).CancelMatch.onClick.Invoke();
+				GameRun.Press(Screen<UIMatching>(GUIType.DUELWAITING), "CancelButton");
 				Assert.True(run.Until(() => State is StateIdle && Shown(GUIType.HOME), 5f));
 				Assert.False(Shown(GUIType.CARDSDUEL));
 				Assert.False(Shown(GUIType.DUELWAITING));
@@ -313,21 +312,21 @@ namespace GameTests
 				{
 					HouseJobsTests.Tap<GamePropTable>();
 					Assert.True(run.Until(() => Screen<UIMatching>(GUIType.DUELWAITING) != null, 5f));
-					Screen<UIMatching>(GUIType.DUELWAITING).TutorialMatch.onClick.Invoke();
+					GameRun.Press(Screen<UIMatching>(GUIType.DUELWAITING), "TutorialButton");
 					Assert.True(run.Until(() => Screen<UITutorialBocadillo>(GUIType.TUTORIALMESSAGE)?.GetNextMessageKey() == "_ui_duel_tutorial_" + tutorial + "_1" && Viewer.endTurn.interactable, 3f));
-					EndTurn();
+					GameRun.Press(Viewer, "EndTurnButton");
 					Assert.True(run.Until(() => Tutorial == tutorial + 1 && Shown(GUIType.ENDDUELWIN), 2f));
 					BackToTheHouse(run, GUIType.ENDDUELWIN);
 				}
 				HouseJobsTests.Tap<GamePropTable>(); // the last: a real match against the bot
 				Assert.True(run.Until(() => Screen<UIMatching>(GUIType.DUELWAITING) != null, 5f));
 				Assert.False(Shown(GUIType.CARDSDUEL));
-				Screen<UIMatching>(GUIType.DUELWAITING).TutorialMatch.onClick.Invoke();
+				GameRun.Press(Screen<UIMatching>(GUIType.DUELWAITING), "TutorialButton");
 				for (int turn = 0; turn < 3; turn++)
 				{
 					Assert.True(Playing(run));
 					Play(run, turn);
-					EndTurn();
+					GameRun.Press(Viewer, "EndTurnButton");
 				}
 				Assert.Equal((1, DAO.tutorial.numtutorials() + 1), (Account.tutorial_cards, Tutorial));
 				Assert.True(run.Until(() => Shown(GUIType.ENDDUELWIN), 10f));
@@ -380,11 +379,11 @@ namespace GameTests
 			{
 				Push("DuelFriend");
 				Assert.True(Shown(GUIType.ALERTDUELFRIEND));
-				Screen<UIAlertDuelFriends>(GUIType.ALERTDUELFRIEND).OnbuttonCancel();
+				GameRun.Press(Screen<UIAlertDuelFriends>(GUIType.ALERTDUELFRIEND), "RecibirDuel/CancelButton");
 				Assert.True(run.Until(() => OnServer(run).FriendDuels.ContainsKey("u900") && OnServer(run).FriendDuels["u900"] == 1 && !Shown(GUIType.ALERTDUELFRIEND), 5f));
 
 				Push("DuelFriend");
-				Screen<UIAlertDuelFriends>(GUIType.ALERTDUELFRIEND).OnButtonAccept();
+				GameRun.Press(Screen<UIAlertDuelFriends>(GUIType.ALERTDUELFRIEND), "RecibirDuel/AcceptButton");
 				Assert.True(run.Until(() => Screen<UIPreDuel>(GUIType.PREDUEL) != null, 5f));
 				Assert.True(run.Until(() => OnServer(run).FriendDuels["u900"] == 2, 5f));
 				Push("DuelFriend"); // in the duel's rooms: busy

@@ -26,12 +26,12 @@ namespace GameTests
 			Assert.IsType<StateCardsDuel>(State);
 			Assert.True(run.Until(() => Screen<UIMatching>(GUIType.DUELWAITING) != null, 5f));
 			Assert.Equal("ws://127.0.0.1:" + run.Server.Port, WebSocketController.WEBSOCKET_URI);
-			Screen<UIMatching>(GUIType.DUELWAITING).TutorialMatch.onClick.Invoke();
+			GameRun.Press(Screen<UIMatching>(GUIType.DUELWAITING), "TutorialButton");
 
 			// The script's steps: a tap on the board, a tap on the first card, the card to the first lane, end turn.
 			Assert.True(run.Until(() => Bubble == "_ui_duel_tutorial_1_1" && Viewer.tutorialClick.gameObject.activeSelf, 3f));
 			Assert.False(GM.Get().IsScreenOpen(GUIType.DUELWAITING));
-			Viewer.tutorialClick.onClick.Invoke();
+			GameRun.Press(Viewer, "TutorialClickButton");
 			Assert.True(run.Until(() => Bubble == "_ui_duel_tutorial_1_2", 1f));
 			UIDuelCardsManager board = Viewer.cardsManager;
 			UICardDragHandler card = board.handSlots[0].GetComponentInChildren<UICardDragHandler>();
@@ -46,7 +46,7 @@ namespace GameTests
 			Assert.Same(board.playerSlots[0], card.transform.parent);
 			Assert.Equal(1, Viewer.gamecontroller.elixir);
 			Assert.True(run.Until(() => Bubble == "_ui_duel_tutorial_1_4" && Viewer.endTurn.interactable, 1f));
-			Viewer.endTurn.onClick.Invoke();
+			GameRun.Press(Viewer, "EndTurnButton");
 
 			// The rival's pet falls to the card's attack: the win, then the rewards, then back to the house.
 			Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.ENDDUELWIN), 5f));
