@@ -17,7 +17,6 @@ namespace GameTests
 	{
 		static UIScreenBase Screen(GUIType t) { return GM.Get().IsScreenOpen(t) ? GM.Get().GetGUI(t).screen : null; }
 		static string Text(Component c, string path) { return c.transform.Find(path).GetComponent<TextMeshProUGUI>().text; }
-		static void Tap(Component c, string path) { c.transform.Find(path).GetComponent<Button>().onClick.Invoke(); }
 		static Account Me(GameRun run) { return run.Server.Accounts[DAO.accounts.userAccount.id]; }
 
 		// Ana (elo `elo`), past the tutorials with a pet at level 3, starts the game again and is in the house.
@@ -64,7 +63,7 @@ namespace GameTests
 
 		static UIUserProfileInbox[] Inbox(UIUserProfile p) { return p.inboxPanel.content.GetComponentsInChildren<UIUserProfileInbox>(); }
 		static string Subject(UIUserProfileInbox row) { return Text(row, "subjectText"); }
-		static void Accept() { ((UIAlertText)Screen(GUIType.ALERTTEXT)).OnButtonAccept(); }
+		static void Accept() { GameRun.Press(Screen(GUIType.ALERTTEXT), "AcceptButton"); }
 
 		static void Gift(Server server, Account to, string link, string data = "")
 		{
@@ -83,21 +82,21 @@ namespace GameTests
 				Assert.Equal(new[] { "News", "tier_reward", "level_cap_reward" }, Inbox(profile).Select(Subject));
 				Assert.Equal("(3)", Text(profile, "totalMessages"));
 
-				Tap(Inbox(profile)[0], "openButton");
+				GameRun.Press(Inbox(profile)[0], "OpenButton");
 				UIMessageInside message = (UIMessageInside)Screen(GUIType.NOTIFICATION);
 				Assert.Equal("Read <link=\"https://example.com/news\">here</link>", message.message.text);
 				Assert.Equal(2, UIHome.numNewMessages);
 				GameRun.Press(message, "Message", "here");
 				Assert.Equal("https://example.com/news", Application.OpenedURLs.Last());
-				message.deleteButton.onClick.Invoke();
+				GameRun.Press(message, "DeleteButton");
 				Accept();
 				Wait(run);
 				Assert.Null(Screen(GUIType.NOTIFICATION));
 				Assert.Equal(2, Inbox(profile).Length);
 
 				int hard = DAO.accounts.userAccount.hmoney;
-				Tap(Inbox(profile)[0], "openButton");
-				((UIMessageInside)Screen(GUIType.NOTIFICATION)).successButton.onClick.Invoke(); // claim the tier 3 reward
+				GameRun.Press(Inbox(profile)[0], "OpenButton");
+				GameRun.Press(Screen(GUIType.NOTIFICATION), "SuccessButton"); // claim the tier 3 reward
 				Wait(run);
 				Assert.Equal(hard + 15, DAO.accounts.userAccount.hmoney);
 				Assert.Equal(hard + 15, Me(run).HMoney);
@@ -107,8 +106,8 @@ namespace GameTests
 				Assert.Equal(new[] { "level_cap_reward" }, Inbox(profile).Select(Subject));
 				Assert.Equal("(1)", Text(profile, "totalMessages"));
 
-				Tap(Inbox(profile)[0], "openButton");
-				((UIMessageInside)Screen(GUIType.NOTIFICATION)).successButton.onClick.Invoke(); // the reward of the player's tier (2)
+				GameRun.Press(Inbox(profile)[0], "OpenButton");
+				GameRun.Press(Screen(GUIType.NOTIFICATION), "SuccessButton"); // the reward of the player's tier (2)
 				Wait(run);
 				Assert.Equal(hard + 25, DAO.accounts.userAccount.hmoney);
 				Assert.Equal(5, GameMode_Base.Get().DataManager.inventory.TotalStock(1, Itemtype.MATERIAL));
@@ -143,7 +142,7 @@ namespace GameTests
 				Assert.Equal(new[] { "Bea", "Cid", "Gus" }, new[] { 1, 2, 3 }.Select(i => Text(ranking, "Podium" + i + "/Name")));
 				Assert.Equal(new[] { "Ana", "Hal" }, ranking.GetComponentsInChildren<UIRankingItem>().Select(r => Text(r, "nameText")));
 
-				Tap(ranking, "Podium1");
+				GameRun.Press(ranking, "Podium1");
 				Wait(run);
 				UIProfile profile = (UIProfile)Screen(GUIType.USERPROFILE);
 				Assert.True(profile.gameObject.activeSelf);
@@ -153,18 +152,24 @@ namespace GameTests
 				Wait(run);
 				Assert.False(profile.transform.Find("AddFriendButton").gameObject.activeSelf);
 				Assert.Equal(new[] { "Ana" }, run.Server.Accounts.Values.First(a => a.Nickname == "Bea").Inbox.Select(m => m.SenderNickname));
-				profile.CloseScreen();
+				GameRun.Press(profile, "CloseButton");
 				Wait(run);
 				Assert.IsType<StateEloRank>(GameMode_Base.Get().Player.getCurrentState());
 
-				ranking.transform.Find("tierButton").GetComponent<Button>().onClick.Invoke();
+				GameRun.Press(ranking, "TierButton");
 				Wait(run);
 				UIRankingTier tiers = (UIRankingTier)Screen(GUIType.ELORANKTIER);
 				Assert.Equal(3, tiers.parentTiers.childCount);
 				Assert.Equal(1, tiers.scrollSnap.CurrentPage);
 				Assert.False(tiers.backToTier.gameObject.activeSelf);
-				tiers.CloseScreen();
-				ranking.CloseScreen();
+				GameRun.Press(tiers, "Snap/Next");
+				Assert.True(tiers.backToTier.gameObject.activeSelf);
+				GameRun.Press(tiers, "BackToTierButton");
+				Wait(run, 0.1f);
+				Assert.Equal(1, tiers.scrollSnap.CurrentPage);
+				Assert.False(tiers.backToTier.gameObject.activeSelf);
+				GameRun.Press(tiers, "CloseButton");
+				GameRun.Press(ranking, "CloseButton");
 				Wait(run);
 				Assert.IsType<StateIdle>(GameMode_Base.Get().Player.getCurrentState());
 			});
@@ -205,34 +210,34 @@ namespace GameTests
 				UIScreenBase social = Screen(GUIType.SOCIALRANK);
 				Assert.Equal(new[] { "Cid 3", "Bea 0" }, Pets(social).Select(p => Text(p, "Active/Name") + " " + Text(p, "Active/Like/Count")));
 
-				Tap(Pets(social)[1], "Active/Like");
+				GameRun.Press(Pets(social)[1], "Active/Like");
 				Assert.Equal("1", Text(Pets(social)[1], "Active/Like/Count"));
 				Assert.False(Pets(social)[1].transform.Find("Active/Like").GetComponent<Button>().interactable);
-				Tap(Pets(social)[1], "Active");
+				GameRun.Press(Pets(social)[1], "Active");
 				UIScreenBase info = Screen(GUIType.SOCIALTUBIINFO);
 				Assert.False(social.gameObject.activeSelf);
 				Assert.Equal("Pet 2", Text(info, "Name"));
-				Tap(info, "Like"); // the panel checks the day's cap only: the server takes no second like
-				Tap(info, "Follow");
+				GameRun.Press(info, "Like"); // the panel checks the day's cap only: the server takes no second like
+				GameRun.Press(info, "Follow");
 				Wait(run);
 				Assert.Equal(1, bea.Likes);
 				Assert.Equal(new[] { bea.Id }, Me(run).Following);
 				Assert.Equal("_ui_social_stopfollow", Text(info, "Follow/Text"));
-				Tap(info, "CloseButton");
+				GameRun.Press(info, "CloseButton");
 
-				Tap(social, "FollowingButton");
+				GameRun.Press(social, "FollowingButton");
 				Wait(run);
 				Assert.Equal(new[] { "Bea" }, Pets(social).Select(p => Text(p, "Active/Name")));
-				Tap(Pets(social)[0], "Active");
+				GameRun.Press(Pets(social)[0], "Active");
 				info = Screen(GUIType.SOCIALTUBIINFO);
-				Tap(info, "Follow");
+				GameRun.Press(info, "Follow");
 				Wait(run);
 				Assert.Empty(Me(run).Following);
-				Tap(info, "CloseButton");
-				Tap(social, "FollowingButton");
+				GameRun.Press(info, "CloseButton");
+				GameRun.Press(social, "FollowingButton");
 				Wait(run);
 				Assert.Empty(Pets(social));
-				Tap(social, "CloseButton");
+				GameRun.Press(social, "CloseButton");
 				Wait(run);
 				Assert.IsType<StateIdle>(GameMode_Base.Get().Player.getCurrentState());
 			});
@@ -276,8 +281,8 @@ namespace GameTests
 			Player(run =>
 			{
 				UIUserProfile profile = OpenProfile(run);
-				Tap(Inbox(profile)[0], "openButton");
-				((UIMessageInside)Screen(GUIType.NOTIFICATION)).successButton.onClick.Invoke();
+				GameRun.Press(Inbox(profile)[0], "OpenButton");
+				GameRun.Press(Screen(GUIType.NOTIFICATION), "SuccessButton");
 				Wait(run);
 				Assert.Empty(Inbox(profile));
 				Assert.Equal(1, bea.Friends.Single().Confirmed);
@@ -373,7 +378,7 @@ namespace GameTests
 				Wait(run);
 				Assert.Contains(row.pendingText.text, new[] { "24:00:00", "23:59:59" }); // the server's clock, in real seconds
 				Assert.Empty(bea.Inbox); // queued until the panel closes
-				Screen(GUIType.USERPROFILEEXTENDED).CloseScreen();
+				GameRun.Press(Screen(GUIType.USERPROFILEEXTENDED), "CloseButton");
 				Wait(run);
 				Assert.IsType<StateIdle>(GameMode_Base.Get().Player.getCurrentState());
 
@@ -381,7 +386,7 @@ namespace GameTests
 				Assert.Equal(new[] { "friend_reward Ana" }, bea.Inbox.Select(m => m.Link + " " + m.SenderNickname));
 				Assert.False(row.rewardButton.gameObject.activeSelf); // inside its day
 				Assert.True(row.pendingText.gameObject.activeSelf); // no second gift the same day
-				Screen(GUIType.USERPROFILEEXTENDED).CloseScreen();
+				GameRun.Press(Screen(GUIType.USERPROFILEEXTENDED), "CloseButton");
 				Wait(run);
 				OpenProfile(run);
 				Assert.Single(bea.Inbox);
@@ -403,7 +408,7 @@ namespace GameTests
 				Assert.Equal("50", Text(present, "SoftAmountText"));
 				Assert.Equal(soft + 50, DAO.accounts.userAccount.money);
 				Assert.Equal(soft + 50, Me(run).Money);
-				((UIVisitPresent)present).OnButtonAccept();
+				GameRun.Press(present, "AcceptButton");
 				Wait(run);
 				Assert.Null(Screen(GUIType.PRESENT));
 				Assert.IsType<StateProfile>(GameMode_Base.Get().Player.getCurrentState());
@@ -418,8 +423,8 @@ namespace GameTests
 			{
 				Account dan = Other(run, "Dan", 400, visible: 0);
 				UIUserProfile profile = OpenProfile(run);
-				Tap(Inbox(profile)[0], "openButton");
-				((UIMessageInside)Screen(GUIType.NOTIFICATION)).deleteButton.onClick.Invoke(); // reject
+				GameRun.Press(Inbox(profile)[0], "OpenButton");
+				GameRun.Press(Screen(GUIType.NOTIFICATION), "DeleteButton"); // reject
 				GameRun.Press(ShowFriends(profile, run), "AddFriendButton");
 				UIAddFriends add = (UIAddFriends)Screen(GUIType.ADDFRIENDS);
 				foreach (string id in new[] { "9999-9999", dan.UserId })
