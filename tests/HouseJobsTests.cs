@@ -21,7 +21,7 @@ namespace GameTests
 
 		internal static void Room(RoomType room)
 		{
-			GM.Get().GetGUI(GUIType.TUBIINFO).screen.GetComponent<UITubiInfo>().OnRoomButtonClicked((int)room);
+			GameRun.Press(GM.Get().GetGUI(GUIType.TUBIINFO).screen, room + "Button");
 			Host.Frame();
 		}
 
@@ -150,7 +150,7 @@ namespace GameTests
 				Hint("_ui_tutorial_bedroom_pig", 10, 200, "Click");
 				Tap<GamePropPiggyBank>();
 				Assert.NotNull(Screen(GUIType.PROACTIVITY));
-				Screen(GUIType.PROACTIVITY).CloseScreen();
+				GameRun.Press(Screen(GUIType.PROACTIVITY), "CloseButton");
 				Host.Frame();
 				Assert.Equal(TutorialSteps.Cerdito, Step);
 				Hint("_ui_tutorial_bedroom_sleep", 10, 200, "Click");
@@ -406,7 +406,7 @@ namespace GameTests
 				Tap<GamePropPiggyBank>();
 				Assert.NotNull(Screen(GUIType.PROACTIVITY));
 				Assert.Equal(money, Money);
-				Screen(GUIType.PROACTIVITY).CloseScreen();
+				GameRun.Press(Screen(GUIType.PROACTIVITY), "CloseButton");
 				Pet.piggybank_coins = 40f;
 				Tap<GamePropPiggyBank>();
 				Assert.Equal(money + 40, Money);

@@ -53,7 +53,7 @@ namespace GameTests
 		{
 			GameMode_Base.Get().DataManager.inventory.addItem(1, Itemtype.FOOD, 1);
 			Pet.hunger = 20f;
-			GM.Get().GetGUI(GUIType.TUBIINFO).screen.GetComponent<UITubiInfo>().OnRoomButtonClicked((int)RoomType.Kitchen);
+			GameRun.Press(GM.Get().GetGUI(GUIType.TUBIINFO).screen, "KitchenButton");
 			Host.Frame();
 			UnityEngine.Object.FindObjectOfType<UIKitchenItem>().OnPointerUp(new PointerEventData(null));
 			Host.RunSeconds(0.5f);
@@ -173,7 +173,7 @@ namespace GameTests
 				Assert.False(music.isPlaying);
 				Assert.Equal("buttonRedSprite", Switch("MusicButton"));
 				Assert.Equal(0, PlayerPrefs.GetInt("musicEnabled-game", 1) + PlayerPrefs.GetInt("soundEnabled-game", 1));
-				Settings.CloseScreen();
+				GameRun.Press(Settings, "CloseButton");
 				Pet.xp = 0f;
 				Feed(run);
 				Assert.Null(GameObject.Find("TempAudio Collect_XP")); // the xp sound is not played
@@ -189,7 +189,7 @@ namespace GameTests
 					GameRun.Press(Settings, "MusicButton");
 					GameRun.Press(Settings, "SfxButton");
 					Assert.True(SoundManager.instance.audioSource.isPlaying);
-					Settings.CloseScreen();
+					GameRun.Press(Settings, "CloseButton");
 					Feed(again);
 					Assert.NotNull(GameObject.Find("TempAudio Collect_XP"));
 				}
@@ -439,7 +439,7 @@ namespace GameTests
 			Conflicting((bea, ana) =>
 			{
 				GameRun.Press(Conflict, "Server");
-				Splash.alertWindow.OnButtonAccept();
+				GameRun.Press(Splash.alertWindow, "AcceptButton");
 				Assert.True(bea.Until(() => GameRun.InHouse));
 				Assert.Equal(ana, Me.id);
 				Assert.Equal("Ana", Me.nickname);
@@ -453,10 +453,10 @@ namespace GameTests
 			Conflicting((bea, ana) =>
 			{
 				GameRun.Press(Conflict, "Local");
-				Splash.alertWindow.OnbuttonCancel();
+				GameRun.Press(Splash.alertWindow, "CancelButton");
 				Assert.True(Conflict.gameObject.activeSelf);
 				GameRun.Press(Conflict, "Local");
-				Splash.alertWindow.OnButtonAccept();
+				GameRun.Press(Splash.alertWindow, "AcceptButton");
 				Assert.True(bea.Until(() => GameRun.InHouse));
 				Assert.Equal("Bea", Me.nickname);
 				Assert.Equal("fb-ana", Owner(bea, "Bea").FacebookId);

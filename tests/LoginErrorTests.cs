@@ -56,7 +56,7 @@ namespace GameTests
 			Assert.True(run.Until(() => Alert != null));
 			Assert.Equal(LocaleManager.getLiteral("_ui_server_account_banned"), Message(Alert));
 			Assert.NotEmpty(DAO.characters.fill());
-			Alert.OnButtonAccept();
+			GameRun.Press(Alert, "AcceptButton");
 			Assert.True(run.Until(() => UISplashScreen.m_instance == null, 1f)); // quit: the objects are gone
 		}
 
@@ -70,7 +70,7 @@ namespace GameTests
 			Assert.True(run.Until(() => Alert != null));
 			Assert.Equal("Back at noon", Message(Alert));
 			run.Server.Maintenance = false;
-			Alert.OnButtonAccept();
+			GameRun.Press(Alert, "AcceptButton");
 			Assert.True(run.Until(() => GameRun.Prompt != null));
 			Assert.Null(Alert);
 		}
@@ -85,7 +85,7 @@ namespace GameTests
 			Assert.True(run.Until(() => Alert != null));
 			Assert.Equal(LocaleManager.getLiteral("_ui_new_version_alert_desc"), Message(Alert));
 			Assert.DoesNotContain(log, m => m.StartsWith("Application.OpenURL"));
-			Alert.OnButtonAccept();
+			GameRun.Press(Alert, "AcceptButton");
 			Assert.Contains(log, m => m.StartsWith("Application.OpenURL https://play.google.com/store/apps/"));
 			Assert.Empty(DAO.accounts.fill());
 		}
@@ -101,7 +101,7 @@ namespace GameTests
 			run.Start();
 			Assert.True(run.Until(() => Alert != null));
 			Assert.Equal(LocaleManager.getLiteral("_ui_new_version_alert_desc"), Message(Alert));
-			Alert.OnButtonAccept();
+			GameRun.Press(Alert, "AcceptButton");
 			Assert.Contains(log, m => m.StartsWith("Application.OpenURL https://play.google.com/store/apps/"));
 			Host.RunSeconds(5f);
 			Assert.Equal(TSScenes.SplashScreen.name, GameRun.Scene);
@@ -119,7 +119,7 @@ namespace GameTests
 			Assert.Equal(3, log.FindAll(m => m.StartsWith("REINTENTO")).Count);
 			Assert.Equal(LocaleManager.getLiteral("_ui_server_connection_error_alert_desc") + " (E000)", Message(Alert));
 			run.Server.Start();
-			Alert.OnButtonAccept();
+			GameRun.Press(Alert, "AcceptButton");
 			Assert.True(run.Until(() => GameRun.Prompt != null));
 		}
 	}

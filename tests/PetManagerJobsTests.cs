@@ -15,7 +15,6 @@ namespace GameTests
 		static PlayerControler Player { get { return GameMode_Base.Get().Player; } }
 		static UITubiManager Manager { get { return (UITubiManager)GM.Get().GetGUI(GUIType.MANAGETUBI).screen; } }
 		static Transform Box(int house) { return Manager.transform.Find("TubisPanel/Tubis").GetChild(house); }
-		static void Tap(Transform box, string button) { box.Find(button).GetComponent<Button>().onClick.Invoke(); }
 
 		// A player whose pets (the first, plus `pets` - 1 more) have hatched, at `level`, who has
 		// finished the tutorial and starts the game again; then the job, in the house with the menu shown.
@@ -73,11 +72,11 @@ namespace GameTests
 				Assert.False(evolutions[1].transform.Find("Stage1/Lock").gameObject.activeSelf);
 
 				GameRun.Press(Manager, "TubiButton");
-				Tap(Box(1), "ViewButton");
+				GameRun.Press(Box(1), "ViewButton");
 				Assert.True(GM.Get().GetGUI(GUIType.MANAGEINFOTUBI).screen.gameObject.activeSelf);
 				Assert.Equal(second.hunger, GM.Get().GetGUI(GUIType.MANAGEINFOTUBI).screen.transform.Find("HungerSlider").GetComponent<Slider>().value);
 
-				Tap(Box(1), "VisitButton");
+				GameRun.Press(GM.Get().GetGUI(GUIType.MANAGEINFOTUBI).screen, "VisitButton");
 				Assert.True(run.Until(() => Pet.id == second.id && Player.getCurrentState() is StateIdle, 5f));
 				Assert.False(GM.Get().IsScreenOpen(GUIType.MANAGETUBI));
 				Assert.Equal(RoomType.Playroom, ((HouseController)GameMode_Base.Get().GetModule(typeof(HouseController))).currentRoom);
@@ -97,7 +96,7 @@ namespace GameTests
 
 				DAO.accounts.userAccount.tutorial_step = (int)TutorialSteps.Complete;
 				OpenManager(run);
-				Tap(Box(0), "VisitButton");
+				GameRun.Press(Box(0), "VisitButton");
 				run.Until(() => false, 0.5f);
 				Assert.IsType<StateIdle>(Player.getCurrentState());
 				Assert.False(GM.Get().IsScreenOpen(GUIType.MANAGETUBI));
@@ -157,8 +156,8 @@ namespace GameTests
 			ReturningPlayer(run =>
 			{
 				OpenManager(run);
-				Tap(Box(1), "BuyButton");
-				((UIAlertHardCoin)GM.Get().GetGUI(GUIType.CONFIRMPURCHASEHARD).screen).OnButtonAccept();
+				GameRun.Press(Box(1), "BuyButton");
+				GameRun.Press(GM.Get().GetGUI(GUIType.CONFIRMPURCHASEHARD).screen, "AcceptButton");
 				Assert.True(run.Until(() => DAO.accounts.userAccount.tubi_house == 2, 5f));
 				Assert.Equal(200 - 166, DAO.accounts.userAccount.hmoney); // 166: the price of house 2 (level 5) for a pet at level 1
 				Assert.Equal(200 - 166, run.Server.Accounts[DAO.accounts.userAccount.id].HMoney);
@@ -176,10 +175,10 @@ namespace GameTests
 			{
 				OpenManager(run);
 				Assert.False(Box(2).Find("BuyButton").gameObject.activeSelf); // one house for sale at a time
-				Tap(Box(1), "BuyButton");
-				((UIAlertHardCoin)GM.Get().GetGUI(GUIType.CONFIRMPURCHASEHARD).screen).OnbuttonCancel();
-				Tap(Box(1), "BuyButton");
-				((UIAlertHardCoin)GM.Get().GetGUI(GUIType.CONFIRMPURCHASEHARD).screen).OnButtonAccept();
+				GameRun.Press(Box(1), "BuyButton");
+				GameRun.Press(GM.Get().GetGUI(GUIType.CONFIRMPURCHASEHARD).screen, "CancelButton");
+				GameRun.Press(Box(1), "BuyButton");
+				GameRun.Press(GM.Get().GetGUI(GUIType.CONFIRMPURCHASEHARD).screen, "AcceptButton");
 				Assert.True(run.Until(() => Player.getCurrentState() is StateStore, 5f)); // the store's own screen is not described yet
 				Assert.Equal(20, DAO.accounts.userAccount.hmoney);
 				Assert.Equal(1, DAO.accounts.userAccount.tubi_house);
@@ -191,7 +190,7 @@ namespace GameTests
 		static void BackToTheHouse(GameRun run)
 		{
 			OpenManager(run);
-			Manager.CloseScreen();
+			GameRun.Press(Manager, "CloseButton");
 			run.Until(() => false, 0.1f);
 		}
 
