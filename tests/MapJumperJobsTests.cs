@@ -18,9 +18,6 @@ namespace GameTests
 		static GameServer.Account Server(GameRun run) { return run.Server.Accounts[Account.id]; }
 		static long Now { get { return ServerController._instance.GetTime(); } }
 
-		// A tap: only on a shown, interactable button.
-		static void Tap(Button b) { if (b.gameObject.activeInHierarchy && b.interactable) b.onClick.Invoke(); }
-
 		// A player whose pets (the first, plus `pets` - 1 more) have hatched, at `level`, past the tutorial, starts the
 		// game again (`saved` changes the saved tables first); then the job, in the house.
 		static void ReturningPlayer(Action<GameRun> job, int level = 1, int pets = 1, Action saved = null)
@@ -70,20 +67,20 @@ namespace GameTests
 				Assert.Equal((int)BuildingMapStateEnum.SEEN, Viewed(MapBuildingType.Map_Local_house_02));
 				GameRun.Press(map, "InventoryButton");
 				Assert.True(GM.Get().IsScreenOpen(GUIType.INVENTORY) && GM.Get().IsScreenOpen(GUIType.MAP));
-				Tap(Screen(GUIType.INVENTORY).transform.Find("CloseButton").GetComponent<Button>());
+				GameRun.Press(Screen(GUIType.INVENTORY), "CloseButton");
 				Assert.True(run.Until(() => !GM.Get().IsScreenOpen(GUIType.INVENTORY), 1f)); // back to the map
 				Assert.True(Player.getCurrentState() is StateMap && GM.Get().IsScreenOpen(GUIType.MAP));
 				for (int id = 24; id <= 27; id++) // the four grind points
 				{
-					Tap(Building(map, "Grind0" + (id - 23)));
+					GameRun.Press(map, "Grind0" + (id - 23));
 					Assert.Equal(1, DAO.account_map.getByid(id).items_grinded);
 				}
 
-				Tap(Building(map, "House01")); // the pet's own house: back home
+				GameRun.Press(map, "House01"); // the pet's own house: back home
 				Assert.IsType<StateIdle>(Player.getCurrentState());
 				Assert.False(GM.Get().IsScreenOpen(GUIType.MAP));
 
-				Tap(Building(OpenMap(run), "House02")); // empty: a pet is adopted there
+				GameRun.Press(OpenMap(run), "House02"); // empty: a pet is adopted there
 				Assert.IsType<StateCreateTubi>(Player.getCurrentState());
 				Assert.Equal(2, UISelectTubi.num_house);
 			}, level: 5);
@@ -97,7 +94,7 @@ namespace GameTests
 				Ccharacters second = DAO.characters.fill()[1];
 				UIMap map = OpenMap(run);
 				Assert.False(Shown(map, "ShopCandy") || Shown(map, "House02")); // level 5
-				map.CloseScreen();
+				GameRun.Press(map, "CloseButton");
 				while (Pet.level < 5)
 					DAO.characters.addXP(Pet, 100);
 				Assert.Equal(0, Viewed(MapBuildingType.Map_Local_house_02)); // new
@@ -105,10 +102,10 @@ namespace GameTests
 				map = OpenMap(run);
 				Assert.True(Shown(map, "ShopCandy") && Shown(map, "House02"));
 				Assert.Equal((int)BuildingMapStateEnum.SEEN, Viewed(MapBuildingType.Map_Local_house_02));
-				Tap(Building(map, "House02"));
+				GameRun.Press(map, "House02");
 				Assert.True(run.Until(() => Pet.id == second.id && Player.getCurrentState() is StateIdle, 5f));
 
-				Tap(Building(OpenMap(run), "ShopCandy"));
+				GameRun.Press(OpenMap(run), "ShopCandy");
 				Assert.True(run.Until(() => Player.getCurrentState() is StateStore, 2f)); // the store's own screen is not described yet
 				Assert.Equal(StoreType.Market, UIStore.desiredStore);
 				Assert.Equal(MarketType.Candy, UIStore.desiredMarket);
@@ -125,16 +122,17 @@ namespace GameTests
 		{
 			ReturningPlayer(run =>
 			{
-				Button button = Building(OpenMap(run), "Grind01");
+				UIMap map = OpenMap(run);
+				Button button = Building(map, "Grind01");
 				int soft = Account.money, hard = Account.hmoney;
-				Tap(button);
+				GameRun.Press(map, "Grind01");
 				Cchests_asigned_loot[] batch = Batch;
 				Assert.Equal(1, DAO.account_map.getByid(24).items_grinded);
 				Assert.Equal(new[] { 1, 2, 3 }, batch.Select(l => l.item).Distinct().OrderBy(i => i)); // soft, hard, materials
 				for (int taps = 1; taps < batch.Length; taps++)
 				{
 					run.Until(() => false, 0.3f);
-					Tap(button);
+					GameRun.Press(map, "Grind01");
 				}
 				Assert.False(button.interactable);
 				Assert.Empty(Batch);
@@ -155,13 +153,6 @@ namespace GameTests
 
 		static UIMapGrindMaterial Spot(UIMap map, int id) { return map.transform.Find("Material" + id).GetComponent<UIMapGrindMaterial>(); }
 		static bool SpotShown(UIMap map, int id) { return Spot(map, id).img_material.gameObject.activeSelf; }
-		// The spot's button, shown and interactable.
-		static void TapSpot(UIMap map, int id)
-		{
-			Button b = Spot(map, id).GetComponent<Button>();
-			Assert.True(b.gameObject.activeInHierarchy && b.interactable);
-			b.onClick.Invoke();
-		}
 
 		[Fact]
 		public void OneRandomMaterialWaitsOnTheMapAndThenTheNextAfterItsCooldown()
@@ -174,14 +165,14 @@ namespace GameTests
 				Assert.InRange(DAO.map_random_materials.getByid(2).last_time_open, Now + 5 * 60 - 2, Now + 10 * 60);
 				int material = first.material_id, have = Materials(material);
 
-				TapSpot(map, 1);
+				GameRun.Press(map, "Material1");
 				int got = Materials(material) - have;
 				Assert.InRange(got, 1, 3); // 1 to gb_map_quantity
 				Assert.Equal(0, first.material_id);
 				Assert.InRange(first.last_time_open, Now + 5 * 60 - 2, Now + 10 * 60);
 				Assert.True(run.Until(() => ServerMaterials(run, material) == got && !SpotShown(map, 1), 2f)); // GrindItem
 
-				map.CloseScreen();
+				GameRun.Press(map, "CloseButton");
 				Assert.False(SpotShown(OpenMap(run), 1)); // its next material waits its cooldown
 			});
 		}
@@ -196,12 +187,12 @@ namespace GameTests
 				UIMap map = OpenMap(run);
 				int soft = Account.money;
 				Button button = Building(map, "Grind01");
-				Tap(button);
+				GameRun.Press(map, "Grind01");
 				Cchests_asigned_loot[] batch = Batch;
 				while (button.interactable)
 				{
 					run.Until(() => false, 0.3f);
-					Tap(button);
+					GameRun.Press(map, "Grind01");
 				}
 				int sold = batch.Where(l => l.item == 3).Sum(l => GameMode_Base.Get().DataManager.inventory.getPrice(l.item_id, Itemtype.MATERIAL));
 				Assert.True(sold > 0);
@@ -210,7 +201,7 @@ namespace GameTests
 				Assert.True(run.Until(() => Server(run).Money == Account.money, 2f));
 
 				int material = DAO.map_random_materials.getByid(1).material_id;
-				TapSpot(map, 1);
+				GameRun.Press(map, "Material1");
 				Assert.Equal(LocaleManager.getLiteral("_ui_alert_desc_not_enough_inventory"), Screen(GUIType.ALERTTEXT).transform.Find("messageText").GetComponent<TMPro.TextMeshProUGUI>().text);
 				Assert.True(SpotShown(map, 1) && Materials(material) == 10 && DAO.map_random_materials.getByid(1).material_id == material);
 			});
@@ -371,15 +362,15 @@ namespace GameTests
 				{
 					Assert.True(run.Until(() => gift.activeSelf, 1f));
 					int soft = Account.money, hard = Account.hmoney;
-					Tap(gift.GetComponent<Button>());
-					Tap(Offer.successButton);
+					GameRun.Press(Screen(GUIType.TUBIINFO), "RewardButton");
+					GameRun.Press(Offer, "SuccessButton");
 					Assert.True(run.Until(() => Screen(GUIType.PRESENT)?.gameObject.activeSelf == true, 2f));
 					// BuyItem VIDEOADGIFT: videoad_rewards at level 1, 40 soft coins or 2 hard
 					Assert.True((Account.money - soft, Account.hmoney - hard) is (40, 0) or (0, 2));
 					Assert.True(Account.money == Server(run).Money && Account.hmoney == Server(run).HMoney);
 					Assert.False(GM.Get().IsScreenOpen(GUIType.ALERTVIDEOADD) || gift.activeSelf);
 					Assert.True(GameMode_Base.Get().PlayerStatus.reward_time < 1f);
-					((UIVisitPresent)Screen(GUIType.PRESENT)).OnButtonAccept();
+					GameRun.Press(Screen(GUIType.PRESENT), "AcceptButton");
 					Assert.True(run.Until(() => Screen(GUIType.PRESENT) == null, 1f));
 					// Ten minutes more, the player tapping now and then (a press keeps the session open): the next gift.
 					Assert.True(run.Until(() => { Host.PointerHeld = ++frame % 3000 == 0; return n == 1 || gift.activeSelf; }, 700f));
@@ -391,7 +382,7 @@ namespace GameTests
 				GameRun.Press(Home, "PlayJumperButton");
 				run.Until(() => false, 1f);
 				Assert.True(Offer.gameObject.activeSelf && GameRun.Scene == "House1");
-				Tap(Offer.successButton);
+				GameRun.Press(Offer, "SuccessButton");
 				Assert.True(run.Until(() => GameRun.Scene == "Jumper" && JGameController.instance != null, 5f));
 				Assert.Equal(100f, Pet.fatigue, 1);
 
@@ -420,7 +411,7 @@ namespace GameTests
 					run.Server.Accounts[50] = bea;
 				GameRun.Press(Home, "VisitTubiButton");
 				GameRun.Press(Screen(GUIType.VISITHOUSE), "VisitButton"); // too tired (gb_travel_sleep): the video offer
-				Tap(Offer.successButton);
+				GameRun.Press(Offer, "SuccessButton");
 				Assert.True(run.Until(() => Player.getCurrentState() is StateVisitTubi && (Screen(GUIType.ANOTHERHOUSE) as UIAnotherHouse)?.nameText.text == "Bea", 5f));
 				Assert.Equal(100f, Pet.fatigue, 1);
 				Assert.True(run.Until(() => Server(run).Money == 500 + 5 - 50, 2f)); // gb_fatigue_reward, gb_travel_price
@@ -430,14 +421,14 @@ namespace GameTests
 
 				PlayerPrefsEncrypted.SetInt("Num-userCanSeeVideo-ChestHall", 2); // two chest videos a minute ago
 				PlayerPrefsEncrypted.SetString("Start-userCanSeeVideo-ChestHall", DateTime.Now.ToString());
-				Screen(GUIType.TUBIINFO).GetComponent<UITubiInfo>().OnRoomButtonClicked((int)RoomType.Kitchen);
+				GameRun.Press(Screen(GUIType.TUBIINFO), "KitchenButton");
 				Host.Frame();
-				((UIKitchen)Screen(GUIType.KITCHEN)).OnButtonStore();
+				GameRun.Press(Screen(GUIType.KITCHEN), "StoreButton");
 				Assert.True(run.Until(() => Store != null, 5f));
 				Store.OnChestHallButton();
 				int soft = Account.money, server = Server(run).Money, cards = DAO.account_cards.fill().Sum(c => c.amount + 1);
 				GameRun.Press(Store, "ChestHall/VideoButton");
-				Tap(Offer.successButton);
+				GameRun.Press(Offer, "SuccessButton");
 				Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.CHESTLOOT), 5f)); // BuyItem VIDEOADCHEST: chest_loot of chest 9
 				Assert.InRange(Account.money - soft, 15, 25);
 				Assert.Equal(cards + 2, DAO.account_cards.fill().Sum(c => c.amount + 1));

@@ -52,9 +52,9 @@ namespace GameTests
 		// The player goes to the kitchen and taps its store button: the market.
 		static UIMarketShopBox[] Market(GameRun run)
 		{
-			GM.Get().GetGUI(GUIType.TUBIINFO).screen.GetComponent<UITubiInfo>().OnRoomButtonClicked((int)RoomType.Kitchen);
+			GameRun.Press(Screen<UITubiInfo>(GUIType.TUBIINFO), "KitchenButton");
 			Host.Frame();
-			Screen<UIKitchen>(GUIType.KITCHEN).OnButtonStore();
+			GameRun.Press(Screen<UIKitchen>(GUIType.KITCHEN), "StoreButton");
 			Assert.True(InStore(run));
 			return Store.GetComponentsInChildren<UIMarketShopBox>(true);
 		}
@@ -74,13 +74,13 @@ namespace GameTests
 				Assert.Equal(1, OnServer(run).Items[(0, 1)]);
 
 				GameRun.Press(boxes[3], "PurchaseButton");
-				Screen<UIAlertHardCoin>(GUIType.CONFIRMPURCHASEHARD).OnButtonAccept();
+				GameRun.Press(Screen<UIAlertHardCoin>(GUIType.CONFIRMPURCHASEHARD), "AcceptButton");
 				Assert.True(run.Until(() => Stock(4) == 1, 5f));
 				Assert.Equal((17, 17), (Account.hmoney, OnServer(run).HMoney));
 
 				Account.hmoney = 2; // too little: the hard currency packs
 				GameRun.Press(boxes[3], "PurchaseButton");
-				Screen<UIAlertHardCoin>(GUIType.CONFIRMPURCHASEHARD).OnButtonAccept();
+				GameRun.Press(Screen<UIAlertHardCoin>(GUIType.CONFIRMPURCHASEHARD), "AcceptButton");
 				Assert.Equal((StoreType.InApps, StoreIAPsType.Hard), (UIStore.desiredStore, UIStore.desiredIAP));
 				Assert.Equal(1, Stock(4));
 			}, level: 3);
@@ -280,7 +280,7 @@ namespace GameTests
 				Assert.False(GM.Get().IsScreenOpen(GUIType.STOREALERTSALE));
 
 				StateIdle.showOffersPopup = true; // GameMode_GUIManager.UpdateOfferPopup sets it once a day
-				Store.CloseScreen();
+				GameRun.Press(Store, "CloseButton");
 				Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.OFFERALERT), 5f));
 				GameRun.Press(Screen<UIAlertSales>(GUIType.OFFERALERT), "OffersButton");
 				Assert.True(InStore(run));
@@ -341,7 +341,7 @@ namespace GameTests
 
 				GameRun.Press(slots[1], "ChestPanel/ClaimButton"); // a second chest: only for hard currency while the first opens
 				Assert.True(Screen<UIStoreAlertChest>(GUIType.IAPSSSTOREALERTCHEST).isUnlockChest);
-				Screen<UIStoreAlertChest>(GUIType.IAPSSSTOREALERTCHEST).CloseScreen();
+				GameRun.Press(Screen<UIStoreAlertChest>(GUIType.IAPSSSTOREALERTCHEST), "CloseButton");
 
 				Assert.False(slots[0].transform.Find("OpenPanel").gameObject.activeSelf); // not before its time
 
@@ -386,7 +386,7 @@ namespace GameTests
 				Assert.True(reward.gameObject.activeSelf);
 				Assert.Equal("150", reward.fansText.text);
 				int cards = Cards();
-				reward.OnButtonOpenChestReward();
+				GameRun.Press(reward, "SuccessButton");
 				Assert.True(run.Until(() => GM.Get().IsScreenOpen(GUIType.CHESTLOOT), 5f));
 				Assert.Equal((OnServer(run).Money, cards + 2), (Account.money, Cards())); // chest_loot of chest 12
 				Assert.InRange(Account.money, 500 + 150, 500 + 250);

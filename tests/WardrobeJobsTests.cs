@@ -31,16 +31,7 @@ namespace GameTests
 		static string Placed(DecoFamily f) { return Anchor(f).GetChild(0).name; }
 		static Transform Anchor(DecoFamily f) { return Module_Decorations.Instance.getDecorationAnchor(f).transform; }
 		static GameServer.Account Server(GameRun run) { return run.Server.Accounts[Account.id]; }
-		static void Accept() { ((UIAlertHardCoin)Screen(CONFIRMPURCHASEHARD)).OnButtonAccept(); }
-
-		// A tap on a button the player sees.
-		static void Tap(Transform t)
-		{
-			Button b = t.GetComponent<Button>();
-			Assert.True(b.gameObject.activeInHierarchy && b.interactable, t.name);
-			b.onClick.Invoke();
-			Host.Frame();
-		}
+		static void Accept() { GameRun.Press(Screen(CONFIRMPURCHASEHARD), "AcceptButton"); }
 
 		// A player whose pet has hatched, past the house tutorial (and, unless `tutorials`, the section tutorials),
 		// starts the game again; then the job, in the house with the menu shown.
@@ -79,7 +70,7 @@ namespace GameTests
 		static void OpenWardrobe(GameRun run)
 		{
 			GameRun.Press(Home, "DressButton");
-			Tap(Find(WARDROPE, "ShirtButton"));
+			GameRun.Press(Screen(WARDROPE), "ShirtButton");
 			run.Until(() => false, 0.5f);
 		}
 
@@ -91,15 +82,15 @@ namespace GameTests
 				OpenWardrobe(run);
 				Assert.IsType<StateWardrope>(State);
 				Assert.Equal(5, Pawn.id_dress_torso); // the first page, the hoodie, is tried on
-				Tap(Page(WARDROPE, 0).Find("PurchasePanel/SoftButton"));
+				GameRun.Press(Page(WARDROPE, 0), "PurchasePanel/SoftButton");
 				Assert.Equal(500 - 50, Account.money);
 				Assert.Equal(1, Dress(5).equiped);
 				Assert.Equal(0, Dress(1).equiped); // the default shirt came off
-				Tap(Page(WARDROPE, 0).Find("ItemButton")); // a second tap on the worn item does nothing
+				GameRun.Press(Page(WARDROPE, 0), "ItemButton"); // a second tap on the worn item does nothing
 				Assert.Equal(1, Dress(5).equiped);
-				Tap(Page(WARDROPE, 1).Find("ItemButton")); // scrolls to the jacket and tries it on
+				GameRun.Press(Page(WARDROPE, 1), "ItemButton"); // scrolls to the jacket and tries it on
 				Assert.Equal(6, Pawn.id_dress_torso);
-				Tap(Find(WARDROPE, "CloseButton"));
+				GameRun.Press(Screen(WARDROPE), "CloseButton");
 				Assert.True(run.Until(() => State is StateIdle, 2f));
 				Assert.Equal(5, Pawn.id_dress_torso);
 				Assert.Null(Dress(6));
@@ -113,16 +104,16 @@ namespace GameTests
 			Player(run =>
 			{
 				OpenWardrobe(run);
-				Tap(Page(WARDROPE, 1).Find("ItemButton"));
-				Tap(Page(WARDROPE, 1).Find("PurchasePanel/HardButton"));
+				GameRun.Press(Page(WARDROPE, 1), "ItemButton");
+				GameRun.Press(Page(WARDROPE, 1), "PurchasePanel/HardButton");
 				Accept();
 				Assert.True(run.Until(() => Account.hmoney == 40 - 5, 5f));
 				Assert.Equal(35, Server(run).HMoney);
 				Assert.Equal(1, Dress(6).equiped);
 
-				Tap(Page(WARDROPE, 2).Find("ItemButton")); // the tuxedo: level 10, the pet is at 5
-				Tap(Page(WARDROPE, 2).Find("UnlockPanel/UnlockButton"));
-				((UIAlertHardCoinUnlock)Screen(CONFIRMPURCHASEHARDUNLOCK)).OnButtonAccept();
+				GameRun.Press(Page(WARDROPE, 2), "ItemButton"); // the tuxedo: level 10, the pet is at 5
+				GameRun.Press(Page(WARDROPE, 2), "UnlockPanel/UnlockButton");
+				GameRun.Press(Screen(CONFIRMPURCHASEHARDUNLOCK), "AcceptButton");
 				int price = 300 / 100 + 10 * 2; // money / gb_soft_to_hard + level * gb_early_unlock
 				Assert.True(run.Until(() => Account.hmoney == 35 - price, 5f));
 				Assert.Equal(35 - price, Server(run).HMoney);
@@ -139,17 +130,17 @@ namespace GameTests
 			{
 				Account.money = 30;
 				OpenWardrobe(run);
-				Tap(Page(WARDROPE, 0).Find("PurchasePanel/SoftButton"));
+				GameRun.Press(Page(WARDROPE, 0), "PurchasePanel/SoftButton");
 				Assert.True(run.Until(() => State is StateStore, 5f));
 				Assert.Null(Dress(5));
 				Assert.Equal(30, Account.money);
-				Tap(Find(STORE, "CloseButton")); // back to the house
+				GameRun.Press(Screen(STORE), "CloseButton"); // back to the house
 				Assert.True(run.Until(() => State is StateIdle, 5f));
 
 				OpenWardrobe(run);
-				Tap(Page(WARDROPE, 2).Find("ItemButton"));
-				Tap(Page(WARDROPE, 2).Find("UnlockPanel/UnlockButton"));
-				((UIAlertHardCoinUnlock)Screen(CONFIRMPURCHASEHARDUNLOCK)).OnButtonAccept(); // 23 of 20 hard coins
+				GameRun.Press(Page(WARDROPE, 2), "ItemButton");
+				GameRun.Press(Page(WARDROPE, 2), "UnlockPanel/UnlockButton");
+				GameRun.Press(Screen(CONFIRMPURCHASEHARDUNLOCK), "AcceptButton"); // 23 of 20 hard coins
 				Assert.True(run.Until(() => State is StateStore, 5f));
 				Assert.Null(Dress(7));
 				Assert.Equal(20, Account.hmoney);
@@ -159,7 +150,7 @@ namespace GameTests
 		static void OpenDeco(GameRun run, string family)
 		{
 			GameRun.Press(Home, "DecoButton");
-			Tap(Find(ROOMDESIGN, "PlayroomPanel/" + family));
+			GameRun.Press(Screen(ROOMDESIGN), "PlayroomPanel/" + family);
 			run.Until(() => false, 0.5f);
 		}
 
@@ -171,15 +162,15 @@ namespace GameTests
 				OpenDeco(run, "PosterButton");
 				Assert.IsType<StateModRoom>(State);
 				Assert.False(Pawn.gameObject.activeSelf);
-				Tap(Page(ROOMDESIGN, 1).Find("button_playroom_poster_2")); // tried in the room
+				GameRun.Press(Page(ROOMDESIGN, 1), "button_playroom_poster_2"); // tried in the room
 				Assert.StartsWith("Prop_playroom_poster_2", Placed(DecoFamily.playroom_poster));
-				Tap(Page(ROOMDESIGN, 1).Find("PurchasePanel/PurchaseButton"));
+				GameRun.Press(Page(ROOMDESIGN, 1), "PurchasePanel/PurchaseButton");
 				Assert.Equal(500 - 50, Account.money);
 				Assert.Equal(1, Deco(48).equiped);
 				Assert.Equal(0, Deco(3).equiped); // the default poster
 				Assert.Equal(1, Pet.xp_bonus);
 				Assert.Equal("+1 %", ((UIRoomDesign)Screen(ROOMDESIGN)).TotalBonusXPText.text);
-				Tap(Find(ROOMDESIGN, "CloseButton"));
+				GameRun.Press(Screen(ROOMDESIGN), "CloseButton");
 				Assert.True(run.Until(() => State is StateIdle, 2f));
 				Assert.True(Pawn.gameObject.activeSelf);
 				AtQuit(run, a => a.Characters[0].Deco.SequenceEqual(new[] { 48 }) && a.Money == 450);
@@ -206,20 +197,20 @@ namespace GameTests
 		{
 			OpenDeco(run, "TableButton");
 			Transform item = Page(ROOMDESIGN, 1), panel = Find(ROOMDESIGN, "Upgrade");
-			Tap(item.Find("button_playroom_table_2"));
-			Tap(item.Find("UpgradePanel/upgrade_playroom_table_2"));
+			GameRun.Press(item, "button_playroom_table_2");
+			GameRun.Press(item, "UpgradePanel/upgrade_playroom_table_2");
 			Assert.False(panel.Find("Slot2").gameObject.activeSelf); // no third material
-			Tap(panel.Find("Slot0/Use"));
+			GameRun.Press(panel, "Slot0/Use");
 			Assert.Equal(0, Inventory.TotalStock(1, Itemtype.MATERIAL));
 			Assert.Equal(1, Deco(49).mat1);
 			if (buyScrew)
 			{
-				Tap(panel.Find("Slot1/Buy"));
+				GameRun.Press(panel, "Slot1/Buy");
 				Accept();
 				Assert.True(run.Until(() => !panel.gameObject.activeSelf, 5f));
 			}
 			else
-				Tap(panel.Find("Slot1/Use"));
+				GameRun.Press(panel, "Slot1/Use");
 			Ccharacter_deco row = Deco(49);
 			Assert.Equal(60, row.arrivalTime - row.purchaseTime); // Time_Gating
 			Assert.Equal(0, row.equiped);
@@ -236,7 +227,7 @@ namespace GameTests
 				Ccharacter_deco row = Upgrade(run, true);
 				Assert.Equal(20 - 5, Account.hmoney); // an epic screw
 				Assert.True(Find(ROOMDESIGN, "PlayroomPanel/TableButton/Time").gameObject.activeSelf);
-				Tap(Find(ROOMDESIGN, "CloseButton"));
+				GameRun.Press(Screen(ROOMDESIGN), "CloseButton");
 				run.Until(() => false, 50f);
 				Assert.Equal(0, row.equiped);
 				Assert.True(run.Until(() => row.equiped == 1, 20f));
@@ -253,7 +244,7 @@ namespace GameTests
 				Inventory.addItem(5, Itemtype.MATERIAL, 1);
 				Ccharacter_deco row = Upgrade(run, false);
 				run.Until(() => false, 1f);
-				Tap(Page(ROOMDESIGN, 1).Find("TimePanel/TimeButton"));
+				GameRun.Press(Page(ROOMDESIGN, 1), "TimePanel/TimeButton");
 				Accept();
 				Assert.True(run.Until(() => row.equiped == 1, 5f));
 				Assert.Equal(20 - 10, Account.hmoney); // hmoneyunlock for the whole build time left
@@ -274,9 +265,9 @@ namespace GameTests
 				GameRun.Press(Home, "InventoryButton");
 				Transform items = Find(INVENTORY, "Items");
 				Assert.Equal(6, items.childCount); // the new pet's food, the wood, an empty slot, three locked
-				Tap(items.GetChild(1).Find("Item"));
+				GameRun.Press(items.GetChild(1), "Item");
 				Assert.Equal("15", Text(INVENTORY, "Info/Price")); // three common at gb_resale_common
-				Tap(Find(INVENTORY, "Info/SellButton"));
+				GameRun.Press(Screen(INVENTORY), "Info/SellButton");
 				Assert.Equal(500 + 15, Account.money);
 				Assert.Equal(0, Inventory.TotalStock(1, Itemtype.MATERIAL));
 				Assert.False(Find(INVENTORY, "Info").gameObject.activeSelf);
@@ -292,25 +283,26 @@ namespace GameTests
 				Inventory.addItem(1, Itemtype.MATERIAL, 2);
 				GameRun.Press(Home, "InventoryButton");
 				Transform panel = Find(INVENTORY, "UnlockPanel");
-				Tap(Deep(INVENTORY, "Items", "LockedButton_3")); // the first locked slot
+				GameRun.Press(Deep(INVENTORY, "Items", "LockedButton_3"), ""); // the first locked slot
 				Assert.False(panel.Find("Material2").gameObject.activeSelf); // the first upgrade needs one material
-				Tap(panel.Find("Material1/Use")); // the two held
+				GameRun.Press(panel, "Material1/Use"); // the two held
 				Assert.Equal(4, Slots);
 				Assert.Equal(0, Inventory.TotalStock(1, Itemtype.MATERIAL));
 				Assert.False(panel.gameObject.activeSelf);
 
-				Tap(Deep(INVENTORY, "Items", "LockedButton_4"));
-				Tap(panel.Find("Material1/Buy")); // four, bought
+				Host.Frame(); // the rebuilt slots
+				GameRun.Press(Deep(INVENTORY, "Items", "LockedButton_4"), "");
+				GameRun.Press(panel, "Material1/Buy"); // four, bought
 				Accept();
 				Assert.True(run.Until(() => Slots == 5, 5f));
 				Assert.Equal(20 - 4, Account.hmoney);
 				Assert.Equal(16, Server(run).HMoney);
 
 				Account.hmoney = 5;
-				Tap(Find(INVENTORY, "CloseButton"));
+				GameRun.Press(Screen(INVENTORY), "CloseButton");
 				GameRun.Press(Home, "InventoryButton"); // the last locked slot takes taps once the screen is rebuilt
-				Tap(Deep(INVENTORY, "Items", "LockedButton_5"));
-				Tap(Find(INVENTORY, "UnlockPanel/Material1/Buy")); // six: too few hard coins
+				GameRun.Press(Deep(INVENTORY, "Items", "LockedButton_5"), "");
+				GameRun.Press(Screen(INVENTORY), "UnlockPanel/Material1/Buy"); // six: too few hard coins
 				Accept();
 				Assert.True(run.Until(() => State is StateStore, 5f));
 				Assert.Equal(5, Slots);
@@ -352,7 +344,7 @@ namespace GameTests
 				Other(run, 50, "Bea", 4);
 				GameRun.Press(Home, "VisitTubiButton");
 				Assert.False(GM.Get().IsScreenOpen(GUIType.HUD));
-				Tap(Find(VISITHOUSE, "CloseButton")); // back to the house
+				GameRun.Press(Screen(VISITHOUSE), "CloseButton"); // back to the house
 				Assert.True(GM.Get().IsScreenOpen(GUIType.HUD) && !GM.Get().IsScreenOpen(VISITHOUSE));
 				Travel(run);
 				Assert.IsType<StateVisitTubi>(State);
@@ -365,9 +357,9 @@ namespace GameTests
 				Assert.False(Pawn.gameObject.activeSelf);
 				Assert.StartsWith("Prop_playroom_poster_2", Placed(DecoFamily.playroom_poster));
 				Assert.StartsWith("Prop_playroom_wall_1", Placed(DecoFamily.playroom_wall)); // a default where she has none
-				Tap(Find(ANOTHERHOUSE, "KitchenButton"));
+				GameRun.Press(Screen(ANOTHERHOUSE), "KitchenButton");
 				Assert.False(Find(ANOTHERHOUSE, "KitchenButton").GetComponent<Button>().interactable); // the room shown
-				Tap(Find(ANOTHERHOUSE, "PlayroomButton"));
+				GameRun.Press(Screen(ANOTHERHOUSE), "PlayroomButton");
 
 				GameRun.Press(Visited, "BackButton");
 				Assert.True(run.Until(() => State is StateIdle, 2f));
@@ -391,7 +383,7 @@ namespace GameTests
 				OpenGift(run); // travel_reward of level 1: 30 coins
 				Assert.Equal(500 - 50 + 30, Account.money);
 				Assert.Equal("30", Text(PRESENT, "SoftAmountText"));
-				((UIVisitPresent)Screen(PRESENT)).OnButtonAccept();
+				GameRun.Press(Screen(PRESENT), "AcceptButton");
 
 				Server(run).Characters[0].Level = 3; // travel_reward of level 3: an epic material, a screw
 				GameRun.Press(Visited, "VisitButton"); // visit another: Carl
@@ -400,14 +392,14 @@ namespace GameTests
 				OpenGift(run);
 				Assert.Equal((10, 1), (Inventory.TotalStock(5, Itemtype.MATERIAL), Server(run).Items[((int)Itemtype.MATERIAL, 5)]));
 				Assert.True(Find(PRESENT, "MaterialPanel").gameObject.activeSelf);
-				((UIVisitPresent)Screen(PRESENT)).OnButtonAccept();
+				GameRun.Press(Screen(PRESENT), "AcceptButton");
 
 				GameRun.Press(Visited, "VisitButton"); // Dan: a screw, but the stack is full (gb_inventory_acum): its resale price instead
 				run.Until(() => false, 1f);
 				OpenGift(run);
 				Assert.Equal(10, Inventory.TotalStock(5, Itemtype.MATERIAL));
 				Assert.Equal(480 - 2 * 50 + 25, Account.money);
-				((UIVisitPresent)Screen(PRESENT)).OnButtonAccept();
+				GameRun.Press(Screen(PRESENT), "AcceptButton");
 
 				GameRun.Press(Visited, "VisitButton"); // Bea again: her gift was opened
 				run.Until(() => false, 1f);
@@ -446,10 +438,10 @@ namespace GameTests
 			Assert.True(TutorialSectionsManager.showingTutorial);
 			Assert.Equal(message, ((UITutorialBocadillo)Screen(TUTORIALMESSAGE)).GetNextMessageKey());
 			Assert.Single(Screen(screen).GetComponentsInChildren<Button>(true), b => b.interactable);
-			Tap(button);
+			GameRun.Press(button, "");
 			Assert.False(TutorialSectionsManager.showingTutorial);
 			Assert.False(GM.Get().IsScreenOpen(TUTORIALMESSAGE));
-			Tap(Find(screen, "CloseButton"));
+			GameRun.Press(Screen(screen), "CloseButton");
 		}
 
 		static void NotTaught(GameRun run, string open, GUIType screen)
@@ -458,7 +450,7 @@ namespace GameTests
 			run.Until(() => false, 0.2f);
 			Assert.True(GM.Get().IsScreenOpen(screen));
 			Assert.False(TutorialSectionsManager.showingTutorial || GM.Get().IsScreenOpen(TUTORIALMESSAGE));
-			Tap(Find(screen, "CloseButton"));
+			GameRun.Press(Screen(screen), "CloseButton");
 		}
 
 		[Fact]
