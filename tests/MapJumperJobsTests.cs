@@ -425,7 +425,7 @@ namespace GameTests
 				Host.Frame();
 				GameRun.Press(Screen(GUIType.KITCHEN), "StoreButton");
 				Assert.True(run.Until(() => Store != null, 5f));
-				Store.OnChestHallButton();
+				GameRun.Press(Store, "Tabs/ChestHallTab");
 				int soft = Account.money, server = Server(run).Money, cards = DAO.account_cards.fill().Sum(c => c.amount + 1);
 				GameRun.Press(Store, "ChestHall/VideoButton");
 				GameRun.Press(Offer, "SuccessButton");

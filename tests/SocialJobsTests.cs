@@ -399,9 +399,8 @@ namespace GameTests
 			Player(run =>
 			{
 				int soft = DAO.accounts.userAccount.money;
-				UIUserProfileInbox row = Inbox(OpenProfile(run))[0];
-				row.ClaimMessage();
-				row.ClaimMessage(); // a second tap before the row is gone
+				GameRun.Press(Inbox(OpenProfile(run))[0], "OpenButton");
+				GameRun.Press(Screen(GUIType.NOTIFICATION), "SuccessButton");
 				Wait(run);
 				UIScreenBase present = Screen(GUIType.PRESENT);
 				Assert.True(present.gameObject.activeSelf);

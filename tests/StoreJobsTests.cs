@@ -107,7 +107,7 @@ namespace GameTests
 				Assert.Equal((StoreType.InApps, StoreIAPsType.Soft), (UIStore.desiredStore, UIStore.desiredIAP));
 
 				Account.money = 500;
-				GM.Get().DisableGUI(GUIType.ALERTTEXT);
+				GameRun.Press(Screen<UIAlertText>(GUIType.ALERTTEXT), "AcceptButton");
 				GameRun.Press(Store, "CloseButton"); // back to the market
 				boxes = Market(run);
 				for (int food = 101; food <= 110; food++)
@@ -291,7 +291,7 @@ namespace GameTests
 		static UIChestHall Hall(GameRun run)
 		{
 			Market(run);
-			Store.OnChestHallButton();
+			GameRun.Press(Store, "Tabs/ChestHallTab");
 			return Store.uiChestHall;
 		}
 
