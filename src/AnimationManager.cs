@@ -23,10 +23,11 @@ public class AnimationManager : MonoBehaviour
     }
     public void ToPetting()
     {
-            AnimationClip clip = m_animator.GetCurrentAnimatorClipInfo(0)[0].clip;
-            if (clip.name != "Char_PET_IN" && clip.name != "Char_PET_LOOP")
+            AnimatorClipInfo[] clipInfo = m_animator.GetCurrentAnimatorClipInfo(0);
+            string clipName = clipInfo.Length > 0 ? clipInfo[0].clip.name : "";
+            if (clipName != "Char_PET_IN" && clipName != "Char_PET_LOOP")
             {
-                Debug.Log("dale al petttttt:  " + clip.name);
+                Debug.Log("dale al petttttt:  " + clipName);
                 m_animator.SetTrigger("Petting_in");
                 m_animator.ResetTrigger("Petting_out");
             }

@@ -175,7 +175,8 @@ public class GamePropPiggyBank : GamePropBase
                 animator.SetTrigger(state);
                 // The clip length sets how long until the next check; 5 seconds when no clip is
                 // found.
-                AnimationClip currentClip = animator.GetCurrentAnimatorClipInfo(0)[0].clip;
+                AnimatorClipInfo[] clipInfo = animator.GetCurrentAnimatorClipInfo(0);
+                AnimationClip currentClip = clipInfo.Length > 0 ? clipInfo[0].clip : null;
                 if (currentClip != null)
                 {
                     currentClipLength = currentClip.length;
