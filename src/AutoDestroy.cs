@@ -17,12 +17,13 @@ public class AutoDestroy : MonoBehaviour
     }
 
     /// <summary>
-    /// Any deactivation destroys the object, so OnlyDeactivate still ends in destruction once
-    /// OnDisable runs.
+    /// Deactivation destroys the object unless OnlyDeactivate is set, in which case the object
+    /// is kept for reuse.
     /// </summary>
     private void OnDisable()
     {
-        Destroy(this.gameObject);
+        if(!OnlyDeactivate)
+            Destroy(this.gameObject);
     }
 
     private IEnumerator CheckIfAlive ()
