@@ -68,7 +68,7 @@ public class CardBase : MonoBehaviour {
 
 	/// <summary>
 	/// Reads baseColor from attackText before anything else recolours it, so ChangeAttackColor and
-	/// ChangeHabilityColor can restore it. InitBig and InitSmall do not set baseColor.
+	/// ChangeHabilityColor can restore it. InitBig and InitSmall set baseColor on a card's first set-up.
 	/// </summary>
 	public void Init(int _cardid)
 	{
@@ -89,6 +89,8 @@ public class CardBase : MonoBehaviour {
 		cardId = _card.id;
 		card = _card;
 		currentplayedcard = _currentplayedcard;
+		if (attackText != null && baseColor.a == 0)
+			baseColor = attackText.color;
 
 		cardImage.sprite = DB.DAO.card_items.GetSprite (_card);
 		FillBasicData ();
@@ -156,6 +158,8 @@ public class CardBase : MonoBehaviour {
 	{
 		cardId = _card.id;
 		card = _card;
+		if (attackText != null && baseColor.a == 0)
+			baseColor = attackText.color;
 
 		cardImage.sprite = DB.DAO.card_items.GetSprite (_card);
 		FillBasicData ();
@@ -303,22 +307,21 @@ public class CardBase : MonoBehaviour {
 		}
 
 		// left and right values above 0 are healing arrows, 2 and 3 choose the single or double
-		// sprite, and values below 0 are hability arrows. Each image changes only when its state
-		// differs from the target.
-		if (_healingLeftImage != null && _healingLeftImage.gameObject.activeSelf != (cardsByLevel.left > 0))
+		// sprite, and values below 0 are hability arrows. Healing arrows are refreshed every time;
+		// the other images change only when their state differs from the target.
+		if (_healingLeftImage != null)
 
 		{
 			_healingLeftImage.gameObject.SetActive (cardsByLevel.left > 0);
 
-			// A sprite is swapped only when visibility changes, so an already shown arrow keeps
-			// its current sprite.
+			// The sprite is set every time, so an already shown arrow matches its current type.
 			if (cardsByLevel.left == 2)
 				_healingLeftImage.GetComponent<Image> ().sprite = TSResources.Common.sprite_card_arrow_middleleft_green;
 			else if (cardsByLevel.left == 3)
 				_healingLeftImage.GetComponent<Image> ().sprite = TSResources.Common.sprite_card_arrow_middleleft_double_green;
 		}
 
-		if (_healingRightImage != null && _healingRightImage.gameObject.activeSelf != (cardsByLevel.right > 0))
+		if (_healingRightImage != null)
 		{
 			_healingRightImage.gameObject.SetActive (cardsByLevel.right > 0);
 
