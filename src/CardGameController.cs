@@ -472,11 +472,11 @@ public class CardGameController : MonoBehaviour
 
         for (int i = 0; i < hand.Count; i++)
         {
-            // Removing while the index moves forward skips the card after a match, so only one
-            // copy per id is reliably removed.
+            // Only the first card with this id is removed, since one play uses one copy.
             if (hand[i].id == id)
             {
                 hand.RemoveAt(i);
+                break;
             }
         }
 
