@@ -38,9 +38,9 @@ namespace DB {
                 UnityEngine.Debug.Log("Deck!!! " + i);
                 
                  Caccount_deck am = new Caccount_deck();
-				// New decks get fixed ids 1..3 from their position, e.g. with one deck present the
-				// new ones are ids 2 and 3, named "Deck 1" and "Deck 2".
-				am.id = (i + 1);
+				// New decks take the lowest free id of 1..3, e.g. with deck 1 present the new ones are
+				// ids 2 and 3, named "Deck 1" and "Deck 2"; with decks 2 and 3 present the new one is id 1.
+				am.id = Enumerable.Range(1, 3).First(n => !this.datos.ContainsKey(n));
 				am.name = "Deck " + (i); 
 				am.character_id = char_id; 
 				save (am); 
