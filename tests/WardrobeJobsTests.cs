@@ -192,6 +192,20 @@ namespace GameTests
 			});
 		}
 
+		[Fact]
+		public void AnOwnedDecoIsPutBackOnWhenItsFamilyHasNoneOn()
+		{
+			Player(run =>
+			{
+				Assert.Equal(1, Deco(48).equiped);
+				Assert.StartsWith("Prop_playroom_poster_2", Placed(DecoFamily.playroom_poster));
+			}, saved: () =>
+			{
+				Deco(3).equiped = 0;
+				DAO.character_deco.save(new Ccharacter_deco { item_id = 48, character_id = Pet.id, equiped = 0, mat1 = 1, mat2 = 1, mat3 = 1 });
+			});
+		}
+
 		// The player upgrades the second table with the two wood held and a screw, held or bought.
 		static Ccharacter_deco Upgrade(GameRun run, bool buyScrew)
 		{

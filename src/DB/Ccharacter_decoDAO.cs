@@ -141,9 +141,12 @@ namespace DB
                     Ccharacter_deco test = getDecoFamilyEquiped(charid, d);
                     if(test==null)
                     {
-                        // fillByDecoFamily returns only equipped rows. Since this branch runs when
-                        // none are equipped, the list is normally empty and the else branch runs.
-                        List<DB.Ccharacter_deco> lis = fillByDecoFamily(charid, d);
+                        // The character's owned rows in the family, equipped or not. When there
+                        // are none, the else branch runs.
+                        List<DB.Ccharacter_deco> lis = fillBycharacter_id(charid).FindAll(x =>
+                            DAO.deco_items.getByid(x.item_id) != null &&
+                            DAO.deco_items.getByid(x.item_id).deco_family == d.ToString() &&
+                            IsMine(x));
 
                         if(lis.Count>0)
                         {
