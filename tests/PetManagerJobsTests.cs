@@ -105,6 +105,18 @@ namespace GameTests
 		}
 
 		[Fact]
+		public void APetSleepingInAnotherHouseEvolvesAtItsEvolveLevel()
+		{
+			ReturningPlayer(run =>
+			{
+				Ccharacters second = DAO.characters.fill()[1];
+				(second.sleeping, second.fatigue, second.xp) = (1, 0, DAO.characters.getExperienciePerLevel(5) - 0.01f);
+				Assert.True(run.Until(() => second.level == 5, 5f));
+				Assert.Equal((3, 2), (second.stage, Pet.stage)); // gb_evolve_2 is 5
+			}, level: 4, pets: 2);
+		}
+
+		[Fact]
 		public void AnEmptyHouseAdoptsASecondPetThatStartsAsAnEgg()
 		{
 			ReturningPlayer(run =>

@@ -391,7 +391,10 @@ public class CcharactersDAO
                     }
                 else
                     {
+                    Ccharacters active_char = currentChar;
+                    currentChar = character;
                     evolveStage();
+                    currentChar = active_char;
                     }
                 //comprobamos si sbimos algun nivel en función del malaje y traer edficios nuevos
                 DAO.account_map.checkNewLevelBuildings();
