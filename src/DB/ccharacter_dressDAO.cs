@@ -115,9 +115,10 @@ namespace DB
 
             foreach (int id_dress in dress)
              {
-               // Unlike the other overload, a missing item is not skipped here: a null dress2
-               // throws on the next line.
+               // As in the other overload, a missing item is skipped.
                Cdress_items dress2 = DAO.dress_items.getByid(id_dress);
+               if (dress2 == null)
+                   continue;
 
                 // A second item in an already filled family is dropped and only logged, so the
                 // first id in the list wins.
