@@ -332,7 +332,10 @@ public class DuelViewPrefabs : MonoBehaviour
                          effect = true;
                         // Removes the aura left by the skill being deactivated, matched by skill
                         // id.
-                        clearAura(endPosition, skill);
+                        if (endPosition != null)
+                        {
+                            clearAura(endPosition, skill);
+                        }
                     }
 
                     Debug.Log("showbufff debufff");
@@ -409,7 +412,7 @@ public class DuelViewPrefabs : MonoBehaviour
                          CardManager.disableTutorialAllSlotEffects();
                          CardManager.enabletutorialSlotEffect(origen, true);
 
-                        GameObject singleEffectPose = Instantiate(Resources.Load(singleEffects[i].prefabstring) as GameObject, singleEffects[i].instantiatePosition.position, Quaternion.identity);
+                        GameObject singleEffectPose = Instantiate(Resources.Load(singleEffects[i].prefabstring) as GameObject, Vector2.zero, Quaternion.identity);
 
                         singleEffectPose.transform.SetParent(singleEffects[i].instantiatePosition, false);
 
