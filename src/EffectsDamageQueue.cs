@@ -350,14 +350,14 @@ public class EffectsDamageQueue : MonoBehaviour {
     /// <summary>
     /// Sets the health field from a hit. For a bomb filler, shield absorbs first, e.g. health 6,
     /// shield 2, damage -5 gives 6-5+2=3 with the shield spent. The block after that recomputes
-    /// health as definition health plus damage whenever a definition exists.
+    /// health as definition health plus damage when a definition exists and there is no bomb filler.
     /// </summary>
     public void updateshield(int damage)
     {
 
         if(damages_queue[current_index].bombCardFiller != null)
             {
-                if (damages_queue[current_index].bombCardFiller.currentplayedcard.shield > damage)
+                if (damages_queue[current_index].bombCardFiller.currentplayedcard.shield > -damage)
                 {
                     damages_queue[current_index].bombCardFiller.subShield(damage);   
                     health = damages_queue[current_index].carddef.health;            
@@ -371,7 +371,7 @@ public class EffectsDamageQueue : MonoBehaviour {
                     if(damages_queue[current_index].bombCardFiller.currentplayedcard.shield > 0)
                     {
                         health = damages_queue[current_index].carddef.health + damage + damages_queue[current_index].bombCardFiller.currentplayedcard.shield;
-                        damages_queue[current_index].bombCardFiller.subShield(damages_queue[current_index].bombCardFiller.currentplayedcard.shield);    
+                        damages_queue[current_index].bombCardFiller.subShield(-damages_queue[current_index].bombCardFiller.currentplayedcard.shield);    
                     }
                     else
                     {
@@ -385,7 +385,8 @@ public class EffectsDamageQueue : MonoBehaviour {
             
         if (damages_queue[current_index].carddef != null)
         {
-                health = damages_queue[current_index].carddef.health + damage;
+                if (damages_queue[current_index].bombCardFiller == null)
+                    health = damages_queue[current_index].carddef.health + damage;
                 if(damages_queue[current_index].EM.cardDest != null)
                 {
                     if (damages_queue[current_index].carddef.shield > 0)
