@@ -265,7 +265,7 @@ public class EffectsManager : MonoBehaviour
             EffectsQueue q = transpos.GetComponent<EffectsQueue>();
             Debug.Log("Encolamos en el objecto:" + (q != null ? EffectsManager.GetGameObjectPath(q.gameObject) : transpos.name));
             if (q != null)
-                q.addModificator(cdef, Mathf.Abs(amount), cvalue, EM, attribute, TubiEnums.slotPosition.Any);
+                q.addModificator(cdef, amount, cvalue, EM, attribute, TubiEnums.slotPosition.Any);
             else
                 Debug.LogError("La cola no existe: " + transpos.name);
         }
@@ -714,6 +714,8 @@ public class EffectsQueue : MonoBehaviour
         // showing is raised for the whole step and lowered at the end, also when the queue is
         // already empty.
         showing = true;
+        try
+        {
         if (queue.Count > current_index)
         {
             /* Sacamos el buffo / desbuffo de la cola  */
@@ -832,6 +834,10 @@ public class EffectsQueue : MonoBehaviour
             }
             
         }
-        showing = false;
+        }
+        finally
+        {
+            showing = false;
+        }
     }
 }
