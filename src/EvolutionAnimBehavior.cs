@@ -52,8 +52,6 @@ public class EvolutionAnimBehavior : StateMachineBehaviour
             TubiEnums.CharStage newStage = (TubiEnums.CharStage)((int)tubi.cosmetics_manager.customizer.stage + 1);
             TubiEnums.CharComplexion complex = tubi.cosmetics_manager.customizer.complexion;
 
-            Destroy(tubi);
-
             tubi.CreateNewChar(GM.Get().GetGUI(TubiEnums.GUIType.UPGRADELEVEL).screen.GetComponent<UILevelUp>().youtubi
                 , newStage, complex
                 , GM.Get().GetGUI(TubiEnums.GUIType.UPGRADELEVEL).screen.GetComponent<UILevelUp>().dressitems);
