@@ -35,6 +35,8 @@ public class GameMode_PlayerStatusManager : MonoBehaviour
     private int gb_needs_hygiene_dirty;
     private int gb_needs_hygiene_bad_smell;
 
+    private Dictionary<int, float> fatigueZeroRemainder = new Dictionary<int, float>();
+
     private Status status;
 
     private List<Ccharacters> listchar;
@@ -416,8 +418,10 @@ public class GameMode_PlayerStatusManager : MonoBehaviour
         if (DAO.characters.currentChar != null)
         { }
 
+        float elapsed = timefactor;
         for (int index = 0; index < this.listchar.Count; index++)
         {
+            timefactor = elapsed;
             if (this.listchar[index].sleeping == 1)
             {
                 // Missing fatigue, e.g. fatigue 60 leaves 40 to restore. With a full sleep time of
@@ -427,7 +431,7 @@ public class GameMode_PlayerStatusManager : MonoBehaviour
                 {
                     float totalsleeptime = fatigue * gb_needs_adds_fatigue_sleep / 100;
                     // If the elapsed time covers the whole remaining sleep, fatigue is filled to
-                    // 100. The sleep time used is taken off timefactor for the rest of this call,
+                    // 100. The sleep time used is taken off timefactor for the rest of this character,
                     // e.g. 10000 s away leaves 2000 s.
                     if (totalsleeptime < timefactor) //nos hemos desconectado y aun así hemos dormido el total...
                     {
@@ -711,7 +715,11 @@ public class GameMode_PlayerStatusManager : MonoBehaviour
             GameMode_EventManager.TriggerEvent(new CharacterFatigue());
             if (character.fatigue == 0)
             {
-                character.fatigue_zero_time = character.fatigue_zero_time + (long)timefactor;
+                float zeroTime;
+                fatigueZeroRemainder.TryGetValue(character.id, out zeroTime);
+                zeroTime += timefactor;
+                character.fatigue_zero_time = character.fatigue_zero_time + (long)zeroTime;
+                fatigueZeroRemainder[character.id] = zeroTime - (long)zeroTime;
             }
             if (character.sleeping == 1 && character.fatigue_zero_time != 0)
             {
