@@ -361,7 +361,7 @@ public class InputManager : MonoBehaviour
 
                 for (int i = 0; i < cointainData.Count; i++)
                 {
-                    if(cointainData[i].Method.Name == ikd.Method.Name)
+                    if(cointainData[i] == ikd)
                     {
                         OnlyAddOnce = true;
                         break;
