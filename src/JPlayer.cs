@@ -93,6 +93,7 @@ public class JPlayer : MonoBehaviour {
     powerUp = _powerUp;
     remainsteps = steps;
     remaintime = time;
+    GetComponent<Animator> ().SetBool ("Rocket", false);
     Rocket.SetActive (false);
     Shield.SetActive (false);
     JGameController.instance.powerup_icons[0].SetActive (false);
