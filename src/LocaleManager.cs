@@ -335,17 +335,17 @@ public class LocaleManager {
 		int days = (int)current_date;
 
 		current_date -= days;
-		current_date /= 24f;
+		current_date *= 24f;
 
 		int hours = (int)current_date;
 
 		current_date -= hours;
-		current_date /= 60;
+		current_date *= 60;
 
 		int mins = (int)current_date;
 
 		current_date -= mins;
-		current_date /= 60;
+		current_date *= 60;
 
 		int secs = (int)current_date;
 		DateTime dt = default_stating_date.Add(new TimeSpan(days, hours, mins, secs));
@@ -357,17 +357,17 @@ public class LocaleManager {
 		int days = (int)current_date;
 
 		current_date -= days;
-		current_date /= 24f;
+		current_date *= 24f;
 
 		int hours = (int)current_date;
 
 		current_date -= hours;
-		current_date /= 60;
+		current_date *= 60;
 
 		int mins = (int)current_date;
 
 		current_date -= mins;
-		current_date /= 60;
+		current_date *= 60;
 
 		int secs = (int)current_date;
 
@@ -465,7 +465,7 @@ public class LocaleManager {
 		string[] parts;
 
 		if (decimals == 0) {
-			parts = Mathf.Floor(number).ToString().Split(".,".ToCharArray());
+			parts = Mathf.Floor(number).ToString("0").Split(".,".ToCharArray());
 		}
 		else {
 			parts = number.ToString(decimals_mask).Split(".,".ToCharArray());
