@@ -253,7 +253,8 @@ public class Module_Decorations : ModuleBase
 
     private void OnDestroy()
     {
-        Instance = null;
+        if (Instance == this)
+            Instance = null;
         GameMode_EventManager.RemoveListener<EquipItemEvent>(EquipItem);
     }
     private void FillDecorationAncors()
