@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System;
 
 /// <summary>
-/// Single persistent OneSignal bridge that caches user ID, push token and tags at start and
+/// Single persistent OneSignal bridge that caches user ID, push token and tags and
 /// forwards notification payloads to registered listeners.
 /// </summary>
 public class OneSignalController : MonoBehaviour
@@ -86,7 +86,8 @@ public class OneSignalController : MonoBehaviour
         OneSignal.StartInit("YOUR_ONESIGNAL_APP_ID", null).HandleNotificationOpened(HandleNotificationOpened).HandleNotificationReceived(HandleNotificationReceived).EndInit();
         OneSignal.inFocusDisplayType = OneSignal.OSInFocusDisplayOption.Notification;
 
-        // userID and pushToken are captured once here; nothing in this class updates them later.
+        // userID and pushToken are captured here and refreshed whenever the subscription state changes.
+        OneSignal.subscriptionObserver += OnSubscriptionStateChanged;
         OSPermissionSubscriptionState status = OneSignal.GetPermissionSubscriptionState();
         userID = status.subscriptionStatus.userId;
         pushToken = status.subscriptionStatus.pushToken;
@@ -105,6 +106,17 @@ public class OneSignalController : MonoBehaviour
     public string GetPushToken()
     {
         return pushToken;
+    }
+
+    private void OnSubscriptionStateChanged(OSSubscriptionStateChanges stateChanges)
+    {
+        userID = stateChanges.to.userId;
+        pushToken = stateChanges.to.pushToken;
+    }
+
+    void OnDestroy()
+    {
+        OneSignal.subscriptionObserver -= OnSubscriptionStateChanged;
     }
 
     /// <summary>

@@ -14,6 +14,11 @@ public class OneSignal
 
 	public delegate void TagsReceived(Dictionary<string, object> tags);
 
+	public delegate void SubscriptionObservable(OSSubscriptionStateChanges stateChanges);
+
+	// The ids never change here, so no subscription change is ever raised.
+	public static event SubscriptionObservable subscriptionObserver;
+
 	public class UnityBuilder
 	{
 		public UnityBuilder HandleNotificationOpened(NotificationOpened inNotificationOpenedDelegate)
@@ -75,6 +80,11 @@ public class OSSubscriptionState
 {
 	public string userId = string.Empty;
 	public string pushToken = string.Empty;
+}
+
+public class OSSubscriptionStateChanges
+{
+	public OSSubscriptionState to;
 }
 
 public class OSPermissionSubscriptionState
