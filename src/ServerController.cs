@@ -558,8 +558,8 @@ public class ServerController : MonoBehaviour {
 						result = true;
 				Cservercache scache = DAO.servercache.getBycall(p.call);
 				if (scache != null){
-					// An existing entry is updated with p.expires exactly as the server sent it.
-					scache.expiredate = p.expires;
+					// An existing entry is updated with the same absolute expiry as new entries.
+					scache.expiredate = p.expires + (int)getLocalTime();
 					scache.cache = resp.DataAsText;
 				}else{
 					if (p.expires > 0){
