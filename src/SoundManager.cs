@@ -262,6 +262,7 @@ public class SoundManager : MonoBehaviour
 			// Music is capped at 30% of its setting. For example, clip vol 0.8, musicVolume 1 and
 			// generalVolume 0.5 give 0.8 * min(0.3, 0.5) = 0.24.
 			aSource.volume = currentMusicClipVolume * Mathf.Min(musicVolume * musicVolumeMult,generalVolume * generalVolumeMult);
+            CancelInvoke("MusicEnds");
             playMusic(_callbackMusicEnds);
 		}
 		else

@@ -57,6 +57,7 @@ namespace UnityEngine
 
 		// Calls the method after `time` seconds of game time (0 = next frame).
 		public void Invoke(string methodName, float time) { Host.s_invokes.Add(new Host.Invocation { owner = this, method = methodName, due = Host.s_time + time, frame = Host.s_frame }); }
+		public void CancelInvoke(string methodName) { Host.s_invokes.RemoveAll(iv => iv.owner == this && iv.method == methodName); }
 
 		public static void print(object message) { Debug.Log(message); }
 	}
