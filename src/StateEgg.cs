@@ -60,6 +60,7 @@ public class StateEgg : BaseLogedState
 
 
         numHits = 0;
+        isFirstEgg = false;
 
         InputManager.RegisterGameObjectSwipeStart(GameMode_Base.Get().SpawnerManager.Pawn.getCollider(), OnSwipeStart);
         InputManager.RegisterGameObjectSwipeEnd(GameMode_Base.Get().SpawnerManager.Pawn.getCollider(), OnSwipeEnd);
