@@ -156,6 +156,14 @@ public class StateInTheKitchen : BaseLogedState
             .getCustomPart(CharPartType.Head).renderer.gameObject.GetComponent<CircleCollider2D>().enabled = false;
 
         GameMode_EventManager.RemoveListener<TutorialUpdated>(UpdateTutorialState);
+        Collider2D c = GameMode_Base.Get().SpawnerManager.Pawn.getCollider();
+        if (c != null)
+        {
+            InputManager.UnRegisterGameObjectSwipe(c, OnSwipe);
+        }
+        InputManager.UnRegisterGameObjectSwipeStart(c, OnSwipeStart);
+        InputManager.UnRegisterGameObjectSwipeEnd(c, OnSwipeEnd);
+        InputManager.UnRegisterMouseUp(this.mouseUp);
         GM.Get().DisableGUI(TubiEnums.GUIType.TUTORIALMESSAGE);        
         if (UIBocadilloIdea.Instance != null)
         {
