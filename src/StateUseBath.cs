@@ -211,6 +211,7 @@ public class StateUseBath : BaseLogedState {
                             int r = GameMode_Base.Get().Player.charCustom.CleanBubbles(gridPosX);
                             // A zero result after bubbles were made counts as one rinse action.
                             if(has_bubbles && r == 0){
+                                has_bubbles = false;
                                 List<ActionParameter> actionParameters = new List<ActionParameter>();
                                 actionParameters.Add(new ActionParameter(TubiEnums.ParameterId.VALUE, TubiEnums.ParameterId.VALUE.ToString(), 1));
                                 GameAction action = new GameAction( TubiEnums.ActionType.RINSE, "Aclarar", actionParameters, ServerController._instance.GetTime(), GameMode_Base.Get().PlayerStatus.getStatus() );

@@ -348,6 +348,27 @@ namespace GameTests
 		}
 
 		[Fact]
+		public void HoldingTheShowerOverACleanPetGivesNoFurtherRinseReward()
+		{
+			PastTheTutorial(run =>
+			{
+				Room(RoomType.Bathroom);
+				Tap<GamePropShower>();
+				Wash();
+				int money = Money;
+				Pet.last_hygiene_reward = 0; // as if gb_needs_min_reward had passed
+				Host.PointerPosition = ScreenPoint(UnityEngine.Object.FindObjectOfType<GamePropShower2>().GetClickCollider().bounds.center);
+				Host.PointerHeld = true;
+				Host.Frame();
+				Host.PointerPosition = OnPet(0.5f, 0.5f);
+				Host.RunSeconds(1f);
+				Host.PointerHeld = false;
+				Host.Frame();
+				Assert.Equal(money, Money); // no bubbles left to rinse
+			});
+		}
+
+		[Fact]
 		public void TheToiletEmptiesALowBladderAndIsRefusedOtherwise()
 		{
 			PastTheTutorial(run =>
