@@ -385,6 +385,20 @@ namespace GameTests
 		}
 
 		[Fact]
+		public void BackFromAVisitMadeFromTheKitchenThePetIsInTheKitchen()
+		{
+			Player(run =>
+			{
+				Other(run, 50, "Bea", 4);
+				HouseJobsTests.Room(RoomType.Kitchen);
+				Assert.IsType<StateInTheKitchen>(State);
+				Travel(run);
+				GameRun.Press(Visited, "BackButton");
+				Assert.True(run.Until(() => State is StateInTheKitchen, 2f));
+			});
+		}
+
+		[Fact]
 		public void AVisitedHousesGiftIsDrawnFromTheTravelRewardsOnce()
 		{
 			Player(run =>
