@@ -144,6 +144,7 @@ public class UICardInfo : UIScreenBase
         cardDescriptionText.text = LocaleManager.getLiteral(ci.desc_key,"value",cibl.action.ToString());
 
         cardImage.sprite = DAO.card_items.GetSprite(ci);
+        cardImage.material = null;
         // Listeners are cleared on every refresh and re-added only for owned cards. Repeated
         // refreshes therefore never stack upgrade handlers, and unowned cards get none.
         cardUpgradeButton.onClick.RemoveAllListeners();
@@ -362,8 +363,7 @@ public class UICardInfo : UIScreenBase
         // activated.
         FillSkillIcon(ci);
 
-        // Only an open popup is refreshed. ShowPopupInfo opens it without setting its text, so
-        // this refresh supplies that text.
+        // Only an open popup is refreshed, so its text follows the current card level.
         if (infoAlertCard.activeSelf) {
             infoAlertTitleText.text = LocaleManager.getLiteral(ci.skill_key + "_title");
             infoAlertDescriptionText.text = LocaleManager.getLiteral(ci.skill_key);
@@ -461,6 +461,8 @@ public class UICardInfo : UIScreenBase
         // Cards without a skill key never open the popup. HidePopupInfo above has already closed
         // any earlier one.
         if (infoAlertCard && !string.IsNullOrEmpty(card.skill_key)) {
+            infoAlertTitleText.text = LocaleManager.getLiteral(card.skill_key + "_title");
+            infoAlertDescriptionText.text = LocaleManager.getLiteral(card.skill_key);
             infoAlertCard.SetActive(true);
         }
     }

@@ -84,6 +84,7 @@ namespace GameTests
 				Assert.True(info.buttonInfo.activeSelf);
 				GameRun.Press(info, "InfoButton");
 				Assert.True(info.infoAlertCard.activeSelf);
+				Assert.Equal(LocaleManager.getLiteral("_skill_7_title"), Text(info, "infoAlertTitleText")); // the skill's own text
 				info.mouseDown(0, Vector3.zero); // a press anywhere
 				Assert.False(info.infoAlertCard.activeSelf);
 				GameRun.Press(info, "CloseButton");
