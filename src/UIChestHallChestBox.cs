@@ -201,7 +201,7 @@ public class UIChestHallChestBox : MonoBehaviour
     IEnumerator WaitToUnbuy(float waitTime)
     {
         yield return new WaitForSeconds(waitTime);
-        if(trytobuychest && buychestid == chest.id)
+        if(trytobuychest && chest != null && buychestid == chest.id)
         {
             trytobuychest=false;
         }
@@ -240,7 +240,7 @@ public class UIChestHallChestBox : MonoBehaviour
             Debug.Log ("evento del chest en concreto");
             // lo abrimos o no
 
-            if(trytobuychest && chest.id == buychestid)
+            if(trytobuychest && chest != null && chest.id == buychestid)
             if(chest.state == (int)TubiEnums.ChestState.WaitingToOpen)
             {
                 trytobuychest=false;
