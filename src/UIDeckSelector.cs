@@ -154,12 +154,14 @@ public class UIDeckSelector : UIScreenBase
                     tubiImage.sprite = DB.DAO.card_items.GetSprite(card_item);
 
                     var account_card = DB.DAO.account_cards.getBycard_id(deckcardind[i].cardid);
-                    var account_level = DB.DAO.card_progress.getBylevelAndQuality(account_card.level, card_item.quality);
+                    var account_card_level = account_card != null ? account_card.level : 1;
+                    var account_card_amount = account_card != null ? account_card.amount : 0;
+                    var account_level = DB.DAO.card_progress.getBylevelAndQuality(account_card_level, card_item.quality);
                     // With no progress row for this level and quality, the slider shows full, only
                     // the owned amount is shown, and no arrow appears.
                     if (account_level == null)
                     {
-                        nextLevelText.text = account_card.amount.ToString();
+                        nextLevelText.text = account_card_amount.ToString();
                         levelSlider.minValue = 0;
                         levelSlider.maxValue = 100;
                         levelSlider.value = 100;
@@ -167,14 +169,14 @@ public class UIDeckSelector : UIScreenBase
                     }
                     else
                     {
-                        nextLevelText.text = account_card.amount.ToString() + "/" + account_level.amount.ToString();
+                        nextLevelText.text = account_card_amount.ToString() + "/" + account_level.amount.ToString();
                         levelSlider.minValue = 0;
                         levelSlider.maxValue =account_level.amount;
-                        levelSlider.value = account_card.amount;
+                        levelSlider.value = account_card_amount;
 
                         // The arrow shows once the owned amount reaches the amount needed for the
                         // next level.
-                        if (account_card.amount >= account_level.amount)
+                        if (account_card_amount >= account_level.amount)
                         {
                             nextLevelArrow.enabled = true;
                         }
@@ -208,11 +210,14 @@ public class UIDeckSelector : UIScreenBase
 
                     tubielixircost = card_item_bylevel.elixir_cost;
                     manaText.text = card_item_bylevel.elixir_cost.ToString();
-                    levelText.text = LocaleManager.getLiteral("_ui_level", "level", account_card.level.ToString());
+                    levelText.text = LocaleManager.getLiteral("_ui_level", "level", account_card_level.ToString());
 
 
-                    UIDuelViewer.currentCharID = character.id;
-                    UIDuelViewer.currentYoutuberID = character.youtubers_list_id;
+                    if (character != null)
+                    {
+                        UIDuelViewer.currentCharID = character.id;
+                        UIDuelViewer.currentYoutuberID = character.youtubers_list_id;
+                    }
                 }
             }
         }

@@ -271,12 +271,12 @@ public class UIPreDuel : UIScreenBase
         List<int> deckcards = DAO.account_deck_cards.getDeck(deckid);
         for (int i = 0; i < deckcards.Count; i++)
         {
-            Ccard_item_bylevel cardbylevel = DAO.card_item_bylevel.getBycard_idAndLevel(deckcards[i], DAO.account_cards.getBycard_id(deckcards[i]).level);
+            Ccard_item_bylevel cardbylevel = DAO.card_item_bylevel.getBycard_idAndLevel(deckcards[i], DAO.account_cards.getBycard_id(deckcards[i])?.level ?? 1);
             Ccard_items cardItem = DAO.card_items.getByid(cardbylevel.card_id);
             if (cardItem.tubi > 0)
             {
                 cardItem = DAO.card_items.getBytubi(DAO.characters.currentChar.youtubers_list_id);
-                cardbylevel = DAO.card_item_bylevel.getBycard_idAndLevel(cardItem.id, DAO.account_cards.getBycard_id(cardItem.id).level);
+                cardbylevel = DAO.card_item_bylevel.getBycard_idAndLevel(cardItem.id, DAO.account_cards.getBycard_id(cardItem.id)?.level ?? 1);
             }
 
             TubiEnums.cardquality cardQuality = (TubiEnums.cardquality)Enum.Parse(typeof(TubiEnums.cardquality), cardItem.quality);
