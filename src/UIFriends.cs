@@ -515,6 +515,8 @@ public class UIFriends : MonoBehaviour
 		Debug.Log ("ConfirmFriend 1 " + userid);
 
 		// Needs friend_item to be built first by DisplayFriends.
+		if (friend_item == null)
+			return;
 		foreach (GameObject f in friend_item)
 		{
 			UIFriendsItem item_friend = f.GetComponent<UIFriendsItem>();

@@ -366,6 +366,20 @@ namespace GameTests
 		}
 
 		[Fact]
+		public void AFriendAddedPushBeforeAnyFriendIsListedIsHarmless()
+		{
+			Player(run =>
+			{
+				ShowFriends(OpenProfile(run), run); // no friends: no rows
+				System.Collections.Generic.List<string> log = new System.Collections.Generic.List<string>();
+				Application.logMessageReceived += (text, trace, type) => { if (type == LogType.Exception) log.Add(text); };
+				OneSignal.Deliver(new System.Collections.Generic.Dictionary<string, object> { ["action"] = "private_message", ["type"] = "1", ["link"] = "friend_added", ["data_reference"] = "00000050" });
+				Host.Frame();
+				Assert.Empty(log);
+			});
+		}
+
+		[Fact]
 		public void ADailyGiftToAFriendGoesWhenTheFriendsPanelClosesAndWaitsADay()
 		{
 			Player(run =>
