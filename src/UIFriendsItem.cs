@@ -23,6 +23,8 @@ public class UIFriendsItem : MonoBehaviour
 
 	public FriendData friend;
 	bool reward_send = false;
+	// Init's decision for this row before the player's own allow_duels; UpdateValues keeps it.
+	bool duel_allowed = false;
 
 	public long time_start = -1;
 
@@ -38,6 +40,7 @@ public class UIFriendsItem : MonoBehaviour
 		rankImage.sprite = GetEloImage(friend.elo);
 		onlineImage.gameObject.SetActive(friend.online==1);
 		cgroup.alpha = 1;
+		enableFriendDuelButton (true);
 
 		pending.SetActive (false);
 
@@ -101,12 +104,8 @@ public class UIFriendsItem : MonoBehaviour
 		}
 
 		//ACTIVE BUTTON PART
-		if (DB.DAO.accounts.userAccount.allow_duels == 1) 
-		{
-			
-			enableFriendDuelButton(true);
-		}
-		else
+		duel_allowed = duelFriendButton.interactable;
+		if (DB.DAO.accounts.userAccount.allow_duels != 1) 
 		{
 			enableFriendDuelButton(false);
 		}
@@ -130,7 +129,7 @@ public class UIFriendsItem : MonoBehaviour
 
 	public void UpdateValues(ChangeDuelValues eEvent)
 	{
-		enableFriendDuelButton (eEvent.value);
+		enableFriendDuelButton (eEvent.value && duel_allowed);
 	}
 
 	public void ShowFriendProfile()
@@ -212,8 +211,8 @@ public class UIFriendsItem : MonoBehaviour
 
 	public void showWaitingPlayer(string response, bool code)
 	{
-		ServerReceiveDataBase resp = ServerController.Decode<ServerReceiveDataBase> (response); 
-		if(resp.code == 0)
+		ServerReceiveDataBase resp = (code && response != null) ? ServerController.Decode<ServerReceiveDataBase> (response) : null; 
+		if(resp != null && resp.code == 0)
 		{
 			Debug.Log ("w8 player");
 
@@ -224,6 +223,10 @@ public class UIFriendsItem : MonoBehaviour
 
 			GM.Get().GetGUI(TubiEnums.GUIType.ALERTDUELFRIEND).screen.GetComponent<UIAlertDuelFriends>().showPopUp(TubiEnums.DuelPopup.Retando);
 
+			enableFriendDuelButton(true);
+		}
+		else
+		{
 			enableFriendDuelButton(true);
 		}
 	}

@@ -366,6 +366,22 @@ namespace GameTests
 		}
 
 		[Fact]
+		public void OnlyAConfirmedFriendsRowCanBeChallengedAlsoAfterDuelsAreTurnedOffAndOn()
+		{
+			Player(run =>
+			{
+				Friends(run.Server, Me(run), Other(run, "Bea", 250), Other(run, "Gus", 108));
+				UIFriends friends = ShowFriends(OpenProfile(run), run);
+				Assert.Equal("Bea Gus? Ana", Names(friends));
+				Assert.Equal(new[] { true, false, false }, Rows(friends).Select(r => r.duelFriendButton.interactable));
+				GameRun.Press(friends, "SettingsButton");
+				GameRun.Press(friends, "SettingsPanel/DuelsButton");
+				GameRun.Press(friends, "SettingsPanel/DuelsButton");
+				Assert.Equal(new[] { true, false, false }, Rows(friends).Select(r => r.duelFriendButton.interactable));
+			});
+		}
+
+		[Fact]
 		public void AFriendAddedPushBeforeAnyFriendIsListedIsHarmless()
 		{
 			Player(run =>
