@@ -78,6 +78,7 @@ public class UILevelUp : UIScreenBase
 			tubi = UnityEngine.Object.Instantiate(TubiPrefab, new Vector3(20f, 20f, 0f), Quaternion.identity);
 			tubiImage.texture = tubi.GetComponent<TubiOnCamera>().CreateRenderTexture(512, 1024);
 		}
+		tubiImage.canvasRenderer.SetAlpha(1f);
 		List<DB.Cdress_items> dress_items = DB.DAO.dress_items.fillDefaultDress(youtubi.id);
 		dressitems = new Dictionary<DressFamily, DB.Cdress_items>();
 		foreach (DB.Cdress_items item in dress_items)
@@ -91,6 +92,16 @@ public class UILevelUp : UIScreenBase
 		// this level.
 		DB.DAO.account_config.setConfigEntry(TubiEnums.accountConfigEntries.DressHasNewItems, string.Empty);
 		GameMode_Base.Get().PlayerStatus.newItemsUnlocked.Clear();
+		if (ListRewards != null)
+		{
+			foreach (GameObject reward in ListRewards)
+			{
+				if (reward != null)
+				{
+					UnityEngine.Object.Destroy(reward);
+				}
+			}
+		}
 		ListRewards = new List<GameObject>();
 		fillList(ListRewards);
 	}

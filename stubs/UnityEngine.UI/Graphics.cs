@@ -9,6 +9,7 @@ namespace UnityEngine.UI
 		public Material material;
 
 		public RectTransform rectTransform { get { return transform as RectTransform; } }
+		public CanvasRenderer canvasRenderer { get; } = new CanvasRenderer();
 
 		// Nothing is rendered, so there is no alpha to fade.
 		public void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale) { }

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's assets and rendering: Sprite, Texture, Texture2D, RenderTexture, Material, Shader, Renderer, SpriteRenderer, TextMesh, Camera, Canvas, CanvasGroup, RectTransformUtility, ParticleSystem (Unity engine, not rebuilt here). Plain holders: nothing is drawn.
+// Stand-in for UnityEngine's assets and rendering: Sprite, Texture, Texture2D, RenderTexture, CanvasRenderer, Material, Shader, Renderer, SpriteRenderer, TextMesh, Camera, Canvas, CanvasGroup, RectTransformUtility, ParticleSystem (Unity engine, not rebuilt here). Plain holders: nothing is drawn.
 namespace UnityEngine
 {
 	public class Sprite : Object
@@ -22,6 +22,12 @@ namespace UnityEngine
 	{
 		public RenderTexture() { }
 		public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; }
+	}
+
+	// Nothing is drawn, so the alpha set here has no effect.
+	public class CanvasRenderer
+	{
+		public void SetAlpha(float alpha) { }
 	}
 
 	public class Material : Object { }
