@@ -32,6 +32,7 @@ public class UIMap : UIScreenBase
         // comporbamos si esla primera vez
         firstInicialization();
         // Runs after firstInicialization so spots see the staggered open times it sets.
+        totalspawnedpoints = 0;
         foreach (UIMapGrindMaterial m in spawnMaterialPoints)
         {
             m.Fill(inventorybutton.transform);
