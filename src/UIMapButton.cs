@@ -67,11 +67,12 @@ public class UIMapButton : MonoBehaviour
             thisButton = this.GetComponent<Button>();
         }
 
-        // Fill adds a listener on each call, so calling Init more than once on the same button
-        // makes one click run OnClickButton several times.
+        // Fill keeps a single OnClickButton listener on the button, even when Init is called
+        // more than once on the same button.
         if (thisButton != null)
         {
-            thisButton.onClick.AddListener( () => { OnClickButton(); } );
+            thisButton.onClick.RemoveListener(OnClickButton);
+            thisButton.onClick.AddListener(OnClickButton);
         }
     }
 
