@@ -15,6 +15,7 @@ public class UIMapGrindMaterial : MonoBehaviour {
     private Cmap_random_materials mats;
     private Cmaterial_items mat_item;
     private Transform inventorytransform;
+    private Vector3 padre_start_pos;
     static UIAlertText.OnButtonPressed alertCallback;
     public void Fill(Transform _inventorytransform)
     {
@@ -47,6 +48,7 @@ public class UIMapGrindMaterial : MonoBehaviour {
                 if (mat_item != null)
                 {
                     img_material.sprite = DAO.material_items.GetMaterialSprite(mat_item);
+                    img_material.color = new Color(1, 1, 1, 1);
                     img_material.gameObject.SetActive(true);
                     // Counts only spots that really show an item, so hidden spots leave room under
                     // the 3 limit.
@@ -102,6 +104,7 @@ public class UIMapGrindMaterial : MonoBehaviour {
         SoundManager.playSound("Collect_Material");
         // Lanzamos animacion
         GameObject padre = img_material.gameObject.transform.parent.gameObject;
+        padre_start_pos = padre.transform.position;
         // The parent's Animator is turned off first so it cannot override the LeanTween move.
         padre.GetComponent<Animator>().enabled = false;
         StartCoroutine(FadeImage(img_material,true));
@@ -133,6 +136,9 @@ public class UIMapGrindMaterial : MonoBehaviour {
     public void MoveComplete()
     {
         img_material.gameObject.SetActive(false);
+        GameObject padre = img_material.gameObject.transform.parent.gameObject;
+        padre.transform.position = padre_start_pos;
+        padre.GetComponent<Animator>().enabled = true;
     }
 
 
