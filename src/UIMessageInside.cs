@@ -63,6 +63,7 @@ public class UIMessageInside : UIScreenBase
 
         // Listeners are cleared before being added because this view is reused, and each button
         // should keep only the current message's action.
+        deleteButton.gameObject.SetActive(true);
         switch (notification.type)
         {
             case TubiEnums.Notificationtype.system_news:
@@ -81,8 +82,8 @@ public class UIMessageInside : UIScreenBase
                 break;
             case TubiEnums.Notificationtype.gift:
                 deleteButton.onClick.RemoveAllListeners();
-                // Gifts hide the delete button; nothing here shows it again, so later messages in
-                // the same view keep it hidden.
+                // Gifts hide the delete button; it is shown again before the switch for later
+                // messages in the same view.
                 deleteButton.gameObject.SetActive(false);
                 successButton.onClick.RemoveAllListeners();
                 successButton.onClick.AddListener(() =>
