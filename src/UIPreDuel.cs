@@ -80,7 +80,7 @@ public class UIPreDuel : UIScreenBase
     public static void setFriend(string _friend_id, string _nickname)
     {
         friend_id = _friend_id;
-        friendly_match = true;
+        friendly_match = !string.IsNullOrEmpty(_friend_id);
         nickname = _nickname;
     }
 
@@ -188,7 +188,8 @@ public class UIPreDuel : UIScreenBase
         }
 
         decks = DAO.account_deck.fill();
-        currentdeck = PlayerPrefs.GetInt("currentdeck", decks[0].id);
+        int deckIndex = Mathf.Clamp(PlayerPrefs.GetInt("currentdeck", 1) - 1, 0, 2);
+        currentdeck = decks[deckIndex].id;
 
         Refill(currentdeck);
 
@@ -214,7 +215,7 @@ public class UIPreDuel : UIScreenBase
         );
 
         Debug.Log("currentdeck " + currentdeck);
-        ButtonStates(currentdeck - 1);
+        ButtonStates(deckIndex);
 
     }
 
