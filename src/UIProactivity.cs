@@ -86,9 +86,10 @@ public class UIProactivity : UIScreenBase
             capacitySlider.value = character.piggybank_coins;
 
             // Shows the current hourly income against the full rate reached above 90 proactivity.
-            incomeText.text = LocaleManager.formatNumber(earningPerHour, 0) + " / " + LocaleManager.formatNumber(((killPerHour / (float)timeToMaxPiggyBank) * 3600f), 0);
+            float fullPerHour = timeToMaxPiggyBank > 0 ? (killPerHour / (float)timeToMaxPiggyBank) * 3600f : 0f;
+            incomeText.text = LocaleManager.formatNumber(earningPerHour, 0) + " / " + LocaleManager.formatNumber(fullPerHour, 0);
             incomeSlider.minValue = 0;
-            incomeSlider.maxValue = (killPerHour / (float)timeToMaxPiggyBank) * 3600f;
+            incomeSlider.maxValue = fullPerHour;
             incomeSlider.value = earningPerHour;
 
             Cyoutuber_list youtuber = DAO.youtuber_list.getByid(character.youtubers_list_id);
