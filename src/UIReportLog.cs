@@ -260,7 +260,7 @@ public class UIReportLog : MonoBehaviour
                 form.AddBinaryData("logs", bytes, filename, "application/yls");
 			}		
 
-        WWW w = new WWW("http://www.reports-server.example/levelupload.php", form);
+        WWW w = new WWW("https://www.reports-server.example/levelupload.php", form);
         yield return w;
         // Failures are only printed and there is no retry.
         if (w.error != null)
