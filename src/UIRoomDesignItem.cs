@@ -234,7 +234,7 @@ public class UIRoomDesignItem : MonoBehaviour
             TimePanelGO.SetActive(false);
 			purchasePanelGO.SetActive(false);
 
-			if (req.arrivalTime > GameMode_Base.Get().ActionManager.ServerInstance.GetTime())
+			if (req != null && req.arrivalTime > GameMode_Base.Get().ActionManager.ServerInstance.GetTime())
 			{
 				TimePanelGO.SetActive(true);
 
