@@ -251,6 +251,10 @@ public class UISocialRanking : UIScreenBase
             {
                 Fill(savefollowers.ranking, followersParentTrans);
             }
+            else
+            {
+                savefollowers = null;
+            }
         }
     }
 
@@ -270,6 +274,7 @@ public class UISocialRanking : UIScreenBase
             else
             {
                 Debug.Log("Error:" + response);
+                saveranking = null;
             }
 
         }
@@ -363,6 +368,10 @@ public class UISocialRanking : UIScreenBase
         }
 
         // A new texture is made on every Fill, sized to the RawImage.
+        if (texture != null)
+        {
+            texture.Release();
+        }
         texture = new RenderTexture(widht, height, 0);
         Camera.GetComponent<Camera>().targetTexture = texture;
 

@@ -32,6 +32,10 @@ public class UISocialRanking_TubiInfoPanel : UIScreenBase
         int width = (int)TubiImage.rectTransform.rect.width;
         int height = (int)TubiImage.rectTransform.rect.height;
 
+        if (texture != null)
+        {
+            texture.Release();
+        }
         texture = new RenderTexture(width, height, 0);
         // The camera inside the character renders to a texture sized to the image. CloseScreen
         // detaches it again.

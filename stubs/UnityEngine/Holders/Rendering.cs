@@ -22,6 +22,7 @@ namespace UnityEngine
 	{
 		public RenderTexture() { }
 		public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; }
+		public void Release() { }
 	}
 
 	// Nothing is drawn, so the alpha set here has no effect.
