@@ -55,7 +55,7 @@ public class UISocialRankingTubisBox : MonoBehaviour
         // charCustom that the customiser relies on.
         InstantiateCosmetics(tubi, _youtubi.stage, _youtubi.sex);
        
-        tubi.GetComponentInChildren<CharacterCustomizer>(true).CustomizeChar(youtubi.characters_id);
+        tubi.GetComponentInChildren<PlayerControler>().charCustom.CustomizeChar(youtubi.characters_id);
         tubi.transform.SetParent(parenttubi, false);
         tubi.SetLayerRecursively(LayerMask.NameToLayer("Tubi"));
 
