@@ -226,9 +226,8 @@ public class JPlayer : MonoBehaviour {
   }
   IEnumerator ShowPopups () {
     JGameController.instance.gameOverPanel.SetActive (true);
-    // The wait is the number of clips playing on layer 0 plus 1 second, not the length of any
-    // clip.
-    yield return new WaitForSeconds (JGameController.instance.gameOverPanel.GetComponent<Animator> ().GetCurrentAnimatorClipInfo (0).Length + 1f);
+    // The wait is the length of the panel's current state on layer 0 plus 1 second.
+    yield return new WaitForSeconds (JGameController.instance.gameOverPanel.GetComponent<Animator> ().GetCurrentAnimatorStateInfo (0).length + 1f);
     JGameController.instance.scorePanel.gameObject.GetComponent<JScore> ().init (JGameController.instance.Score.ToString (), JGameController.instance.SoftMoney.ToString());
     JGameController.instance.scorePanel.gameObject.SetActive (true);
 

@@ -442,7 +442,8 @@ public class UIStore : UIScreenBase {
             infoSalesBox.SetActive(true);
         }
 
-        yield return new WaitForSeconds(infoSalesBox.GetComponent<Animator>().GetCurrentAnimatorClipInfo(0).Length);
+        yield return null;
+        yield return new WaitForSeconds(infoSalesBox.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).length);
 
         //Ocultar la imagen del decorado y sus componentes.
         infoSalesBox.SetActive(false);
