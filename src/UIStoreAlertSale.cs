@@ -110,6 +110,7 @@ public class UIStoreAlertSale : UIScreenBase
         cardGo.SetActive(false);
         materialGo.SetActive(true);
         newItemText.SetActive(false);
+        quantitySlider.gameObject.SetActive(true);
 
         offer = _offer;
 
@@ -123,6 +124,8 @@ public class UIStoreAlertSale : UIScreenBase
         priceText.text = priceString;
         nameText.text = nameString;
         qualityText.text = qualityString;
+        nameText.color = qualityColor;
+        qualityText.color = qualityColor;
         nameText.rectTransform.sizeDelta = new Vector2(250.0f, 68.0f);
         filledImage.sprite = _filledSprite;
         Vector3 localpos = nameText.transform.localPosition;
