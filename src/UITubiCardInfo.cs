@@ -260,15 +260,15 @@ public class UITubiCardInfo : UIScreenBase {
         + " vida:" + cardLevelDB.health);
         attackText.text = Mathf.Floor((float)cardLevelDB.attack).ToString();
 
-        // When action is zero, both the action and the health labels are blanked, not only the
-        // action label.
+        // When action is zero, only the action label is blanked; the health label is always
+        // filled.
         if (cardLevelDB.action != 0) {
           actionText.text = Mathf.Floor((float)cardLevelDB.action).ToString();
           healthText.text = Mathf.Floor((float)cardLevelDB.health).ToString();
                 }
                 else {
           actionText.text = string.Empty;
-          healthText.text = string.Empty;
+          healthText.text = Mathf.Floor((float)cardLevelDB.health).ToString();
                 }
 
         cardHabilityText.text = Mathf.Floor((float)cardLevelDB.action).ToString();
@@ -459,6 +459,8 @@ public class UITubiCardInfo : UIScreenBase {
       HidePopupInfo();
       var card = DB.DAO.card_items.getBytubi(DB.DAO.characters.currentChar.youtubers_list_id);
       if (infoAlertCard && !string.IsNullOrEmpty(card.skill_key)) {
+        infoAlertTitleText.text = LocaleManager.getLiteral(card.skill_key + "_title");
+        infoAlertDescriptionText.text = LocaleManager.getLiteral(card.skill_key);
         infoAlertCard.SetActive(true);
       }
     }

@@ -93,6 +93,7 @@ namespace GameTests
 				GameRun.Press(Manager, "TubiSlot"); // the pet's own card
 				UITubiCardInfo pet = Screen<UITubiCardInfo>(GUIType.TUBICARDINFO);
 				Assert.Equal(("4", "3", LocaleManager.getLiteral("_ui_level", "level", "1")), (Text(pet, "attackText"), Text(pet, "elixirText"), Text(pet, "levelText")));
+				Assert.Equal("22", Text(pet, "healthText")); // shown though its action is 0
 				Assert.False(pet.buttonInfo.activeSelf); // no skill
 				GameRun.Press(pet, "CloseButton");
 				Host.Frame();
