@@ -90,6 +90,7 @@ public class UITubiCardInfoItem : MonoBehaviour {
 
       float points = DB.DAO.proactivity_reward.calculateProactivityValue(character);
       DB.Cproactivity_reward cproactivityReward = DB.DAO.proactivity_reward.getRewardPerProactivity(points);
+      ShowProactivityLevels(cproactivityReward);
     }
 
     public DB.Ccard_items GetItem() {
