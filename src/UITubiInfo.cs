@@ -501,6 +501,7 @@ public class UITubiInfo : UIScreenBase
         GameMode_EventManager.RemoveListener<RewardTimerEnable>(enable_reward);
         GameMode_EventManager.RemoveListener<RewardTimerDisable>(disable_reward);
         GameMode_EventManager.RemoveListener<CharacterNeedBlock>(UpdateBlokerValue);
+        GameMode_EventManager.RemoveListener<ShowScreenEvent>(OnScreenChange);
     }
 
     public override void CloseScreen()
@@ -516,6 +517,7 @@ public class UITubiInfo : UIScreenBase
         GameMode_EventManager.RemoveListener<RewardTimerEnable>(enable_reward);
         GameMode_EventManager.RemoveListener<RewardTimerDisable>(disable_reward);
         GameMode_EventManager.RemoveListener<CharacterNeedBlock>(UpdateBlokerValue);
+        GameMode_EventManager.RemoveListener<ShowScreenEvent>(OnScreenChange);
     }
 
     void UpdateSliderHappinessValue(CharacterHappiness e)
@@ -693,24 +695,44 @@ public class UITubiInfo : UIScreenBase
         }
     }
 
+    Dictionary<Object, float> fillTargets = new Dictionary<Object, float>();
+
     IEnumerator sliderValue(Slider slider, float endval)
     {
-        yield return new WaitForEndOfFrame();
+        fillTargets[slider] = endval;
+        float last;
 
-        // Each call moves the slider only one step, Time.deltaTime * speed of the way toward
-        // endval, and then ends. For example, at 60 fps with speed 6, a slider at 40 heading for
-        // 80 moves to about 44. Later need events keep pulling it closer.
-        slider.value = Mathf.Lerp(slider.value, endval, Time.deltaTime * speed);
+        // Each frame moves the slider Time.deltaTime * speed of the way toward endval until it
+        // stops changing, then it is set to endval. A newer target for the same slider ends this one.
+        do
+        {
+            yield return new WaitForEndOfFrame();
+            if (fillTargets[slider] != endval)
+                yield break;
+            last = slider.value;
+            slider.value = Mathf.Lerp(slider.value, endval, Time.deltaTime * speed);
+        } while (slider.value != last);
 
+        slider.value = endval;
     }
 
     IEnumerator ImageValue(Image slider, float endval)
     {
-        yield return new WaitForEndOfFrame();
+        fillTargets[slider] = endval;
+        float last;
 
-        // This is a single step toward endval, the same as sliderValue, but it acts on
+        // This moves toward endval the same way as sliderValue, but it acts on
         // Image.fillAmount, which lies in 0..1.
-        slider.fillAmount = Mathf.Lerp(slider.fillAmount, endval, Time.deltaTime * speed);
+        do
+        {
+            yield return new WaitForEndOfFrame();
+            if (fillTargets[slider] != endval)
+                yield break;
+            last = slider.fillAmount;
+            slider.fillAmount = Mathf.Lerp(slider.fillAmount, endval, Time.deltaTime * speed);
+        } while (slider.fillAmount != last);
+
+        slider.fillAmount = endval;
     }
 
     public void OnRoomButtonClicked(int room)
