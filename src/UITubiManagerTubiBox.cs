@@ -77,6 +77,7 @@ public class UITubiManagerTubiBox : MonoBehaviour
 
             tubiImage.sprite = DAO.youtuber_list.GetCharacterPortrait(character.youtubers_list_id, (TubiEnums.CharStage)character.stage);
             moodImage.sprite = DAO.characters.GetCharacterMoodFaceIcon(moodValue);
+            moodImage.gameObject.SetActive(true);
         }
     }
 
