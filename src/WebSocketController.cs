@@ -315,16 +315,27 @@ public class WebSocketController
 
                     return;
                 }
+
+                this.longClose = true;
+                errorCallback("error");
+                return;
             }
             else
             {
+                if ((int)resp.StatusCode != 200)
+                {
+                    Debug.Log("Resp= [" + resp.StatusCode + "] " + resp.Message);
+                    this.longClose = true;
+                    errorCallback("error");
+                    return;
+                }
 
 
                 Debug.Log("resp es:");
                 Debug.Log(resp);
                 Debug.Log(resp.DataAsText);
 
-                // The first response to ready is parsed without checking its status or emptiness,
+                // The first successful response to ready is parsed without checking its emptiness,
                 // then long polling begins.
                 this.parseLongP(resp.DataAsText);
                 this.longPolling(1);
