@@ -307,9 +307,8 @@ public class UIStoreSalesBox : MonoBehaviour
             // in the data must match the enum spelling.
             TubiEnums.cardquality quality = (TubiEnums.cardquality)System.Enum.Parse(typeof(TubiEnums.cardquality), card.quality);
 
-            // tubi != 0 overrides quality styling with the exclusive look. Qualities other than
-            // common, rare and epic (legendary) get no case and keep the sprites and colors from
-            // the previous fill.
+            // tubi != 0 overrides quality styling with the exclusive look. Legendary uses its own
+            // frame with the exclusive background and colors.
             if (card.tubi == 0)
             {
                 qualityText.text = LocaleManager.getLiteral("_ui_card_quality_" + card.quality.ToLower());
@@ -336,6 +335,13 @@ public class UIStoreSalesBox : MonoBehaviour
                         glowImage.color = epicColor;
                         qualityText.color = epicColor;
                         nameText.color = epicColor;
+                        break;
+                    case TubiEnums.cardquality.legendary:
+                        frameImage.sprite = legendaryQualitySprite;
+                        backgroundImage.sprite = bgExclusiveSprite;
+                        glowImage.color = exclusiveColor;
+                        qualityText.color = exclusiveColor;
+                        nameText.color = exclusiveColor;
                         break;
                 }
             }
@@ -443,6 +449,12 @@ public class UIStoreSalesBox : MonoBehaviour
                         backgroundImage.sprite = bgEpicSprite;
                         glowImagePurchased.color = epicColor;
                         nameTextPurchased.color = epicColor;
+                        break;
+                    case TubiEnums.cardquality.legendary:
+                        frameImagePurchased.sprite = legendaryQualitySprite;
+                        backgroundImage.sprite = bgExclusiveSprite;
+                        glowImagePurchased.color = exclusiveColor;
+                        nameTextPurchased.color = exclusiveColor;
                         break;
                 }
             }
