@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using TypeSafe;
 
 // Parts that the other TSResources files use and no file holds: SelectTubi's initializer, and the
-// recursive lists that TSResources.14.cs asks of character parts. Each list gathers what its parts
-// hold; Rato's Baby, Kid, Adult and Young art is not in this repository.
+// recursive lists that TSResources.Characters.PaulaGonuAndRato.cs asks of character parts. Each
+// list gathers what its parts hold; Rato's Baby, Kid, Adult and Young art is not in this repository.
 public sealed partial class TSResources
 {
   public sealed partial class GUI
