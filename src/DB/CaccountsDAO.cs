@@ -258,7 +258,7 @@ namespace DB
             ServerUserProfile request = new ServerUserProfile();
 			// Both profile requests send acc = 30 as the server action code; keep it identical to
 			// the server's profile action.
-			request.acc = 30;
+			request.acc = (int)TubiEnums.ServerRequests.UserProfile;
 
 			request.account_id = ac.id;
 			request.userid = ac.userid;
@@ -303,7 +303,7 @@ namespace DB
 
            
 			ServerUserProfile request = new ServerUserProfile();
-			request.acc = 30;
+			request.acc = (int)TubiEnums.ServerRequests.UserProfile;
 
             request.account_id = accountid;
 			request.userid = userid;

@@ -172,7 +172,7 @@ namespace DB
                     plCard.level += 1;
                     UnityEngine.Debug.Log("Enviando al servidor Asincrono");
                     ServerUpgradeCard ac = new ServerUpgradeCard();
-                    ac.acc =  25;
+                    ac.acc =  (int)TubiEnums.ServerRequests.UpdateCard;
                     ac.cardid = plCard.card_id;
                     ac.money = progressCD.money;
                     // Sent after the increment, so the server receives the new level.

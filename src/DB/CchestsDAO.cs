@@ -347,7 +347,7 @@ void AddChestLootInvetory(chestloot cl, int chesttype, bool isShop, ref List<mat
 			{
 				int priceItemToMarket = GameMode_Base.Get().DataManager.inventory.getPrice(cl.materials[matq].material, TubiEnums.Itemtype.MATERIAL);
 				ServerSellItem QueryVar = new ServerSellItem();
-				QueryVar.acc = 22;
+				QueryVar.acc = (int)TubiEnums.ServerRequests.SellItem;
 				QueryVar.amount = cl.materials[matq].material_amount;
 				QueryVar.itemid = cl.materials[matq].material;
 				QueryVar.money = priceItemToMarket * cl.materials[matq].material_amount;
@@ -410,7 +410,7 @@ return false;
 public void StartOpenChest(Cchests chest)
 {
 ServerStartOpenchest o= new ServerStartOpenchest();
-o.acc=35;
+o.acc=(int)TubiEnums.ServerRequests.StartOpeningChest;
 o.chestid=chest.id;
 
 GameMode_Base.Get().ActionManager.SendToServer(o,ProcessStartOpeningChest);
@@ -687,7 +687,7 @@ public void TakeReward(string gameid)
 {
 ServerGiveReward srreward = new ServerGiveReward();
 srreward.gameid = gameid;
-srreward.acc = 21;
+srreward.acc = (int)TubiEnums.ServerRequests.GiveReward;
 GameMode_Base.Get().ActionManager.SendToServer(srreward,DAO.chests.ProcessWinReward);
 }
 
@@ -847,7 +847,7 @@ if (success.code == 0)
 {
 AddVictoryToChest();
 ServerSyncPlayer SSYNCQueryVar = new ServerSyncPlayer(true);
-SSYNCQueryVar.acc = 3;
+SSYNCQueryVar.acc = (int)TubiEnums.ServerRequests.SyncPlayerData;
 SSYNCQueryVar.sync = TubiEnums.syncplayer.chest;
 GameMode_Base.Get().ActionManager.SendToServer(SSYNCQueryVar, GameMode_Base.Get().ActionManager.processSyncPlayerResponse);
 }

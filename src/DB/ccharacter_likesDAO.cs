@@ -95,7 +95,7 @@ namespace DB
 		public void like(int characterid)
 		{
 			ServerLikeScore message = new ServerLikeScore();
-			message.acc = 10;
+			message.acc = (int)TubiEnums.ServerRequests.LikeScore;
 			message.characterid = characterid;
 			message.currentcharacterid = DAO.characters.currentChar.id;
 			message.hunger = DAO.characters.currentChar.hunger.ToString();

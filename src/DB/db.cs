@@ -264,7 +264,7 @@ public class Caccount_mapDAO {
             {
                 DAO.accounts.addHardCurrency(tmp.amount, TubiEnums.CurrencyItemType.mapGrindPoint, "grindPoint_" + grind.id.ToString("00"), true);
                 ServerGrindPoint msg = new ServerGrindPoint();
-                msg.acc= 20; msg.amount = tmp.amount; msg.item_id = 0;
+                msg.acc= (int)TubiEnums.ServerRequests.SendGrind; msg.amount = tmp.amount; msg.item_id = 0;
                 msg.type = TubiEnums.assignedLoot.hardmoney; msg.idGrindPoint = grind_item.id;
                 GameMode_Base.Get().ActionManager.SendToServerAsync(msg);
             }
@@ -282,7 +282,7 @@ public class Caccount_mapDAO {
                 {
                     enoughtspace = true;
                     ServerGrindPoint msg = new ServerGrindPoint();
-                    msg.acc = 20; msg.amount = tmp.amount; msg.item_id = tmp.item_id;
+                    msg.acc = (int)TubiEnums.ServerRequests.SendGrind; msg.amount = tmp.amount; msg.item_id = tmp.item_id;
                     msg.idGrindPoint = grind_item.id;
                     msg.type = TubiEnums.assignedLoot.material;                    
                     GameMode_Base.Get().ActionManager.SendToServerAsync(msg);
