@@ -190,7 +190,7 @@ public class UIAlertDuelFriends : UIScreenBase
         hidePopUp(type);
 
         ServerDuelFriends message = new ServerDuelFriends();
-        message.acc = 41;
+        message.acc = (int)TubiEnums.ServerRequests.DuelFriend;
         message.operation = 2;
         message.user_id = friend_id;
         GameMode_Base.Get().ActionManager.SendToServer(message, GameMode_Base.Get().ActionManager.VoidCallback);
@@ -216,7 +216,7 @@ public class UIAlertDuelFriends : UIScreenBase
         hidePopUp(type);
 
         ServerDuelFriends message = new ServerDuelFriends();
-        message.acc = 41;
+        message.acc = (int)TubiEnums.ServerRequests.DuelFriend;
         message.operation = 1;
         message.user_id = friend_id;
         GameMode_Base.Get().ActionManager.SendToServer(message, GameMode_Base.Get().ActionManager.VoidCallback);

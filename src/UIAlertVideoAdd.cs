@@ -220,7 +220,7 @@ public class UIAlertVideoAdd : UIScreenBase
             if (uiChestHall != null)
             {
                 ServerBuyItem item = new ServerBuyItem();
-                item.acc = 12;
+                item.acc = (int)TubiEnums.ServerRequests.BuyItem;
                 item.itemid = 0;
                 item.amount = 1;
                 item.money = 0;
@@ -240,7 +240,7 @@ public class UIAlertVideoAdd : UIScreenBase
         // Both currency fields are 0 because the gift is paid for by the watched video; the
         // server's response decides what the gift is.
         ServerBuyItem item = new ServerBuyItem();
-        item.acc = 12;
+        item.acc = (int)TubiEnums.ServerRequests.BuyItem;
         item.amount = 1;
         item.money = 0;
         item.hmoney = 0;

@@ -731,7 +731,7 @@ public class UICardsManager : UIScreenBase
 
             // This payload, with acc set to 16 and all three decks in stored order, is built the
             // same way in processDeck. Both places must be kept in step.
-            t.acc = 16;
+            t.acc = (int)TubiEnums.ServerRequests.SetDecks;
             t.deck1 = DAO.account_deck_cards.getDeck(decks[0].id);
             t.deck2 = DAO.account_deck_cards.getDeck(decks[1].id);
             t.deck3 = DAO.account_deck_cards.getDeck(decks[2].id);
@@ -773,7 +773,7 @@ public class UICardsManager : UIScreenBase
             List<Caccount_deck> decks = DAO.account_deck.fill();
             ServerDecks t = new ServerDecks();
 
-            t.acc = 16;
+            t.acc = (int)TubiEnums.ServerRequests.SetDecks;
             t.deck1 = DAO.account_deck_cards.getDeck(decks[0].id);
             t.deck2 = DAO.account_deck_cards.getDeck(decks[1].id);
             t.deck3 = DAO.account_deck_cards.getDeck(decks[2].id);

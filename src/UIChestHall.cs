@@ -139,7 +139,7 @@ public class UIChestHall : UIScreenBase {
 
     public void testbutton(){
         Servertestedarcofre _testchestopen = new Servertestedarcofre();
-        _testchestopen.acc = 31;
+        _testchestopen.acc = (int)TubiEnums.ServerRequests.testdarcofre;
         GameMode_Base.Get().ActionManager.SendToServer(_testchestopen, DAO.chests.Processdarcofre);
     }
 

@@ -295,7 +295,7 @@ public class UIChestHallChestBox : MonoBehaviour
 
         ServerOpenchest _evt = new ServerOpenchest ();
         _evt.chestid = chest.id;
-        _evt.acc = 18;
+        _evt.acc = (int)TubiEnums.ServerRequests.OpenChest;
         _evt.character_id = DB.DAO.characters.currentChar.id;
 
         GameMode_Base.Get ().ActionManager.SendToServer (_evt, ProcessResponseChest);

@@ -105,7 +105,7 @@ public class UIChestHallChestFree : MonoBehaviour
             Debug.Log ("is null");
 
             ServerSyncPlayer _sevt=new ServerSyncPlayer(true);
-            _sevt.acc=3;
+            _sevt.acc=(int)TubiEnums.ServerRequests.SyncPlayerData;
             _sevt.sync=TubiEnums.syncplayer.chest;
             GameMode_Base.Get().ActionManager.SendToServer(_sevt, GameMode_Base.Get().ActionManager.processSyncPlayerResponse);
             return;

@@ -385,7 +385,7 @@ public class UIHome : UIScreenBase
     public void testbutton()
     {
         ServerSyncPlayer dbase = new ServerSyncPlayer(true);
-        dbase.acc = 3;
+        dbase.acc = (int)TubiEnums.ServerRequests.SyncPlayerData;
         dbase.sync = TubiEnums.syncplayer.all;
 
         GameMode_Base.Get().ActionManager.SendToServer(dbase, GameMode_Base.Get().ActionManager.processSyncPlayerResponse);

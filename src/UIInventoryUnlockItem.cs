@@ -234,7 +234,7 @@ public class UIInventoryUnlockItem : MonoBehaviour
 
                         //llamamos al server para comprar
                         ServerChangeHard t = new ServerChangeHard();
-                        t.acc = 14;
+                        t.acc = (int)TubiEnums.ServerRequests.HardCurrency;
                         t.amount = -(int)Mathf.Ceil(amount);
                         t.character_id = DB.DAO.characters.currentChar.id;
                         t.desc = "Comprando Item para ampliar el inventario o Design";

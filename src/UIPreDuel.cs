@@ -92,7 +92,7 @@ public class UIPreDuel : UIScreenBase
             if (friendly_match)
             {
                 ServerDuelFriends duelFriends = new ServerDuelFriends();
-                duelFriends.acc = 41;
+                duelFriends.acc = (int)TubiEnums.ServerRequests.DuelFriend;
                 duelFriends.operation = 1;
                 duelFriends.user_id = friend_id;
                 GameMode_Base.Get().ActionManager.SendToServer(duelFriends, GameMode_Base.Get().ActionManager.VoidCallback);

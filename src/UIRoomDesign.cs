@@ -450,7 +450,7 @@ public class UIRoomDesign : UIScreenBase
                     if (DAO.accounts.userAccount.hmoney >= price * amount)
                     {
                         ServerChangeHard serverMethod = new ServerChangeHard();
-                        serverMethod.acc = 14;
+                        serverMethod.acc = (int)TubiEnums.ServerRequests.HardCurrency;
                         // The amount is negative because it is a debit: a price of 5 for a
                         // quantity of 4 sends -20.
                         serverMethod.amount = -price * amount;
@@ -588,7 +588,7 @@ public class UIRoomDesign : UIScreenBase
                         OnUpgradeClose();
 
                         ServerBuyItem serverMethod = new ServerBuyItem();
-                        serverMethod.acc = 12;
+                        serverMethod.acc = (int)TubiEnums.ServerRequests.BuyItem;
                         serverMethod.amount = 1;
                         serverMethod.itemid = upgradeitem.id;
                         serverMethod.money = upgradeitem.money;

@@ -308,7 +308,7 @@ public class UIRoomDesignItem : MonoBehaviour
                     chardeco.arrivalTime = GameMode_Base.Get().ActionManager.ServerInstance.GetTime();
 
                     ServerChangeHard serverChangeHard = new ServerChangeHard();
-		            serverChangeHard.acc = 14;
+		            serverChangeHard.acc = (int)TubiEnums.ServerRequests.HardCurrency;
 		            serverChangeHard.amount = -amount;
 		            serverChangeHard.character_id = DB.DAO.characters.currentChar.id;
 		            serverChangeHard.desc = "Acelerando Llegada de DECO";
@@ -411,7 +411,7 @@ public class UIRoomDesignItem : MonoBehaviour
 
 			GameMode_ActionManager actionManager = GameMode_Base.Get().ActionManager;
 			ServerBuyItem serverBuyItem = new ServerBuyItem();
-			serverBuyItem.acc = 12;
+			serverBuyItem.acc = (int)TubiEnums.ServerRequests.BuyItem;
 			serverBuyItem.amount = 1;
 			serverBuyItem.itemid = item.id;
 			serverBuyItem.money = item.money;

@@ -110,7 +110,7 @@ public class UISeasonReward : UIScreenBase
 
         ServerOpenchest request = new ServerOpenchest();
         request.seasson = 1;
-        request.acc = 18;
+        request.acc = (int)TubiEnums.ServerRequests.OpenChest;
         request.character_id = DB.DAO.characters.currentChar.id;
 
         GameMode_Base.Get().ActionManager.SendToServer(request, ProcessResponseChest);

@@ -365,7 +365,7 @@ public class UISettings : UIScreenBase
         }
 
         ServerUserSettings request = new ServerUserSettings();
-        request.acc = 39;
+        request.acc = (int)TubiEnums.ServerRequests.UserSettings;
         request.param = "notifications_enabled";
         request.value = LocalNotificationsManager.NotificationsEnabled ? "1" : "0";
         GameMode_Base.Get().ActionManager.SendToServerAsync(request);

@@ -83,7 +83,7 @@ public class UISocialRanking : UIScreenBase
 
         // The trending tab is requested on open, so it is shown by default.
         ServerSocialRanking c = new ServerSocialRanking();
-        c.acc = 5;
+        c.acc = (int)TubiEnums.ServerRequests.SocialRanking;
         GameMode_Base.Get().ActionManager.SendToServer(c, processSocialRanking); 
 
     }
@@ -201,17 +201,17 @@ public class UISocialRanking : UIScreenBase
             {
                 case TubiEnums.social.ranking:
                     ServerSocialRanking c = new ServerSocialRanking();
-                    c.acc = 5;
+                    c.acc = (int)TubiEnums.ServerRequests.SocialRanking;
                     GameMode_Base.Get().ActionManager.SendToServer(c, _callback);
                     break;
                 case TubiEnums.social.follower:
                     ServerSocialFollower d = new ServerSocialFollower();
-                    d.acc = 6;
+                    d.acc = (int)TubiEnums.ServerRequests.SocialFollower;
                     GameMode_Base.Get().ActionManager.SendToServer(d, _callback);
                     break;
                 case TubiEnums.social.following:
                     ServerSocialFollowing e = new ServerSocialFollowing();
-                    e.acc = 7;
+                    e.acc = (int)TubiEnums.ServerRequests.SocialFollowing;
                     GameMode_Base.Get().ActionManager.SendToServer(e, _callback);
                     break;
             }

@@ -99,14 +99,14 @@ public class UISocialRanking_TubiInfoPanel : UIScreenBase
         if (DB.DAO.character_follow.getBycharacterid(characterid) == null)
         {
             ServerSocialStartFollowing c = new ServerSocialStartFollowing();
-            c.acc = 8;
+            c.acc = (int)TubiEnums.ServerRequests.SocialStartFollow;
             c.characterid = characterid;
             GameMode_Base.Get().ActionManager.SendToServer(c, onStartFollowResponse);
         }
         else
         {
             ServerSocialStopFollowing c = new ServerSocialStopFollowing();
-            c.acc = 9;
+            c.acc = (int)TubiEnums.ServerRequests.SocialStopFollow;
             c.characterid = characterid;
             GameMode_Base.Get().ActionManager.SendToServer(c, onStopFollowResponse);
         }

@@ -101,7 +101,7 @@ public class UIStoreAlertSoftCoin : UIScreenBase
         // hay suficiente HARD?
         if(DB.DAO.accounts.userAccount.hmoney  >= hmoney){
             ServerBuyItem newItem = new ServerBuyItem();
-            newItem.acc = 12;
+            newItem.acc = (int)TubiEnums.ServerRequests.BuyItem;
             newItem.itemid =  id;
             newItem.amount = quantity;
             newItem.money = 0;

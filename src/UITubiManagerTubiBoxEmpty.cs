@@ -161,7 +161,7 @@ public class UITubiManagerTubiBoxEmpty : MonoBehaviour
                 if (DAO.accounts.spendHardCurrency(money, TubiEnums.CurrencyItemType.tubiSlot, "TubiSlot_" + house.level )) {
 
                     ServerBuyItem bmsg = new ServerBuyItem();
-                    bmsg.acc = 12;
+                    bmsg.acc = (int)TubiEnums.ServerRequests.BuyItem;
                     bmsg.amount = 1;
                     bmsg.character_id = DAO.characters.currentChar.id;
 

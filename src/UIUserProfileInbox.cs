@@ -120,7 +120,7 @@ public class UIUserProfileInbox : MonoBehaviour
         if (message.status == 0)
         {
             ServerNotification mr = new ServerNotification();
-            mr.acc = 34;
+            mr.acc = (int)TubiEnums.ServerRequests.Notifications;
             mr.operation = TubiEnums.NotificationOperation.READ;
             mr.notificationId = message.id;
             mr.language = LocaleManager.currentLanguage;
@@ -146,7 +146,7 @@ public class UIUserProfileInbox : MonoBehaviour
                     AcceptFriendRequest(0, message.data_reference);
                 }
                 ServerNotification mr = new ServerNotification();
-                mr.acc = 34;
+                mr.acc = (int)TubiEnums.ServerRequests.Notifications;
                 mr.notificationId = message.id;
                 mr.language = LocaleManager.currentLanguage;
                 mr.operation = TubiEnums.NotificationOperation.DELETE;
@@ -167,7 +167,7 @@ public class UIUserProfileInbox : MonoBehaviour
     public void DeleteAutomatically()
     {
         ServerNotification mr = new ServerNotification();
-        mr.acc = 34;
+        mr.acc = (int)TubiEnums.ServerRequests.Notifications;
         mr.notificationId = message.id;
         mr.language = LocaleManager.currentLanguage;
         mr.operation = TubiEnums.NotificationOperation.DELETE;
@@ -185,7 +185,7 @@ public class UIUserProfileInbox : MonoBehaviour
     public void AcceptFriendRequest(int accepted, string account_id)
     {
         ServerFriends ac = new ServerFriends();
-        ac.acc = 38;
+        ac.acc = (int)TubiEnums.ServerRequests.Friends;
         ac.operation = "AcceptFriend";
         ac.user_id = account_id;
         ac.accepted = accepted;
@@ -223,7 +223,7 @@ public class UIUserProfileInbox : MonoBehaviour
     public void ClaimMessage()
     {
         ServerNotification mr = new ServerNotification();
-        mr.acc = 34;
+        mr.acc = (int)TubiEnums.ServerRequests.Notifications;
         mr.notificationId = message.id;
         mr.language = LocaleManager.currentLanguage;
         mr.operation = TubiEnums.NotificationOperation.CONSUME;
@@ -302,7 +302,7 @@ public class UIUserProfileInbox : MonoBehaviour
         {
             int coinprice = GameMode_Base.Get().DataManager.inventory.getPrice(matid, TubiEnums.Itemtype.MATERIAL);
             ServerSellItem ssi = new ServerSellItem();
-            ssi.acc = 22;
+            ssi.acc = (int)TubiEnums.ServerRequests.SellItem;
             ssi.amount = amount;
             ssi.itemid = matid;
             ssi.money = coinprice * amount;

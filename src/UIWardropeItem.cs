@@ -422,7 +422,7 @@ public class UIWardropeItem : MonoBehaviour
 						//ECHAR EN CLIENTE / DEVOLVER SERVER
 						ServerBuyItem request = new ServerBuyItem();
 
-						request.acc = 12;
+						request.acc = (int)TubiEnums.ServerRequests.BuyItem;
 						request.amount = 1;
 						request.itemid = item.id;
 						request.money = 0;
@@ -473,7 +473,7 @@ public class UIWardropeItem : MonoBehaviour
 		//ECHAR EN CLIENTE / DEVOLVER SERVER
 		ServerBuyItem request = new ServerBuyItem();
 
-		request.acc = 12;
+		request.acc = (int)TubiEnums.ServerRequests.BuyItem;
 		request.amount = 1;
 		request.itemid = item.id;
 		request.money = item.money;
@@ -577,7 +577,7 @@ public class UIWardropeItem : MonoBehaviour
 
 		//SERVER
 		ServerEquipItem request = new ServerEquipItem();
-		request.acc = 15;
+		request.acc = (int)TubiEnums.ServerRequests.Equip;
 		request.unequipitem = item.id;
 		request.equipitem = -1;
 		request.characterid = DB.DAO.characters.currentChar.id;
@@ -646,7 +646,7 @@ public class UIWardropeItem : MonoBehaviour
 
 		//SERVER
 		ServerEquipItem request = new ServerEquipItem();
-		request.acc = 15;
+		request.acc = (int)TubiEnums.ServerRequests.Equip;
 		request.unequipitem = itemIDToDes;
 		request.equipitem = item.id; // Equipped
 		request.characterid = DB.DAO.characters.currentChar.id;
