@@ -46,7 +46,7 @@ public class GameMode_House : GameMode_Base
         {
             isready = false;
             ServerSyncPlayer syncPlayer = new ServerSyncPlayer(true);
-            syncPlayer.acc = 3;
+            syncPlayer.acc = (int)TubiEnums.ServerRequests.SyncPlayerData;
             syncPlayer.sync = TubiEnums.syncplayer.all;
             GameMode_Base.Get().ActionManager.SendToServer(syncPlayer, new Action<string, bool>(processSyncPlayerResponse));
         }

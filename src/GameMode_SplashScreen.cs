@@ -59,7 +59,7 @@ public class GameMode_SplashScreen :  GameMode_Base{
 		}
 		else {
 			ServerSyncPlayer obj = new ServerSyncPlayer (false);
-			obj.acc = 3;
+			obj.acc = (int)ServerRequests.SyncPlayerData;
 			obj.sync = syncplayer.chest;
 			GameMode_Base.Get ().ActionManager.SendToServer (obj, processSyncPlayerResponse);
 		}

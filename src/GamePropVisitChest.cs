@@ -25,7 +25,7 @@ public class GamePropVisitChest : GamePropBase {
 
         ServerVisitTubi sm = new ServerVisitTubi();
         sm.operation = "GetChest";
-        sm.acc = 40;
+        sm.acc = (int)TubiEnums.ServerRequests.VisitTubi;
 
         ServerController._instance.SendMessage(sm,GetReward);
 

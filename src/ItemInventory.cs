@@ -106,7 +106,7 @@ public class ItemInventory
             DB.DAO.accounts.addSoftCurrency(this.getPrice(amount), TubiEnums.CurrencyItemType.inventory, "materialSell", true);
 
             ServerSellItem soldItem = new ServerSellItem();
-            soldItem.acc     = 22;
+            soldItem.acc     = (int)TubiEnums.ServerRequests.SellItem;
             soldItem.amount  = amount;
             soldItem.itemid  = this.itemid;
             soldItem.money   = this.getPrice(amount);

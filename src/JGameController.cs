@@ -865,7 +865,7 @@ public class JGameController : MonoBehaviour
 
             ServerJumper j = new ServerJumper();
 
-            j.acc = 42;
+            j.acc = (int)TubiEnums.ServerRequests.Jumper;
             j.character_id = DAO.characters.currentChar.id;
             j.oneeyekilled = enemies.FindAll(e => e == JumperEnums.Enemytype.oneeye).Count;
             j.robotkilled = enemies.FindAll(e => e == JumperEnums.Enemytype.robot).Count;

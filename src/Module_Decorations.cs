@@ -148,7 +148,7 @@ public class Module_Decorations : ModuleBase
                 DAO.character_deco.save(deco_char);
                 //comunicación con el server
                 ServerBuyItem buyItem = new ServerBuyItem();
-                buyItem.acc = 12;
+                buyItem.acc = (int)TubiEnums.ServerRequests.BuyItem;
                 buyItem.amount = 1;
                 buyItem.itemid = deco_def[i].id;
                 buyItem.money = deco_def[i].money;
@@ -210,7 +210,7 @@ public class Module_Decorations : ModuleBase
 
             //comunicación con el server
             ServerEquipItem equipItem = new ServerEquipItem();
-            equipItem.acc = 15;
+            equipItem.acc = (int)TubiEnums.ServerRequests.Equip;
             equipItem.unequipitem = unequipitemid;
             equipItem.equipitem = item.id;
             equipItem.characterid = DAO.characters.currentChar.id;

@@ -238,7 +238,7 @@ public class PlayerInventory
 		if(HasAvailableSlots(food.id,TubiEnums.Itemtype.FOOD, amount)){
 			if(food.hmoney > 0){
 				ServerBuyItem ai = new ServerBuyItem();
-				ai.acc = 12;
+				ai.acc = (int)TubiEnums.ServerRequests.BuyItem;
 				ai.amount = 1;
 				ai.itemid = food.id;
 				ai.hmoney = food.hmoney;
@@ -251,7 +251,7 @@ public class PlayerInventory
 				if(DAO.accounts.spendSoftCurrency(amount * food.money, TubiEnums.CurrencyItemType.foodShop, "food_" + food.id.ToString("000"))){
 					addItem(food.id,TubiEnums.Itemtype.FOOD, amount);
 					ServerBuyItem si = new ServerBuyItem();
-					si.acc = 12;
+					si.acc = (int)TubiEnums.ServerRequests.BuyItem;
 					si.amount = amount;
 					si.itemid = food.id;
 					si.money = food.money * amount;
@@ -474,7 +474,7 @@ public class PlayerInventory
 
 	public void ConsumeItemInServer(Itemtype type, int itemid, int amount){
 		ServerConsumeItem cons = new ServerConsumeItem();
-		cons.acc = 24;
+		cons.acc = (int)TubiEnums.ServerRequests.ConsumeItem;
 		cons.amount = amount;
 		cons.itemid = itemid;
 		cons.type = type;
@@ -486,7 +486,7 @@ public class PlayerInventory
 
 	public void ConsumeItemInServerDeco(Itemtype type, int itemid, int amount, int deco_item_id, int index, int charid){
 		ServerConsumeItem cons = new ServerConsumeItem();
-		cons.acc = 24;
+		cons.acc = (int)TubiEnums.ServerRequests.ConsumeItem;
 		cons.amount = amount;
 		cons.itemid = itemid;
 		cons.type = type;

@@ -219,7 +219,7 @@ public class ServerController : MonoBehaviour {
 				loginData.userid = list[0].userid;
 			}
 		}
-		loginData.acc = 1;
+		loginData.acc = (int)ServerRequests.Login;
 
 		loginData.deviceid = getUniqueID ();
 

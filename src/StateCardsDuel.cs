@@ -157,7 +157,7 @@ public class StateCardsDuel : BaseLogedState
             // "00300_ftueToturialDuel02".
             Tracker.trackFirstTimeUX(GAProgressionStatus.Start, ((currenttutorial + 1) * 100).ToString("00000") + "_ftueToturialDuel" + currenttutorial.ToString("00"));
             ServerStartDuel ssd = new ServerStartDuel();
-            ssd.acc = 17;
+            ssd.acc = (int)TubiEnums.ServerRequests.StartDuel;
             ssd.deckid = currentdeck;
             // Stats are truncated to int by the casts, e.g. 73.9 hunger is sent as 73.
             ssd.hunger = (int)DAO.characters.currentChar.hunger;
@@ -193,7 +193,7 @@ public class StateCardsDuel : BaseLogedState
         else
         {
             ServerStartDuel ssd = new ServerStartDuel();
-            ssd.acc = 17;
+            ssd.acc = (int)TubiEnums.ServerRequests.StartDuel;
             ssd.deckid = currentdeck;
             ssd.hunger = (int)DAO.characters.currentChar.hunger;
             ssd.hygiene = (int)DAO.characters.currentChar.hygiene;

@@ -60,7 +60,7 @@ public class StateVisitTubi : BaseLogedState {
                 GameMode_Base.Get().ActionManager.visiting = false;
                 ServerVisitTubi options = new ServerVisitTubi();
                 options.operation = "VisitTubi";
-                options.acc = 40;
+                options.acc = (int)TubiEnums.ServerRequests.VisitTubi;
                 options.price = DB.DAO.game_balance.gb_travel_price.value;
                 ServerController._instance.SendMessage (options, GetVisitResponse);
             }
