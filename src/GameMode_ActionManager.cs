@@ -218,7 +218,7 @@ public class GameMode_ActionManager : MonoBehaviour
             try
             {
                 ActionBufferResponse result = ServerController.Decode<ActionBufferResponse>(response);
-               if(result.code == 0)
+               if(result.code == (int)TubiEnums.ServerExitCode.Ok)
                 {
                     // Currency is applied only when both values are non-negative, and a negative
                     // value means the server sent no currency.
@@ -518,7 +518,7 @@ public class GameMode_ActionManager : MonoBehaviour
         SyncPlayerResponse valores = ServerController.Decode<SyncPlayerResponse>(response);
         if (valores == null) return;
 
-        if(valores.code != 0)
+        if(valores.code != (int)TubiEnums.ServerExitCode.Ok)
         {
             Debug.LogError("ERROR: Unable to sync player");
             return;

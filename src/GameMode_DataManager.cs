@@ -193,7 +193,7 @@ public class GameMode_DataManager : MonoBehaviour
 
 	void processCloudSave(string response, bool ok)
 	{
-		if (!ok || string.IsNullOrEmpty(response) || ServerController.Decode<ServerReceiveDataBase>(response).code != 0)
+		if (!ok || string.IsNullOrEmpty(response) || ServerController.Decode<ServerReceiveDataBase>(response).code != (int)TubiEnums.ServerExitCode.Ok)
 			Debug.LogError("cloud save not stored: " + response);
 	}
 }

@@ -93,7 +93,7 @@ public class GameMode_SplashScreen :  GameMode_Base{
 		// Code 0 is success; any other code selects one of the alert or recovery branches below.
 		if (ok && response != null) {
 			LoginResponse newobject = ServerController.Decode<LoginResponse> (response);
-			if (newobject.code == 0)
+			if (newobject.code == (int)ServerExitCode.Ok)
 			{
 				ServerController._instance.season = newobject.season;
 				// Stores the server list for later launches and switches to its first entry.
@@ -169,20 +169,20 @@ public class GameMode_SplashScreen :  GameMode_Base{
 			else
 			{
 				Debug.LogError("Error en el login code= "+newobject.code);
-				if(newobject.code == 700)
+				if(newobject.code == (int)ServerExitCode.AccountBanned)
 				{
 					ShowBannedAccount();
 				}
-				else if(newobject.code == 500)
+				else if(newobject.code == (int)ServerExitCode.AccountNoFound)
 				{
 					// Code 500 wipes local data and logs in again as a new account.
 					ClearLocalAccount();
 				}
-				else if(newobject.code == 524)
+				else if(newobject.code == (int)ServerExitCode.AccountMerge)
 				{
 					ConflictingAccounts(response);
 				}
-				else if (newobject.code == 800)
+				else if (newobject.code == (int)ServerExitCode.VersionIncorrect_)
 				{
 					UISplashScreen.m_instance.alertWindow.hasGUIManager = false;
 					UISplashScreen.m_instance.alertWindow.Show(LocaleManager.getLiteral("_ui_new_version_alert_title"), LocaleManager.getLiteral("_ui_new_version_alert_desc"), false, delegate (bool okalert) 
@@ -190,7 +190,7 @@ public class GameMode_SplashScreen :  GameMode_Base{
                         Application.OpenURL("https://play.google.com/store/apps/details?id=com.melrotia.mytubi");
 						});
 				}
-				else if(newobject.code == 999) //maintenance mode
+				else if(newobject.code == (int)ServerExitCode.KeyException) //maintenance mode
 				{
 					Debug.Log("Servidor en mantenimiento");
 					string maintMessage = LocaleManager.getLiteral("_ui_alert_server_op_desc");

@@ -40,7 +40,7 @@ public class GamePropVisitChest : GamePropBase {
         FriendRewardResponse reward = ServerController.Decode<FriendRewardResponse>(response);
 
         // A non-zero code grants nothing, but the chest is still hidden.
-        if (reward.code == 0)
+        if (reward.code == (int)TubiEnums.ServerExitCode.Ok)
         {
             TubiEnums.Itemtype type = TubiEnums.Itemtype.SOFT;
 

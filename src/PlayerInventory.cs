@@ -279,14 +279,14 @@ public class PlayerInventory
 			
 			BuyItemResponse rs = ServerController.Decode<BuyItemResponse>(response);
 			
-			if(rs.code == 0){
+			if(rs.code == (int)TubiEnums.ServerExitCode.Ok){
 				
 				DAO.accounts.updateCurrency(rs.hmoney, rs.money, TubiEnums.CurrencyItemType.foodShop, "food_" + rs.itemid.ToString("000"));
 				addItem(rs.itemid,TubiEnums.Itemtype.FOOD, rs.amount);
 				GameMode_EventManager.TriggerEvent(new BuyEvent(rs.amount, rs.itemid));
 			}else{
 				
-				if(rs.code == 516 || rs.code == 517){
+				if(rs.code == (int)TubiEnums.ServerExitCode.AccountDoesnHaveSoftenough || rs.code == (int)TubiEnums.ServerExitCode.AccountDoesnHaveHardenough){
 					Debug.Log("actualizamos soft y hard");
 					DAO.accounts.updateCurrency(rs.hmoney, rs.money, TubiEnums.CurrencyItemType.syncAccount, "syncBuyFood");
 				}else{

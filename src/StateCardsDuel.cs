@@ -250,7 +250,7 @@ public class StateCardsDuel : BaseLogedState
         if (ok && response != null)
         {
             StartDuelResponse sdr = ServerController.Decode<StartDuelResponse>(response);
-            if (sdr.code == 0)
+            if (sdr.code == (int)TubiEnums.ServerExitCode.Ok)
             {
                 // A successful reply that arrives after cancelDuel leaves the GUI untouched and
                 // connects to nothing.

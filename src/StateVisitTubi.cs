@@ -88,7 +88,7 @@ public class StateVisitTubi : BaseLogedState {
         VisitTubiResponse r = ServerController.Decode<VisitTubiResponse>(response);
 
         // A non-zero code leaves the previous visited data and the hidden GUIs unchanged.
-        if (r.code == 0) {
+        if (r.code == (int)TubiEnums.ServerExitCode.Ok) {
             Debug.Log("Friend character id: " + r.char_id);
             int deco_items = r.has_chest;
 

@@ -50,7 +50,7 @@ public class UIAddFriends : UIScreenBase {
 
 		// Any nonzero code is dropped silently: neither the found nor the not-found panel is
 		// shown.
-		if (resp.code == 0) {
+		if (resp.code == (int)TubiEnums.ServerExitCode.Ok) {
 			ShowFriend (resp);
 		}
 	}

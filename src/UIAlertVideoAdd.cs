@@ -259,7 +259,7 @@ public class UIAlertVideoAdd : UIScreenBase
             if (response != null)
             {
                 BuyItemResponse resp = ServerController.Decode<BuyItemResponse>(response);
-                if (resp.code == 0)
+                if (resp.code == (int)TubiEnums.ServerExitCode.Ok)
                 {
                     // Only FOOD, HARD and SOFT are filled in. Any other type still opens the
                     // PRESENT screen, which then shows content from its previous Init.
@@ -289,8 +289,8 @@ public class UIAlertVideoAdd : UIScreenBase
                 {
                     // For codes 516 and 517 the currency is still synced from the response; every
                     // non-zero code is logged as unexpected.
-                    if (resp.code == 516 ||
-                        resp.code == 517)
+                    if (resp.code == (int)TubiEnums.ServerExitCode.AccountDoesnHaveSoftenough ||
+                        resp.code == (int)TubiEnums.ServerExitCode.AccountDoesnHaveHardenough)
                     {
                         Debug.Log("actualizamos soft y hard");
                         DB.DAO.accounts.updateCurrency(resp.hmoney, resp.money, TubiEnums.CurrencyItemType.syncAccount, "syncBuyFood");

@@ -753,7 +753,7 @@ public class UICardsManager : UIScreenBase
             DeckResponse cardsResponse = ServerController.Decode<DeckResponse>(response);
             // Either result code closes the screen and removes the listener. The code is decoded
             // but does not change the outcome.
-            if (cardsResponse.code == 0)
+            if (cardsResponse.code == (int)TubiEnums.ServerExitCode.Ok)
             {
                 CloseScreen(true);
                 GameMode_EventManager.RemoveListener<SyncroDeckEvent>(OnDeckChange);

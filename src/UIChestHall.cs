@@ -167,7 +167,7 @@ public class UIChestHall : UIScreenBase {
 		if(ok && response != null){
 			ChestPurchaseResponse _purchaseResponse = ServerController.Decode<ChestPurchaseResponse>(response);//Decode de la respuesta a una struct conocida y utilizable
 			//Tratamiento acorde a cada codigo
-			if(_purchaseResponse.code == 0){
+			if(_purchaseResponse.code == (int)TubiEnums.ServerExitCode.Ok){
 
 				CchestsDAO.chestloot _loot = CchestsDAO.reformatChestLoot(_purchaseResponse.loot);
 				//Para el Loot en si y guarda en account_cards las cartas en el loot:

@@ -310,7 +310,7 @@ public class UIChestHallChestBox : MonoBehaviour
         {
             OpenChestResponse _openchest_response = ServerController.Decode<OpenChestResponse> (response);
 
-            if(_openchest_response.code==0)
+            if(_openchest_response.code==(int)TubiEnums.ServerExitCode.Ok)
             {
                 Debug.Log ("abrimos un chest del tipo no FREE:" + chest.id);
                 Debug.Log(JsonConvert.SerializeObject (_openchest_response));

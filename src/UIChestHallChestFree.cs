@@ -149,7 +149,7 @@ public class UIChestHallChestFree : MonoBehaviour
         {
             OpenChestResponse _openchest_response = ServerController.Decode<OpenChestResponse> (response);
 
-            if(_openchest_response.code==0)
+            if(_openchest_response.code==(int)TubiEnums.ServerExitCode.Ok)
             {
                 DB.Cchest_items _typechest_itemsFree=DB.DAO.chest_items.getByid(chest.type);
                 // The free chest is reused: it goes back to locked with a new timer of the type's

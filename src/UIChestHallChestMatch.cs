@@ -192,7 +192,7 @@ public class UIChestHallChestMatch : MonoBehaviour
         {
                 OpenChestResponse _openchest_response = ServerController.Decode<OpenChestResponse> (response);
 
-                if(_openchest_response.code==0)
+                if(_openchest_response.code==(int)TubiEnums.ServerExitCode.Ok)
                 {
                     // After opening, the chest restarts at locked with a fresh cooldown and its
                     // victories reset to zero.

@@ -150,7 +150,7 @@ public class UIFriends : MonoBehaviour
 	{
 		ServerFriendResponse resp = ServerController.Decode<ServerFriendResponse> (response);
 
-		if (resp.code == 0) 
+		if (resp.code == (int)TubiEnums.ServerExitCode.Ok) 
 		{
 			friends = resp.friend_list;
 
@@ -169,7 +169,7 @@ public class UIFriends : MonoBehaviour
 
 
 		}
-		else if(resp.code == 516 || resp.code == 517)
+		else if(resp.code == (int)TubiEnums.ServerExitCode.AccountDoesnHaveSoftenough || resp.code == (int)TubiEnums.ServerExitCode.AccountDoesnHaveHardenough)
 		{
 			//nothing
 		}

@@ -150,7 +150,7 @@ public class UIFriendsItem : MonoBehaviour
 			Debug.Log ("antes decode");
 			UserProfileResponse profile = ServerController.Decode<UserProfileResponse> (response);
 			Debug.Log ("despues decode num_characters" + profile.num_characters);
-			if (profile.code == 0) 
+			if (profile.code == (int)TubiEnums.ServerExitCode.Ok) 
 			{
 				GM.Get ().GetGUI (TubiEnums.GUIType.USERPROFILE).screen.GetComponent<UIProfile> ().fill (profile);
 				GM.Get ().GetGUI (TubiEnums.GUIType.USERPROFILE).screen.GetComponent<UIProfile> ().AcceptsRequests (friend.accepts_requests);
@@ -212,7 +212,7 @@ public class UIFriendsItem : MonoBehaviour
 	public void showWaitingPlayer(string response, bool code)
 	{
 		ServerReceiveDataBase resp = (code && response != null) ? ServerController.Decode<ServerReceiveDataBase> (response) : null; 
-		if(resp != null && resp.code == 0)
+		if(resp != null && resp.code == (int)TubiEnums.ServerExitCode.Ok)
 		{
 			Debug.Log ("w8 player");
 

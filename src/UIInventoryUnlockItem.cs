@@ -270,7 +270,7 @@ public class UIInventoryUnlockItem : MonoBehaviour
         {
             ChangeHardResponse r = ServerController.Decode<ChangeHardResponse>(response);
 
-            if (r.code == 0)
+            if (r.code == (int)TubiEnums.ServerExitCode.Ok)
             {
 
                 DB.Cinventory_upgrade inventoryupgrade;
@@ -321,7 +321,7 @@ public class UIInventoryUnlockItem : MonoBehaviour
 
                 // For codes 516 and 517 the reply also brings balances, which are used to resync
                 // the account.
-                if(r.code == 516 || r.code == 517)
+                if(r.code == (int)TubiEnums.ServerExitCode.AccountDoesnHaveSoftenough || r.code == (int)TubiEnums.ServerExitCode.AccountDoesnHaveHardenough)
                 {
                     Debug.Log("actualizamos soft y hard");
                     DB.DAO.accounts.updateCurrency(r.hmoney, r.money, TubiEnums.CurrencyItemType.syncAccount, "inventoryError_"+r.code);

@@ -153,7 +153,7 @@ public class UIRanking : UIScreenBase
         if (ok && response != null)
         {
             EloRankingResponse ranking = ServerController.Decode<EloRankingResponse>(response);
-            if (ranking.code == 0)
+            if (ranking.code == (int)TubiEnums.ServerExitCode.Ok)
             {
                 positionTubi = ranking.position;
 
@@ -283,7 +283,7 @@ public class UIRanking : UIScreenBase
             Debug.Log("antes decode");
             UserProfileResponse profile=ServerController.Decode<UserProfileResponse>(response);
             Debug.Log("despues decode num_characters" + profile.num_characters);
-            if (profile.code == 0)
+            if (profile.code == (int)TubiEnums.ServerExitCode.Ok)
             {
                 
                 GM.Get().GetGUI(TubiEnums.GUIType.USERPROFILE).screen.GetComponent<UIProfile>().fill(profile);

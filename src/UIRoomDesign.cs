@@ -481,7 +481,7 @@ public class UIRoomDesign : UIScreenBase
         if (ok && response != null)
         {
             BuyItemResponse commntResponse = ServerController.Decode<BuyItemResponse>(response);
-            if (commntResponse.code == 0)
+            if (commntResponse.code == (int)TubiEnums.ServerExitCode.Ok)
             {
                 Cdeco_items item = DAO.deco_items.getByid(commntResponse.itemid);
                 // When the returned item id has no deco item, a generic currency reason is used

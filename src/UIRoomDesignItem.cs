@@ -336,7 +336,7 @@ public class UIRoomDesignItem : MonoBehaviour
         if (ok && response != null)
         {
             BuyItemResponse responseInfo = ServerController.Decode<BuyItemResponse>(response);
-            if (responseInfo.code == 0)
+            if (responseInfo.code == (int)TubiEnums.ServerExitCode.Ok)
             {
                 // The currency log reason uses the item's family when the reply's item id is known
                 // locally, else a generic tag.
@@ -359,7 +359,7 @@ public class UIRoomDesignItem : MonoBehaviour
             }
             else
             {
-                if (responseInfo.code == 516 || responseInfo.code == 517)
+                if (responseInfo.code == (int)TubiEnums.ServerExitCode.AccountDoesnHaveSoftenough || responseInfo.code == (int)TubiEnums.ServerExitCode.AccountDoesnHaveHardenough)
                 {
                     Debug.Log("actualizamos soft y hard");
                     DB.DAO.accounts.updateCurrency(responseInfo.hmoney, responseInfo.money, CurrencyItemType.syncAccount, "houseBuyDecoError_" + responseInfo.code);

@@ -127,7 +127,7 @@ public class UISeasonReward : UIScreenBase
         {
             OpenChestResponse r = ServerController.Decode<OpenChestResponse>(response);
 
-            if (r.code == 0)
+            if (r.code == (int)TubiEnums.ServerExitCode.Ok)
             {
 
                 // Loot is stored before the loot screen is filled, so the screen shows amounts

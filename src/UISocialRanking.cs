@@ -235,7 +235,7 @@ public class UISocialRanking : UIScreenBase
         if (ok && response != null)
         {
             savefollowing = ServerController.Decode<SocialRankingResponse>(response);
-            if (savefollowing.code == 0)
+            if (savefollowing.code == (int)TubiEnums.ServerExitCode.Ok)
             {
                 Fill(savefollowing.ranking, followingParentTrans);
             }
@@ -247,7 +247,7 @@ public class UISocialRanking : UIScreenBase
         if (ok && response != null)
         {
             savefollowers = ServerController.Decode<SocialRankingResponse>(response);
-            if (savefollowers.code == 0)
+            if (savefollowers.code == (int)TubiEnums.ServerExitCode.Ok)
             {
                 Fill(savefollowers.ranking, followersParentTrans);
             }
@@ -266,7 +266,7 @@ public class UISocialRanking : UIScreenBase
         if (ok && response != null)
         {
             saveranking = ServerController.Decode<SocialRankingResponse>(response);
-            if (saveranking.code == 0)
+            if (saveranking.code == (int)TubiEnums.ServerExitCode.Ok)
             {
                 Fill(saveranking.ranking, trendingParentTrans);
                 

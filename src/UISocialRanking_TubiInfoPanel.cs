@@ -141,7 +141,7 @@ public class UISocialRanking_TubiInfoPanel : UIScreenBase
         if (ok && response != null)
         {
             FollowResponse r = ServerController.Decode<FollowResponse>(response);
-            if (r.code == 0)
+            if (r.code == (int)TubiEnums.ServerExitCode.Ok)
             {
                 int ok1 = r.ok;
                 // The local record is deleted only if present, so a repeated stop response changes
@@ -169,7 +169,7 @@ public class UISocialRanking_TubiInfoPanel : UIScreenBase
         if (ok && response != null)
         {
             FollowResponse r = ServerController.Decode<FollowResponse>(response);
-            if (r.code == 0)
+            if (r.code == (int)TubiEnums.ServerExitCode.Ok)
             {
                 int ok1 = r.ok;
                 // This guard avoids saving a duplicate local follow record.

@@ -127,7 +127,7 @@ public class UIStoreAlertSoftCoin : UIScreenBase
 
             // Only code 0 updates balances; any other code leaves local money and hmoney
             // untouched.
-            if (serverResponse.code == 0)
+            if (serverResponse.code == (int)TubiEnums.ServerExitCode.Ok)
             {
                 // A negative value or an unchanged one is skipped, so change events fire only when
                 // a balance really moves.
@@ -145,7 +145,7 @@ public class UIStoreAlertSoftCoin : UIScreenBase
             }
             else
             {
-                if (serverResponse.code == 516 || serverResponse.code == 517)
+                if (serverResponse.code == (int)TubiEnums.ServerExitCode.AccountDoesnHaveSoftenough || serverResponse.code == (int)TubiEnums.ServerExitCode.AccountDoesnHaveHardenough)
                 {
                     Debug.Log("actualizamos soft y hard");
                 }

@@ -188,7 +188,7 @@ public class UITubiManagerTubiBoxEmpty : MonoBehaviour
         BuyItemResponse buyResponse = ServerController.Decode<BuyItemResponse>(response);
         // Code 0 means success: the house count grows by one, or becomes 1 if it was not positive,
         // and the slots are rebuilt.
-        if (buyResponse.code == 0)
+        if (buyResponse.code == (int)TubiEnums.ServerExitCode.Ok)
         {
             if (DAO.accounts.userAccount.tubi_house > 0)
             {
@@ -201,7 +201,7 @@ public class UITubiManagerTubiBoxEmpty : MonoBehaviour
             }
             parent.FillDataTubis();
         }
-        else if (buyResponse.code == 516 || buyResponse.code == 517)
+        else if (buyResponse.code == (int)TubiEnums.ServerExitCode.AccountDoesnHaveSoftenough || buyResponse.code == (int)TubiEnums.ServerExitCode.AccountDoesnHaveHardenough)
         {
             Debug.Log("actualizamos soft y hard");
             DAO.accounts.updateCurrency(buyResponse.hmoney, buyResponse.money, TubiEnums.CurrencyItemType.syncAccount, "syncBuyTubiSlot"); //sync con el server para asegurarnos que tenemos el pasta suficiente

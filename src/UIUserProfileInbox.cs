@@ -210,7 +210,7 @@ public class UIUserProfileInbox : MonoBehaviour
     {
         Debug.Log(response + " " + code);
         ServerFriendResponse searcher = ServerController.Decode<ServerFriendResponse>(response);
-        if (searcher.code == 0)
+        if (searcher.code == (int)TubiEnums.ServerExitCode.Ok)
         {
         }
     }
@@ -233,7 +233,7 @@ public class UIUserProfileInbox : MonoBehaviour
             if (ok)
             {
                 ClaimTierRewardData claimData = ServerController.Decode<ClaimTierRewardData>(response);
-                if (claimData.code == 0)
+                if (claimData.code == (int)TubiEnums.ServerExitCode.Ok)
                 {
                     if (claimData.gift_type == "tier_reward" || claimData.gift_type == "level_cap_reward")
                     {

@@ -508,7 +508,7 @@ public class UIWardropeItem : MonoBehaviour
 				// leaving the local ownership row in place.
 				switch (request.code)
 				{
-					case 0:
+					case (int)TubiEnums.ServerExitCode.Ok:
 						//Update money
 						//in case we bought the item with the hard currency
 						DAO.accounts.updateCurrency(request.hmoney, request.money, TubiEnums.CurrencyItemType.dressTubi, item.dress_family);
@@ -525,8 +525,8 @@ public class UIWardropeItem : MonoBehaviour
 						Equip();
 						break;
 
-					case 516:
-					case 517:
+					case (int)TubiEnums.ServerExitCode.AccountDoesnHaveSoftenough:
+					case (int)TubiEnums.ServerExitCode.AccountDoesnHaveHardenough:
 						//Update money
 						//in case we bought the item somewhere else
 						Debug.Log("actualizamos soft y hard");

@@ -275,7 +275,7 @@ namespace DB
 				Debug.Log("antes decode");
 				UserProfileResponse res = ServerController.Decode<UserProfileResponse>(response);
 				Debug.Log("despues decode num_characters"+res.num_characters);
-				if (res.code == 0) {
+				if (res.code == (int)TubiEnums.ServerExitCode.Ok) {
 					GM.Get().GetGUI(TubiEnums.GUIType.USERPROFILE).screen.GetComponent<UIProfile>().fill(res);
 					GM.Get().ShowGUI(TubiEnums.GUIType.USERPROFILE);
 
@@ -321,7 +321,7 @@ namespace DB
 				Debug.Log("antes decode");
 				UserProfileResponse res = ServerController.Decode<UserProfileResponse>(response);
 				Debug.Log("despues decode num_characters"+res.num_characters);
-				if (res.code == 0) {
+				if (res.code == (int)TubiEnums.ServerExitCode.Ok) {
                     UIUserProfile friendProfile = GM.Get().GetGUI(TubiEnums.GUIType.USERPROFILEEXTENDED).screen.GetComponent<UIUserProfile>();
                     // Unlike ProcessProfile, this only fills the screen and does not call ShowGUI,
                     // and it hands over the raw response too.

@@ -476,7 +476,7 @@ public void ProcessStartOpeningChest(string response,bool ok)
 if (ok && response!=null)
 {
 StartOpenChestResponse r=ServerController.Decode<StartOpenChestResponse>(response);
-if (r.code==0)
+if (r.code==(int)TubiEnums.ServerExitCode.Ok)
 {
 Cchests chesttochange=DAO.chests.getByid(r.chest_id);
 if (chesttochange.state==(int)TubiEnums.ChestState.ChestLocked)
@@ -517,7 +517,7 @@ public void ProcessBuyChest(string response, bool ok)
 if (ok && response != null)
 {
 BuyChestResponse buyChestResp = ServerController.Decode<BuyChestResponse>(response);
-if (buyChestResp.code == 0)
+if (buyChestResp.code == (int)TubiEnums.ServerExitCode.Ok)
 {
     Debug.Log("Hemos comprado el chest con exito");
     Cchests chesttochange = DAO.chests.getByid(buyChestResp.chestid);
@@ -696,7 +696,7 @@ public void ProcessWinReward(string response, bool ok)
 if (ok && response!=null)
 {
 GiverRewardResponse reward=ServerController.Decode<GiverRewardResponse>(response);
-if (reward.code==0)
+if (reward.code==(int)TubiEnums.ServerExitCode.Ok)
 {
 InsertReward(reward);
 }
@@ -720,7 +720,7 @@ Debug.Log("Servidor no Disponible.");
 /// </summary>
 public void InsertReward(GiverRewardResponse newobject)
 {
-if (newobject.code==0)
+if (newobject.code==(int)TubiEnums.ServerExitCode.Ok)
 {
 chestloot chestloot= reformatChestLoot(newobject.loot);
 Cchests_asigned_loot asigned_loot = new Cchests_asigned_loot();
@@ -843,7 +843,7 @@ if (ok && response != null)
 {
 testdarcofreResponse success = ServerController.Decode<testdarcofreResponse>(response);
 
-if (success.code == 0)
+if (success.code == (int)TubiEnums.ServerExitCode.Ok)
 {
 AddVictoryToChest();
 ServerSyncPlayer SSYNCQueryVar = new ServerSyncPlayer(true);
@@ -868,7 +868,7 @@ public void ProcessCofreTutorial(string response, bool ok)
 if (ok && response != null)
 {
 TutorialChestResponse Chestresp = ServerController.Decode<TutorialChestResponse>(response);
-if (Chestresp.code == 0)
+if (Chestresp.code == (int)TubiEnums.ServerExitCode.Ok)
 {
 GiverRewardResponse reward = new GiverRewardResponse();
 reward.id = Chestresp.chest.id;
