@@ -121,7 +121,7 @@ public class GameMode_SplashScreen :  GameMode_Base{
 							DAO.accounts.createAccount (newobject.accountid, newobject.nickname, newobject.init_soft, newobject.init_hard, newobject.userid);
 							DAO.accounts.userAccount.isnew = newobject.isnew;
 							if(newobject.isnew == 2)
-							DAO.accounts.userAccount.tutorial_step = 15;
+							DAO.accounts.userAccount.tutorial_step = (int)TutorialSteps.Complete;
 
 						} else {
                             //pide nick

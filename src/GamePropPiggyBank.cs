@@ -143,7 +143,7 @@ public class GamePropPiggyBank : GamePropBase
                 int porcent = (int)Mathf.Round(((100 * current_piggyCoins) / (pig_limit_coins)));
                 string state = string.Empty;
                 // Before tutorial step 14 the pig always stays idle.
-                if (DB.DAO.accounts.userAccount.tutorial_step > 13)
+                if (DB.DAO.accounts.userAccount.tutorial_step > (int)TubiEnums.TutorialSteps.Cerdito)
                 {
 
                     // Thresholds must rise poor < med < full; e.g. 20/50/90 gives 30% "poor" and

@@ -63,7 +63,7 @@ namespace DB
             // built here is tied to this device.
             newAccount.deviceid = ServerController.getUniqueID();
             newAccount.elo = 0;
-            newAccount.tutorial_step = 0;
+            newAccount.tutorial_step = (int)TubiEnums.TutorialSteps.Start;
             newAccount.userid = userid;
 
             // save assigns an id only when user_id is 0; a nonzero id that already exists silently
