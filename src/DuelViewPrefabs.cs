@@ -589,7 +589,7 @@ public class DuelViewPrefabs : MonoBehaviour
                 }
             }
 
-            ((List<GameObject>)destroylist).ForEach(child => Destroy(child));
+            destroylist.ForEach(child => Destroy(child));
 
 
             // Resetting the queues removes every child of those components, so this is skipped
@@ -631,7 +631,7 @@ public class DuelViewPrefabs : MonoBehaviour
                 }
             }
 
-            ((List<GameObject>)auras).ForEach(child => Destroy(child));
+            auras.ForEach(child => Destroy(child));
 
         }
 
@@ -660,7 +660,7 @@ public class DuelViewPrefabs : MonoBehaviour
                 }
             }
 
-            ((List<GameObject>)auras).ForEach(child => Destroy(child));
+            auras.ForEach(child => Destroy(child));
 
         }
 

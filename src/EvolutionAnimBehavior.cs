@@ -35,7 +35,7 @@ public class EvolutionAnimBehavior : StateMachineBehaviour
             //Actualizar el Custom del UI
             CharacterCustomizer customizer = animator.transform.parent.GetComponent<CharacterCustomizer>();
             if(customizer != null) {
-                customizer.stage = (TubiEnums.CharStage)(customizer.stage+1);
+                customizer.stage = customizer.stage+1;
                 customizer.Init();
                 animator.SetTrigger("Evolution_in");
             }

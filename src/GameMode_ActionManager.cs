@@ -287,27 +287,27 @@ public class GameMode_ActionManager : MonoBehaviour
             {
                 case TubiEnums.ServerRequests.SendGrind:
                     try{
-						AsyncActions.Add((ServerRequest)ServerController.Decode<ServerGrindPoint>(buffer[i].json));
+						AsyncActions.Add(ServerController.Decode<ServerGrindPoint>(buffer[i].json));
                    	}catch{}
                     break;
                 case TubiEnums.ServerRequests.BuyItem:
                     try{
-						AsyncActions.Add((ServerRequest)ServerController.Decode<ServerBuyItem>(buffer[i].json));
+						AsyncActions.Add(ServerController.Decode<ServerBuyItem>(buffer[i].json));
                    	}catch{}
                     break;
                 case TubiEnums.ServerRequests.SoftCurrency:
                     try{
-						AsyncActions.Add((ServerRequest)ServerController.Decode<ServerChangeSoft>(buffer[i].json));
+						AsyncActions.Add(ServerController.Decode<ServerChangeSoft>(buffer[i].json));
                    	}catch{}
                     break;
                 case TubiEnums.ServerRequests.Equip:
                     try{
-						AsyncActions.Add((ServerRequest)ServerController.Decode<ServerEquipItem>(buffer[i].json));
+						AsyncActions.Add(ServerController.Decode<ServerEquipItem>(buffer[i].json));
                    	}catch{}
                     break;
                 case TubiEnums.ServerRequests.OpenChest:
                     try{
-						AsyncActions.Add((ServerRequest)ServerController.Decode<ServerOpenchest>(buffer[i].json));
+						AsyncActions.Add(ServerController.Decode<ServerOpenchest>(buffer[i].json));
                    	}catch{}
                     break;
             }

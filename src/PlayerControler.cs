@@ -50,7 +50,7 @@ public class PlayerControler : MonoBehaviour {
         // restart it.
         if (instantiatedCoins == null)
         {
-            instantiatedCoins = (GameObject)Instantiate(coinBurstPrefab, Vector3.zero, Quaternion.Euler(-90, 0, 0));
+            instantiatedCoins = Instantiate(coinBurstPrefab, Vector3.zero, Quaternion.Euler(-90, 0, 0));
             instantiatedCoins.transform.SetParent(transform, false);
         }
         // Stopping first restarts the particles from the beginning when coins arrive while a burst
@@ -63,7 +63,7 @@ public class PlayerControler : MonoBehaviour {
     {
         if (instantiatedCoins == null)
         {
-            instantiatedCoins = (GameObject)Instantiate(hardCoinBurstPrefab, Vector3.zero, Quaternion.Euler(-90, 0, 0));
+            instantiatedCoins = Instantiate(hardCoinBurstPrefab, Vector3.zero, Quaternion.Euler(-90, 0, 0));
             instantiatedCoins.transform.SetParent(transform, false);
         }
         instantiatedCoins.GetComponent<ParticleSystem>().Stop();

@@ -102,7 +102,7 @@ public class PlayerSoundManager : MonoBehaviour {
 			if (audioSourcePool.ContainsKey (name)) {
 				audioSource = audioSourcePool [name];
 			} else {
-				GameObject go = (GameObject) Instantiate (audioSourcePrefab, transform.position, Quaternion.identity);
+				GameObject go = Instantiate (audioSourcePrefab, transform.position, Quaternion.identity);
 				go.name = "AudioSource_" + name;
 				audioSource = go.GetComponent<AudioSource> ();
 				audioSourcePool.Add (name, audioSource);

@@ -226,7 +226,7 @@ public class ServerController : MonoBehaviour {
 		// Social and Facebook ids are sent only when the player is logged in, and are empty
 		// otherwise.
 		if (UnityEngine.Social.localUser.authenticated)
-			loginData.googleid = ((UnityEngine.SocialPlatforms.IUserProfile)Social.localUser).id;
+			loginData.googleid = Social.localUser.id;
 		else
 			loginData.googleid = string.Empty;
 

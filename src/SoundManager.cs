@@ -68,7 +68,7 @@ public class SoundManager : MonoBehaviour
                 _instance = FindObjectOfType<SoundManager>();
                 if (_instance == null)
                 {
-                    GameObject go = Instantiate(TSResources.SoundManager._SoundManager.Load(), Vector3.zero,Quaternion.identity) as GameObject;
+                    GameObject go = Instantiate(TSResources.SoundManager._SoundManager.Load(), Vector3.zero,Quaternion.identity);
                     _instance = go.GetComponent<SoundManager>();
                 }
             }

@@ -165,7 +165,7 @@ public class TutorialManager  {
 		TutorialManager.DestroyMano ();
 
 		GameObject prefab = TSResources.GUI.Tutorial.HandTutorial.Load ();
-		mano = (GameObject) GameObject.Instantiate (prefab, new Vector3 (posx, posy, 0), Quaternion.identity);			
+		mano = GameObject.Instantiate (prefab, new Vector3 (posx, posy, 0), Quaternion.identity);			
 
 		Animator animator = mano.GetComponent<Animator> ();
 		animator.Play (state);
@@ -189,7 +189,7 @@ public class TutorialManager  {
 			else if(anchor == -1)
 				posy = parentRect.rect.yMin + posy;
 			
-			mano = (GameObject) GameObject.Instantiate (prefab, new Vector3 (posx, posy, 0), Quaternion.identity);
+			mano = GameObject.Instantiate (prefab, new Vector3 (posx, posy, 0), Quaternion.identity);
 			// worldPositionStays is true, so localPosition is set again below to place the hand in
 			// the parent's local coordinates.
 			mano.transform.SetParent(instantiateParent, true);

@@ -42,7 +42,7 @@ public class UIAnotherHouse : UIScreenBase
 		// Sets the starting button state from the room the house is already in. Later room changes
 		// arrive through OnFriendRoomChanged.
 		UpdateButtons(hc.currentRoom);
-		current_room = (RoomType)hc.currentRoom;
+		current_room = hc.currentRoom;
 
 		//ADD TUBI VISIT TO THE SCENE
 		visited_tubi = GameObject.Instantiate (visited_tubi_prefab);
@@ -91,7 +91,7 @@ public class UIAnotherHouse : UIScreenBase
 		UpdateButtons (ev.roomType);
 		// Kept so CloseScreen can switch the player's house to the last room seen. If no change
 		// event arrived, it keeps the room set in FillData.
-		current_room = (RoomType)ev.roomType;
+		current_room = ev.roomType;
 	}
 
 	public void UpdateButtons(RoomType room)

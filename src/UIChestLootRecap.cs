@@ -21,7 +21,7 @@ public class UIChestLootRecap : MonoBehaviour {
 	/// </summary>
 	public void InitSoft(int quantity)
 	{
-		GameObject go = Instantiate (recapBox, new Vector3 (0, 0, 0), Quaternion.identity) as GameObject;
+		GameObject go = Instantiate (recapBox, new Vector3 (0, 0, 0), Quaternion.identity);
 		go.transform.SetParent (parent, false);
 		go.GetComponent <UIChestLootRecapBox> ().InitSoft (quantity);
 		list.Add (go.GetComponent <UIChestLootRecapBox> ());
@@ -29,7 +29,7 @@ public class UIChestLootRecap : MonoBehaviour {
 
 	public void InitHard(int quantity)
 	{
-		GameObject go = Instantiate (recapBox, new Vector3 (0, 0, 0), Quaternion.identity) as GameObject;
+		GameObject go = Instantiate (recapBox, new Vector3 (0, 0, 0), Quaternion.identity);
 		go.transform.SetParent (parent, false);
 		go.GetComponent <UIChestLootRecapBox> ().InitHard (quantity);
 		list.Add (go.GetComponent <UIChestLootRecapBox> ());
@@ -37,7 +37,7 @@ public class UIChestLootRecap : MonoBehaviour {
 
 	public void InitMaterial(int quantity, Sprite image)
 	{
-		GameObject go = Instantiate (recapBox, new Vector3 (0, 0, 0), Quaternion.identity) as GameObject;
+		GameObject go = Instantiate (recapBox, new Vector3 (0, 0, 0), Quaternion.identity);
 		go.transform.SetParent (parent, false);
 		go.GetComponent <UIChestLootRecapBox> ().InitMaterial (quantity, image);
 		list.Add (go.GetComponent <UIChestLootRecapBox> ());
@@ -45,7 +45,7 @@ public class UIChestLootRecap : MonoBehaviour {
 
 	public void InitCard(int quantity, Sprite image, Sprite frame, int quality)
 	{
-		GameObject go = Instantiate (recapBox, new Vector3 (0, 0, 0), Quaternion.identity) as GameObject;
+		GameObject go = Instantiate (recapBox, new Vector3 (0, 0, 0), Quaternion.identity);
 		go.transform.SetParent (parent, false);
 		go.GetComponent <UIChestLootRecapBox> ().InitCard (quantity, image, frame, quality);
 		list.Add (go.GetComponent <UIChestLootRecapBox> ());

@@ -248,7 +248,7 @@ public class UIDeckSelector : UIScreenBase
     void createDeckCard(int position, int cardid)
     {
 
-        var card_item = (DB.Ccard_items)DB.DAO.card_items.getByid(cardid);
+        var card_item = DB.DAO.card_items.getByid(cardid);
 
         GameObject go = UnityEngine.Object.Instantiate(Resources.Load("GUI/CardsManager/GUI_CardsManager_Card", typeof(GameObject))) as GameObject;
         go.SetActive(true);

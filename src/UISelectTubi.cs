@@ -186,7 +186,7 @@ public class UISelectTubi : UIScreenBase
         // 512 by 1024.
         if (tubi == null)
         {
-            tubi = Instantiate(TubiPrefab, Vector3.zero, Quaternion.identity) as GameObject;
+            tubi = Instantiate(TubiPrefab, Vector3.zero, Quaternion.identity);
             tubiImage.texture = tubi.GetComponent<TubiOnCamera>().CreateRenderTexture(512, 1024);
         }
 

@@ -70,14 +70,14 @@ public class WebSocketController
 
             // Only a missing response or a 502 counts as retryable; any other non-200 status falls
             // through to the fatal branch below.
-            if ((resp == null || (int)resp.StatusCode == 502))
+            if ((resp == null || resp.StatusCode == 502))
             {
                 // Retries are granted only while the count is positive. A retry re-enters with 0,
                 // so one failure gets a single retry, and a second consecutive failure closes the
                 // connection.
                 if (reintentos > 0)
                 {
-                    if (resp != null && (int)resp.StatusCode == 502)
+                    if (resp != null && resp.StatusCode == 502)
                     {
                         Debug.Log("<color=red>longPolling status code 502......" + reintentos + "</color>");
                         // A 502 waits longer (3.5 s) than a missing response (1.2 s) before
@@ -97,7 +97,7 @@ public class WebSocketController
 
             }
 
-            if (resp == null || (int)resp.StatusCode != 200)
+            if (resp == null || resp.StatusCode != 200)
             {
                 if (resp != null) Debug.Log("Resp= [" + resp.StatusCode + "] " + resp.Message);
 
@@ -181,7 +181,7 @@ public class WebSocketController
         ws = new HTTPRequest(new Uri(WEBSOCKET_URI + "/post"), HTTPMethods.Post, (req, resp) =>
         {
 
-            if ((resp == null || (int)resp.StatusCode == 502))
+            if ((resp == null || resp.StatusCode == 502))
             {
                 int reint = (req.Tag == null ? 0 : (int)req.Tag);
                 
@@ -300,7 +300,7 @@ public class WebSocketController
 
         ws = new HTTPRequest(new Uri(WEBSOCKET_URI + "/long"), HTTPMethods.Post, (req, resp) =>
         {
-            if ((resp == null || (int)resp.StatusCode == 502))
+            if ((resp == null || resp.StatusCode == 502))
             {
                 int reint = (req.Tag == null ? 0 : (int)req.Tag);
 
@@ -322,7 +322,7 @@ public class WebSocketController
             }
             else
             {
-                if ((int)resp.StatusCode != 200)
+                if (resp.StatusCode != 200)
                 {
                     Debug.Log("Resp= [" + resp.StatusCode + "] " + resp.Message);
                     this.longClose = true;
@@ -391,7 +391,7 @@ public class WebSocketController
 
     private void OnError(WebSocket ws, Exception ex)
     {
-        if ((object)ex != null)
+        if (ex != null)
         {
             if (errorCallback != null)
             {

@@ -45,14 +45,14 @@ namespace DB
 			// gives null when no such asset exists.
 			System.Text.StringBuilder sb = new System.Text.StringBuilder ("Materials/").Append (material.name);
 			Debug.Log(sb.ToString ());
-			Sprite sprite = (Sprite)Resources.Load<Sprite> (sb.ToString());
+			Sprite sprite = Resources.Load<Sprite> (sb.ToString());
 			return sprite;		
 		}
 
 		public Sprite GetMaterialSprite(int materialid){
 			// An unknown material id throws here, before any load is tried.
 			System.Text.StringBuilder sb = new System.Text.StringBuilder ("Materials/").Append (getByid (materialid).name);
-			Sprite sprite = (Sprite)Resources.Load<Sprite> (sb.ToString());
+			Sprite sprite = Resources.Load<Sprite> (sb.ToString());
 			return sprite;		
 		}
 

@@ -143,7 +143,7 @@ namespace DB
 		public Cminigame_game_balance getByid(string _pk) 
 		{
 			Cminigame_game_balance result = null;
-			datos.TryGetValue((string)_pk, out result);
+			datos.TryGetValue(_pk, out result);
 			return result;
 		}
 		

@@ -177,7 +177,7 @@ namespace DB
 		public Cminigame_jumper getByid(int _pk) 
 		{
 			Cminigame_jumper result = null;
-			datos.TryGetValue((int)_pk, out result);
+			datos.TryGetValue(_pk, out result);
 			return result;
 		}
 		

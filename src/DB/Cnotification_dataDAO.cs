@@ -74,7 +74,7 @@ namespace DB
 		public Cnotification_data getByid(int _pk) 
 		{
 			Cnotification_data result = null;
-			datos.TryGetValue((int)_pk, out result);
+			datos.TryGetValue(_pk, out result);
 			return result;
 		}
 		
