@@ -22,8 +22,7 @@ public class CharacterPartCustomizer
         // match and the path is returned unchanged.
         if (path_replaces.ContainsKey(path_no_last))
         {
-            string right_path = path_replaces[path_no_last] + path.Substring(idx_last_slash);
-            return right_path;
+            return path_replaces[path_no_last] + path.Substring(idx_last_slash);
         }
         else
         {

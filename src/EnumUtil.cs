@@ -18,8 +18,6 @@ public static class EnumUtil
         System.Array  values = Enum.GetValues(typeof(T)) ;
         System.Random random = new System.Random() ;
         // Next(Length) gives 0 to Length-1; an enum with no members throws.
-        T randomBar =  (T)values.GetValue(random.Next(values.Length));
-        
-        return randomBar;
+        return (T)values.GetValue(random.Next(values.Length));
     }
 }

@@ -343,8 +343,7 @@ public class GameMode_PlayerStatusManager : MonoBehaviour
         float fatigue = GameMode_Base.Get().PlayerStatus.getStatus().fatigue;
         float happiness = GameMode_Base.Get().PlayerStatus.getStatus().happiness;
         float bladder = GameMode_Base.Get().PlayerStatus.getStatus().hunger;
-        int percent = (int)((hunger + hygiene + fatigue + happiness + bladder) / 5);
-        return percent;
+        return (int)((hunger + hygiene + fatigue + happiness + bladder) / 5);
     }
 
     /// <summary>

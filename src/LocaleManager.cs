@@ -257,8 +257,7 @@ public class LocaleManager {
 			return null;
 		}
 
-		string var = text.Substring(first_separator + label.Length, end_separator - first_separator - label.Length);
-		return var;
+		return text.Substring(first_separator + label.Length, end_separator - first_separator - label.Length);
 	}
 
 	public static string formatTime(float time) {
@@ -348,8 +347,7 @@ public class LocaleManager {
 		current_date *= 60;
 
 		int secs = (int)current_date;
-		DateTime dt = default_stating_date.Add(new TimeSpan(days, hours, mins, secs));
-		return dt;
+		return default_stating_date.Add(new TimeSpan(days, hours, mins, secs));
 
 	}
 
@@ -382,9 +380,7 @@ public class LocaleManager {
 	}
 	public static DateTime formatDate(int month, int year) {
 		
-		DateTime dt = default_stating_date.AddMonths (month - 1).AddYears (year);
-
-		return dt;
+		return default_stating_date.AddMonths (month - 1).AddYears (year);
 	}
 
 	public static float DeFormatDate(DateTime current_date) {

@@ -418,9 +418,7 @@ public class Module_Decorations : ModuleBase
 
     public DecorationAnchor getDecorationAnchor(TubiEnums.DecoFamily family)
     {
-        DecorationAnchor anchor = decorationAnchors.Find(da => da.anchorType == family);
-
-        return anchor;
+        return decorationAnchors.Find(da => da.anchorType == family);
     }
 
 

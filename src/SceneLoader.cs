@@ -63,7 +63,6 @@ public static class SceneLoader
 
     public static AsyncOperation LoadSceneAdditive(string sceneName)
     {
-        AsyncOperation ao = SceneManager.LoadSceneAsync(sceneName, LoadSceneMode.Additive);
-        return ao;
+        return SceneManager.LoadSceneAsync(sceneName, LoadSceneMode.Additive);
     }
 }

@@ -190,8 +190,7 @@ public class ServerController : MonoBehaviour {
 	public  long GetTime(){
 		TimeSpan t = DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, System.DateTimeKind.Utc);
 		long secondsSinceEpoch = (long)t.TotalSeconds;
-		long ret = serverTime+ secondsSinceEpoch - offsetStartTime;
-		return ret;
+		return serverTime+ secondsSinceEpoch - offsetStartTime;
 	}
 
 	public static long getLocalTime(){

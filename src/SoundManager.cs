@@ -373,8 +373,7 @@ public class SoundManager : MonoBehaviour
     /// </summary>
     public AudioClip GetSoundClip(string name)
     {
-        AudioClip audio = soundPool[name].audio;
-        return audio; 
+        return soundPool[name].audio;
     }
 
     /// <summary>

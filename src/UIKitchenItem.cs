@@ -225,8 +225,7 @@ public class UIKitchenItem : MonoBehaviour, IBeginDragHandler, IDragHandler, IEn
 		RectTransform headRect = GameMode_Base.Get().Player.charCustom.getCustomPart(TubiEnums.CharPartType.Head).renderer.gameObject.GetComponentInChildren<RectTransform>(true);
 		// Maps the head child's viewport position to coordinates centred on the head rect. For
 		// example, viewport (0.5,0.75) in a 200x400 rect gives (0,100).
-		Vector2 mouthPoint = new Vector2(viewportPoint.x * headRect.rect.width - headRect.rect.width * 0.5f, viewportPoint.y * headRect.rect.height - headRect.rect.height * 0.5f);
-		return mouthPoint;
+		return new Vector2(viewportPoint.x * headRect.rect.width - headRect.rect.width * 0.5f, viewportPoint.y * headRect.rect.height - headRect.rect.height * 0.5f);
 	}
 
 	private IEnumerator HungryTutorialComplete(float waitTime)

@@ -89,8 +89,7 @@ namespace DB
             }
             // Finds the sprite by exact name. Returns null if no sprite matches. If names repeat,
             // the first loaded one is used.
-            UnityEngine.Sprite s = scards.Find(item => item.name == card.card_image);
-            return s;
+            return scards.Find(item => item.name == card.card_image);
         }
 
         /// <summary>

@@ -90,8 +90,7 @@ public class CcharactersDAO
         // Hygiene and bladder are averaged into a single term before the four-way average. For
         // example, hunger 80, hygiene 60, bladder 40, happiness 70 and fatigue 50 give (80 + 50 +
         // 70 + 50) / 4 = 62.5.
-        float actividad      = (c.hunger + (c.hygiene + c.bladder) / 2 + c.happiness + c.fatigue) / 4;
-        return actividad;
+        return (c.hunger + (c.hygiene + c.bladder) / 2 + c.happiness + c.fatigue) / 4;
         }
 
 
@@ -285,8 +284,7 @@ public class CcharactersDAO
 
         // InverseLerp clamps the result to 0..1, so xp outside the level span reads as empty or
         // full.
-        float percent = Mathf.InverseLerp(exp0, exp1, currentChar.xp);
-        return percent;
+        return Mathf.InverseLerp(exp0, exp1, currentChar.xp);
         }
 
     public int getMoneyToLevel(int level_init, int level_end)
@@ -308,9 +306,7 @@ public class CcharactersDAO
         {
         // Level 1 always needs 0 xp. For example, with base 10, multiplier 1 and exponent 2, level
         // 2 needs 10 xp and level 3 needs 40.
-        float exp = Mathf.Pow((lev - 1f) * experience_multiplier, experience_exponent) * experience_base;
-
-        return exp;
+        return Mathf.Pow((lev - 1f) * experience_multiplier, experience_exponent) * experience_base;
         }
 
 
@@ -647,8 +643,7 @@ public class CcharactersDAO
         // Only the directory of the known face sprite is reused, so all faces must sit in the same
         // Resources folder and follow the same numbered name.
         string loadPath = Path.GetDirectoryName(TSResources.MoodFaces.sprite_common_face_mood_01.Path) + "/sprite_common_face_mood_0" + faceIDIndex;
-        Sprite moodFaceSprite = Resources.Load<Sprite>(loadPath);
-        return moodFaceSprite;
+        return Resources.Load<Sprite>(loadPath);
         }
 
     public int getCharacterHealth(Ccharacters character)

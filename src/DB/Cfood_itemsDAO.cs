@@ -47,8 +47,7 @@ using UnityEngine;
                 return null;
             }
             StringBuilder strResourceSprite = new StringBuilder("Foods/food").Append(food.id);            
-            Sprite resourceSprite = Resources.Load<Sprite>(strResourceSprite.ToString());
-            return resourceSprite;
+            return Resources.Load<Sprite>(strResourceSprite.ToString());
         }
 
         /// <summary>
@@ -56,8 +55,7 @@ using UnityEngine;
         /// </summary>
         public Sprite GetFoodSprite(int foodid) {            
             StringBuilder strResourceSprite = new StringBuilder("Foods/food").Append(foodid);            
-            Sprite resourceSprite = Resources.Load<Sprite>(strResourceSprite.ToString());
-            return resourceSprite;
+            return Resources.Load<Sprite>(strResourceSprite.ToString());
         }
 
         public List<Cfood_items> getByMinlevelAndAvailable(int _minlevel, int _available) {

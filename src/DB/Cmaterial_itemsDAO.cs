@@ -45,15 +45,13 @@ namespace DB
 			// gives null when no such asset exists.
 			System.Text.StringBuilder sb = new System.Text.StringBuilder ("Materials/").Append (material.name);
 			Debug.Log(sb.ToString ());
-			Sprite sprite = Resources.Load<Sprite> (sb.ToString());
-			return sprite;		
+			return Resources.Load<Sprite> (sb.ToString());
 		}
 
 		public Sprite GetMaterialSprite(int materialid){
 			// An unknown material id throws here, before any load is tried.
 			System.Text.StringBuilder sb = new System.Text.StringBuilder ("Materials/").Append (getByid (materialid).name);
-			Sprite sprite = Resources.Load<Sprite> (sb.ToString());
-			return sprite;		
+			return Resources.Load<Sprite> (sb.ToString());
 		}
 
 		public Cmaterial_items getRandomMaterial(int _level, bool is_chest, bool is_grind){

@@ -42,8 +42,7 @@ namespace DB
         {
             // Take the reference image from a country in the TS table to find the path.
             var path = System.IO.Path.GetDirectoryName (TSResources.Countries.country_1.Path) + "/country_" + you.country;
-            var sprite = Resources.Load<Sprite>(path);
-            return sprite;
+            return Resources.Load<Sprite>(path);
         }
 
         /// <summary>
@@ -53,8 +52,7 @@ namespace DB
         public Sprite GetCharacterPortrait(int youtubers_list_id, TubiEnums.CharStage stage = TubiEnums.CharStage.Adult)
         {
             var path = CharacterPartCustomizer.GetCharPortraitPath((TubiEnums.CharType) youtubers_list_id, stage);
-            var sprite = Resources.Load<Sprite>(path);
-            return sprite;
+            return Resources.Load<Sprite>(path);
         }
 
         /// <summary>
@@ -64,8 +62,7 @@ namespace DB
         public Sprite GetCharacterPortraitFull(int youtubers_list_id)
         {
             var path = CharacterPartCustomizer.GetCharBasePath((TubiEnums.CharType) youtubers_list_id) + "/Portraits/full_body";
-            var sprite = Resources.Load<Sprite>(path);
-            return sprite;
+            return Resources.Load<Sprite>(path);
         }
 
          /// <summary>
