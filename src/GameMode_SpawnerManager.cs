@@ -119,10 +119,10 @@ public class GameMode_SpawnerManager : MonoBehaviour {
 				}
 			}
 
-			CharacterSpawnPoint CSP = customSpawnPoint.GetComponent<CharacterSpawnPoint>();
-			if(CSP != null)
+			CharacterSpawnPoint spawnPoint = customSpawnPoint.GetComponent<CharacterSpawnPoint>();
+			if(spawnPoint != null)
 			{
-				CSP.enableChilds();
+				spawnPoint.enableChilds();
 			}
 		}
 		return customSpawnPoint;

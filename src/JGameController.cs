@@ -722,9 +722,9 @@ public class JGameController : MonoBehaviour
         // width must be positive or the loop never ends.
         for (float i = minX; i < maxX; i += platformXSize)
         {
-            GameObject ngb = Instantiate(Restartplatform, new Vector3(i, this.currentDistance - 4, 0f), Quaternion.identity);
-            ngb.GetComponent<JPlatform>().jumpForce = jumpForce;
-            ngb.GetComponent<JPlatform>().setType(JumperEnums.PlatformsTypes.Common);
+            GameObject restartPlatformCopy = Instantiate(Restartplatform, new Vector3(i, this.currentDistance - 4, 0f), Quaternion.identity);
+            restartPlatformCopy.GetComponent<JPlatform>().jumpForce = jumpForce;
+            restartPlatformCopy.GetComponent<JPlatform>().setType(JumperEnums.PlatformsTypes.Common);
         }
         Camera.main.transform.position = new Vector3(0, this.currentDistance, -10);
         int value = 1;
@@ -863,19 +863,19 @@ public class JGameController : MonoBehaviour
 
             DAO.jumper_score.save(js);
 
-            ServerJumper j = new ServerJumper();
+            ServerJumper jumperRequest = new ServerJumper();
 
-            j.acc = (int)TubiEnums.ServerRequests.Jumper;
-            j.character_id = DAO.characters.currentChar.id;
-            j.oneeyekilled = enemies.FindAll(e => e == JumperEnums.Enemytype.oneeye).Count;
-            j.robotkilled = enemies.FindAll(e => e == JumperEnums.Enemytype.robot).Count;
-            j.money = this.SoftMoney - LastMoney;
-            j.spring = powerups.FindAll(pw => pw == JumperEnums.PowerUp.spring).Count;
-            j.rocket = powerups.FindAll(pw => pw == JumperEnums.PowerUp.rocket).Count;
-            j.shoes = powerups.FindAll(pw => pw == JumperEnums.PowerUp.shoes).Count;
-            j.shield = powerups.FindAll(pw => pw == JumperEnums.PowerUp.shield).Count;
-            j.score = (int)Score;
-            j.distance = (int)currentDistance;
+            jumperRequest.acc = (int)TubiEnums.ServerRequests.Jumper;
+            jumperRequest.character_id = DAO.characters.currentChar.id;
+            jumperRequest.oneeyekilled = enemies.FindAll(e => e == JumperEnums.Enemytype.oneeye).Count;
+            jumperRequest.robotkilled = enemies.FindAll(e => e == JumperEnums.Enemytype.robot).Count;
+            jumperRequest.money = this.SoftMoney - LastMoney;
+            jumperRequest.spring = powerups.FindAll(pw => pw == JumperEnums.PowerUp.spring).Count;
+            jumperRequest.rocket = powerups.FindAll(pw => pw == JumperEnums.PowerUp.rocket).Count;
+            jumperRequest.shoes = powerups.FindAll(pw => pw == JumperEnums.PowerUp.shoes).Count;
+            jumperRequest.shield = powerups.FindAll(pw => pw == JumperEnums.PowerUp.shield).Count;
+            jumperRequest.score = (int)Score;
+            jumperRequest.distance = (int)currentDistance;
             // LastMoney is set to the total sent, and the enemy and power-up tallies are cleared,
             // so the next send holds only new values.
             this.LastMoney = SoftMoney;
@@ -883,7 +883,7 @@ public class JGameController : MonoBehaviour
             powerups.Clear();
             enemies = new List<JumperEnums.Enemytype>();
             powerups = new List<JumperEnums.PowerUp>();
-            GameMode_Base.Get().ActionManager.SendToServerAsync(j);
+            GameMode_Base.Get().ActionManager.SendToServerAsync(jumperRequest);
            
         }
     }

@@ -500,13 +500,13 @@ public class ServerController : MonoBehaviour {
 			}
 		}
 		(data as ServerRequest).key = genCRC (data);
-		ServerRequests crt = (ServerRequests)(data as ServerRequest).acc;
-		Debug.Log ("<color=orange>====>>>> SEND URL = " + URL +crt.ToString ()+".php"+ "</color>");
+		ServerRequests requestType = (ServerRequests)(data as ServerRequest).acc;
+		Debug.Log ("<color=orange>====>>>> SEND URL = " + URL +requestType.ToString ()+".php"+ "</color>");
 
 
 
 		Debug.Log ("<color=orange>====>>>> SEND DATA = " + JsonConvert.SerializeObject (data) + "</color>");
-		HTTPRequest request = new HTTPRequest(new Uri(URL+crt.ToString ()+".php"), HTTPMethods.Post, (req, resp) =>{
+		HTTPRequest request = new HTTPRequest(new Uri(URL+requestType.ToString ()+".php"), HTTPMethods.Post, (req, resp) =>{
 		HideLoading ();
 			bool result = false;
 			Debug.Log ("req.State: "+req.State);

@@ -156,22 +156,22 @@ public class StateCardsDuel : BaseLogedState
             // The progression event id grows with the tutorial number: tutorial 2 gives
             // "00300_ftueToturialDuel02".
             Tracker.trackFirstTimeUX(GAProgressionStatus.Start, ((currenttutorial + 1) * 100).ToString("00000") + "_ftueToturialDuel" + currenttutorial.ToString("00"));
-            ServerStartDuel ssd = new ServerStartDuel();
-            ssd.acc = (int)TubiEnums.ServerRequests.StartDuel;
-            ssd.deckid = currentdeck;
+            ServerStartDuel startDuelRequest = new ServerStartDuel();
+            startDuelRequest.acc = (int)TubiEnums.ServerRequests.StartDuel;
+            startDuelRequest.deckid = currentdeck;
             // Stats are truncated to int by the casts, e.g. 73.9 hunger is sent as 73.
-            ssd.hunger = (int)DAO.characters.currentChar.hunger;
-            ssd.hygiene = (int)DAO.characters.currentChar.hygiene;
-            ssd.bladder = (int)DAO.characters.currentChar.bladder;
-            ssd.happiness = (int)DAO.characters.currentChar.happiness;
-            ssd.fatigue = (int)DAO.characters.currentChar.fatigue;
-            ssd.wellness = (int)DAO.characters.currentChar.wellness;
-            ssd.charid = DAO.characters.currentChar.id;
+            startDuelRequest.hunger = (int)DAO.characters.currentChar.hunger;
+            startDuelRequest.hygiene = (int)DAO.characters.currentChar.hygiene;
+            startDuelRequest.bladder = (int)DAO.characters.currentChar.bladder;
+            startDuelRequest.happiness = (int)DAO.characters.currentChar.happiness;
+            startDuelRequest.fatigue = (int)DAO.characters.currentChar.fatigue;
+            startDuelRequest.wellness = (int)DAO.characters.currentChar.wellness;
+            startDuelRequest.charid = DAO.characters.currentChar.id;
 
-            ssd.friend_id = null;
+            startDuelRequest.friend_id = null;
             if (friend_id!=string.Empty)
             {
-                ssd.friend_id = friend_id;
+                startDuelRequest.friend_id = friend_id;
             }
 
             Debug.Log("El tutorial esta en:" + TutorialManager.GetCurrentTutorial());
@@ -179,44 +179,44 @@ public class StateCardsDuel : BaseLogedState
             // real-game branch below always sends bot 0.
             if (DAO.accounts.userAccount.tutorial_cards == 0)
             {
-                ssd.bot = 1;
+                startDuelRequest.bot = 1;
             }
             else
             {
-                ssd.bot = 0;
+                startDuelRequest.bot = 0;
             }
             // Cleared before each request so that only a cancelDuel call made after sending can
             // drop the reply.
             cancelduel = false;
-            GameMode_Base.Get().ActionManager.SendToServer(ssd, ProcessStartDuel);
+            GameMode_Base.Get().ActionManager.SendToServer(startDuelRequest, ProcessStartDuel);
         }
         else
         {
-            ServerStartDuel ssd = new ServerStartDuel();
-            ssd.acc = (int)TubiEnums.ServerRequests.StartDuel;
-            ssd.deckid = currentdeck;
-            ssd.hunger = (int)DAO.characters.currentChar.hunger;
-            ssd.hygiene = (int)DAO.characters.currentChar.hygiene;
-            ssd.bladder = (int)DAO.characters.currentChar.bladder;
-            ssd.happiness = (int)DAO.characters.currentChar.happiness;
-            ssd.fatigue = (int)DAO.characters.currentChar.fatigue;
-            ssd.wellness = (int)DAO.characters.currentChar.wellness;
-            ssd.charid = DAO.characters.currentChar.id;
-            ssd.friend_id = null;
+            ServerStartDuel startDuelRequest = new ServerStartDuel();
+            startDuelRequest.acc = (int)TubiEnums.ServerRequests.StartDuel;
+            startDuelRequest.deckid = currentdeck;
+            startDuelRequest.hunger = (int)DAO.characters.currentChar.hunger;
+            startDuelRequest.hygiene = (int)DAO.characters.currentChar.hygiene;
+            startDuelRequest.bladder = (int)DAO.characters.currentChar.bladder;
+            startDuelRequest.happiness = (int)DAO.characters.currentChar.happiness;
+            startDuelRequest.fatigue = (int)DAO.characters.currentChar.fatigue;
+            startDuelRequest.wellness = (int)DAO.characters.currentChar.wellness;
+            startDuelRequest.charid = DAO.characters.currentChar.id;
+            startDuelRequest.friend_id = null;
             if (friend_id != string.Empty)
             {
-                ssd.friend_id = friend_id;
+                startDuelRequest.friend_id = friend_id;
             }
             if (DAO.accounts.userAccount.tutorial_cards == 0)
             {
-                ssd.bot = 1;
+                startDuelRequest.bot = 1;
             }
             else
             {
-                ssd.bot = 0;
+                startDuelRequest.bot = 0;
             }
             cancelduel = false;
-            GameMode_Base.Get().ActionManager.SendToServer(ssd, ProcessStartDuel);
+            GameMode_Base.Get().ActionManager.SendToServer(startDuelRequest, ProcessStartDuel);
         }
     }
 
@@ -249,16 +249,16 @@ public class StateCardsDuel : BaseLogedState
     {
         if (ok && response != null)
         {
-            StartDuelResponse sdr = ServerController.Decode<StartDuelResponse>(response);
-            if (sdr.code == (int)TubiEnums.ServerExitCode.Ok)
+            StartDuelResponse startDuelResponse = ServerController.Decode<StartDuelResponse>(response);
+            if (startDuelResponse.code == (int)TubiEnums.ServerExitCode.Ok)
             {
                 // A successful reply that arrives after cancelDuel leaves the GUI untouched and
                 // connects to nothing.
                 if (!cancelduel)
                 {
-                    string host = sdr.address;
-                    int port = sdr.port;
-                    string debugStr = sdr.gameid;
+                    string host = startDuelResponse.address;
+                    int port = startDuelResponse.port;
+                    string debugStr = startDuelResponse.gameid;
                     int numtutorials = DAO.tutorial.numtutorials();
                     int currenttutorial = 1;
                     if (DAO.account_progress.getByid("ap_tutorial") != null)
@@ -298,7 +298,7 @@ public class StateCardsDuel : BaseLogedState
             else
             {
 
-                Debug.Log("error code=" + sdr.code);
+                Debug.Log("error code=" + startDuelResponse.code);
                 GM.Get().ShowAlert(LocaleManager.getLiteral("_ui_server_connection_error_alert_title"), LocaleManager.getLiteral("_ui_server_connection_error_alert_desc"), LocaleManager.getLiteral("_ui_accept"), false, null);
 
                 if (DAO.accounts.userAccount.tutorial_cards == 0)

@@ -138,9 +138,9 @@ public class UIChestHall : UIScreenBase {
 	}
 
     public void testbutton(){
-        Servertestedarcofre _testchestopen = new Servertestedarcofre();
-        _testchestopen.acc = (int)TubiEnums.ServerRequests.testdarcofre;
-        GameMode_Base.Get().ActionManager.SendToServer(_testchestopen, DAO.chests.Processdarcofre);
+        Servertestedarcofre testChestRequest = new Servertestedarcofre();
+        testChestRequest.acc = (int)TubiEnums.ServerRequests.testdarcofre;
+        GameMode_Base.Get().ActionManager.SendToServer(testChestRequest, DAO.chests.Processdarcofre);
     }
 
 	public void ForceOpenCurrentChest(){

@@ -480,25 +480,25 @@ public class UIRoomDesign : UIScreenBase
     {
         if (ok && response != null)
         {
-            BuyItemResponse commntResponse = ServerController.Decode<BuyItemResponse>(response);
-            if (commntResponse.code == (int)TubiEnums.ServerExitCode.Ok)
+            BuyItemResponse buyResponse = ServerController.Decode<BuyItemResponse>(response);
+            if (buyResponse.code == (int)TubiEnums.ServerExitCode.Ok)
             {
-                Cdeco_items item = DAO.deco_items.getByid(commntResponse.itemid);
+                Cdeco_items item = DAO.deco_items.getByid(buyResponse.itemid);
                 // When the returned item id has no deco item, a generic currency reason is used
                 // instead of one naming the deco family.
                 if (item == null)
                 {
-                    DAO.accounts.updateCurrency(commntResponse.hmoney, commntResponse.money, TubiEnums.CurrencyItemType.houseEnhance, "upgrade_material");
+                    DAO.accounts.updateCurrency(buyResponse.hmoney, buyResponse.money, TubiEnums.CurrencyItemType.houseEnhance, "upgrade_material");
                 }
                 else 
                 {
-                    DAO.accounts.updateCurrency(commntResponse.hmoney, commntResponse.money, TubiEnums.CurrencyItemType.houseEnhance, "upgrade_" + item.deco_family);
+                    DAO.accounts.updateCurrency(buyResponse.hmoney, buyResponse.money, TubiEnums.CurrencyItemType.houseEnhance, "upgrade_" + item.deco_family);
                 }
 
                 // The slot index comes from the server reply, not from the button that was
                 // pressed, so the reply must echo the index sent in the request.
-                GetNeed(commntResponse.index);
-                materialstate[commntResponse.index] = TubiEnums.materialstates.allreadybuy;
+                GetNeed(buyResponse.index);
+                materialstate[buyResponse.index] = TubiEnums.materialstates.allreadybuy;
 
                 ChangeButtons();
             }
@@ -506,10 +506,10 @@ public class UIRoomDesign : UIScreenBase
             {
                 // On insufficient funds the server's balances overwrite the local ones so the
                 // client matches the server.
-                if (commntResponse.code == (int)TubiEnums.ServerExitCode.AccountDoesnHaveHardenough || commntResponse.code == (int)TubiEnums.ServerExitCode.AccountDoesnHaveSoftenough)
+                if (buyResponse.code == (int)TubiEnums.ServerExitCode.AccountDoesnHaveHardenough || buyResponse.code == (int)TubiEnums.ServerExitCode.AccountDoesnHaveSoftenough)
                 {
                     Debug.Log("actualizamos soft y hard");
-                    DAO.accounts.updateCurrency(commntResponse.hmoney, commntResponse.money, TubiEnums.CurrencyItemType.syncAccount, "houseUpgradeDecoError_" + commntResponse.code);
+                    DAO.accounts.updateCurrency(buyResponse.hmoney, buyResponse.money, TubiEnums.CurrencyItemType.syncAccount, "houseUpgradeDecoError_" + buyResponse.code);
                 }
                 else
                 {

@@ -82,9 +82,9 @@ public class UISocialRanking : UIScreenBase
         followersLimitText.text = LocaleManager.getLiteral("_ui_social_followers");
 
         // The trending tab is requested on open, so it is shown by default.
-        ServerSocialRanking c = new ServerSocialRanking();
-        c.acc = (int)TubiEnums.ServerRequests.SocialRanking;
-        GameMode_Base.Get().ActionManager.SendToServer(c, processSocialRanking); 
+        ServerSocialRanking rankingRequest = new ServerSocialRanking();
+        rankingRequest.acc = (int)TubiEnums.ServerRequests.SocialRanking;
+        GameMode_Base.Get().ActionManager.SendToServer(rankingRequest, processSocialRanking); 
 
     }
 
@@ -192,27 +192,27 @@ public class UISocialRanking : UIScreenBase
     /// Draws from the cached response when there is one. Otherwise it moves the placeholders under
     /// the tab's panel and asks the server, and _callback later decodes, caches and fills.
     /// </summary>
-    public void FillAll(SocialRankingResponse SRR, System.Action<string, bool> _callback, Transform ParentTrans, TubiEnums.social type)
+    public void FillAll(SocialRankingResponse rankingResponse, System.Action<string, bool> _callback, Transform ParentTrans, TubiEnums.social type)
     {
-        if (SRR == null)
+        if (rankingResponse == null)
         {
             ChangepreTubisParent(ParentTrans);
             switch (type)
             {
                 case TubiEnums.social.ranking:
-                    ServerSocialRanking c = new ServerSocialRanking();
-                    c.acc = (int)TubiEnums.ServerRequests.SocialRanking;
-                    GameMode_Base.Get().ActionManager.SendToServer(c, _callback);
+                    ServerSocialRanking rankingRequest = new ServerSocialRanking();
+                    rankingRequest.acc = (int)TubiEnums.ServerRequests.SocialRanking;
+                    GameMode_Base.Get().ActionManager.SendToServer(rankingRequest, _callback);
                     break;
                 case TubiEnums.social.follower:
-                    ServerSocialFollower d = new ServerSocialFollower();
-                    d.acc = (int)TubiEnums.ServerRequests.SocialFollower;
-                    GameMode_Base.Get().ActionManager.SendToServer(d, _callback);
+                    ServerSocialFollower followerRequest = new ServerSocialFollower();
+                    followerRequest.acc = (int)TubiEnums.ServerRequests.SocialFollower;
+                    GameMode_Base.Get().ActionManager.SendToServer(followerRequest, _callback);
                     break;
                 case TubiEnums.social.following:
-                    ServerSocialFollowing e = new ServerSocialFollowing();
-                    e.acc = (int)TubiEnums.ServerRequests.SocialFollowing;
-                    GameMode_Base.Get().ActionManager.SendToServer(e, _callback);
+                    ServerSocialFollowing followingRequest = new ServerSocialFollowing();
+                    followingRequest.acc = (int)TubiEnums.ServerRequests.SocialFollowing;
+                    GameMode_Base.Get().ActionManager.SendToServer(followingRequest, _callback);
                     break;
             }
 
@@ -220,7 +220,7 @@ public class UISocialRanking : UIScreenBase
         }
         else
         {
-            Fill(SRR.ranking, ParentTrans);
+            Fill(rankingResponse.ranking, ParentTrans);
         }
     }
 

@@ -160,19 +160,19 @@ public class UITubiManagerTubiBoxEmpty : MonoBehaviour
                 // otherwise the store opens instead.
                 if (DAO.accounts.spendHardCurrency(money, TubiEnums.CurrencyItemType.tubiSlot, "TubiSlot_" + house.level )) {
 
-                    ServerBuyItem bmsg = new ServerBuyItem();
-                    bmsg.acc = (int)TubiEnums.ServerRequests.BuyItem;
-                    bmsg.amount = 1;
-                    bmsg.character_id = DAO.characters.currentChar.id;
+                    ServerBuyItem buyRequest = new ServerBuyItem();
+                    buyRequest.acc = (int)TubiEnums.ServerRequests.BuyItem;
+                    buyRequest.amount = 1;
+                    buyRequest.character_id = DAO.characters.currentChar.id;
 
-                    bmsg.hmoney = money;
-                    bmsg.itemid = house.level;
+                    buyRequest.hmoney = money;
+                    buyRequest.itemid = house.level;
                     // The request names the next house, one past the stored count.
-                    bmsg.house = DAO.accounts.userAccount.tubi_house + 1;
-                    bmsg.type = TubiEnums.Itemtype.TUBISLOT;
+                    buyRequest.house = DAO.accounts.userAccount.tubi_house + 1;
+                    buyRequest.type = TubiEnums.Itemtype.TUBISLOT;
 
                     GameMode_Base.Get().ActionManager.SendToServer(
-                        bmsg,
+                        buyRequest,
                         processBuy);
                 }
                 else {

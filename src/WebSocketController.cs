@@ -376,8 +376,8 @@ public class WebSocketController
             Debug.Log("message callback no es null");
             // Each message is turned into a DuelCardsReceive before the callback; a malformed
             // piece throws from here.
-            DuelCardsReceive DCR = JsonConvert.DeserializeObject<DuelCardsReceive>(message);
-            messageCallback(DCR);
+            DuelCardsReceive cardsReceived = JsonConvert.DeserializeObject<DuelCardsReceive>(message);
+            messageCallback(cardsReceived);
         } else
         {
             Debug.Log("es nullo!!!!!!");

@@ -73,24 +73,24 @@ namespace DB {
         {
             List<int> deck = new List<int>();
 
-			List<Caccount_deck_cards> lcdc = DAO.account_deck_cards.fillBydeckid(deckid);
+			List<Caccount_deck_cards> deckCards = DAO.account_deck_cards.fillBydeckid(deckid);
             // OrderByDescending is a stable sort, so cards with tubi first keep deckindex order
             // among equal tubi values.
-            lcdc = lcdc.OrderBy(acd => acd.deckindex).ToList();
-            lcdc = lcdc.OrderByDescending(acd => DAO.card_items.getByid(acd.cardid).tubi).ToList();
-            for (int i = 0; i < lcdc.Count; i++)
+            deckCards = deckCards.OrderBy(acd => acd.deckindex).ToList();
+            deckCards = deckCards.OrderByDescending(acd => DAO.card_items.getByid(acd.cardid).tubi).ToList();
+            for (int i = 0; i < deckCards.Count; i++)
             {
-                if (lcdc[i] != null)
+                if (deckCards[i] != null)
                 {
                     // Only the first occurrence of a card id is kept, so duplicates collapse.
-                    if (!deck.Exists(c => c == lcdc[i].cardid))
+                    if (!deck.Exists(c => c == deckCards[i].cardid))
                     {
-                        deck.Add(lcdc[i].cardid);
+                        deck.Add(deckCards[i].cardid);
                     }
                 }
                 else
                 {
-                    UnityEngine.Debug.LogError("Deck card repetida!: " + DAO.card_items.getByid(lcdc[i].cardid).name);
+                    UnityEngine.Debug.LogError("Deck card repetida!: " + DAO.card_items.getByid(deckCards[i].cardid).name);
                 }
             }
 			return deck;
@@ -112,14 +112,14 @@ namespace DB {
 		public List<Caccount_deck_cards> fillBySortedDeckIndexAndTubi(int _deckid){
 			List<Caccount_deck_cards> deckSorted = new List<Caccount_deck_cards> ();
 
-			List<Caccount_deck_cards> lcdc = DAO.account_deck_cards.fillBydeckid(_deckid);
-			lcdc = lcdc.OrderBy (acd => acd.deckindex).ToList ();
-			lcdc = lcdc.OrderByDescending (acd => DAO.card_items.getByid(acd.cardid).tubi).ToList ();
-			for (int i = 0; i < lcdc.Count; i++) {
+			List<Caccount_deck_cards> deckCards = DAO.account_deck_cards.fillBydeckid(_deckid);
+			deckCards = deckCards.OrderBy (acd => acd.deckindex).ToList ();
+			deckCards = deckCards.OrderByDescending (acd => DAO.card_items.getByid(acd.cardid).tubi).ToList ();
+			for (int i = 0; i < deckCards.Count; i++) {
 				// Keeps the first record per card id after sorting, so a tubi card leads and
 				// duplicates drop.
-				if (lcdc[i] != null && !deckSorted.Exists (c => c.cardid == lcdc[i].cardid)) {
-					deckSorted.Add (lcdc [i]);
+				if (deckCards[i] != null && !deckSorted.Exists (c => c.cardid == deckCards[i].cardid)) {
+					deckSorted.Add (deckCards [i]);
 				}
 			}
 
@@ -192,7 +192,7 @@ namespace DB {
             {
                 Debug.Log("Deck3 es null");
             }
-            List<Caccount_deck_cards> ccds = DAO.account_deck_cards.fill();
+            List<Caccount_deck_cards> deckCards = DAO.account_deck_cards.fill();
             return true;
 		}
 		/// <summary>

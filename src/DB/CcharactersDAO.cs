@@ -355,13 +355,13 @@ public class CcharactersDAO
             if(GameMode_Base.Get()!=null && GameMode_Base.Get().ActionManager!=null && old_level< character.level)
                 {
                 Debug.Log("subimos de nivel , enviamos al server de manera asincrona la subida de nivel");
-                ServerLevelUp  sld  = new ServerLevelUp();
-                sld.acc             = (int)ServerRequests.UpgradeLevel;
-                sld.characterid     = character.id;
-                sld.xp              = (int)character.xp;
-                sld.level           = character.level;
-                sld.laststage       = character.stage;
-                GameMode_Base.Get().ActionManager.SendToServerAsync(sld);
+                ServerLevelUp  levelUpRequest  = new ServerLevelUp();
+                levelUpRequest.acc             = (int)ServerRequests.UpgradeLevel;
+                levelUpRequest.characterid     = character.id;
+                levelUpRequest.xp              = (int)character.xp;
+                levelUpRequest.level           = character.level;
+                levelUpRequest.laststage       = character.stage;
+                GameMode_Base.Get().ActionManager.SendToServerAsync(levelUpRequest);
                 // A cloud save is forced so the new level is persisted along with the server
                 // message.
                 GameMode_Base.Get().DataManager.force_send_cloudsave = true;
