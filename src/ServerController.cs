@@ -553,7 +553,7 @@ public class ServerController : MonoBehaviour {
 					ServerReceiveDataBase p = Decode<ServerReceiveDataBase>(resp.DataAsText);
 				ServerSyncPlayer syncData = null ;
 					switch (p.code) {
-					case 0:
+					case (int)ServerExitCode.Ok:
 						result = true;
 				Cservercache scache = DAO.servercache.getBycall(p.call);
 				if (scache != null){
