@@ -222,13 +222,9 @@ public class UIFriendsItem : MonoBehaviour
 			GM.Get().ShowGUI(TubiEnums.GUIType.ALERTDUELFRIEND);
 
 			GM.Get().GetGUI(TubiEnums.GUIType.ALERTDUELFRIEND).screen.GetComponent<UIAlertDuelFriends>().showPopUp(TubiEnums.DuelPopup.Retando);
+		}
 
-			enableFriendDuelButton(true);
-		}
-		else
-		{
-			enableFriendDuelButton(true);
-		}
+		enableFriendDuelButton(true);
 	}
 
 	public void SendReward()
