@@ -35,8 +35,8 @@ public class GameMode_ActionManager : MonoBehaviour
     
     #region GameMode_Base Manager
     /// <summary>
-    /// restoreLastActions runs after _instance is set, and it replaces the list created in Awake
-    /// with the actions stored in the database.
+    /// restoreLastActions runs after _instance is set, and it adds the actions stored in the
+    /// database to the list created in Awake.
     /// </summary>
     public IEnumerator Init()
     {
@@ -108,7 +108,8 @@ public class GameMode_ActionManager : MonoBehaviour
                 SendActionsNow();
             }
                 
-            if(DAO.servercache == null)
+            // An action batch is always sent: a cached reply would drop its actions.
+            if(DAO.servercache == null || serverRequest == TubiEnums.ServerRequests.ProcessActionBuffer)
             {
                 ServerInstance.SendMessage(request, _callback);
                 return;
@@ -188,7 +189,9 @@ public class GameMode_ActionManager : MonoBehaviour
     
     /// <summary>
     /// The queue is copied twice: once into the request, and once into SendAsyncActions so it can
-    /// be restored if the reply cannot be decoded. The queue is then cleared.
+    /// be restored if the send fails or the reply cannot be decoded. The queue is then cleared,
+    /// unless there is no session: SendToServer then only starts a login, and the actions stay
+    /// queued for the next flush.
     /// </summary>
     public void SendActionsNow()
     {
@@ -197,10 +200,9 @@ public class GameMode_ActionManager : MonoBehaviour
         actionbuffer._actionbuffer = new List<ServerRequest>(AsyncActions);
         actionbuffer.sesid = ServerInstance.sesid;
         SendAsyncActions = new List<ServerRequest>(AsyncActions);
-        AsyncActions.Clear();
+        if(!ServerInstance.sesid.Equals(String.Empty))
+            AsyncActions.Clear();
         
-        // The request goes through SendToServer, so a cached ActionBuffer reply or a missing
-        // session can stop it from being sent.
         GameMode_Base.Get().ActionManager.SendToServer(actionbuffer, processActionBuffer);
     }
     public void onStartBattle(string friend_id, string nickname)
@@ -208,8 +210,7 @@ public class GameMode_ActionManager : MonoBehaviour
         GameMode_Base.Get().Player.ManageEvent(new ShowDuelScreenEvent(friend_id, nickname));
     }
     /// <summary>
-    /// When ok is false nothing happens, the SendAsyncActions batch is not queued again and those
-    /// actions are lost.
+    /// When ok is false the SendAsyncActions batch is queued again for the next flush.
     /// </summary>
     private void processActionBuffer(string response, bool ok)
     {
@@ -238,8 +239,8 @@ public class GameMode_ActionManager : MonoBehaviour
             {
                 Debug.LogError("Excepcion, algo ha ido muy muy mal o no tenemos internet:"+response);
                 Debug.Log("encolamos las operaciones que no se han podido procesar:"+Newtonsoft.Json.JsonConvert.SerializeObject(SendAsyncActions));
-                // Only a failed decode or an exception here puts the batch back in the queue for
-                // the next flush.
+                // A failed decode or an exception here puts the batch back in the queue for the
+                // next flush, as a failed send does.
                 AsyncActions.AddRange(SendAsyncActions);
             }
             // Once the queue grows past the game balance limit, the player must accept an alert
@@ -250,6 +251,10 @@ public class GameMode_ActionManager : MonoBehaviour
                     SendActionsNow();
                 });
             }
+        }
+        else
+        {
+            AsyncActions.AddRange(SendAsyncActions);
         }
     }
 
@@ -278,7 +283,8 @@ public class GameMode_ActionManager : MonoBehaviour
     private void restoreLastActions()
     {
         List<Cacction_buffer> buffer = DAO.acction_buffer.fill();
-        AsyncActions = new List<ServerRequest>();
+        if(AsyncActions == null)
+            AsyncActions = new List<ServerRequest>();
         for(int i=0;i<buffer.Count;i++)
         {
             Debug.Log("DEcode action:"+buffer[i].json);

@@ -183,6 +183,10 @@ namespace GameTests
 				OpenCards(); // on the deck chosen
 				Assert.False(Find(Manager, "Deck2").GetComponent<Button>().interactable);
 				Assert.Equal(new[] { 1, 2, 3, 4 }, Enumerable.Range(0, 4).Select(i => InDeck(i).card.id));
+				GameRun.Press(Manager, "Deck1"); // every owned card in the deck: nothing outside it
+				Assert.False(Find(Manager, "Available").gameObject.activeSelf);
+				GameRun.Press(Manager, "Deck2");
+				Assert.True(Find(Manager, "Available").gameObject.activeSelf); // card 7 is outside it
 			}, Copies((7, 0)));
 		}
 
@@ -194,6 +198,7 @@ namespace GameTests
 				run.Server.Stop();
 				Build();
 				Close(run); // its retries fail: queued
+				run.Until(() => false, 15f); // the queue's own send fails too: queued again
 				Assert.DoesNotContain(7, OnServer(run).Decks[0]);
 				run.Server.Start();
 				HouseJobsTests.Tap<GamePropTable>();
