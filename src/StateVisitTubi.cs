@@ -87,7 +87,8 @@ public class StateVisitTubi : BaseLogedState {
     public void GetVisitResponse(string response, bool code){
         VisitTubiResponse r = ServerController.Decode<VisitTubiResponse>(response);
 
-        // A non-zero code leaves the previous visited data and the hidden GUIs unchanged.
+        // A non-zero code keeps the previous visited data, gives the price back and returns to
+        // idle, which shows the house GUIs again.
         if (r.code == (int)TubiEnums.ServerExitCode.Ok) {
             Debug.Log("Friend character id: " + r.char_id);
             int deco_items = r.has_chest;
@@ -160,6 +161,12 @@ public class StateVisitTubi : BaseLogedState {
             GameMode_Base.Get().Player.charCustom.gameObject.SetActive(false);
             GM.Get().ShowGUI(TubiEnums.GUIType.ANOTHERHOUSE);
             Tracker.trackEvent("tubi_action", "visitTubi", "tubi_visited", 1 );
+        }
+        else
+        {
+            DB.DAO.accounts.addSoftCurrency(DB.DAO.game_balance.gb_travel_price.value, TubiEnums.CurrencyItemType.visitTubi, "Visit Tubi Refused");
+            Loading.Hide();
+            GameMode_Base.Get().Player.ManageEvent(new goToIdlePlayerEvent());
         }
 
     }

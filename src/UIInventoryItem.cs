@@ -62,12 +62,12 @@ public class UIInventoryItem : MonoBehaviour
                 OnClickUnLocked(item, infoPanelGO, nameText, descriptionText, deleteButton, priceText, ItemImage, itemCount);
             });
 
-            // amount must be stored before FullSlot reads it, so on this first Init the quantity
-            // badge stays hidden even when item.amount is above 1.
+            // amount is stored before FullSlot reads it, so a stack of two or more shows its
+            // quantity badge.
             countText.text = item.amount.ToString();
             itemImage.sprite = item.getSprite();
-            FullSlot();
             amount = item.amount;
+            FullSlot();
         }
 
         // The index suffix gives each locked button a distinct name, e.g. slot 4 becomes

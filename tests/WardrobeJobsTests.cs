@@ -279,6 +279,7 @@ namespace GameTests
 				GameRun.Press(Home, "InventoryButton");
 				Transform items = Find(INVENTORY, "Items");
 				Assert.Equal(6, items.childCount); // the new pet's food, the wood, an empty slot, three locked
+				Assert.True(items.GetChild(1).Find("quantityImage").gameObject.activeSelf); // a stack of three
 				GameRun.Press(items.GetChild(1), "Item");
 				Assert.Equal("15", Text(INVENTORY, "Info/Price")); // three common at gb_resale_common
 				GameRun.Press(Screen(INVENTORY), "Info/SellButton");
@@ -355,6 +356,9 @@ namespace GameTests
 		{
 			Player(run =>
 			{
+				Travel(run); // no other player has a pet: the server refuses, the price comes back
+				Assert.True(run.Until(() => State is StateIdle && GM.Get().IsScreenOpen(GUIType.HUD), 2f));
+				Assert.Equal(500, Account.money);
 				Other(run, 50, "Bea", 4);
 				GameRun.Press(Home, "VisitTubiButton");
 				Assert.False(GM.Get().IsScreenOpen(GUIType.HUD));
