@@ -357,14 +357,16 @@ public class UICardsManager : UIScreenBase
         FillAvaibleCards();
         FillNaNAndLock();
 
-        // An empty panel is hidden. A filled panel's layout is rebuilt now, so sizes are right on
-        // this frame instead of the next.
+        // An empty panel is hidden. A filled panel is shown again, as an earlier deck may have
+        // hidden it, and its layout is rebuilt now, so sizes are right on this frame instead of
+        // the next.
         if (avaibleCards.Count == 0)
         {
             avaiblesCardsTrans.gameObject.SetActive(false);
         }
         else
         {
+            avaiblesCardsTrans.gameObject.SetActive(true);
             LayoutRebuilder.ForceRebuildLayoutImmediate((RectTransform)avaiblesCardsTrans);
         }
 
@@ -374,6 +376,7 @@ public class UICardsManager : UIScreenBase
         }
         else
         {
+            notAvaiblesCardsTrans.gameObject.SetActive(true);
             LayoutRebuilder.ForceRebuildLayoutImmediate((RectTransform)notAvaiblesCardsTrans);
         }
 
@@ -383,6 +386,7 @@ public class UICardsManager : UIScreenBase
         }
         else
         {
+            lockCardsPanelTrans.gameObject.SetActive(true);
             LayoutRebuilder.ForceRebuildLayoutImmediate((RectTransform)lockCardsPanelTrans);
         }
 
