@@ -420,9 +420,9 @@ public class DuelViewPrefabs : MonoBehaviour
 
                          if(EM != null)
                          {
-                             // Type is read from effectSkills at the same index i, so that list
-                             // must have at least as many rows as singleEffects.
-                             EM.Type = effectSkills[i].Type;
+                             // Attack and removal rows carry no type: their effects are
+                             // Normal, so the next clearAnchor removes them.
+                             EM.Type = TubiEnums.effectType.Normal;
                              EM.LaunchEffect(gaction, CardManager, singleEffects[i].endPosition, TubiEnums.cardSkills.Ataque);
                          }
                     }

@@ -340,7 +340,7 @@ public sealed partial class TSResources {
 			TypeSafeUtil.UnloadAll (GetContents ());
 		}
 
-		void UnloadAllRecursive () {
+		public static void UnloadAllRecursive () {
 			TypeSafeUtil.UnloadAll (GetContentsRecursive ());
 		}
     };

@@ -1169,13 +1169,12 @@ public class UIDuelCardsManager : MonoBehaviour
                 childcard.transform.SetParent(slots[pos], false);
 
                 var card = DAO.card_items.getByid(cdef.id);
+                // The closure keeps this card's own hand index, not the loop's moving pos.
+                int handPos = pos;
                 childcard.FillCard(cdef, card, cardview, CardViewDirection.Normal, interactive, numSlot =>
                 {
                     childcard.DisableDropped();
-                    // pos is captured by the closure, and C# closures see the variable, not its
-                    // value at that moment; since pos keeps increasing, when the drop fires it
-                    // holds cards.Count, not this card's hand index.
-                    CardDropped(pos, cdef, numSlot);
+                    CardDropped(handPos, cdef, numSlot);
                     // numSlot is a lane from 0 to 2, so adding 1 gives the own slotPosition.
                     PlaceAttackMarkers(card, (TubiEnums.slotPosition) numSlot + 1, TubiEnums.duelside.own, false);
 

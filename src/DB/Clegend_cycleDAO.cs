@@ -29,8 +29,9 @@ namespace DB
         }
 
         /// <summary>
-        /// Rows pass through save, so rows with id 0 get ids in list order and the counter moves
-        /// past explicit ids. A null list does nothing.
+        /// The counter first moves past every explicit id in the list, then rows pass through
+        /// save, so rows with id 0 get ids in list order that no loaded row holds. A null list
+        /// does nothing.
         /// </summary>
         public void load(List<Clegend_cycle> tabla)
         {
@@ -38,13 +39,17 @@ namespace DB
                 return;
             foreach (Clegend_cycle o in tabla)
             {
+                if (o.id >= au)
+                    au = o.id + 1;
+            }
+            foreach (Clegend_cycle o in tabla)
+            {
                 save(o);
             }
         }
 
         /// <summary>
-        /// Example: with au = 1, loading ids 0, 0, 2 gives 1, 2, then 2 again, which overwrites the
-        /// second row because the explicit id matches an id already handed out.
+        /// Example: with au = 1, loading ids 0, 0, 2 gives 3, 4 and 2.
         /// </summary>
         private void autoincrement(Clegend_cycle o)
         {

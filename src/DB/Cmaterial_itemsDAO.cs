@@ -82,9 +82,9 @@ namespace DB
 					return item;
 			}
 			
-			// Reached only when the total is 0 (all chances zero). With no candidates at all, this
-			// index is -1 and throws.
-			return forgeables[forgeables.Count-1];
+			// Reached when the total is 0: all chances zero gives the last candidate, and no
+			// candidates at all gives null, as the quality overload does.
+			return forgeables.Count > 0 ? forgeables[forgeables.Count-1] : null;
 		}
 
 		public List<TubiEnums.matquality> avaibleQualitys(int _level){
